@@ -1,0 +1,65 @@
+namespace HibernatingRhinos.Profiler.Client.SL.Infrastructure
+{
+    using System.Linq;
+    using System.Xml.Linq;
+    using BackEnd;
+    using Reports;
+    using Profiler.Client.Model.Statements;
+
+    /// <summary>
+    /// Builds report XML elements, all placed in ReportBase.Namespace.
+    /// </summary>
+    public static class XmlExportExtensions
+    {
+        public static XElement ToXml(this QueryDuration queryDuration)
+        {
+            // Each attribute is written only when its value is known, so the result is an empty
+            // duration element when neither is known.
+            var duration = new XElement(ReportBase.Namespace + "duration");
+            if (queryDuration.InDatabase != null)
+                duration.Add(new XAttribute("database-only", queryDuration.InDatabase));
+            if (queryDuration.InNHibernate != null)
+                duration.Add(new XAttribute("with-materialization", queryDuration.InNHibernate));
+            return duration;
+        }
+
+        public static XElement ToXml(this double? y, string element)
+        {
+            var xElement = new XElement(ReportBase.Namespace + element);
+            // A null value gives an empty element rather than no element, so the element is always
+            // present.
+            if (y != null)
+                xElement.Add(y.ToString());
+            return xElement;
+        }
+
+        public static XElement ToXml(this IStatementModel y)
+        {
+            // NUL characters are removed because XML 1.0 cannot hold them and writing the element
+            // would otherwise fail.
+            var xElement = new XElement(ReportBase.Namespace + "query",
+                new XAttribute("is-cached", y.IsCached),
+                new XAttribute("is-ddl", y.IsDDL),
+                y.Duration.ToXml(),
+                new XElement(ReportBase.Namespace + "formatted-sql", y.Text.Replace("\0", "")),
+                new XElement(ReportBase.Namespace + "short-sql", y.ShortText.Replace("\0", "")),
+                new XElement(ReportBase.Namespace + "alerts",
+                    from z in y.Alerts
+                    select z.ToXml()));
+            // The row-counts element is left out entirely when there are no counts.
+            if (y.CountOfRows.Length != 0)
+                xElement.Add(new XElement(ReportBase.Namespace + "row-counts",
+                    from i in y.CountOfRows
+                    select new XElement(ReportBase.Namespace + "row-count", i)));
+            return xElement;
+        }
+
+        public static XElement ToXml(this StatementAlert z)
+        {
+            return new XElement(ReportBase.Namespace + "alert",
+                new XAttribute("title", z.Title),
+                new XAttribute("severity", z.Severity),
+                new XAttribute("help-topic", z.HelpTopic));
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace HibernatingRhinos.Profiler.Client.SL.Resources.EntityFramework
+{
+    using System.Windows;
+
+    public partial class ColorsAndBrushes : ResourceDictionary
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using System.Windows;
+
+namespace HibernatingRhinos.Profiler.Client.SL.Resources.Hibernate
+{
+	/// <summary>
+	/// Holds the colour and brush resources for the Hibernate interface.
+	/// </summary>
+	public class ColorsAndBrushes : ResourceDictionary
+	{
+		public ColorsAndBrushes()
+		{
+		}
+	}
+}

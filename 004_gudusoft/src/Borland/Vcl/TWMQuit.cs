@@ -1,0 +1,76 @@
+namespace Borland.Vcl 
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using Borland.Delphi;
+    using System.ComponentModel;
+    using Borland.Vcl.Units; 
+    using System.Runtime.CompilerServices;
+
+
+	[TUnitName("Borland.Vcl.Messages")]
+	internal class TWMQuit : TWMNoParams
+	{
+		[Browsable(false)]
+		public int ExitCode
+		{
+			get
+			{
+				int __result;
+				__result = this.GetWParam();
+				return __result;
+			}
+
+			[param: In]
+			set
+			{
+				this.SetWParam(value);
+			}
+		}
+
+		[CLSCompliant(false), ComVisible(false)]
+		public class MetaClass : TWMNoParams.ln
+		{
+			public static MetaClass Instance;
+
+			public MetaClass()
+			{
+				FInstanceTypeHandle = typeof(TWMQuit).TypeHandle;
+				FClassParent = TWMNoParams.ln.hnz;
+			}
+			static MetaClass()
+			{
+				Instance = new MetaClass();
+				RuntimeHelpers.RunClassConstructor(typeof(TWMQuit).TypeHandle);
+			}
+
+			public virtual object CreateInstance()
+			{
+				object __result;
+				__result = new TWMQuit();
+				return __result;
+			}
+            
+			public virtual object CreateInstance(TMessage Message)
+			{
+				object __result;
+				__result = new TWMQuit(Message);
+				return __result;
+			}
+		}
+
+		static TWMQuit()
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(Messages).TypeHandle);
+		}
+
+		public TWMQuit()
+		{
+		}
+
+		public TWMQuit(TMessage Message)
+			: base(Message)
+		{
+		}
+	}
+}

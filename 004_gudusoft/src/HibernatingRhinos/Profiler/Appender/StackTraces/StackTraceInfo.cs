@@ -1,0 +1,43 @@
+using System;
+
+namespace HibernatingRhinos.Profiler.Appender.StackTraces
+{
+	[Serializable]
+	public class StackTraceInfo : IEquatable<StackTraceInfo>
+	{
+		public StackTraceFrame[] Frames { get; set; }
+
+		/// <summary>
+		/// Frames must be non-null on both sides, and frames are compared in order.
+		/// </summary>
+		public bool Equals(StackTraceInfo other)
+		{
+			if (ReferenceEquals(null, other)) return false;
+			if (ReferenceEquals(this, other)) return true;
+			if (Frames.Length != other.Frames.Length)
+				return false;
+			for (int i = 0; i < Frames.Length; i++)
+			{
+				if (!Equals(Frames[i], other.Frames[i]))
+					return false;
+			}
+			return true;
+		}
+		public override bool Equals(object obj)
+		{
+			if (ReferenceEquals(null, obj)) return false;
+			if (ReferenceEquals(this, obj)) return true;
+			// The exact type is required, so a subclass instance never equals a StackTraceInfo.
+			if (obj.GetType() != typeof (StackTraceInfo)) return false;
+			return Equals((StackTraceInfo) obj);
+		}
+
+		public override int GetHashCode()
+		{
+			if (Frames == null)
+				return 0;
+
+			return Frames.GetHashCode();
+		}
+	}
+}

@@ -1,0 +1,10 @@
+using HibernatingRhinos.Profiler.BackEnd.Infrastructure;
+
+namespace HibernatingRhinos.Profiler.BackEnd.Bridge
+{
+	public interface IBackendBridgeWithNotifications : IBackendBridge
+	{
+		void RaiseBringApplicationToFront(string contextFile);
+		void RaiseShutdownAndOutputReport();
+	}
+}

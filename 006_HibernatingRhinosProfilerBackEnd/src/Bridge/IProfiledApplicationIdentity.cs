@@ -1,0 +1,10 @@
+using System;
+
+namespace HibernatingRhinos.Profiler.BackEnd.Bridge
+{
+	public interface IProfiledApplicationIdentity
+	{
+		string Name { get; }
+		Guid Id { get; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace HibernatingRhinos.Profiler.BackEnd
+{
+	public interface IBackendBridgeAware
+	{
+		void Initialize(Bridge.IBackendBridge backendBridge);
+	}
+}

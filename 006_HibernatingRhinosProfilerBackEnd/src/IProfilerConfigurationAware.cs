@@ -1,0 +1,7 @@
+namespace HibernatingRhinos.Profiler.BackEnd
+{
+	public interface IProfilerConfigurationAware
+	{
+		void Initialize(ProfilerConfiguration config);
+	}
+}

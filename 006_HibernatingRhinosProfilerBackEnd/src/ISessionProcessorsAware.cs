@@ -1,0 +1,9 @@
+using HibernatingRhinos.Profiler.BackEnd.Processors;
+
+namespace HibernatingRhinos.Profiler.BackEnd
+{
+	public interface ISessionProcessorsAware
+	{
+		void Initialize(AbstractSessionProcessor[] processors);
+	}
+}

@@ -1,0 +1,9 @@
+using HibernatingRhinos.Profiler.BackEnd.Processors;
+
+namespace HibernatingRhinos.Profiler.BackEnd
+{
+	public interface IStatementProcessorsAware
+	{
+		void Initialize(AbstractStatementProcessor[] processors);
+	}
+}

@@ -1,0 +1,47 @@
+using System;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+
+namespace HibernatingRhinos.Profiler.BackEnd.Infrastructure
+{
+    public class SerializationEngine
+    {
+        public void Serialize(Stream stream, LocationOnFile locationOnFile, byte[] bytes)
+        {
+            if (locationOnFile.Position == -1)
+            {
+                locationOnFile.Position = stream.Position;
+            }
+            else
+            {
+                stream.Position = locationOnFile.Position;
+            }
+            stream.Write(bytes, 0, bytes.Length);
+
+            stream.Position = locationOnFile.Position + locationOnFile.Available;
+        }
+
+        public T Deserialize<T>(Stream stream, LocationOnFile locationOnFile)
+        {
+            var originalPos = stream.Position;
+            try
+            {
+                stream.Position = locationOnFile.Position;
+                var deserialize = DeserializeBinary<T>(stream);
+                locationOnFile.WeakSessionReference = new WeakReference(deserialize);
+                return deserialize;
+            }
+            finally
+            {
+                stream.Position = originalPos;
+            }
+        }
+
+        private static T DeserializeBinary<T>(Stream stream)
+        {
+            var binaryFormatter = new BinaryFormatter();
+            T deserialize = (T)binaryFormatter.Deserialize(stream);
+            return deserialize;
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using HibernatingRhinos.Profiler.BackEnd.Messages;
+using HibernatingRhinos.Profiler.BackEnd.ModelBuilding;
+using HibernatingRhinos.Profiler.BackEnd.search;
+using System.Collections.Concurrent;
+using HibernatingRhinos.Profiler.BackEnd.Infrastructure;
+using HibernatingRhinos.Profiler.BackEnd.SpecificProviders;
+
+namespace HibernatingRhinos.Profiler.BackEnd
+{
+    /// <summary>
+    /// Pairs a key with a count and a mean; nothing here ties Average to Total, so callers must
+    /// keep them consistent.
+    /// </summary>
+    public class TotalAndAverage
+    {
+        public string Key { get; set; }
+        public int Total { get; set; }
+        public double Average { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace HibernatingRhinos.Profiler.Appender
+{
+	public class EmptyDatabaseDialect : IDatabaseDialect
+	{
+		public string GetDialect()
+		{
+			return string.Empty;
+		}
+	}
+}
