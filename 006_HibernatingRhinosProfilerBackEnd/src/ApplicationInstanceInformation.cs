@@ -9,8 +9,14 @@ namespace HibernatingRhinos.Profiler.BackEnd
     /// </summary>
     public class ApplicationInstanceInformation : IProfiledApplicationIdentity
     {
-        public Guid Id { get; private set; }
-        public string Name { get; private set; }
+        public Guid Id { get; set; }
+        public string Name { get; set; }
+        public bool IsProductionApplication { get; set; }
+        public bool IsDetached { get; set; }
+
+        public ApplicationInstanceInformation()
+        {
+        }
 
         public ApplicationInstanceInformation(Guid id, string name)
         {

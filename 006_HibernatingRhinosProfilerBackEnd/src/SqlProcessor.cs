@@ -398,7 +398,7 @@ namespace HibernatingRhinos.Profiler.BackEnd
 
 			//Remove last new line
 			if (shortSql.Length > 2)
-				shortSql.Length -= 2;
+				shortSql.Length -= Environment.NewLine.Length;
 
             return shortSql.ToString();
         }

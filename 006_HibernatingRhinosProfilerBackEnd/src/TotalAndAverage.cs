@@ -1,9 +1,7 @@
 using HibernatingRhinos.Profiler.BackEnd.Messages;
 using HibernatingRhinos.Profiler.BackEnd.ModelBuilding;
-using HibernatingRhinos.Profiler.BackEnd.search;
 using System.Collections.Concurrent;
 using HibernatingRhinos.Profiler.BackEnd.Infrastructure;
-using HibernatingRhinos.Profiler.BackEnd.SpecificProviders;
 
 namespace HibernatingRhinos.Profiler.BackEnd
 {

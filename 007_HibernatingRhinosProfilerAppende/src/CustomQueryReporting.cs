@@ -41,10 +41,10 @@ namespace HibernatingRhinos.Profiler.Appender
 			)
 		{
 			var sb = new StringBuilder(queryText)
-				.AppendLine();
+				.Append("\r\n");
 			if (parameters != null)
 			{
-				sb.AppendLine("-- Parameters:");
+				sb.Append("-- Parameters:").Append("\r\n");
 				foreach (IDbDataParameter parameter in parameters)
 				{
 					string name = parameter.ParameterName;
@@ -54,12 +54,12 @@ namespace HibernatingRhinos.Profiler.Appender
 						.Append(name)
 						.Append(" = [-[").Append(GetParameterValue(parameter)).Append("]-]")
 						.Append(" [-[")
-						.Append(parameter.DbType).Append(" (").Append(parameter.Size).AppendLine(")]-]");
+						.Append(parameter.DbType).Append(" (").Append(parameter.Size).Append(")]-]").Append("\r\n");
 				}
 			}
-			sb.Append("-- db time: ").AppendLine(databaseTime.ToString())
-				.Append("-- total time: ").AppendLine(totalTime.ToString())
-				.Append("-- row count: ").AppendLine(rowCount.ToString());
+			sb.Append("-- db time: ").Append(databaseTime.ToString()).Append("\r\n")
+				.Append("-- total time: ").Append(totalTime.ToString()).Append("\r\n")
+				.Append("-- row count: ").Append(rowCount.ToString()).Append("\r\n");
 
 			ProfilerIntegration.PublishProfilerEvent(sessionId, "HibernatingRhinos.Profiler.Appender.CustomReporting", sb.ToString());
 		}

@@ -1,4 +1,7 @@
 using System.Data.Common;
+#if NETCOREAPP2_1
+using System.Data.Entity.Core.Common;
+#endif
 using HibernatingRhinos.Profiler.Appender.ProfiledDataAccess;
 
 namespace HibernatingRhinos.Profiler.Appender.EntityFramework

@@ -4,6 +4,12 @@ using System.Data.Common;
 using System.Data.Sql;
 using System.Diagnostics;
 using System.Reflection;
+#if NETCOREAPP2_1
+using System.Data.Entity.Core.Common;
+using System.Data.Entity.Core.Metadata.Edm;
+#else
+using System.Data.Metadata.Edm;
+#endif
 using HibernatingRhinos.Profiler.Appender.ProfiledDataAccess;
 using HibernatingRhinos.Profiler.Appender.Util;
 

@@ -17,7 +17,7 @@ namespace HibernatingRhinos.Profiler.Appender.LinqToSql
             new SqlFilter(),
             new CustomReportingFilter()
         }){}
-        protected override int DefaultPort
+        public override int DefaultPort
         {
             // This port is used when the configuration does not give one.
             get { return 22899; }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using HibernatingRhinos.Profiler.BackEnd.ModelBuilding;
-using HibernatingRhinos.Profiler.BackEnd.Recording;
 
 namespace HibernatingRhinos.Profiler.BackEnd.Bridge
 {

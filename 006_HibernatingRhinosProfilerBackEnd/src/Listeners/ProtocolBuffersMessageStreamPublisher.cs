@@ -16,6 +16,8 @@ using HibernatingRhinos.Profiler.BackEnd.Bridge;
 using HibernatingRhinos.Profiler.BackEnd.Messages;
 using HibernatingRhinos.Profiler.BackEnd.Util;
 using log4net.Core;
+using Level = log4net.Core.Level;
+using LoggingEvent = HibernatingRhinos.Profiler.BackEnd.Messages.LoggingEvent;
 
 namespace HibernatingRhinos.Profiler.BackEnd.Listeners
 {

@@ -7,7 +7,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Messages
     /// Error reported by the profiled application, with severity and stack trace.
     /// </summary>
     [Serializable]
-    public class ErrorDetected : IHasSessionUrl
+    public class ErrorDetected : IHasSessionUrl, IHasSessionId
     {
         public SessionIdHolder SessionId { get; set; }
 

@@ -7,7 +7,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Messages
 	/// Message for a collection loaded from the second-level cache, with where it came from.
 	/// </summary>
 	[Serializable]
-	public class LoadedCollectionFromSecondLevelCache : IHasSessionUrl
+	public class LoadedCollectionFromSecondLevelCache : IHasSessionUrl, IHasSessionId
 	{
 	    public SessionIdHolder SessionId { get; set; }
 

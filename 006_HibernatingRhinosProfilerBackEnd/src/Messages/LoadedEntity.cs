@@ -6,7 +6,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Messages
 	/// Message for an entity loaded in a session, by name and id.
 	/// </summary>
 	[Serializable]
-	public class LoadedEntity : IHasSessionUrl
+	public class LoadedEntity : IHasSessionUrl, IHasSessionId
 	{
 		public string Url { get; set; }
 	    public SessionIdHolder SessionId { get; set; }

@@ -50,6 +50,13 @@ namespace HibernatingRhinos.Profiler.BackEnd.Profiles
                 case SupportedReports.FileContext:
                 case SupportedReports.RequestsByUrl:
                 case SupportedReports.AaAlerts:
+                // The reports the back end keeps for these views (ReportsBridge needs each one).
+                case SupportedReports.OverallUsage:
+                case SupportedReports.ExpensiveRequests:
+                case SupportedReports.RequestsByConsistencyLevel:
+                case SupportedReports.RequestsByMethod:
+                case SupportedReports.RequestsByCollection:
+                case SupportedReports.RequestsByAlert:
                     return true;
                 default:
                     return false;

@@ -54,6 +54,14 @@ namespace HibernatingRhinos.Profiler.BackEnd.Profiles
                 case SupportedReports.Filtering:
                 case SupportedReports.FileContext:
                 case SupportedReports.AaAlerts:
+                // The reports the back end keeps for these views (ReportsBridge needs each one).
+                case SupportedReports.OverallUsage:
+                case SupportedReports.ExpensiveQueries:
+                case SupportedReports.QueriesByIsolationLevel:
+                case SupportedReports.QueriesByMethod:
+                case SupportedReports.QueriesByTable:
+                case SupportedReports.QueriesByAlert:
+                case SupportedReports.QueriesByUrl:
                     return true;
 
                 default:

@@ -35,6 +35,21 @@ namespace HibernatingRhinos.Profiler.BackEnd.Profiles
 			get { return Current.ProfileName; }
 		}
 
+		/// <summary>
+		/// The edition's settings folder under the local application data; created on first use.
+		/// </summary>
+		public static string SettingsDirectory
+		{
+			get
+			{
+				var localAppData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+				var path = System.IO.Path.Combine(localAppData, CurrentProfileDisplayName);
+				if (System.IO.Directory.Exists(path) == false)
+					System.IO.Directory.CreateDirectory(path);
+				return path;
+			}
+		}
+
 		private static string GetCurrentProfile()
 		{
 			var assembly = typeof(Profile).Assembly;

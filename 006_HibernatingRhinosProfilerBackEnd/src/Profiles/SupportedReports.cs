@@ -26,7 +26,18 @@ namespace HibernatingRhinos.Profiler.BackEnd.Profiles
         RequestsByMethod,
         RequestsByCollection,
         RequestsByAlert,
-        RequestsByUrl
+        RequestsByUrl,
         #endregion
+
+        /// <summary>
+        /// Views the editions list among their reports.
+        /// </summary>
+        StatementsPerItems,
+        SessionsPerThread,
+        Aggregation,
+        RowsPercentageByQuery,
+        Filtering,
+        FileContext,
+        AaAlerts
     }
 }

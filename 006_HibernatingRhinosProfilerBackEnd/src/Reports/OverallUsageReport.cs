@@ -182,6 +182,11 @@ namespace HibernatingRhinos.Profiler.BackEnd.Reports
             {
                 SessionId = session.Id.SessionId;
                 StatementsCount = session.Statements.Count;
+                // Every update recounts the whole session, so the counts start again from zero.
+                NonTransactionStatements = Transactions = TransactionCommits = TransactionRollbacks = StatementsAlertCount = 0;
+                while (CountOfRows.TryDequeue(out _))
+                {
+                }
                 foreach (var stat in session.Statements)
                 {
                     if (stat.IsTransaction == false)

@@ -4,9 +4,7 @@ using System.Collections.Concurrent;
 using System.Linq;
 using HibernatingRhinos.Profiler.BackEnd.Extensions;
 using HibernatingRhinos.Profiler.BackEnd.ModelBuilding;
-using HibernatingRhinos.Profiler.BackEnd.ModelBuilding.Services;
 using HibernatingRhinos.Profiler.BackEnd.Reports.Abstraction;
-using HibernatingRhinos.Profiler.BackEnd.Sql;
 using HibernatingRhinos.Profiler.BackEnd.Util;
 
 namespace HibernatingRhinos.Profiler.BackEnd.Reports

@@ -1,6 +1,5 @@
 using HibernatingRhinos.Profiler.BackEnd.Extensions;
 using HibernatingRhinos.Profiler.BackEnd.ModelBuilding;
-using HibernatingRhinos.Profiler.BackEnd.ModelBuilding.Abstract;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 

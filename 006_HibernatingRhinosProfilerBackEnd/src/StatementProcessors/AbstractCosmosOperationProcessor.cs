@@ -1,7 +1,6 @@
 namespace HibernatingRhinos.Profiler.BackEnd.StatementProcessors
 {
 	using HibernatingRhinos.Profiler.Appender.Util;
-	using HibernatingRhinos.Profiler.BackEnd.Decorations;
 	using HibernatingRhinos.Profiler.BackEnd.ModelBuilding.Cosmos;
 	using HibernatingRhinos.Profiler.BackEnd.Util;
 	using System.Collections.Generic;

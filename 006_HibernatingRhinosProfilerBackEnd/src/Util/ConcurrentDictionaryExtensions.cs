@@ -20,5 +20,11 @@ namespace HibernatingRhinos.Profiler.BackEnd.Util
 			foreach (var item in collection)
 				yield return item.Value;
 		}
+
+		public static IEnumerable<R> ForceEnumerateValuesInThreadSafeManner<T, S, R>(this ConcurrentDictionary<T, S> collection, System.Func<S, R> selector)
+		{
+			foreach (var item in collection)
+				yield return selector(item.Value);
+		}
 	}
 }

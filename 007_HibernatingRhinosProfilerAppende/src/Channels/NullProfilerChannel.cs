@@ -1,4 +1,5 @@
-using System.Collections.Generic;
+using System.Collections.Concurrent;
+using HibernatingRhinos.Profiler.Appender.Messages;
 
 namespace HibernatingRhinos.Profiler.Appender.Channels
 {
@@ -12,7 +13,7 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
 
 		#endregion
 
-		public void InitializeChannelToProfiler()
+		public void InitializeChannelToProfiler(bool forceSyncInit = false)
 		{
 		}
 
@@ -21,8 +22,16 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
 			get { return false; }
 		}
 
-		public void Send(ICollection<LoggingEventMessage> msgs)
+		public bool FinishedToFlush
 		{
+			get { return true; }
+		}
+
+		public void Send(ConcurrentQueue<MessageWrapper> messages)
+		{
+			while (messages.TryDequeue(out var _))
+			{
+			}
 		}
 
 		public void Send(SessionFactoryStats[] statistics)

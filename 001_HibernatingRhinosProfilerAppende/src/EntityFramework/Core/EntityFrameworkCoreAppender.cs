@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Transactions;
 using HibernatingRhinos.Profiler.Appender.ProfiledDataAccess;
-using EntityFrameworkProfiler;
+using static HibernatingRhinos.Profiler.Appender.EntityFramework.EntityFrameworkProfiler;
 
 namespace HibernatingRhinos.Profiler.Appender.EntityFramework.Core
 {

@@ -7,8 +7,10 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
 	using Bridge;
 	using Appender.StackTraces;
 	using System.Linq;
+	using Util;
+	using Extensions;
 
-	public class Statement
+	public class Statement : IHasAlerts, IHasStackTrace, IHasCollections, IHasUrl
 	{
 		public string Id { get; set; }
 
@@ -61,6 +63,71 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
 		public Statement()
 		{
 			Duration = new QueryDuration();
+			// Duration changes surface as this statement's ValuesRefreshed.
+			Duration.ValuesRefreshed += RaiseValuesRefreshed;
+		}
+
+		/// <summary>
+		/// Tables the statement reads or writes, as the SQL analysis found them.
+		/// </summary>
+		public string[] Tables { get; set; }
+
+		public string[] Collections
+		{
+			get { return Tables; }
+		}
+
+		public SqlStatementsAnalysisResult StatementsAnalysis { get; set; }
+
+		public string StarColor { get; set; }
+
+		public bool IsErrorStatement { get; set; }
+
+		/// <summary>
+		/// Raised when row counts or durations arrive after the statement was added.
+		/// </summary>
+		public event Action<Statement> ValuesRefreshed;
+
+		/// <summary>
+		/// Raised when an alert is accepted.
+		/// </summary>
+		public event Action<Statement> OnAlertsChanged;
+
+		public void RaiseValuesRefreshed()
+		{
+			var handler = ValuesRefreshed;
+			if (handler != null)
+				handler(this);
+		}
+
+		public void AcceptAlert(AlertInformation alertInformation)
+		{
+			// Titles listed in IgnoredAlertsTitles are dropped silently.
+			if (IgnoredAlertsTitles != null && IgnoredAlertsTitles.Contains(alertInformation.Title))
+				return;
+			Alerts.Enqueue(alertInformation);
+			var handler = OnAlertsChanged;
+			if (handler != null)
+				handler(this);
+		}
+
+		public void AddRowCount(int rowCount)
+		{
+			// Accepts at most one row count per "select" or "exec" occurrence in RawSql, and one
+			// (the rows written) for a statement with neither.
+			var selectStatmentCount = Math.Max(1, RawSql.CountSubstrings("select") + RawSql.CountSubstrings("exec"));
+			if (selectStatmentCount <= CountOfRows.Count)
+				return;
+			CountOfRows.Enqueue(rowCount);
+			RaiseValuesRefreshed();
+		}
+
+		/// <summary>
+		/// Whether the statement counts toward its session's repeats of the same raw SQL.
+		/// </summary>
+		public virtual bool ShouldCountByRawQuery()
+		{
+			return true;
 		}
 
 		private ConcurrentQueue<AlertInformation> alerts;
@@ -159,7 +226,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
 		/// Alerts and Duration are handed over by reference, so later changes show up in the
 		/// snapshot. Row counts are copied, and at most 50 parameters are kept.
 		/// </summary>
-		public StatementSnapshot CreateSnapshot()
+		public virtual StatementSnapshot CreateSnapshot()
 		{
 			return new StatementSnapshot
 			{
@@ -181,6 +248,8 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
 				StackTrace = StackTrace,
 				Timestamp = SessionId.Timestamp,
 				Url = Url,
+				StarColor = StarColor,
+				Tables = Tables,
 				StatementId = InternalId,
                 SessionId = InternalSessionId,
 				SessionStatementCount = Position,

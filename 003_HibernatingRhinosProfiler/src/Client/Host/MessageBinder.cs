@@ -3,7 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using Caliburn.Micro;
-using Google.ProtocolBuffers.Collections;
+using Google.Protobuf.Collections;
 using HibernatingRhinos.Profiler.BackEnd.Extensions;
 using Newtonsoft.Json.Serialization;
 using HibernatingRhinos.Profiler.Client.Messages;
@@ -57,9 +57,12 @@ namespace HibernatingRhinos.Profiler.Client.Host
 		{
 			return new[]
 			{
-				Assembly.GetExecutingAssembly(),      // Client.Host
+				Assembly.GetExecutingAssembly(),      // the UI (its filters win over the host copies of the same name)
 				typeof (List<>).Assembly,             // System
 				typeof (System.Linq.Enumerable).Assembly, // System.Core
+				typeof (HibernatingRhinos.Profiler.BackEnd.AlertInformation).Assembly, // BackEnd
+				typeof (UserPreferences).Assembly, // Client.Host (requests, settings, licence info)
+				typeof (HibernatingRhinos.Profiler.Appender.StackTraces.StackTraceInfo).Assembly, // Appender
 			};
 		}
 
@@ -138,7 +141,7 @@ namespace HibernatingRhinos.Profiler.Client.Host
 		{
 			var groups = GetTypeRegex.Match(typeName).Groups;
 			var type = GetTypeFor("key", groups);
-			return typeof (PopsicleList<>).MakeGenericType(type);
+			return typeof (RepeatedField<>).MakeGenericType(type);
 		}
 
 		private Type BuildListType(string typeName)

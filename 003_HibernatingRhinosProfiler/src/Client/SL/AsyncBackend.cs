@@ -11,8 +11,7 @@ using HibernatingRhinos.Profiler.Client.Services.QueryResult;
 using System.Collections.Generic;
 using HibernatingRhinos.Profiler.Client.SL.Events;
 using HibernatingRhinos.Profiler.BackEnd.Reports;
-using HibernatingRhinos.Profiler.Client.Host.ExternalConnectionProfile;
-using HibernatingRhinos.Profiler.Client.Messages.Logging;
+using HibernatingRhinos.Profiler.BackEnd;
 using HibernatingRhinos.Profiler.Appender.StackTraces;
 using System.Threading.Tasks;
 using System.Windows;
@@ -369,6 +368,11 @@ namespace HibernatingRhinos.Profiler.Client.SL
 
 		#endregion
 
+
+		public void GetOpenSessionStatistics(Action<IEnumerable<SessionStatistics>> callback)
+		{
+			Delegate.Request("GetOpenSessionStatistics", eventAggregator, callback);
+		}
 
 		public void GetAvailableAlerts(Action<IEnumerable<string>> callback)
 		{

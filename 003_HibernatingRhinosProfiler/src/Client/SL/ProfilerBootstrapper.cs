@@ -9,8 +9,10 @@ namespace HibernatingRhinos.Profiler.Client.SL
 	using System.Windows.Input;
 	using System.Windows.Interactivity;
 	using Castle.Core;
-	using Castle.Core.Internal;
+	using HibernatingRhinos.Profiler.BackEnd.Extensions;
 	using Castle.Facilities.TypedFactory;
+	using Castle.MicroKernel.Registration;
+	using Castle.MicroKernel.Resolvers.SpecializedResolvers;
 	using Caliburn.Micro;
 	using HibernatingRhinos.Profiler.Client.SL.Commands;
 	using HibernatingRhinos.Profiler.Client.SL.Coroutines;
@@ -19,6 +21,10 @@ namespace HibernatingRhinos.Profiler.Client.SL
 	using HibernatingRhinos.Profiler.Client.SL.SilverlightHelpers;
 	using HibernatingRhinos.Profiler.Client.SL.Shell;
 	using HibernatingRhinos.Profiler.Client.SL.CaliburnInfrastructure;
+	using HibernatingRhinos.Profiler.Client.SL.Reports;
+	using HibernatingRhinos.Profiler.Client.SL.Settings;
+	using HibernatingRhinos.Profiler.Client.SL.Tracking;
+	using HibernatingRhinos.Profiler.Client.Tracking;
 	using BackEnd.Bridge;
 	using Action = System.Action;
 	using TriggerBase = System.Windows.Interactivity.TriggerBase;
@@ -146,6 +152,19 @@ namespace HibernatingRhinos.Profiler.Client.SL
             container = new ApplicationContainer();
 
             container.AddFacility<TypedFactoryFacility>();
+            // The framework services, the back end proxy and every screen model (one instance each);
+            // the reports are also IReport, collected into ReportListModel's IReport[].
+            container.Kernel.Resolver.AddSubResolver(new CollectionResolver(container.Kernel));
+            container.Register(
+                Component.For<IWindowManager>().ImplementedBy<WindowManager>(),
+                Component.For<IEventAggregator>().ImplementedBy<EventAggregator>(),
+                Component.For<IAsyncBackendBridge>().ImplementedBy<AsyncBackend>(),
+                Component.For<IUserSettingsProvider>().ImplementedBy<UserSettingsProvider>(),
+                Component.For<ITrackingService>().ImplementedBy<TrackingServiceModel>(),
+                Classes.FromThisAssembly().BasedOn<IReport>().WithServiceBase().WithServiceSelf(),
+                Classes.FromThisAssembly()
+                    .Where(type => type.Name.EndsWith("Model") && type != typeof(TrackingServiceModel) && typeof(IReport).IsAssignableFrom(type) == false)
+                    .WithServiceSelf());
             // Both hooks must be replaced before any view is bound, or Caliburn uses its default
             // lookup and parser.
             ViewLocator.LocateForModelType = MyLocateForModelType;
@@ -329,7 +348,7 @@ namespace HibernatingRhinos.Profiler.Client.SL
             mainWindow.Width = 1024;
         }
 
-        private void MainWindowClosing(object sender, ClosingEventArgs e)
+        private void MainWindowClosing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             var applicationModel = IoC.Get<ApplicationModel>();
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using HibernatingRhinos.Profiler.BackEnd.Messages;
 using HibernatingRhinos.Profiler.BackEnd.Messages.Cosmos;
-using HibernatingRhinos.Profiler.BackEnd.Processors.LoggingProcessors;
 using Newtonsoft.Json;
 
 namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.CosmosDB

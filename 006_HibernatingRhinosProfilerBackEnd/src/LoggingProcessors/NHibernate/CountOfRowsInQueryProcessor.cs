@@ -3,7 +3,7 @@ using HibernatingRhinos.Profiler.BackEnd.Messages;
 
 namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.NHibernate
 {
-	class CountOfRowsInQueryProcessor : AbstractLoggingEventProcessor
+	public class CountOfRowsInQueryProcessor : AbstractLoggingEventProcessor
 	{
 		protected override bool LoggerNameApplies(string logger)
 		{

@@ -1,5 +1,6 @@
 using HibernatingRhinos.Profiler.BackEnd.Messages;
 using log4net.Core;
+using LoggingEvent = HibernatingRhinos.Profiler.BackEnd.Messages.LoggingEvent;
 
 namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.NHibernate
 {

@@ -1,7 +1,6 @@
 using System.Collections.Concurrent;
 using HibernatingRhinos.Profiler.Appender.StackTraces;
 using HibernatingRhinos.Profiler.BackEnd.ModelBuilding;
-using HibernatingRhinos.Profiler.BackEnd.SchemaElements;
 using System.Collections.Generic;
 using HibernatingRhinos.Profiler.BackEnd.Extensions;
 

@@ -1,11 +1,7 @@
 using System.Collections.Concurrent;
 using HibernatingRhinos.Profiler.Appender;
 using HibernatingRhinos.Profiler.Appender.Util;
-using HibernatingRhinos.Profiler.BackEnd.Diff;
 using HibernatingRhinos.Profiler.BackEnd.Extensions;
-using HibernatingRhinos.Profiler.BackEnd.HintEngine;
-using HibernatingRhinos.Profiler.BackEnd.Infrastructure.Repositories;
-using Compression = HibernatingRhinos.Profiler.Appender.Util.Compression;
 
 namespace HibernatingRhinos.Profiler.BackEnd.Reports.Abstraction
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using HibernatingRhinos.Profiler.BackEnd.Extensions;
 using HibernatingRhinos.Profiler.BackEnd.ModelBuilding;
-using HibernatingRhinos.Profiler.BackEnd.ModelBuilding.Abstract;
 using System.Collections.Concurrent;
 using HibernatingRhinos.Profiler.BackEnd.ModelBuilding.Cosmos;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using HibernatingRhinos.Profiler.BackEnd.Extensions;
 using HibernatingRhinos.Profiler.BackEnd.ModelBuilding.Cosmos;
 using HibernatingRhinos.Profiler.BackEnd.Util;
-using PageSpecification = HibernatingRhinos.Profiler.BackEnd.Sorting.PageSpecification;
 
 namespace HibernatingRhinos.Profiler.BackEnd.Reports.Cosmos
 {

@@ -1,5 +1,4 @@
 using HibernatingRhinos.Profiler.BackEnd.ModelBuilding.Cosmos;
-using HibernatingRhinos.Profiler.BackEnd.Processors.StatementProcessors;
 
 namespace HibernatingRhinos.Profiler.BackEnd.StatementProcessors.CosmosDB
 {

@@ -113,10 +113,11 @@ namespace HibernatingRhinos.Profiler.Client.SL.Filtering
             {
                 var filterType = typeof (IFilter);
 
-                // Finds every concrete IFilter type in the assembly that declares IFilter;
-                // Activator in AddFilter needs each one to have a public parameterless
+                // Finds every concrete IFilter type in this (the UI) assembly, whose filters have
+                // views; IFilter itself is declared by the host, whose filter copies share their
+                // names. Activator in AddFilter needs each one to have a public parameterless
                 // constructor.
-                return filterType.Assembly.GetTypes()
+                return typeof(FilterServiceModel).Assembly.GetTypes()
                     .Where(type => filterType.IsAssignableFrom(type) && !type.IsAbstract);
             }
         }

@@ -54,7 +54,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Profiles
 			{
 				// The attached property is only meant for ResourceDictionary targets; any other
 				// element throws here.
-				var dictionary = ((ResourceDictionary) d);
+				var dictionary = ((ResourceDictionary)(object) d);
 				Resources.Apply(x => dictionary.MergedDictionaries.Add(x));
 			}
 		}

@@ -59,7 +59,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Queries
 			DrawConnectingLines(connectionCanvas);
 			// The mini-map image is a snapshot taken after the lines are drawn; it is not
 			// refreshed when steps move.
-			var bitmap = new WriteableBitmap((int)gridContainer.ActualWidth, (int)gridContainer.ActualHeight);
+			var bitmap = new WriteableBitmap((int)gridContainer.ActualWidth, (int)gridContainer.ActualHeight, 96, 96, PixelFormats.Pbgra32, null);
 			bitmap.Render(gridContainer, MiniMapContainer.RenderTransform);
 			bitmap.Invalidate();
 			MiniMapBackground.ImageSource = bitmap;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using Caliburn.Micro;
 using HibernatingRhinos.Profiler.BackEnd.Bridge;
-using HibernatingRhinos.Profiler.Client.ExceptionHandler;
 using HibernatingRhinos.Profiler.Client.Messages;
 using HibernatingRhinos.Profiler.Client.Model;
 using HibernatingRhinos.Profiler.Client.SL.Connections;

@@ -10,7 +10,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Reports
 	using BackEnd.Reports;
 	using Filtering;
 	using Infrastructure;
-	using Tracking;
+	using Client.Tracking;
 	using System.Windows.Data;
 
 	[Serializable]

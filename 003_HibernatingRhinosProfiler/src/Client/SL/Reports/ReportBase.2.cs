@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using Caliburn.Micro;
-using HibernatingRhinos.Profiler.Client.Model.SnapshotViews;
 using HibernatingRhinos.Profiler.Client.SL.Infrastructure;
 using HibernatingRhinos.Profiler.Client.Tracking;
 

@@ -19,7 +19,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Sessions
 
         private bool isSelected;
 
-        public DiffStatement(Model.Statements.IStatementModel model, DiffStatus status, bool isPlaceholder)
+        public DiffStatement(Model.Statements.IStatementModel model, DiffStatus status, bool isPlaceholder = false)
         {
             this.model = model;
             this.status = status;

@@ -12,7 +12,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Sessions
     /// Session items conduct their child screens, which Items holds as PollingScreen instances in
     /// an observable collection.
     /// </summary>
-    public interface ISessionItem : IConductor, IParent
+    public interface ISessionItem : IConductor, IParent, IHaveDisplayName
     {
         Guid Id { get; }
         SessionStatementsModel SessionStatements { get; }

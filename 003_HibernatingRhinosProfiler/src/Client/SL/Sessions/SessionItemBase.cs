@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Caliburn.Micro;
 using HibernatingRhinos.Profiler.BackEnd.Bridge;
-using HibernatingRhinos.Profiler.Client.Model.MethodAnalyzer;
-using HibernatingRhinos.Profiler.Client.Model.NPlusOne;
 using HibernatingRhinos.Profiler.Client.SL.Events;
 using HibernatingRhinos.Profiler.Client.SL.Infrastructure;
-using HibernatingRhinos.Profiler.Client.SL.MethodAnalyzer;
-using HibernatingRhinos.Profiler.Client.SL.NPlusOne;
 using HibernatingRhinos.Profiler.Client.SL.Statements;
 using HibernatingRhinos.Profiler.BackEnd.ModelBuilding;
 

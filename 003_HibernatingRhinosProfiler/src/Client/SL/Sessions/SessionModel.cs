@@ -10,8 +10,6 @@ using HibernatingRhinos.Profiler.Client.Model.Statements;
 using HibernatingRhinos.Profiler.Client.SL.Entities;
 using HibernatingRhinos.Profiler.Client.SL.Filtering;
 using HibernatingRhinos.Profiler.Client.SL.Infrastructure;
-using HibernatingRhinos.Profiler.Client.SL.Models;
-using HibernatingRhinos.Profiler.Client.SL.Sessions.Usage;
 using HibernatingRhinos.Profiler.Client.SL.Statements;
 using HibernatingRhinos.Profiler.Client.Tracking;
 
@@ -65,7 +63,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Sessions
 			// later.
 			this.filter.FiltersChanged += filterOnFiltersChanged = (s, e) => NotifyOfPropertyChange(() => FilteringSupported);
 
-			sessionStatements = new SessionStatementsModel(this.filter, trackingService, asyncBackend, model: this);
+			sessionStatements = new SessionStatementsModel(this.filter, trackingService, asyncBackend, null, false, sessionModel: this);
 			Items.Add(sessionStatements);
 
 			// The entities tab is added only when the current profile supports entities.

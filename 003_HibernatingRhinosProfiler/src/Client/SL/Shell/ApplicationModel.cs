@@ -21,7 +21,6 @@ using HibernatingRhinos.Profiler.Client.SL.Connections;
 using HibernatingRhinos.Profiler.Client.SL.Coroutines;
 using HibernatingRhinos.Profiler.Client.SL.Events;
 using HibernatingRhinos.Profiler.Client.SL.Filtering;
-using HibernatingRhinos.Profiler.Client.SL.Indicators;
 using HibernatingRhinos.Profiler.Client.SL.Infrastructure;
 using HibernatingRhinos.Profiler.Client.SL.Infrastructure.Monitors;
 using HibernatingRhinos.Profiler.Client.SL.Infrastructure.Update;
@@ -34,7 +33,7 @@ using HibernatingRhinos.Profiler.Client.SL.Sessions.SessionListViews;
 using HibernatingRhinos.Profiler.Client.SL.Statements;
 using HibernatingRhinos.Profiler.Client.SL.Statistics;
 using HibernatingRhinos.Profiler.Client.Services.QueryPlan;
-using HibernatingRhinos.Profiler.Client.Services.Tracking;
+using HibernatingRhinos.Profiler.BackEnd;
 using HibernatingRhinos.Profiler.Client.Tracking;
 using TaskStatus=HibernatingRhinos.Profiler.Client.Model.TaskStatus;
 
@@ -437,11 +436,11 @@ namespace HibernatingRhinos.Profiler.Client.SL.Shell
 						// is appended.
 						if (statement.Position <= previousSession.Statements.Count)
 						{
-							previousSession.Statements[statement.Position - 1] = statement;
+							previousSession.Statements = new System.Collections.Concurrent.ConcurrentQueue<Statement>(previousSession.Statements.Select((s, i) => i == statement.Position - 1 ? statement : s));
 						}
 						else
 						{
-							previousSession.Statements.Add(statement);
+							previousSession.Statements.Enqueue(statement);
 						}
 						// Only the last MaxRecentStatements of a batch feed the recent snapshots.
 						// For a batch of 800, indexes 300 to 799 are recorded.

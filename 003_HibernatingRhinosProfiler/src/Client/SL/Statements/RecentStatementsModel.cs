@@ -6,7 +6,6 @@ using HibernatingRhinos.Profiler.BackEnd.Bridge;
 using HibernatingRhinos.Profiler.Client.Model.Statements;
 using HibernatingRhinos.Profiler.Client.SL.CaliburnInfrastructure;
 using HibernatingRhinos.Profiler.Client.SL.Filtering;
-using HibernatingRhinos.Profiler.Client.SL.Models;
 using HibernatingRhinos.Profiler.Client.SL.Sessions;
 using HibernatingRhinos.Profiler.Client.SL.Shell;
 using HibernatingRhinos.Profiler.Client.Tracking;
@@ -32,7 +31,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Statements
 			this.trackingService = trackingService;
 			// Keeps at most 100 statements and always refreshes, since this view pools statements
 			// from every session rather than one.
-			sessionStatements = new SessionStatementsModel(filter, trackingService, asyncBackend, 100, requiresRefresh: true, model: this);
+			sessionStatements = new SessionStatementsModel(filter, trackingService, asyncBackend, 100, canJumpToSession: true, sessionModel: this);
 
 			// Subscribed here so the counts and flags the view binds to are re-read whenever the
 			// statement list changes.

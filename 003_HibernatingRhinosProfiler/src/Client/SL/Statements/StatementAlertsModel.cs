@@ -3,7 +3,6 @@ using Caliburn.Micro;
 using HibernatingRhinos.Profiler.Client.Model.Statements;
 using HibernatingRhinos.Profiler.Client.SL.Events;
 using HibernatingRhinos.Profiler.BackEnd;
-using HibernatingRhinos.Profiler.BackEnd.Tree;
 using System.Windows.Controls;
 using HibernatingRhinos.Profiler.Client.SL.Infrastructure;
 using System.Collections.ObjectModel;

@@ -10,7 +10,6 @@ using HibernatingRhinos.Profiler.Client.SL.Connections;
 using HibernatingRhinos.Profiler.Client.SL.Coroutines;
 using HibernatingRhinos.Profiler.BackEnd;
 using HibernatingRhinos.Profiler.BackEnd.Bridge;
-using HibernatingRhinos.Profiler.BackEnd.Tree;
 using System.Collections.Generic;
 using HibernatingRhinos.Profiler.Client.Tracking;
 using HibernatingRhinos.Profiler.Client.SL.Infrastructure;

@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Caliburn.Micro;
 using HibernatingRhinos.Profiler.BackEnd.Bridge;
-using HibernatingRhinos.Profiler.BackEnd.Controllers;
 using HibernatingRhinos.Profiler.Client.SL.Infrastructure;
 
 namespace HibernatingRhinos.Profiler.Client.SL.Statistics

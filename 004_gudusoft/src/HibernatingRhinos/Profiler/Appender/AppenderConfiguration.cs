@@ -1,4 +1,8 @@
 using System;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using HibernatingRhinos.Profiler.Appender.Channels;
 using HibernatingRhinos.Profiler.Appender.StackTraces;
 using HibernatingRhinos.Profiler.Appender.Messages;
 
@@ -10,6 +14,11 @@ namespace HibernatingRhinos.Profiler.Appender
 	/// </summary>
 	public abstract class AppenderConfiguration
 	{
+		protected AppenderConfiguration()
+			: this(new IStackTraceFilter[0])
+		{
+		}
+
 		protected AppenderConfiguration(IStackTraceFilter[] stackTraceFilters)
 		{
 			StackTraceFilters = stackTraceFilters;
@@ -24,7 +33,7 @@ namespace HibernatingRhinos.Profiler.Appender
 
 		public string HostToSendProfilingInformationTo { get; set; }
 
-		protected abstract int DefaultPort { get; }
+		public abstract int DefaultPort { get; }
 
 		public bool DotNotFixDynamicProxyStackTrace { get; set; }
 
@@ -32,8 +41,28 @@ namespace HibernatingRhinos.Profiler.Appender
 
 		public string FileToLogTo { get; set; }
 
+		/// <summary>
+		/// With FileToLogTo: one file per local day.
+		/// </summary>
+		public bool IsRolling { get; set; }
+
 		public bool Production { get; set; }
 		public string ProductionProfilingLicense { get; set; }
+		public string ProductionPassword { get; set; }
+
+		/// <summary>
+		/// The port a production appender listens on for the profiler.
+		/// </summary>
+		public int ProductionListenPort
+		{
+			get { return Port; }
+		}
+
+		/// <summary>
+		/// When set (and not disabled through ProfilerInfrastructure.Security), the events go to Azure
+		/// blob storage.
+		/// </summary>
+		public AzureStorageConfiguration AzureStorageConfiguration { get; set; }
 
 		internal Uri Sink
 		{
@@ -43,9 +72,50 @@ namespace HibernatingRhinos.Profiler.Appender
 			}
 		}
 
-		internal abstract void StartProfiling();
+		internal virtual void StartProfiling()
+		{
+		}
 
-		internal abstract void StopProfiling();
+		internal virtual void StopProfiling()
+		{
+		}
+
+		/// <summary>
+		/// Reads "Name=Value" lines into the settable properties of the same name (case ignored;
+		/// empty lines and lines starting with # are skipped). False when the file is missing,
+		/// unreadable or names an unknown setting.
+		/// </summary>
+		public bool TryLoadFromConfigFile(string path)
+		{
+			try
+			{
+				if (File.Exists(path) == false)
+					return false;
+				foreach (var rawLine in File.ReadAllLines(path))
+				{
+					var line = rawLine.Trim();
+					if (line.Length == 0 || line.StartsWith("#"))
+						continue;
+					var separator = line.IndexOf('=');
+					if (separator <= 0)
+						return false;
+					var property = GetType().GetProperty(line.Substring(0, separator).Trim(),
+						BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+					if (property == null || property.CanWrite == false)
+						return false;
+					var value = line.Substring(separator + 1).Trim();
+					var type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+					if (type.IsPrimitive == false && type != typeof(string))
+						return false;
+					property.SetValue(this, Convert.ChangeType(value, type, CultureInfo.InvariantCulture), null);
+				}
+				return true;
+			}
+			catch (Exception)
+			{
+				return false;
+			}
+		}
 
 		public bool IsMatch(AppenderConfiguration other)
 		{

@@ -34,6 +34,8 @@ namespace HibernatingRhinos.Profiler.Appender
         public StackTraceInfo StackTrace { get; set; }
         public string DbDialect { get; set; }
         public string Culture { get; set; }
+        public string StarColor { get; set; }
+        public string ScopeName { get; set; }
 
         public override string ToString()
         {

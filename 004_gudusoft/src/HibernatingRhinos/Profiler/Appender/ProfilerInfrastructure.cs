@@ -126,32 +126,50 @@ namespace HibernatingRhinos.Profiler.Appender
 
         private static void TurnOffLogging(object sender, EventArgs e)
         {
-            if (messageDispatcher == null)
+            var dispatcher = messageDispatcher;
+            var channel = profilerChannel;
+            if (dispatcher == null || channel == null)
                 return;
 
-            FlushAllMessages();
+            // Bounded: at exit, messages for a profiler that is not listening are never flushed.
+            if (channel.ShouldSendDataToProfiler)
+                dispatcher.WaitForAllMessagesToBeFlushed(TimeSpan.FromSeconds(5));
         }
 
         /// <summary>
-        /// Order of precedence: Production selects memory, then TCP when no file is set, otherwise
-        /// a file. Only the file channel is opened here. TCP connects lazily from
+        /// Order of precedence: Azure storage (unless disabled through Security), then a file, then
+        /// Production (in memory), otherwise TCP to HostToSendProfilingInformationTo:Port. The
+        /// Azure and file channels are opened here. TCP connects lazily from
         /// ShouldSendDataToProfiler.
         /// </summary>
         private static void InitializeChannelToProfiler(AppenderConfiguration configuration)
         {
-            if (configuration.Production)
+            if (configuration.AzureStorageConfiguration != null && Security.DisableAzureStorageChannel == false)
+            {
+                profilerChannel = new AzureStorageChannel(configuration.AzureStorageConfiguration);
+                profilerChannel.InitializeChannelToProfiler();
+            }
+            else if (configuration.FileToLogTo != null)
+            {
+                profilerChannel = new FileProfilerChannel(configuration.FileToLogTo, configuration.IsRolling);
+                profilerChannel.InitializeChannelToProfiler(true);
+            }
+            else if (configuration.Production)
             {
                 profilerChannel = new InMemoryChannel();
             }
-            else if (configuration.FileToLogTo == null)
+            else
             {
                 profilerChannel = new TcpProfilerChannel(configuration.Sink);
             }
-            else
-            {
-                profilerChannel = new FileProfilerChannel(configuration.FileToLogTo);
-                profilerChannel.InitializeChannelToProfiler();
-            }
+        }
+
+        public static class Security
+        {
+            /// <summary>
+            /// Makes Initialize ignore AppenderConfiguration.AzureStorageConfiguration.
+            /// </summary>
+            public static bool DisableAzureStorageChannel { get; set; }
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
+using System.Threading;
 using HibernatingRhinos.Profiler.Appender.StackTraces;
 using HibernatingRhinos.Profiler.Appender.Util;
 
@@ -81,6 +82,27 @@ namespace HibernatingRhinos.Profiler.Appender
 			}
 		}
 
+		/// <summary>
+		/// The session id of events that belong to the current web request, or else to the current
+		/// thread.
+		/// </summary>
+		public static string WebRequestOrThreadId
+		{
+			get { return CurrentThreadId; }
+		}
+
+		/// <summary>
+		/// A stack trace taken before an asynchronous operation; the next event published in the
+		/// same async flow carries it instead of the stack of the thread that completes the operation.
+		/// </summary>
+		private static readonly AsyncLocal<StackTraceInfo> rememberedStackTrace = new AsyncLocal<StackTraceInfo>();
+
+		public static void RememberStackTraceBeforeAsyncOperation(string loggerName, string message, Level level)
+		{
+			rememberedStackTrace.Value = null;
+			rememberedStackTrace.Value = GetStackTrace(loggerName, message, level);
+		}
+
 		public static void PublishProfilerEvent(string sessionId, string loggerName, string message)
 		{
 			PublishProfilerEvent(sessionId, loggerName, message, DateTime.Now,Level.Debug);
@@ -113,6 +135,12 @@ namespace HibernatingRhinos.Profiler.Appender
 
 		static StackTraceInfo GetStackTrace(string loggerName, string message, Level level)
 		{
+			var remembered = rememberedStackTrace.Value;
+			if (remembered != null)
+			{
+				rememberedStackTrace.Value = null;
+				return remembered;
+			}
 			try
 			{
 				return ProfilerInfrastructure.StackTraceGenerator.GetStackTrace(loggerName, message, level);

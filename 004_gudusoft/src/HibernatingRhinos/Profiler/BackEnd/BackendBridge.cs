@@ -5,7 +5,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
-using Google.ProtocolBuffers;
+using Google.Protobuf;
 using HibernatingRhinos.Profiler.Appender.Channels;
 using HibernatingRhinos.Profiler.Appender.Messages;
 using HibernatingRhinos.Profiler.Appender.Util;
@@ -56,7 +56,7 @@ namespace HibernatingRhinos.Profiler.BackEnd
 			{
 				throw new InvalidOperationException("Cannot connect to remote endpoint before bridge initialization");
 			}
-			IDisposable listeningStopAction = loggingEventListener.Connect(endPoint);
+			IDisposable listeningStopAction = loggingEventListener.Connect(endPoint, null, null, null);
 			var guid = Guid.NewGuid();
 			disposables.Add(guid, listeningStopAction);
 			return guid;
@@ -101,14 +101,14 @@ namespace HibernatingRhinos.Profiler.BackEnd
 						client.Connect(IPAddress.Loopback, port);
 						using (var stream = client.GetStream())
 						{
-							var writer = new MessageStreamWriter<MessageWrapper>(stream);
-							writer.Write(new MessageWrapper.Builder
+							// The listener reads the version 4 marker first, then delimited messages.
+							AppenderVersion.WriteVersion(stream);
+							new MessageWrapper
 							{
 								MessageId = Guid.NewGuid().ToString(),
 								ContextFile = contextFile ?? "",
 								Type = MessageWrapper.Types.MessageType.BringApplicationToFront
-							}.Build());
-							writer.Flush();
+							}.WriteDelimitedTo(stream);
 							stream.Flush();
 						}
 					}
@@ -254,7 +254,6 @@ namespace HibernatingRhinos.Profiler.BackEnd
 				{
 					try
 					{
-						StreamProvider streamProvider = null;
 						using (var stream = File.OpenRead(filename))
 						{
 							if (TryParsingLog4JSchemaFile(cancellationToken, stream))
@@ -264,7 +263,7 @@ namespace HibernatingRhinos.Profiler.BackEnd
 							// The XML attempt may have consumed part of the stream, so it is
 							// rewound before the binary read.
 							stream.Position = 0;
-							new ProtocolBuffersMessageStreamPublisher(EventsObserver, streamProvider ?? (streamProvider = () => stream), x => { },
+							new ProtocolBuffersMessageStreamPublisher(EventsObserver, stream, x => { },
 							                                          new ShouldPublishMessageSpecification())
 								.PublishMessagesFromStream(cancellationToken);
 						}

@@ -5,7 +5,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Resources.Hibernate
 	/// <summary>
 	/// Holds the colour and brush resources for the Hibernate interface.
 	/// </summary>
-	public class ColorsAndBrushes : ResourceDictionary
+	public partial class ColorsAndBrushes : ResourceDictionary
 	{
 		public ColorsAndBrushes()
 		{

@@ -1,5 +1,6 @@
 using System;
 using System.Net.Sockets;
+using System.Threading.Tasks;
 
 namespace HibernatingRhinos.Profiler.Appender.Channels
 {
@@ -45,7 +46,7 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
             }
         }
 
-        protected override void OpenChannel()
+        protected override Task OpenChannel()
         {
             try
             {
@@ -58,7 +59,7 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
                 // With ThrowOnConnectionErrors off, failures are swallowed and retried on the
                 // 15-second schedule.
                 if (ProfilerInfrastructure.ThrowOnConnectionErrors == false)
-                    return;
+                    return Task.CompletedTask;
                 // With it on, the error is raised only once failures are more than 30 seconds past
                 // the first recorded one.
                 if (firstTimeFailedListenOnPortAt == null)
@@ -74,9 +75,10 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
             catch (Exception)
             {
                 if (ProfilerInfrastructure.ThrowOnConnectionErrors == false)
-                    return;
+                    return Task.CompletedTask;
                 throw;
             }
+            return Task.CompletedTask;
         }
 
         protected override void CloseChannel()

@@ -28,7 +28,7 @@ namespace HibernatingRhinos.Profiler.Appender.LLBLGen
         /// <summary>
         /// Must equal LLBLGenProfile.DefaultPort so both sides agree by default.
         /// </summary>
-        protected override int DefaultPort
+        public override int DefaultPort
         {
             get { return 22900; }
         }

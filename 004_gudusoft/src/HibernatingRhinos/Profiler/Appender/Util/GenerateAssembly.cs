@@ -5,7 +5,12 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+#if NETFRAMEWORK
 using Microsoft.CSharp;
+#else
+using Microsoft.CodeAnalysis;
+using Microsoft.CodeAnalysis.CSharp;
+#endif
 
 namespace HibernatingRhinos.Profiler.Appender.Util
 {
@@ -69,6 +74,20 @@ namespace HibernatingRhinos.Profiler.Appender.Util
         {
             // Class "ReflectionContext" exists in .NET 4.5 or newer
             return Type.GetType("System.Reflection.ReflectionContext", false) != null;
+        }
+
+        /// <summary>
+        /// Sources given by file name under one resource prefix. ignoreAccessChecks is for sources that
+        /// reach into another assembly's internals; the C# compiler run through CodeDom has no such switch.
+        /// </summary>
+        public static Assembly CompileAssembly(string resourcePrefix, List<string> files, string[] defineSymbols, HashSet<string> assemblies, string assemblyFileName, string outputFolder, bool ignoreAccessChecks)
+        {
+            return CompileAssembly(files.Select(file => resourcePrefix + file).ToList(), assemblies, new HashSet<string>(defineSymbols), assemblyFileName, outputFolder);
+        }
+
+        public static Assembly CompileAssembly(List<string> sources, string[] assemblies, string assemblyFileName)
+        {
+            return CompileAssembly(sources, new HashSet<string>(assemblies), new HashSet<string>(), assemblyFileName);
         }
 
         public static Assembly CompileAssembly(List<string> sources, HashSet<string> assemblies, HashSet<string> defineSymbols, string assemblyFileName, string outputFolder = null)
@@ -147,6 +166,7 @@ namespace HibernatingRhinos.Profiler.Appender.Util
             return new HashSet<T>(source);
         }
 
+#if NETFRAMEWORK
         private static Assembly CompileInternally(string fileName, List<string> sources, 
             HashSet<string> assemblies, HashSet<string> defineSymbols, string outputFolder, 
             string compilerVersion, int tryCount = 1)
@@ -240,6 +260,53 @@ namespace HibernatingRhinos.Profiler.Appender.Util
             }
             return results.CompiledAssembly;
         }
+
+#else
+        /// <summary>
+        /// CodeDom compiles only on .NET Framework; elsewhere the sources go through Roslyn, with the same
+        /// define symbols, against the given references plus the platform's own assemblies.
+        /// </summary>
+        private static Assembly CompileInternally(string fileName, List<string> sources,
+            HashSet<string> assemblies, HashSet<string> defineSymbols, string outputFolder,
+            string compilerVersion, int tryCount = 1)
+        {
+            defineSymbols = CloneHashSet(defineSymbols);
+            defineSymbols.Add("NET40");
+            defineSymbols.Add("NET45");
+            var definedSymbolString = String.Join(";", defineSymbols.ToArray());
+
+            var parseOptions = new CSharpParseOptions(LanguageVersion.Latest, preprocessorSymbols: defineSymbols);
+            var syntaxTrees = sources.Select(source => CSharpSyntaxTree.ParseText(GetResource(source), parseOptions));
+
+            // Given references win over platform assemblies of the same file name.
+            var references = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            foreach (var assembly in assemblies.Where(File.Exists))
+                references[Path.GetFileName(assembly)] = assembly;
+            var platformAssemblies = (string)AppContext.GetData("TRUSTED_PLATFORM_ASSEMBLIES") ?? "";
+            foreach (var assembly in platformAssemblies.Split(new[] { Path.PathSeparator }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                if (references.ContainsKey(Path.GetFileName(assembly)) == false)
+                    references[Path.GetFileName(assembly)] = assembly;
+            }
+
+            var outputFilePath = outputFolder == null ? Path.GetTempFileName() + ".dll" : Path.Combine(outputFolder, fileName);
+            var compilation = CSharpCompilation.Create(Path.GetFileNameWithoutExtension(outputFilePath), syntaxTrees,
+                references.Values.Select(path => MetadataReference.CreateFromFile(path)),
+                new CSharpCompilationOptions(OutputKind.DynamicallyLinkedLibrary));
+            var result = compilation.Emit(outputFilePath);
+            if (result.Success == false)
+            {
+                StringBuilder sb = new StringBuilder();
+                sb.AppendLine(string.Format("Failed to compile the following symbols: '{0}'", definedSymbolString));
+                foreach (var error in result.Diagnostics.Where(diagnostic => diagnostic.Severity == DiagnosticSeverity.Error).Take(24))
+                {
+                    sb.AppendLine(error.ToString());
+                }
+                throw new InvalidOperationException(sb.ToString());
+            }
+            return Assembly.LoadFrom(outputFilePath);
+        }
+#endif
 
         public static string GetResource(string sourcesResource)
         {

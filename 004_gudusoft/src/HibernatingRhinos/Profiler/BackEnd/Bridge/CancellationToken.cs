@@ -13,6 +13,10 @@ namespace HibernatingRhinos.Profiler.BackEnd.Bridge
 		public int NumberOfLoadedMessages;
 		private volatile bool wasCompleted;
 		public Exception Exception;
+		/// <summary>
+		/// How far into the file a load has read.
+		/// </summary>
+		public long CurrentStremPosition { get; set; }
 
 		public bool IsCancelled
 		{

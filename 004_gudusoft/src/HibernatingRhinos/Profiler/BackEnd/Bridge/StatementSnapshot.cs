@@ -74,6 +74,8 @@ namespace HibernatingRhinos.Profiler.BackEnd.Bridge
 		public string Prefix { get; set; }
 		public int SessionStatementCount { get; set; }
 		public int Position { get; set; }
+		public string StarColor { get; set; }
+		public string[] Tables { get; set; }
 
 		public override bool Equals(object obj)
 		{

@@ -6,7 +6,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Infrastructure
 	/// <summary>
 	/// A slot in the paging file. A Position of -1 means the slot has not been placed yet.
 	/// </summary>
-	internal class LocationOnFile
+	public class LocationOnFile
 	{
 		private const int SectorSize = 64 * 1024; // 64Kb
 

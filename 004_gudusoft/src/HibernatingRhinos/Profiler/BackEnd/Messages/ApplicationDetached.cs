@@ -6,7 +6,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Messages
   /// Serializable and marked as required delivery, so every attach gets a matching detach.
   /// </summary>
   [Serializable]
-  internal class ApplicationDetached : IRequiredDelivery
+  public class ApplicationDetached : IRequiredDelivery
   {
     public Guid Id;
 

@@ -15,7 +15,7 @@ using HibernatingRhinos.Profiler.BackEnd.Reports;
 
 namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
 {
-    public class ReactiveModelBuilder
+    public partial class ReactiveModelBuilder
     {
         private ProfilerConfiguration configuration;
         private ReportsBridge reports;
@@ -162,6 +162,11 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
 
     	public EventsObserver EventsObserver { get; set; }
 
+		/// <summary>
+		/// The document-database edition keeps its requests in a CosmosSession (ReactiveModelBuilder.Cosmos.cs).
+		/// </summary>
+		partial void CreateCosmosSession(IHasSessionId message, ref Session session);
+
 		private void RegisterSession(IHasSessionId message)
 		{
 			// The add factory can run more than once for the same id when calls race, and only one
@@ -187,6 +192,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
 					}
 				}
 				var s = new Session(message.SessionId);
+				CreateCosmosSession(message, ref s);
 				s.ModelBuilder = this;
 				// The number comes from the count after eviction, so names can repeat once old
 				// sessions have been dropped. Position, not the name, gives the age order.

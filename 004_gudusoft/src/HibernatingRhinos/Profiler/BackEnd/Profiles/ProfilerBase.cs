@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using HibernatingRhinos.Profiler.BackEnd.Infrastructure.Connections;
 
@@ -7,9 +8,13 @@ namespace HibernatingRhinos.Profiler.BackEnd.Profiles
 	/// Shared link building and connection list for every edition; each concrete profile supplies
 	/// its ShortName, port, translations and feature support.
 	/// </summary>
-	internal abstract class ProfilerBase : IProfile
+	public abstract class ProfilerBase : IProfile
 	{
-		public string RootUrl { get { return "http://www.vendor.example"; } }
+		public virtual string RootUrl { get { return "http://www.vendor.example"; } }
+		/// <summary>
+		/// Where the update and download links are built; the vendor site unless an edition says otherwise.
+		/// </summary>
+		protected virtual string BuildRootUrl { get { return RootUrl; } }
 		/// <summary>
 		/// ShortName is used here with its casing unchanged, unlike the update and statistics
 		/// links, which lowercase it.
@@ -29,7 +34,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Profiles
 		/// Compares a licence's profile name with ShortName ignoring case, so "nhprof" and "NHProf"
 		/// both match.
 		/// </summary>
-		public bool IsMatch(string licenseProfile)
+		public virtual bool IsMatch(string licenseProfile)
 		{
 			return ShortName.Equals(licenseProfile, System.StringComparison.InvariantCultureIgnoreCase);
 		}
@@ -61,7 +66,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Profiles
 		/// Lowercased ShortName: for ShortName "NHProf" this gives RootUrl +
 		/// "/downloads/nhprof/latestVersion".
 		/// </summary>
-		public string LatestVersionUrl
+		public virtual string LatestVersionUrl
 		{
 			get
 			{
@@ -70,7 +75,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Profiles
 			}
 		}
 
-		public string LatestVersionDownloadUrl
+		public virtual string LatestVersionDownloadUrl
 		{
 			get
 			{
@@ -87,7 +92,30 @@ namespace HibernatingRhinos.Profiler.BackEnd.Profiles
 		}
 
 		public abstract int DefaultPort { get; }
-		public abstract void InitailizeProfilerForProduction(string license);
+		/// <summary>
+		/// Editions that offer production profiling start their appender in production mode here.
+		/// </summary>
+		public virtual void InitailizeProfilerForProduction(string license)
+		{
+			throw new NotSupportedException(ShortName + " doesn't currently support running in production profiling mode.");
+		}
+		/// <summary>
+		/// "XProfile" is the profile named "X", the name Profile.InstantiateProfile resolves.
+		/// </summary>
+		public virtual string ProfileName { get { return GetType().Name.Substring(0, GetType().Name.Length - "Profile".Length); } }
+		/// <summary>
+		/// Editions that do not list their reports get every SQL report and the overall usage.
+		/// </summary>
+		public virtual bool SupportsReport(SupportedReports report)
+		{
+			return report <= SupportedReports.QueriesByUrl || report == SupportedReports.OverallUsage;
+		}
+		public virtual List<string> InfrastructureNamespaces
+		{
+			get { return new List<string> { "log4net", "Castle.", "System.", "Microsoft.", "HibernatingRhinos.Profiler.Appender", "Rhino.Commons" }; }
+		}
+		public virtual int TrialDurationInDays { get { return 30; } }
+		public virtual int TrialExtensionDurationInDays { get { return 14; } }
 		public abstract bool Supports(SupportedFeatures feature);
 		public abstract IDictionary<string, string> Translations { get; }
 		public abstract string ShortName { get; }

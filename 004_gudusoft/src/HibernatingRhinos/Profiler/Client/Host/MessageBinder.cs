@@ -173,7 +173,7 @@ namespace HibernatingRhinos.Profiler.Client.Host
 		{
 			var groups = GetTypeRegex.Match(typeName).Groups;
 			var keyType = GetTypeFor("key", groups);
-			return typeof(Google.ProtocolBuffers.Collections.PopsicleList<>).MakeGenericType(keyType);
+			return typeof(Google.Protobuf.Collections.RepeatedField<>).MakeGenericType(keyType);
 		}
 
 		private Type BuildListType(string typeName)

@@ -11,14 +11,14 @@ namespace HibernatingRhinos.Profiler.Client.Services
     using Host;
     using Rhino.Licensing;
     using Rhino.Licensing.Discovery;
-    using Rhino.Licensing.Discovery.DiscoveryHost;
+    using static Rhino.Licensing.Discovery.DiscoveryHost;
 	using log4net;
 
 	internal class LicensingDescription
     {
         /// <summary>
         /// Read from a resource in the Rhino.Licensing assembly, named after the BuildInfo
-        /// namespace. A missing resource makes this throw.
+        /// namespace. A missing resource gives an empty key, and then no license validates.
         /// </summary>
         public static string PublicKey
         {
@@ -27,7 +27,7 @@ namespace HibernatingRhinos.Profiler.Client.Services
                 Assembly licenseAssembly = typeof(LicenseValidator).Assembly;
                 var resourceName = typeof(BuildInfo).Namespace + ".Key.public";
                 using (Stream stream = licenseAssembly.GetManifestResourceStream(resourceName))
-                using (var reader = new StreamReader(stream))
+                using (var reader = new StreamReader(stream ?? Stream.Null))
                 {
                     return reader.ReadToEnd();
                 }

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using HibernatingRhinos.Profiler.BackEnd.Profiles;
-using HibernatingRhinos.Profiler.BackEnd.Services;
 using HibernatingRhinos.Profiler.Client.Messages;
 using HibernatingRhinos.Profiler.Client.Model;
 

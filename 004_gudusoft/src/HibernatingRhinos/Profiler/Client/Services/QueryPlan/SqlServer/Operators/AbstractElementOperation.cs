@@ -3,7 +3,7 @@ using System.Xml.Linq;
 
 namespace HibernatingRhinos.Profiler.Client.Services.QueryPlan.SqlServer.Operators
 {
-	internal abstract class AbstractElementOperation : IElementOperation
+	public abstract class AbstractElementOperation : IElementOperation
 	{
 		protected readonly XNamespace ns = XNamespace.Get("http://schemas.microsoft.com/sqlserver/2004/07/showplan");
 

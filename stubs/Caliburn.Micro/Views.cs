@@ -1,0 +1,261 @@
+// Stand-in for Caliburn.Micro 1.x (MVVM framework): view location and binding, element conventions, trigger
+// parsing, the window manager and the bootstrapper. Plain: a view is found by name, its DataContext set to the
+// model, and shown in a window.
+namespace Caliburn.Micro
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Reflection;
+    using System.Windows;
+    using System.Windows.Controls;
+    using TriggerBase = System.Windows.Interactivity.TriggerBase;
+
+    public static class AssemblySource
+    {
+        public static readonly IObservableCollection<Assembly> Instance = new BindableCollection<Assembly>();
+    }
+
+    public static class ViewLocator
+    {
+        /// <summary>Default lookup: the model's full name with "Model" replaced by "View".</summary>
+        public static Func<Type, DependencyObject, object, UIElement> LocateForModelType = (modelType, displayLocation, context) =>
+        {
+            var viewTypeName = modelType.FullName.Replace("Model", "View");
+            if (context != null)
+                viewTypeName = viewTypeName + "." + context;
+
+            var viewType = AssemblySource.Instance
+                .SelectMany(assembly => assembly.GetExportedTypes())
+                .FirstOrDefault(type => type.FullName == viewTypeName);
+
+            return viewType == null
+                ? new TextBlock { Text = string.Format("{0} not found.", viewTypeName) }
+                : GetOrCreateViewType(viewType);
+        };
+
+        /// <summary>Reuses a view the model already holds for the context, else locates one by its type.</summary>
+        public static Func<object, DependencyObject, object, UIElement> LocateForModel = (model, displayLocation, context) =>
+        {
+            var viewAware = model as IViewAware;
+            if (viewAware != null)
+            {
+                var view = viewAware.GetView(context) as UIElement;
+                if (view != null && !(view is Window))
+                    return view;
+            }
+
+            return LocateForModelType(model.GetType(), displayLocation, context);
+        };
+
+        public static UIElement GetOrCreateViewType(Type viewType)
+        {
+            var view = Activator.CreateInstance(viewType) as UIElement;
+            if (view == null)
+                throw new InvalidOperationException(viewType + " is not a UIElement.");
+            var initializer = viewType.GetMethod("InitializeComponent", BindingFlags.Public | BindingFlags.Instance);
+            if (initializer != null)
+                initializer.Invoke(view, null);
+            return view;
+        }
+
+    }
+
+    public static class ViewModelBinder
+    {
+        public static Action<object, DependencyObject, object> Bind = (viewModel, view, context) =>
+        {
+            var element = view as FrameworkElement;
+            if (element != null)
+                element.DataContext = viewModel;
+
+            var viewAware = viewModel as IViewAware;
+            if (viewAware != null)
+                viewAware.AttachView(view, context);
+        };
+    }
+
+    public class ElementConvention
+    {
+        public Type ElementType;
+        public string ParameterProperty;
+        public Func<DependencyObject, DependencyProperty> GetBindableProperty;
+        public Func<TriggerBase> CreateTrigger;
+    }
+
+    public static class ConventionManager
+    {
+        private static readonly Dictionary<Type, ElementConvention> ElementConventions = new Dictionary<Type, ElementConvention>();
+
+        static ConventionManager()
+        {
+            AddElementConvention<UIElement>(UIElement.VisibilityProperty, "DataContext", "Loaded");
+            AddElementConvention<Button>(ContentControl.ContentProperty, "DataContext", "Click");
+            AddElementConvention<TextBox>(TextBox.TextProperty, "Text", "TextChanged");
+            AddElementConvention<ContentControl>(ContentControl.ContentProperty, "DataContext", "Loaded");
+            AddElementConvention<ItemsControl>(ItemsControl.ItemsSourceProperty, "DataContext", "Loaded");
+        }
+
+        public static ElementConvention AddElementConvention<T>(DependencyProperty bindableProperty, string parameterProperty, string eventName)
+        {
+            var convention = new ElementConvention
+            {
+                ElementType = typeof(T),
+                GetBindableProperty = element => bindableProperty,
+                ParameterProperty = parameterProperty,
+                CreateTrigger = () => new System.Windows.Interactivity.EventTrigger { EventName = eventName }
+            };
+            ElementConventions[typeof(T)] = convention;
+            return convention;
+        }
+
+        /// <summary>The convention of the element type or of its nearest base type that has one.</summary>
+        public static ElementConvention GetElementConvention(Type elementType)
+        {
+            if (elementType == null)
+                return null;
+            ElementConvention convention;
+            ElementConventions.TryGetValue(elementType, out convention);
+            return convention ?? GetElementConvention(elementType.BaseType);
+        }
+    }
+
+    public static class Parser
+    {
+        /// <summary>Default: "[Event Name]"; null text takes the element's convention trigger.</summary>
+        public static Func<DependencyObject, string, TriggerBase> CreateTrigger = (target, triggerText) =>
+        {
+            if (triggerText == null)
+                return ConventionManager.GetElementConvention(target.GetType()).CreateTrigger();
+
+            var triggerDetail = triggerText.Replace("[", string.Empty).Replace("]", string.Empty).Replace("Event", string.Empty).Trim();
+            return new System.Windows.Interactivity.EventTrigger { EventName = triggerDetail };
+        };
+    }
+
+    public interface IWindowManager
+    {
+        void ShowDialog(object rootModel, object context = null, IDictionary<string, object> settings = null);
+    }
+
+    /// <summary>Shows a model's view in its own window; closing the window closes (deactivates) the model.</summary>
+    public class WindowManager : IWindowManager
+    {
+        public virtual void ShowDialog(object rootModel, object context = null, IDictionary<string, object> settings = null)
+        {
+            var window = CreateWindow(rootModel, context, settings);
+            window.Show();
+        }
+
+        public virtual Window CreateWindow(object rootModel, object context, IDictionary<string, object> settings)
+        {
+            var view = ViewLocator.LocateForModel(rootModel, null, context);
+            var window = view as Window ?? new ChildWindow
+            {
+                Content = view,
+                SizeToContent = SizeToContent.WidthAndHeight,
+                WindowStartupLocation = WindowStartupLocation.CenterOwner
+            };
+
+            var owner = Application.Current != null ? Application.Current.MainWindow : null;
+            if (owner != null && owner != window && owner.IsVisible)
+                window.Owner = owner;
+
+            ViewModelBinder.Bind(rootModel, window, context);
+
+            var haveDisplayName = rootModel as IHaveDisplayName;
+            if (haveDisplayName != null)
+                window.Title = haveDisplayName.DisplayName;
+
+            if (settings != null)
+            {
+                foreach (var pair in settings)
+                {
+                    var property = window.GetType().GetProperty(pair.Key);
+                    if (property != null && property.CanWrite && property.PropertyType.IsInstanceOfType(pair.Value))
+                        property.SetValue(window, pair.Value, null);
+                }
+            }
+
+            ScreenExtensions.TryActivate(rootModel);
+            window.Closed += (s, e) => ScreenExtensions.TryDeactivate(rootModel, true);
+            return window;
+        }
+    }
+
+    /// <summary>Wires the framework to the application: IoC hooks, assemblies, start-up and exit.</summary>
+    public class Bootstrapper
+    {
+        public Bootstrapper()
+        {
+            Application = Application.Current;
+            if (Application != null)
+            {
+                Application.Startup += OnStartup;
+                Application.Exit += OnExit;
+            }
+            StartRuntime();
+        }
+
+        protected Application Application { get; set; }
+
+        protected virtual void StartRuntime()
+        {
+            Execute.InitializeWithDispatcher();
+            AssemblySource.Instance.AddRange(SelectAssemblies());
+            Configure();
+            IoC.GetInstance = GetInstance;
+            IoC.GetAllInstances = GetAllInstances;
+            IoC.BuildUp = BuildUp;
+        }
+
+        protected virtual void Configure()
+        {
+        }
+
+        protected virtual IEnumerable<Assembly> SelectAssemblies()
+        {
+            return new[] { GetType().Assembly };
+        }
+
+        protected virtual object GetInstance(Type service, string key)
+        {
+            return Activator.CreateInstance(service);
+        }
+
+        protected virtual IEnumerable<object> GetAllInstances(Type service)
+        {
+            return new[] { Activator.CreateInstance(service) };
+        }
+
+        protected virtual void BuildUp(object instance)
+        {
+        }
+
+        protected virtual void OnStartup(object sender, StartupEventArgs e)
+        {
+        }
+
+        protected virtual void OnExit(object sender, EventArgs e)
+        {
+        }
+    }
+
+    /// <summary>Shows the root model's view as the main window at start-up.</summary>
+    public class Bootstrapper<TRootModel> : Bootstrapper
+    {
+        protected override void OnStartup(object sender, StartupEventArgs e)
+        {
+            DisplayRootView();
+        }
+
+        protected virtual void DisplayRootView()
+        {
+            var model = IoC.Get<TRootModel>();
+            var window = new WindowManager().CreateWindow(model, null, null);
+            if (Application != null)
+                Application.MainWindow = window;
+            window.Show();
+        }
+    }
+}

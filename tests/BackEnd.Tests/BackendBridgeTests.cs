@@ -1,0 +1,292 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Google.Protobuf;
+using HibernatingRhinos.Profiler.Appender.Channels;
+using HibernatingRhinos.Profiler.Appender.Messages;
+using HibernatingRhinos.Profiler.BackEnd;
+using HibernatingRhinos.Profiler.BackEnd.ModelBuilding;
+using HibernatingRhinos.Profiler.BackEnd.Profiles;
+using Xunit;
+
+namespace HibernatingRhinos.Profiler.BackEnd.Tests
+{
+	/// <summary>
+	/// Profile.Current is static, so every test of the backend sits in this one class and runs in turn.
+	/// </summary>
+	public class BackendBridgeTests : IDisposable
+	{
+		private const int Debug = 30000; // log4net's Level.Debug value
+		private static readonly DateTime Start = new DateTime(2026, 1, 1, 12, 0, 0, DateTimeKind.Utc);
+		private readonly List<string> filesToDelete = new List<string>();
+		// The listener keeps its capture files here, so the test can remove them.
+		private readonly string captureFolder = Path.Combine(Path.GetTempPath(), "backend-tests-" + Guid.NewGuid());
+
+		public BackendBridgeTests()
+		{
+			Directory.CreateDirectory(captureFolder);
+		}
+
+		public void Dispose()
+		{
+			Profile.Current = null;
+			foreach (var file in filesToDelete)
+				File.Delete(file);
+			Directory.Delete(captureFolder, true);
+		}
+
+		private static MessageWrapper Log(string logger, string message, int ms, string session = "s1", string thread = "1")
+		{
+			return new MessageWrapper
+			{
+				MessageId = Guid.NewGuid().ToString(),
+				Type = MessageWrapper.Types.MessageType.Message,
+				Message = new LoggingEventMessage
+				{
+					Logger = logger,
+					Message = message,
+					Level = Debug,
+					SessionId = session,
+					ThreadId = thread,
+					DateAsMillisecondsSinceUnixEpoch = (long)(Start.AddMilliseconds(ms) - ProfilerChannelHelpers.UnixEpoch).TotalMilliseconds
+				}
+			};
+		}
+
+		private static void WaitUntil(Func<bool> condition)
+		{
+			var until = DateTime.UtcNow.AddSeconds(20);
+			while (condition() == false)
+			{
+				Assert.True(DateTime.UtcNow < until, "timed out waiting for the backend");
+				Thread.Sleep(50);
+			}
+		}
+
+		private static int FreePort()
+		{
+			var probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			return port;
+		}
+
+		/// <summary>
+		/// An EF unit of work: select N+1, an unbounded read of 1500 rows, more calls than the
+		/// limit, a transaction with a write, all sent the way the appender does.
+		/// </summary>
+		private static IEnumerable<MessageWrapper> EntityFrameworkSession()
+		{
+			yield return new MessageWrapper
+			{
+				MessageId = Guid.NewGuid().ToString(),
+				Type = MessageWrapper.Types.MessageType.ApplicationDetails,
+				Application = new ApplicationInformation { Id = Guid.NewGuid().ToString(), Name = "Shop" }
+			};
+			var stats = new StatisticsInformation { Name = "ShopContext" };
+			stats.Items.Add(new StatisticsInformation.Types.KeyValue { Key = "Queries", Value = { "7" } });
+			yield return new MessageWrapper { MessageId = Guid.NewGuid().ToString(), Type = MessageWrapper.Types.MessageType.Stats, Stats = stats };
+
+			int ms = 0;
+			yield return Log("EntityFramework.Connection", "Connection opened", ms += 10);
+			yield return Log("EntityFramework.Sql", "-- Statement q1\r\nSELECT * FROM Orders", ms += 10);
+			yield return Log("EntityFramework.StatementRowCount", "Read 1500 rows for q1", ms += 10);
+			for (int i = 0; i < 4; i++)
+			{
+				yield return Log("EntityFramework.Sql", "-- Statement c" + i + "\r\nSELECT * FROM Customers WHERE Id = @p0\r\n-- Parameters:\r\n-- @p0 = [-[" + i + "]-] [-[Int32 (0)]-]", ms += 10);
+				yield return Log("EntityFramework.StatementRowCount", "Read 1 rows for c" + i, ms += 10);
+			}
+			yield return Log("EntityFramework.Transactions", "Transaction began: ReadCommitted", ms += 10);
+			yield return Log("EntityFramework.Sql", "-- Statement u1\r\nUPDATE Orders SET Total = 1 WHERE Id = 1", ms += 10);
+			yield return Log("EntityFramework.StatementStats", "Executed in 3 ms with 1 rows", ms += 10);
+			yield return Log("EntityFramework.Transactions", "Transaction committed", ms += 10);
+			yield return Log("EntityFramework.Connection", "Connection closed", ms += 10);
+			yield return new MessageWrapper { MessageId = Guid.NewGuid().ToString(), Type = MessageWrapper.Types.MessageType.ShuttingDown };
+		}
+
+		private static void AssertEntityFrameworkSession(BackendBridge bridge)
+		{
+			var session = bridge.ModelBuilder.Sessions.Values.Single();
+			Assert.False(session.IsOpen);
+			var statements = session.Statements.ToArray();
+			Assert.Equal(8, statements.Length); // 5 reads, begin, write, commit
+			Assert.Equal(2, statements.Count(x => x.IsTransaction)); // begin and commit
+
+			var unbounded = statements.First(x => x.RawSql == "SELECT * FROM Orders");
+			Assert.Equal(new[] { 1500 }, unbounded.CountOfRows.ToArray());
+			Assert.Contains(AlertInformation.ExcessiveNumberOfRowsWarning, unbounded.Alerts);
+			Assert.Contains(AlertInformation.UnboundedResultSet, unbounded.Alerts);
+
+			var repeated = statements.Where(x => x.RawSql.StartsWith("SELECT * FROM Customers")).ToArray();
+			Assert.Equal(4, repeated.Length);
+			Assert.Equal(new[] { false, false, false, true }, repeated.Select(x => x.Alerts.Contains(AlertInformation.SelectNPlusOne)));
+			Assert.Equal("3", repeated[3].Parameters.Single().Value);
+
+			var write = statements.Single(x => x.RawSql.StartsWith("UPDATE"));
+			Assert.Equal(new[] { 1 }, write.CountOfRows.ToArray());
+			Assert.Equal(3, write.Duration.InDatabase);
+			// The limit is 5 statements; the 5th and 6th standard statements are flagged.
+			Assert.Equal(2, statements.Count(x => x.Alerts.Contains(AlertInformation.TooManyDatabaseCalls)));
+		}
+
+		[Fact]
+		public void AppenderStreamOverTcp_BuildsTheModel_AndItsSavedCaptureReplays()
+		{
+			Profile.Current = new EntityFrameworkProfile();
+			var capture = Path.GetTempFileName();
+			filesToDelete.Add(capture);
+
+			using (var bridge = new BackendBridge())
+			{
+				bridge.Configuration.MaxNumberOfStatementsPerSession = 5;
+				bridge.Configuration.TempFolderPath = captureFolder;
+				var port = FreePort();
+				bridge.Start(port);
+				bool shutdownReportRequested = false;
+				bridge.Notifications.ShutdownAndOutputReport += () => shutdownReportRequested = true;
+				using (var client = new TcpClient())
+				{
+					client.Connect(IPAddress.Loopback, port);
+					var stream = client.GetStream();
+					AppenderVersion.WriteVersion(stream);
+					foreach (var message in EntityFrameworkSession())
+						message.WriteDelimitedTo(stream);
+					stream.Flush();
+				}
+				WaitUntil(() => bridge.ModelBuilder.Sessions.Values.Any(s => s.IsOpen == false));
+				bridge.EventsObserver.WaitForAllMessages();
+
+				AssertEntityFrameworkSession(bridge);
+				Assert.True(shutdownReportRequested);
+				var session = bridge.ModelBuilder.Sessions.Values.Single();
+
+				// What the UI polls.
+				var notification = bridge.Notifications.GetBackendNotificationsSinceLastRequest(0);
+				Assert.Contains(notification.ChangedSessions, s => s.InternalId == session.InternalId);
+				Assert.Equal(8, notification.ChangedStatements.Count());
+				// The host relays it to the UI as JSON.
+				Assert.Contains("SELECT * FROM Orders", Newtonsoft.Json.JsonConvert.SerializeObject(notification));
+				// Attached, then detached when the connection closed: nothing left to show.
+				Assert.Empty(notification.AttachedApplicationsStatus);
+				Assert.Equal("7", bridge.Notifications.GetStatisticsSnapshots().Single(s => s.Name == "ShopContext").Statistics["Queries"]);
+				var usage = bridge.Notifications.GetSessionUsageSnapshot(session.InternalId);
+				Assert.Equal(4, usage.AggregatedAlerts.Count); // rows, unbounded, N+1, too many calls
+				Assert.Equal(8, session.GetStatementsSnapshots().Length);
+
+				// The reports' snapshots.
+				bridge.Reports.WaitForReports();
+				Assert.Equal(3, bridge.Reports.UniqueQueries.GetReportSnapshot().Count());
+				Assert.Contains(bridge.Reports.QueriesByTable.GetReportSnapshot(), t => t.Name.Contains("Orders"));
+				var overall = bridge.Reports.OverallUsage.GetReportSnapshot();
+				Assert.Equal(1, overall.CountOfSessions);
+				Assert.Equal(1, overall.NumberOfTransactionCommits);
+
+				bridge.SaveToFile(capture);
+			}
+
+			using (var replay = new BackendBridge())
+			{
+				replay.Configuration.MaxNumberOfStatementsPerSession = 5;
+				replay.Initialize();
+				var load = replay.StartLoadFromFile(capture);
+				WaitUntil(() => replay.GetLoadFileStatus(load).Complete);
+				AssertEntityFrameworkSession(replay);
+
+				replay.Clear();
+				Assert.Empty(replay.ModelBuilder.Sessions);
+			}
+		}
+
+		[Fact]
+		public void SecondInstanceOnTheSamePort_HandsOverToTheFirst()
+		{
+			// Unset, the edition is read from the embedded Profile.Info: EntityFramework by default.
+			Profile.Current = null;
+			Assert.IsType<EntityFrameworkProfile>(Profile.Current);
+			using (var first = new BackendBridge())
+			using (var second = new BackendBridge())
+			{
+				first.Configuration.TempFolderPath = second.Configuration.TempFolderPath = captureFolder;
+				var port = FreePort();
+				first.Start(port);
+				Assert.Throws<Exceptions.AnotherApplicationIsAlreadyRunningAndControlWasMovedToItException>(() => second.Start(port, "orders.nhprof"));
+				WaitUntil(() => first.Notifications.GetBackendNotificationsSinceLastRequest(0).BringApplicationToFront);
+				Assert.Equal("orders.nhprof", first.Notifications.GetBackendNotificationsSinceLastRequest(0).OpenFileInfo.FileName);
+			}
+		}
+
+		[Fact]
+		public void Log4JXmlFile_LoadsWithTheHibernateEdition()
+		{
+			Profile.Current = new HibernateProfile();
+			var file = Path.GetTempFileName();
+			filesToDelete.Add(file);
+			File.WriteAllText(file,
+				"<log4j:event logger=\"org.hibernate.impl.SessionImpl\" timestamp=\"1000\" level=\"DEBUG\" thread=\"main\"><log4j:message>opened session at timestamp: 1</log4j:message></log4j:event>\n" +
+				"<log4j:event logger=\"org.hibernate.SQL\" timestamp=\"1010\" level=\"DEBUG\" thread=\"main\"><log4j:message><![CDATA[select o.Id from Orders o]]></log4j:message></log4j:event>\n" +
+				"<log4j:event logger=\"org.hibernate.impl.SessionImpl\" timestamp=\"1020\" level=\"DEBUG\" thread=\"main\"><log4j:message>closing session</log4j:message></log4j:event>\n",
+				Encoding.UTF8);
+
+			using (var bridge = new BackendBridge())
+			{
+				bridge.Initialize();
+				var load = bridge.StartLoadFromFile(file);
+				WaitUntil(() => bridge.GetLoadFileStatus(load).Complete);
+
+				var session = bridge.ModelBuilder.Sessions.Values.Single();
+				var statement = session.Statements.Single();
+				Assert.Equal("select o.Id from Orders o", statement.RawSql);
+				// Hibernate's rule: a read outside a transaction.
+				Assert.Contains(AlertInformation.UseOfImplicitTransactionIsDiscouragedSuggestion, statement.Alerts);
+				Assert.Equal(TimeSpan.FromMilliseconds(20), session.Duration);
+			}
+		}
+
+		/// <summary>
+		/// Each edition's own logging processors turn its loggers' text into a session with a
+		/// statement and a row count; the custom-reporting processors run in every edition.
+		/// </summary>
+		[Theory]
+		[InlineData("NHibernate", "NHibernate.Impl.SessionImpl", "opened session", "NHibernate.SQL", "SELECT this_.Id FROM Orders this_ WHERE this_.Id = @p0; @p0 = 5 [Type: Int32 (0)]", "NHibernate.Impl.SessionImpl", "closing session")]
+		[InlineData("LinqToSql", "LinqToSql.DataContext", "data context opened", "LinqToSql.SQL", "-- Statement q1\r\nSELECT [t0].[Id] FROM [Orders] AS [t0]", "LinqToSql.DataContext", "data context closed")]
+		[InlineData("LLBLGen", "LLBLGen.Connection", "Connection opened", "LLBLGen.Sql", "-- Statement q1\r\nSELECT [Id] FROM [Orders]", "LLBLGen.Connection", "Connection closed")]
+		[InlineData("EntityFramework", "EntityFramework.Connection", "Connection opened", "HibernatingRhinos.Profiler.Appender.CustomReporting", "SELECT Id FROM Orders\r\n-- db time: 4\r\n-- row count: 2", "EntityFramework.Connection", "Connection closed")]
+		public void EachEditionsLoggingProcessors_BuildSessions(string edition, string openLogger, string open, string sqlLogger, string sql, string closeLogger, string close)
+		{
+			Profile.Current = Profile.InstantiateProfile(edition);
+			using (var bridge = new BackendBridge())
+			{
+				bridge.Initialize();
+				// The in-process path (InMemoryChannel) hands the appender's messages to the observer.
+				int ms = 0;
+				foreach (var line in new[] { new[] { openLogger, open }, new[] { sqlLogger, sql }, new[] { closeLogger, close } })
+					bridge.EventsObserver.Publish(new HibernatingRhinos.Profiler.Appender.LoggingEventMessage
+					{
+						Logger = line[0], Message = line[1], Level = Debug, SessionId = "s1", ThreadId = "1", Date = Start.AddMilliseconds(ms += 10)
+					});
+				bridge.EventsObserver.WaitForAllMessages();
+
+				var session = bridge.ModelBuilder.Sessions.Values.Single();
+				Assert.False(session.IsOpen);
+				var statement = session.Statements.Single();
+				Assert.StartsWith("SELECT", statement.RawSql);
+				if (edition == "NHibernate")
+				{
+					Assert.Equal("5", statement.Parameters.Single().Value);
+					Assert.Contains(AlertInformation.UseOfImplicitTransactionIsDiscouragedSuggestion, statement.Alerts);
+				}
+				if (edition == "EntityFramework")
+				{
+					Assert.Equal(new[] { 2 }, statement.CountOfRows.ToArray());
+					Assert.Equal(4, statement.Duration.InDatabase);
+				}
+			}
+		}
+	}
+}

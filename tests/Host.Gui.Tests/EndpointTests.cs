@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Security.Cryptography;
+using System.Security.Cryptography.Xml;
+using System.Xml;
+using HibernatingRhinos.Profiler.BackEnd;
+using HibernatingRhinos.Profiler.BackEnd.Bridge;
+using HibernatingRhinos.Profiler.BackEnd.Reports;
+using HibernatingRhinos.Profiler.Client;
+using HibernatingRhinos.Profiler.Client.Host;
+using HibernatingRhinos.Profiler.Client.Messages;
+using Xunit;
+
+namespace Host.Gui.Tests
+{
+	public class EndpointTests : IClassFixture<DesktopHost>
+	{
+		private readonly DesktopHost host;
+
+		public EndpointTests(DesktopHost host)
+		{
+			this.host = host;
+		}
+
+		[Fact]
+		public void Reports_notifications_and_commands_reach_the_backend()
+		{
+			Assert.NotNull(host.Post<OverallUsageSnapshot>("Reports.OverallUsage.GetReportSnapshot()"));
+			foreach (var report in new[] { "UniqueQueries", "ExpensiveQueries", "QueriesByMethod", "QueriesByUrl", "QueriesByIsolationLevel" })
+				Assert.NotNull(host.Post<IEnumerable<object>>("Reports." + report + ".GetReportSnapshot()"));
+			Assert.NotNull(host.Post<StatisticsSnapshot[]>("Notifications.GetStatisticsSnapshots"));
+			host.Post<BackendNotification>(new BackendNotificationRequest { Action = "Notifications.GetBackendNotificationsSinceLastRequest", Etag = 0 });
+			foreach (var command in new[] { "Pause", "Resume", "Clear" })
+				Assert.Null(host.Post<object>(command));
+			Assert.NotEmpty(host.Post<IEnumerable<string>>("GetAvailableAlerts"));
+
+			using (var client = new WebClient())
+				Assert.Contains("cross-domain-access", client.DownloadString(host.Address + "clientaccesspolicy.xml"));
+		}
+
+		[Fact]
+		public void Settings_are_saved_and_the_agreement_is_remembered()
+		{
+			var settings = host.Post<UserPreferences>("GetUserSettings");
+			settings.WindowWidth = 1500;
+			host.Post<object>(new BackendRequest<UserPreferences> { Action = "SaveUserSettings", Argument = settings });
+			Assert.Equal(1500, host.Post<UserPreferences>("GetUserSettings").WindowWidth);
+
+			Assert.False(host.Post<bool>("HasAgreementBeenAccepted"));
+			host.Post<object>("AcceptAgreement");
+			Assert.True(host.Post<bool>("HasAgreementBeenAccepted"));
+		}
+
+		[Fact]
+		public void Every_license_is_refused_and_the_initial_trial_starts()
+		{
+			var confirmed = host.Post<LicenseInfo>("ConfirmLicense");
+			Assert.False(confirmed.IsValidLicense);
+			Assert.NotEmpty(confirmed.ErrorMessage);
+
+			// Well formed and signed, but not with the profiler's key (which this build does not have).
+			var validated = host.Post<LicenseInfo>(new LicenseRequest { Action = "ValidateLicenseFile", License = SignedLicense() });
+			Assert.False(validated.IsValidLicense);
+
+			Assert.False(host.Post<LicenseInfo>("IsInInitialTrialMode").IsInInitialTrialMode);
+			var trial = host.Post<LicenseInfo>(new LicenseRequest
+			{
+				Action = "StartTrialLicense",
+				TrialRequestInfo = new TrialRequestInfo { FullName = "Test User", Email = "test@example.com", Company = "Tests" }
+			});
+			Assert.NotNull(trial.TrialLicenseTicket);
+			Assert.True(host.Post<LicenseInfo>("IsInInitialTrialMode").IsInInitialTrialMode);
+		}
+
+		private static string SignedLicense()
+		{
+			var doc = new XmlDocument();
+			doc.LoadXml("<license id='" + Guid.NewGuid() + "' expiration='2099-01-01T00:00:00.0000000' type='Standard' prof='Uber' version='9'><name>Test User</name></license>");
+			using (var rsa = new RSACryptoServiceProvider(2048))
+			{
+				var signed = new SignedXml(doc) { SigningKey = rsa };
+				var reference = new Reference { Uri = "" };
+				reference.AddTransform(new XmlDsigEnvelopedSignatureTransform());
+				signed.AddReference(reference);
+				signed.ComputeSignature();
+				doc.DocumentElement.AppendChild(doc.ImportNode(signed.GetXml(), true));
+			}
+			return doc.OuterXml;
+		}
+	}
+}

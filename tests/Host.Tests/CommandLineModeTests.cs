@@ -1,0 +1,171 @@
+using System;
+using System.Data;
+using System.Data.Common;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using HibernatingRhinos.Profiler.Appender;
+using HibernatingRhinos.Profiler.Appender.EntityFramework;
+using HibernatingRhinos.Profiler.Appender.ProfiledDataAccess;
+using HibernatingRhinos.Profiler.Integration;
+using IsolationLevel = System.Data.IsolationLevel;
+using Mono.Data.Sqlite;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Host.Tests
+{
+	/// <summary>
+	/// The host's command-line mode as CaptureProfilerOutput runs it, from the built executable, with
+	/// its settings folder in a temporary folder that the started processes inherit.
+	/// </summary>
+	public class CommandLineModeTests : IDisposable
+	{
+		private static readonly string HostExecutable =
+			Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HibernatingRhinos.Profiler.Client.Host.exe");
+
+		private readonly string dataDirectory = Path.Combine(Path.GetTempPath(), "host-tests-" + Guid.NewGuid().ToString("N"));
+
+		public CommandLineModeTests()
+		{
+			Directory.CreateDirectory(dataDirectory);
+			// Mono's LocalApplicationData, where the profiler keeps its settings: none there, so the host
+			// listens on the edition's default port, where the appender sends by default.
+			Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataDirectory);
+		}
+
+		[Fact]
+		public async Task Report_holds_what_the_application_did()
+		{
+			var capture = new CaptureProfilerOutput(HostExecutable);
+			var run = Task.Run(() =>
+			{
+				capture.StartListening();
+				RunApplication();
+				return capture.StopAndReturnReport();
+			});
+			try
+			{
+				Assert.Same(run, await Task.WhenAny(run, Task.Delay(TimeSpan.FromSeconds(90))));
+			}
+			finally
+			{
+				var process = (Process) typeof(CaptureProfilerOutput)
+					.GetField("listeningProcess", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(capture);
+				if (process != null && process.HasExited == false)
+					process.Kill();
+			}
+			var report = await run;
+
+			var session = Assert.Single(report.Sessions);
+			Assert.Equal("6", session.StatementCount);
+			var select = session.Queries.Single(query => query.ShortSql.StartsWith("SELECT"));
+			Assert.NotNull(select.Duration.WithMaterialization);
+			Assert.Equal(new[] { 2 }, select.RowCount);
+
+			Assert.Equal(new[] { "2", "1", "1" }, report.UniqueQueries.Select(query => query.Count));
+			Assert.StartsWith("INSERT", report.UniqueQueries[0].ShortSql);
+			Assert.Equal(3, report.ExpensiveQueries.Length);
+
+			var method = Assert.Single(report.QueriesByMethod, m => m.FullName.EndsWith("." + nameof(RunApplication)));
+			Assert.Equal("4", method.StatementCount);
+			var url = Assert.Single(report.QueriesByUrl);
+			Assert.Equal("/orders", url.Uri);
+			Assert.Equal("4", url.StatementCount);
+			var isolationLevel = Assert.Single(report.QueriesByIsolationLevel);
+			Assert.Equal("Serializable", isolationLevel.Level);
+			Assert.Equal("3", isolationLevel.StatementCount);
+
+			Assert.Equal("1", report.OverallUsage.CountOfSessions);
+			Assert.Equal(4m, report.OverallUsage.AverageStatementsPerSession);
+			Assert.Equal("1", report.OverallUsage.NumberOfTransactions);
+			Assert.Equal("1", report.OverallUsage.NumberOfTransactionCommits);
+		}
+
+		[Theory]
+		[InlineData("/ReportFormat:Html \"/File:report.xml\"", "Unknown report format 'Html'")]
+		[InlineData("/ReportFormat:Xml", "Missing report file")]
+		public async Task Refuses_an_unknown_report_format_or_a_missing_file(string arguments, string error)
+		{
+			using (var process = Process.Start(new ProcessStartInfo
+			{
+				FileName = HostExecutable,
+				Arguments = "/CmdLineMode " + arguments,
+				RedirectStandardError = true,
+				UseShellExecute = false
+			}))
+			{
+				var standardError = await process.StandardError.ReadToEndAsync();
+				Assert.True(process.WaitForExit(30000), "The host did not exit");
+				Assert.NotEqual(0, process.ExitCode);
+				Assert.Contains(error, standardError);
+			}
+		}
+
+		/// <summary>
+		/// The profiled application: one SQLite connection (one session) under the URL /orders, with a
+		/// serializable transaction.
+		/// </summary>
+		private static void RunApplication()
+		{
+			ProfilerInfrastructure.Initialize(new EntityFrameworkAppenderConfiguration());
+			ProfilerIntegration.CurrentSessionContext = "/orders";
+			try
+			{
+				var appender = new EntityFrameworkAppender("Orders");
+				using (DbConnection connection = new ProfiledConnection(new SqliteConnection("Data Source=:memory:"), appender,
+					       DbReaderWrappingMode.ProfiledDataReader, Guid.NewGuid(), null))
+				{
+					connection.Open();
+					using (var transaction = connection.BeginTransaction(IsolationLevel.Serializable))
+					{
+						Execute(connection, transaction, "CREATE TABLE Orders (Id INTEGER PRIMARY KEY, Total INTEGER)");
+						Execute(connection, transaction, "INSERT INTO Orders (Total) VALUES (10)");
+						Execute(connection, transaction, "INSERT INTO Orders (Total) VALUES (10)");
+						transaction.Commit();
+					}
+					using (var command = connection.CreateCommand())
+					{
+						command.CommandText = "SELECT Id, Total FROM Orders WHERE Total = 10";
+						using (var reader = command.ExecuteReader())
+						{
+							while (reader.Read())
+							{
+							}
+						}
+					}
+				}
+				ProfilerInfrastructure.MessageDispatcher.WaitForAllMessagesToBeFlushed(TimeSpan.FromSeconds(10));
+			}
+			finally
+			{
+				ProfilerIntegration.CurrentSessionContext = null;
+				ProfilerInfrastructure.Shutdown();
+			}
+		}
+
+		private static void Execute(DbConnection connection, DbTransaction transaction, string sql)
+		{
+			using (var command = connection.CreateCommand())
+			{
+				command.Transaction = transaction;
+				command.CommandText = sql;
+				command.ExecuteNonQuery();
+			}
+		}
+
+		public void Dispose()
+		{
+			try
+			{
+				Directory.Delete(dataDirectory, true);
+			}
+			catch (IOException)
+			{
+			}
+		}
+	}
+}
