@@ -17,6 +17,9 @@ namespace AppenderExample
         public static int Main(string[] args)
         {
             var scenario = args.Length > 0 ? args[0] : "custom";
+            // nhibernate, linqtosql, llblgen: each ORM integration through its own entry point (OrmScenarios.cs).
+            if (OrmScenarios.TryRun(scenario, args, out var ormExitCode))
+                return ormExitCode;
             var configuration = new EntityFrameworkAppenderConfiguration();
             for (var i = 1; i + 1 < args.Length; i += 2)
             {
@@ -38,7 +41,7 @@ namespace AppenderExample
                         RunProfiledConnection();
                         break;
                     default:
-                        Console.Error.WriteLine("Usage: AppenderExample <custom|connection> [--port N] [--file PATH]");
+                        Console.Error.WriteLine("Usage: AppenderExample <custom|connection|nhibernate|linqtosql|llblgen> [--port N] [--file PATH]");
                         return 2;
                 }
                 // The dispatcher thread sends every 250 ms; give it time to reach the profiler.

@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using HibernatingRhinos.Profiler.Appender.Messages;
@@ -15,6 +17,8 @@ namespace HibernatingRhinos.Profiler.Appender.Tests
             try
             {
                 ProfilerInfrastructure.Initialize(new TestConfiguration { Port = listener.Port() });
+                var statistics = new Statistics();
+                ProfilerIntegration.RegisterStatisticsSource(statistics);
                 try
                 {
                     CustomQueryReporting.ReportQuery("session-1", "SELECT * FROM Users WHERE Id = @id",
@@ -34,9 +38,17 @@ namespace HibernatingRhinos.Profiler.Appender.Tests
                     Assert.NotEqual(query.MessageId, commit.MessageId);
                     Assert.True(Guid.TryParse(query.MessageId, out _));
                     Assert.Equal("Transaction committed", commit.Message.Message);
+
+                    MessageWrapper stats;
+                    do stats = MessageWrapper.Parser.ParseDelimitedFrom(stream);
+                    while (stats.Type != MessageWrapper.Types.MessageType.Stats);
+                    Assert.Equal("Factory", stats.Stats.Name);
+                    Assert.Equal(new[] { "a", "b" }, stats.Stats.Items.Single(x => x.Key == "Tables").Value);
+                    Assert.Equal("3", stats.Stats.Items.Single(x => x.Key == "Queries").Value.Single());
                 }
                 finally
                 {
+                    ProfilerIntegration.UnregisterStatisticsSource(statistics);
                     ProfilerInfrastructure.Shutdown();
                 }
             }
@@ -44,6 +56,14 @@ namespace HibernatingRhinos.Profiler.Appender.Tests
             {
                 listener.Stop();
             }
+        }
+
+        private class Statistics : IStatisticsSource
+        {
+            public SessionFactoryStats[] GetStatistics() => new[]
+            {
+                new SessionFactoryStats { Name = "Factory", Statistics = new Hashtable { { "Queries", 3 }, { "Tables", new[] { "a", "b" } }, { "Unset", null } } }
+            };
         }
 
         private static DateTime ProfilerChannelHelpersDate(MessageWrapper wrapper) =>

@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using HibernatingRhinos.Profiler.Appender;
 using HibernatingRhinos.Profiler.Appender.EntityFramework;
 using HibernatingRhinos.Profiler.Appender.ProfiledDataAccess;
+using HibernatingRhinos.Profiler.Client;
 using HibernatingRhinos.Profiler.Integration;
 using IsolationLevel = System.Data.IsolationLevel;
 using Mono.Data.Sqlite;
@@ -19,17 +20,17 @@ using Xunit;
 namespace Host.Tests
 {
 	/// <summary>
-	/// The host's command-line mode as CaptureProfilerOutput runs it, from the built executable, with
-	/// its settings folder in a temporary folder that the started processes inherit.
+	/// The host program: its command-line mode as CaptureProfilerOutput runs it, from the built executable,
+	/// and its strong-name check. The settings folder is a temporary folder that the started processes inherit.
 	/// </summary>
-	public class CommandLineModeTests : IDisposable
+	public class HostProgramTests : IDisposable
 	{
 		private static readonly string HostExecutable =
 			Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HibernatingRhinos.Profiler.Client.Host.exe");
 
 		private readonly string dataDirectory = Path.Combine(Path.GetTempPath(), "host-tests-" + Guid.NewGuid().ToString("N"));
 
-		public CommandLineModeTests()
+		public HostProgramTests()
 		{
 			Directory.CreateDirectory(dataDirectory);
 			// Mono's LocalApplicationData, where the profiler keeps its settings: none there, so the host
@@ -103,6 +104,15 @@ namespace Host.Tests
 				Assert.NotEqual(0, process.ExitCode);
 				Assert.Contains(error, standardError);
 			}
+		}
+
+		[Fact]
+		public void An_unverified_build_keeps_auto_update_forced_and_usage_tracking_on()
+		{
+			// The build carries no strong-name signature, and Mono has no mscoree to verify one.
+			var preferences = new UserPreferences { AutoUpdate = false, AvoidTrackingFeaturesUsage = true };
+			Assert.True(preferences.AutoUpdate);
+			Assert.False(preferences.AvoidTrackingFeaturesUsage);
 		}
 
 		/// <summary>
