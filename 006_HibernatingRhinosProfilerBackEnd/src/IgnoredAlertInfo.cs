@@ -1,3 +1,4 @@
+using System;
 using HibernatingRhinos.Profiler.Appender.StackTraces;
 
 namespace HibernatingRhinos.Profiler.BackEnd
@@ -6,6 +7,7 @@ namespace HibernatingRhinos.Profiler.BackEnd
 	/// An alert the user chose to ignore on one statement: the statement's text, the alert's
 	/// title and the stack trace the statement was issued from.
 	/// </summary>
+	[Serializable]
 	public class IgnoredAlertInfo
 	{
 		public string Operation { get; set; }

@@ -12,6 +12,7 @@ namespace HibernatingRhinos.Profiler.BackEnd
     /// User settings that drive alert thresholds and editor choice. The constructor holds the
     /// defaults, and EnsureIsValid repairs a loaded instance against them.
     /// </summary>
+    [Serializable]
     public class ProfilerConfiguration
     {
         /// <summary>
@@ -23,6 +24,7 @@ namespace HibernatingRhinos.Profiler.BackEnd
         public ProfilerConfiguration()
         {
             AvailableEditors = new HashSet<string> { "Visual Studio", "NotePad++",  "Other" };
+            InfrastructureNamespaces = new HashSet<string>(InfrastructureNamespacesDefaultValues);
             NonInfrastructureNamespaces = new HashSet<string> { "hibernatingrhinos.hibernate.profiler.integration" };
             DisabledAlerts = new HashSet<string>();
             IgnoredAlertsOnStatements = new List<IgnoredAlertInfo>();
@@ -204,6 +206,9 @@ namespace HibernatingRhinos.Profiler.BackEnd
 
             if (DisabledAlerts == null)
                 DisabledAlerts = defaultProfilerConfiguration.DisabledAlerts;
+
+            if (InfrastructureNamespaces == null)
+                InfrastructureNamespaces = defaultProfilerConfiguration.InfrastructureNamespaces;
 
             if (NonInfrastructureNamespaces == null)
                 NonInfrastructureNamespaces = defaultProfilerConfiguration.NonInfrastructureNamespaces;

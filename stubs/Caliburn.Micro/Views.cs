@@ -1,6 +1,6 @@
 // Stand-in for Caliburn.Micro 1.x (MVVM framework): view location and binding, element conventions, trigger
 // parsing, the window manager and the bootstrapper. Plain: a view is found by name, its DataContext set to the
-// model, and shown in a window.
+// model (named elements bound by NameConventions), and shown in a window.
 namespace Caliburn.Micro
 {
     using System;
@@ -67,7 +67,13 @@ namespace Caliburn.Micro
         {
             var element = view as FrameworkElement;
             if (element != null)
+            {
                 element.DataContext = viewModel;
+                var window = element as Window;
+                var conventionRoot = window != null ? window.Content as FrameworkElement : element;
+                if (conventionRoot != null && viewModel != null)
+                    NameConventions.Apply(viewModel, conventionRoot);
+            }
 
             var viewAware = viewModel as IViewAware;
             if (viewAware != null)

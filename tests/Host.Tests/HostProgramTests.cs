@@ -33,10 +33,17 @@ namespace Host.Tests
 		public HostProgramTests()
 		{
 			Directory.CreateDirectory(dataDirectory);
-			// Mono's LocalApplicationData, where the profiler keeps its settings: none there, so the host
-			// listens on the edition's default port, where the appender sends by default.
+			// Mono's LocalApplicationData, where the profiler keeps its settings: the started host reads
+			// its listen port from the settings saved there.
 			Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataDirectory);
+			var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			listener.Start();
+			port = ((System.Net.IPEndPoint) listener.LocalEndpoint).Port;
+			listener.Stop();
+			new UserPreferences { ListenPort = port }.Save();
 		}
+
+		private readonly int port;
 
 		[Fact]
 		public async Task Report_holds_what_the_application_did()
@@ -45,7 +52,7 @@ namespace Host.Tests
 			var run = Task.Run(() =>
 			{
 				capture.StartListening();
-				RunApplication();
+				RunApplication(port);
 				return capture.StopAndReturnReport();
 			});
 			try
@@ -72,6 +79,7 @@ namespace Host.Tests
 			Assert.Equal(3, report.ExpensiveQueries.Length);
 
 			var method = Assert.Single(report.QueriesByMethod, m => m.FullName.EndsWith("." + nameof(RunApplication)));
+			Assert.DoesNotContain(report.QueriesByMethod, m => m.FullName.StartsWith("HibernatingRhinos.Profiler.Appender"));
 			Assert.Equal("4", method.StatementCount);
 			var url = Assert.Single(report.QueriesByUrl);
 			Assert.Equal("/orders", url.Uri);
@@ -119,9 +127,9 @@ namespace Host.Tests
 		/// The profiled application: one SQLite connection (one session) under the URL /orders, with a
 		/// serializable transaction.
 		/// </summary>
-		private static void RunApplication()
+		private static void RunApplication(int port)
 		{
-			ProfilerInfrastructure.Initialize(new EntityFrameworkAppenderConfiguration());
+			ProfilerInfrastructure.Initialize(new EntityFrameworkAppenderConfiguration { Port = port });
 			ProfilerIntegration.CurrentSessionContext = "/orders";
 			try
 			{

@@ -26,7 +26,14 @@ namespace Sql.Tests
 			return builder.Sessions.Values.Single().Statements.Single();
 		}
 
-		private static string[] Titles(Statement statement) => statement.Alerts.Select(alert => alert.Title).ToArray();
+		private static readonly string[] ShapeAlerts =
+		{
+			AlertInformation.TooManyTables.Title, AlertInformation.TooManyNestingSelect.Title,
+			AlertInformation.TooManyWhereClauses.Title, AlertInformation.TooManyExpressionsPerWhereClause.Title
+		};
+
+		private static string[] ShapeAlertsOf(Statement statement) =>
+			statement.Alerts.Select(alert => alert.Title).Where(ShapeAlerts.Contains).OrderBy(title => Array.IndexOf(ShapeAlerts, title)).ToArray();
 
 		[Fact]
 		public void SqlServerStatementIsFormattedSummarizedAndRaisesTheShapeAlertsAtTheLimits()
@@ -46,15 +53,12 @@ namespace Sql.Tests
 			Assert.Equal(new[] { "Orders", "Customers", "Lines" }, statement.Tables);
 			Assert.StartsWith("SELECT ... FROM Orders o JOIN Customers c", statement.ShortSql);
 			Assert.Contains(Environment.NewLine + "FROM   Orders AS o", statement.FormattedSql);
-			Assert.Contains(AlertInformation.TooManyTables.Title, Titles(statement));
-			Assert.Contains(AlertInformation.TooManyNestingSelect.Title, Titles(statement));
-			Assert.Contains(AlertInformation.TooManyWhereClauses.Title, Titles(statement));
-			Assert.Contains(AlertInformation.TooManyExpressionsPerWhereClause.Title, Titles(statement));
+			Assert.Equal(ShapeAlerts, ShapeAlertsOf(statement));
 
 			// One below each limit: no shape alert.
 			var below = Process("SELECT o.Id FROM Orders o JOIN Lines l ON l.OrderId = o.Id WHERE o.Id IN " +
 				"(SELECT OrderId FROM Shipments WHERE Sent = 1) AND l.Qty > 2", configuration);
-			Assert.Empty(Titles(below));
+			Assert.Empty(ShapeAlertsOf(below));
 		}
 
 		[Fact]

@@ -177,7 +177,7 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework
             if (isEntityFramework6)
             {
                 if (!(connection is ProfiledConnection profiledConnection))
-                    profiledConnection = connection.GetType().GetProperty("StoreConnection", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(connection, null) as ProfiledConnection;
+                    profiledConnection = connection.GetType().GetProperty("StoreConnection", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)?.GetValue(connection, null) as ProfiledConnection;
 
                 if (profiledConnection != null)
                 {

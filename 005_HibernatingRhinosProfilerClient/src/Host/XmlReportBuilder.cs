@@ -6,6 +6,7 @@ using System.Xml.Serialization;
 using HibernatingRhinos.Profiler.BackEnd;
 using HibernatingRhinos.Profiler.BackEnd.Bridge;
 using HibernatingRhinos.Profiler.BackEnd.Messages;
+using HibernatingRhinos.Profiler.BackEnd.Profiles;
 using HibernatingRhinos.Profiler.BackEnd.Reports;
 using Schema = HibernatingRhinos.Profiler.Integration;
 
@@ -35,7 +36,7 @@ namespace HibernatingRhinos.Profiler.Client.Host
 					.OrderBy(session => session.Position)
 					.Select(session => new Schema.Session
 					{
-						Name = session.Name,
+						Name = Translate(session.Name),
 						StatementCount = Integer(session.Statements.Count),
 						Queries = session.GetStatementsSnapshots().Select(ToQuery).ToArray()
 					})
@@ -106,7 +107,7 @@ namespace HibernatingRhinos.Profiler.Client.Host
 		{
 			return new Schema.Alert
 			{
-				Title = alert.Title,
+				Title = Translate(alert.Title),
 				Severity = alert.Severity.ToString(),
 				HelpTopic = alert.HelpTopic,
 				Count = Integer(count)
@@ -138,6 +139,14 @@ namespace HibernatingRhinos.Profiler.Client.Host
 				NumberOfTransactionCommits = Integer(usage.NumberOfTransactionCommits),
 				NumberOfTransactionRollbacks = Integer(usage.NumberOfTransactionRollbacks)
 			};
+		}
+
+		/// <summary>
+		/// Names hold placeholders such as [[session]], worded for the edition here as in the user interface.
+		/// </summary>
+		private static string Translate(string text)
+		{
+			return text == null ? null : Profile.Current.Translate(text);
 		}
 
 		private static string Integer(int? value)

@@ -193,12 +193,12 @@ namespace HibernatingRhinos.Profiler.BackEnd.Listeners
 
             // Production connections use TLS 1.2 with a client certificate, then exchange the
             // password. Any reply other than the exact "Connection: OK." is reported as a wrong
-            // password and ends the connection. HandleConnectionStatus must be set in this mode.
+            // password and ends the connection. HandleConnectionStatus may be null (BackendBridge.Connect).
             if (IsProductionProfiling)
             {
                 if (string.IsNullOrWhiteSpace(ProductionPassword))
                 {
-                    HandleConnectionStatus.Invoke("Password cannot be empty", true);
+                    HandleConnectionStatus?.Invoke("Password cannot be empty", true);
                     return;
                 }
 
@@ -222,11 +222,11 @@ namespace HibernatingRhinos.Profiler.BackEnd.Listeners
 
                 if (connectionStatus == "Connection: OK.")
                 {
-                    HandleConnectionStatus.Invoke(connectionStatus, false);
+                    HandleConnectionStatus?.Invoke(connectionStatus, false);
                 }
                 else
                 {
-                    HandleConnectionStatus.Invoke("Password is not correct", true);
+                    HandleConnectionStatus?.Invoke("Password is not correct", true);
                     return;
                 }
 

@@ -136,12 +136,12 @@ namespace HibernatingRhinos.Profiler.BackEnd.Reports
         }
 
         /// <summary>
-        /// Keeps waiting only while more than one generation is pending. OverallUsage is read
+        /// Keeps waiting while any generation is pending. OverallUsage is read
         /// without a null check, so it must be supported.
         /// </summary>
         private bool ShouldWaitForTimer()
         {
-            return OverallUsage.PendingStatsGeneration.Count > 1;
+            return OverallUsage.PendingStatsGeneration.Count > 0;
         }
 
         /// <summary>

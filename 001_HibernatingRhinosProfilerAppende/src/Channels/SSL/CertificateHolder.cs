@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 
@@ -22,6 +23,23 @@ namespace HibernatingRhinos.Profiler.Appender.Channels.SSL
 
         private static X509Certificate2 Create()
         {
+            try
+            {
+                return CreateWithCertificateRequest();
+            }
+            catch (PlatformNotSupportedException)
+            {
+#if NETFRAMEWORK
+                // Mono has no CertificateRequest.CreateSelfSigned; its own Mono.Security builds the certificate.
+                return CreateWithMonoSecurity();
+#else
+                throw;
+#endif
+            }
+        }
+
+        private static X509Certificate2 CreateWithCertificateRequest()
+        {
             using (var rsa = RSA.Create(2048))
             {
                 var request = new CertificateRequest(SubjectName, rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
@@ -33,5 +51,32 @@ namespace HibernatingRhinos.Profiler.Appender.Channels.SSL
                 }
             }
         }
+
+#if NETFRAMEWORK
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static X509Certificate2 CreateWithMonoSecurity()
+        {
+            var rsa = new RSACryptoServiceProvider(2048);
+            var serialNumber = Guid.NewGuid().ToByteArray();
+            serialNumber[0] &= 0x7F; // a positive serial number
+            var now = DateTime.UtcNow;
+            var builder = new Mono.Security.X509.X509CertificateBuilder(3)
+            {
+                SerialNumber = serialNumber,
+                IssuerName = SubjectName,
+                SubjectName = SubjectName,
+                NotBefore = now.AddDays(-1),
+                NotAfter = now.AddYears(10),
+                SubjectPublicKey = rsa,
+                Hash = "SHA256"
+            };
+            // Mono's native TLS loads a PKCS#12 only with a password; it lives only in this process.
+            var password = Guid.NewGuid().ToString("N");
+            var pkcs12 = new Mono.Security.X509.PKCS12 { Password = password };
+            pkcs12.AddCertificate(new Mono.Security.X509.X509Certificate(builder.Sign(rsa)));
+            pkcs12.AddPkcs8ShroudedKeyBag(rsa);
+            return new X509Certificate2(pkcs12.GetBytes(), password, X509KeyStorageFlags.Exportable);
+        }
+#endif
     }
 }

@@ -138,7 +138,7 @@ namespace HibernatingRhinos.Profiler.Appender
 
         /// <summary>
         /// Order of precedence: Azure storage (unless disabled through Security), then a file, then
-        /// Production (in memory), otherwise TCP to HostToSendProfilingInformationTo:Port. The
+        /// Production (TLS listener with a password, else in memory), otherwise TCP to HostToSendProfilingInformationTo:Port. The
         /// Azure and file channels are opened here. TCP connects lazily from
         /// ShouldSendDataToProfiler.
         /// </summary>
@@ -156,7 +156,12 @@ namespace HibernatingRhinos.Profiler.Appender
             }
             else if (configuration.Production)
             {
-                profilerChannel = new InMemoryChannel();
+                // InitializeForProduction(port, password) listens for the profiler over TLS; without a
+                // password the profiler runs in this process (BackendBridge.StartForProduction).
+                profilerChannel = configuration.ProductionPassword != null
+                    ? new Channels.SSL.TcpListenerProfilerChannel(configuration)
+                    : (IProfilerChannel)new InMemoryChannel();
+                profilerChannel.InitializeChannelToProfiler(true);
             }
             else
             {

@@ -78,11 +78,11 @@ namespace HibernatingRhinos.Profiler.Appender.Util
 
         /// <summary>
         /// Sources given by file name under one resource prefix. ignoreAccessChecks is for sources that
-        /// reach into another assembly's internals; the C# compiler run through CodeDom has no such switch.
+        /// reach into another assembly's internals (Roslyn only; the compiler CodeDom runs has no such switch).
         /// </summary>
         public static Assembly CompileAssembly(string resourcePrefix, List<string> files, string[] defineSymbols, HashSet<string> assemblies, string assemblyFileName, string outputFolder, bool ignoreAccessChecks)
         {
-            return CompileAssembly(files.Select(file => resourcePrefix + file).ToList(), assemblies, new HashSet<string>(defineSymbols), assemblyFileName, outputFolder);
+            return CompileAssembly(files.Select(file => resourcePrefix + file).ToList(), assemblies, new HashSet<string>(defineSymbols), assemblyFileName, outputFolder, ignoreAccessChecks);
         }
 
         public static Assembly CompileAssembly(List<string> sources, string[] assemblies, string assemblyFileName)
@@ -90,7 +90,7 @@ namespace HibernatingRhinos.Profiler.Appender.Util
             return CompileAssembly(sources, new HashSet<string>(assemblies), new HashSet<string>(), assemblyFileName);
         }
 
-        public static Assembly CompileAssembly(List<string> sources, HashSet<string> assemblies, HashSet<string> defineSymbols, string assemblyFileName, string outputFolder = null)
+        public static Assembly CompileAssembly(List<string> sources, HashSet<string> assemblies, HashSet<string> defineSymbols, string assemblyFileName, string outputFolder = null, bool ignoreAccessChecks = false)
         {
             CacheKey cacheKey = new CacheKey(assemblyFileName,sources, assemblies);
 
@@ -110,13 +110,13 @@ namespace HibernatingRhinos.Profiler.Appender.Util
                     if (typeof(object).Assembly.ImageRuntimeVersion == "v2.0.50727") // .NET 2.0/3.x
                     {
                         // On the 2.0 runtime, only the v3.5 compiler settings are tried.
-                        assembly = CompileInternally(assemblyFileName, sources, assemblies, defineSymbols, outputFolder, "v3.5");
+                        assembly = CompileInternally(assemblyFileName, sources, assemblies, defineSymbols, outputFolder, "v3.5", ignoreAccessChecks);
                     }
                     else if (IsNet45OrNewer()) // .NET 4.5
                     {
                         try
                         {
-                            assembly = CompileInternally(assemblyFileName, sources, assemblies, defineSymbols, outputFolder, "v4.5");
+                            assembly = CompileInternally(assemblyFileName, sources, assemblies, defineSymbols, outputFolder, "v4.5", ignoreAccessChecks);
                         }
                         catch (Exception ex45)
                         {
@@ -125,7 +125,7 @@ namespace HibernatingRhinos.Profiler.Appender.Util
                             {
                                 // Compiled as v4.0, NET45 is not defined; if this also fails, both
                                 // exceptions are reported.
-                                assembly = CompileInternally(assemblyFileName, sources, assemblies, defineSymbols, outputFolder, "v4.0");
+                                assembly = CompileInternally(assemblyFileName, sources, assemblies, defineSymbols, outputFolder, "v4.0", ignoreAccessChecks);
                             }
                             catch (Exception ex40)
                             {
@@ -138,7 +138,7 @@ namespace HibernatingRhinos.Profiler.Appender.Util
                     }
                     else // .NET 4.0
                     {
-                        assembly = CompileInternally(assemblyFileName, sources, assemblies, defineSymbols, outputFolder, "v4.0");
+                        assembly = CompileInternally(assemblyFileName, sources, assemblies, defineSymbols, outputFolder, "v4.0", ignoreAccessChecks);
                     }
                 }
                 catch (Exception e)
@@ -169,7 +169,7 @@ namespace HibernatingRhinos.Profiler.Appender.Util
 #if NETFRAMEWORK
         private static Assembly CompileInternally(string fileName, List<string> sources, 
             HashSet<string> assemblies, HashSet<string> defineSymbols, string outputFolder, 
-            string compilerVersion, int tryCount = 1)
+            string compilerVersion, bool ignoreAccessChecks, int tryCount = 1)
         {
             // Works on a copy so the NETxx symbols added below stay out of the caller's set. On
             // the retry the copy is copied again, and re-adding symbols to a set has no effect.
@@ -253,7 +253,7 @@ namespace HibernatingRhinos.Profiler.Appender.Util
                 {
                     // This is only reached on the first attempt, so at most one retry happens.
                     return CompileInternally(fileName, sources, assemblies, defineSymbols, outputFolder, compilerVersion,
-                                      ++tryCount);
+                                      ignoreAccessChecks, ++tryCount);
                 }
 
                 throw new InvalidOperationException(errorMessage);
@@ -268,7 +268,7 @@ namespace HibernatingRhinos.Profiler.Appender.Util
         /// </summary>
         private static Assembly CompileInternally(string fileName, List<string> sources,
             HashSet<string> assemblies, HashSet<string> defineSymbols, string outputFolder,
-            string compilerVersion, int tryCount = 1)
+            string compilerVersion, bool ignoreAccessChecks, int tryCount = 1)
         {
             defineSymbols = CloneHashSet(defineSymbols);
             defineSymbols.Add("NET40");
@@ -290,9 +290,18 @@ namespace HibernatingRhinos.Profiler.Appender.Util
             }
 
             var outputFilePath = outputFolder == null ? Path.GetTempFileName() + ".dll" : Path.Combine(outputFolder, fileName);
+            var options = new CSharpCompilationOptions(OutputKind.DynamicallyLinkedLibrary);
+            if (ignoreAccessChecks)
+            {
+                // Non-public members become visible (metadata import) and accessible (the binder's
+                // IgnoreAccessibility flag, which Roslyn keeps internal); the runtime side is the
+                // IgnoresAccessChecksTo attribute the sources declare.
+                options = options.WithMetadataImportOptions(MetadataImportOptions.All);
+                typeof(CSharpCompilationOptions).GetProperty("TopLevelBinderFlags", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .SetValue(options, (uint)1 << 22);
+            }
             var compilation = CSharpCompilation.Create(Path.GetFileNameWithoutExtension(outputFilePath), syntaxTrees,
-                references.Values.Select(path => MetadataReference.CreateFromFile(path)),
-                new CSharpCompilationOptions(OutputKind.DynamicallyLinkedLibrary));
+                references.Values.Select(path => MetadataReference.CreateFromFile(path)), options);
             var result = compilation.Emit(outputFilePath);
             if (result.Success == false)
             {

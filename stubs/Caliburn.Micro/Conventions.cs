@@ -1,0 +1,205 @@
+// Stand-in for Caliburn.Micro 1.x (MVVM framework): the name conventions that bind a view to its model
+// (x:Name="ActiveItem" shows that screen's view, "Items" lists the items, a button runs the method of its name)
+// and View.Model, which shows the located view of a model in a content control.
+namespace Caliburn.Micro
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Reflection;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Controls.Primitives;
+    using System.Windows.Data;
+
+    public static class View
+    {
+        public static readonly DependencyProperty ModelProperty = DependencyProperty.RegisterAttached(
+            "Model", typeof(object), typeof(View), new PropertyMetadata(null, OnModelChanged));
+
+        public static object GetModel(DependencyObject d)
+        {
+            return d.GetValue(ModelProperty);
+        }
+
+        public static void SetModel(DependencyObject d, object value)
+        {
+            d.SetValue(ModelProperty, value);
+        }
+
+        private static void OnModelChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            if (e.NewValue == e.OldValue)
+                return;
+            var host = d as ContentControl;
+            if (host == null)
+                return;
+            if (e.NewValue == null)
+            {
+                host.Content = null;
+                return;
+            }
+            var view = ViewLocator.LocateForModel(e.NewValue, d, null);
+            ViewModelBinder.Bind(e.NewValue, view, null);
+            host.Content = view;
+        }
+
+        /// <summary>A template showing each item through View.Model.</summary>
+        internal static DataTemplate ModelTemplate()
+        {
+            var factory = new FrameworkElementFactory(typeof(ContentControl));
+            factory.SetBinding(ModelProperty, new Binding());
+            factory.SetValue(Control.HorizontalContentAlignmentProperty, HorizontalAlignment.Stretch);
+            factory.SetValue(Control.VerticalContentAlignmentProperty, VerticalAlignment.Stretch);
+            return new DataTemplate { VisualTree = factory };
+        }
+    }
+
+    internal static class NameConventions
+    {
+        /// <summary>Binds the named elements of the view to the model's properties and methods of the same name.</summary>
+        public static void Apply(object model, FrameworkElement view)
+        {
+            var modelType = model.GetType();
+            foreach (var element in NamedElements(view))
+            {
+                var name = element.Name;
+                var property = modelType.GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+                if (property == null)
+                {
+                    var button = element as ButtonBase;
+                    var method = modelType.GetMethods(BindingFlags.Public | BindingFlags.Instance)
+                        .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == 0);
+                    if (button != null && method != null)
+                        BindMethod(model, button, method);
+                    continue;
+                }
+
+                var selector = element as Selector;
+                var itemsControl = element as ItemsControl;
+                if (itemsControl != null)
+                {
+                    itemsControl.SetBinding(ItemsControl.ItemsSourceProperty, new Binding(name));
+                    if (selector != null)
+                    {
+                        var selected = FindSelection(modelType, name);
+                        if (selected != null)
+                            selector.SetBinding(Selector.SelectedItemProperty, new Binding(selected) { Mode = BindingMode.TwoWay });
+                    }
+                    var tabs = element as TabControl;
+                    if (tabs != null && tabs.ContentTemplate == null)
+                    {
+                        tabs.ContentTemplate = View.ModelTemplate();
+                        if (string.IsNullOrEmpty(tabs.DisplayMemberPath) && tabs.ItemTemplate == null)
+                            tabs.DisplayMemberPath = "DisplayName";
+                    }
+                    continue;
+                }
+
+                if (element is TextBox)
+                {
+                    element.SetBinding(TextBox.TextProperty, new Binding(name) { Mode = property.CanWrite ? BindingMode.TwoWay : BindingMode.OneWay });
+                    continue;
+                }
+
+                if (element is TextBlock)
+                {
+                    element.SetBinding(TextBlock.TextProperty, new Binding(name));
+                    continue;
+                }
+
+                if (element is ToggleButton && property.PropertyType == typeof(bool))
+                {
+                    element.SetBinding(ToggleButton.IsCheckedProperty, new Binding(name) { Mode = property.CanWrite ? BindingMode.TwoWay : BindingMode.OneWay });
+                    continue;
+                }
+
+                if (element is ContentControl && !(element is ButtonBase))
+                {
+                    var simple = property.PropertyType.IsPrimitive || property.PropertyType == typeof(string);
+                    element.SetBinding(simple ? ContentControl.ContentProperty : View.ModelProperty, new Binding(name));
+                }
+            }
+        }
+
+        private static string FindSelection(Type modelType, string name)
+        {
+            var singular = Singular(name);
+            var candidates = name == "Items"
+                ? new[] { "ActiveItem" }
+                : new[] { "Active" + singular, "Selected" + singular, "Current" + singular };
+            return candidates.FirstOrDefault(candidate =>
+            {
+                var property = modelType.GetProperty(candidate, BindingFlags.Public | BindingFlags.Instance);
+                return property != null && property.CanWrite;
+            });
+        }
+
+        private static string Singular(string name)
+        {
+            if (name.EndsWith("ies"))
+                return name.Substring(0, name.Length - 3) + "y";
+            return name.EndsWith("s") ? name.Substring(0, name.Length - 1) : name;
+        }
+
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<ButtonBase, object> HookedButtons =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<ButtonBase, object>();
+
+        /// <summary>
+        /// A button runs the method of its name on the model it shows (its DataContext at the click, as a view can be
+        /// shared between models); a Can&lt;Name&gt; property enables it; IResults run as a coroutine.
+        /// </summary>
+        private static void BindMethod(object model, ButtonBase button, MethodInfo method)
+        {
+            var guard = model.GetType().GetProperty("Can" + method.Name, BindingFlags.Public | BindingFlags.Instance);
+            if (guard != null && guard.PropertyType == typeof(bool))
+                button.SetBinding(UIElement.IsEnabledProperty, new Binding(guard.Name));
+
+            object hooked;
+            if (HookedButtons.TryGetValue(button, out hooked))
+                return;
+            HookedButtons.Add(button, method.Name);
+
+            var name = method.Name;
+            button.Click += (s, e) =>
+            {
+                var target = button.DataContext;
+                if (target == null)
+                    return;
+                var action = target.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
+                    .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == 0);
+                if (action == null)
+                    return;
+                var result = action.Invoke(target, null);
+                var context = new ActionExecutionContext { Source = button, View = button, Target = target, Method = action, EventArgs = e };
+                var results = result as IEnumerable<IResult>;
+                if (results != null)
+                {
+                    Coroutine.BeginExecute(results.GetEnumerator(), context);
+                    return;
+                }
+                var single = result as IResult;
+                if (single != null)
+                    Coroutine.BeginExecute(new List<IResult> { single }.GetEnumerator(), context);
+            };
+        }
+
+        /// <summary>The named elements of the view, not looking into nested user controls (views of their own).</summary>
+        private static IEnumerable<FrameworkElement> NamedElements(FrameworkElement root)
+        {
+            var pending = new Stack<object>(LogicalTreeHelper.GetChildren(root).Cast<object>());
+            while (pending.Count > 0)
+            {
+                var current = pending.Pop() as FrameworkElement;
+                if (current == null)
+                    continue;
+                if (string.IsNullOrEmpty(current.Name) == false)
+                    yield return current;
+                if (current is UserControl)
+                    continue;
+                foreach (var child in LogicalTreeHelper.GetChildren(current))
+                    pending.Push(child);
+            }
+        }
+    }
+}

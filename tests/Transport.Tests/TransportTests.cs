@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Azure.Storage.Blobs;
+using Azure.Storage.Queues;
+using HibernatingRhinos.Profiler.Appender;
+using HibernatingRhinos.Profiler.Appender.Channels;
+using HibernatingRhinos.Profiler.Appender.EntityFramework;
+using HibernatingRhinos.Profiler.BackEnd;
+using HibernatingRhinos.Profiler.BackEnd.Listeners;
+using HibernatingRhinos.Profiler.BackEnd.Listeners.AzureStorage;
+using HibernatingRhinos.Profiler.BackEnd.Profiles;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace Transport.Tests
+{
+	/// <summary>
+	/// ProfilerInfrastructure and Profile.Current are static, so both transports are tested in this one class, in turn.
+	/// </summary>
+	public class TransportTests : IDisposable
+	{
+		// Azurite, started by .ci/services on 127.0.0.1:10000 (blobs) and 10001 (queues).
+		private const string Azurite = "UseDevelopmentStorage=true";
+		private readonly string name = "profiler-" + Guid.NewGuid().ToString("N");
+		private readonly string captureFolder = Path.Combine(Path.GetTempPath(), "transport-tests-" + Guid.NewGuid());
+
+		public TransportTests()
+		{
+			Profile.Current = new EntityFrameworkProfile();
+			Directory.CreateDirectory(captureFolder);
+		}
+
+		public void Dispose()
+		{
+			if (ProfilerInfrastructure.IsInitialized)
+				ProfilerInfrastructure.Shutdown();
+			Profile.Current = null;
+			Directory.Delete(captureFolder, true);
+		}
+
+		private BackendBridge NewBackend()
+		{
+			var bridge = new BackendBridge();
+			bridge.Configuration.TempFolderPath = captureFolder;
+			bridge.Initialize();
+			return bridge;
+		}
+
+		/// <summary>
+		/// One unit of work of the profiled application, as the EF appender reports it.
+		/// </summary>
+		private static void RunUnitOfWork()
+		{
+			ProfilerIntegration.PublishProfilerEvent("s1", "EntityFramework.Connection", "Connection opened");
+			ProfilerIntegration.PublishProfilerEvent("s1", "EntityFramework.Sql", "-- Statement q1\r\nSELECT * FROM Orders");
+			ProfilerIntegration.PublishProfilerEvent("s1", "EntityFramework.Connection", "Connection closed");
+		}
+
+		private static void WaitUntil(Func<bool> condition)
+		{
+			var until = DateTime.UtcNow.AddSeconds(30);
+			while (condition() == false)
+			{
+				Assert.True(DateTime.UtcNow < until, "timed out");
+				Thread.Sleep(100);
+			}
+		}
+
+		private static void AssertUnitOfWorkArrived(BackendBridge bridge)
+		{
+			WaitUntil(() => bridge.ModelBuilder.Sessions.Values.Any(s => s.IsOpen == false));
+			bridge.EventsObserver.WaitForAllMessages();
+			Assert.Equal("SELECT * FROM Orders", bridge.ModelBuilder.Sessions.Values.Single().Statements.Single().RawSql);
+		}
+
+		/// <summary>
+		/// The appender's Azure storage channel uploads its batch as a blob; the blob-created event the cloud
+		/// would queue is put on the queue here; the backend's Azure listener takes it, replays the blob into a
+		/// session and deletes blob and message.
+		/// </summary>
+		[Fact]
+		public void AzureStorage_BatchesUploadedByTheAppender_AreReplayedIntoSessions()
+		{
+			var container = new BlobContainerClient(Azurite, name);
+			var queue = new QueueClient(Azurite, name);
+			queue.Create();
+			try
+			{
+				ProfilerInfrastructure.Initialize(new EntityFrameworkAppenderConfiguration
+				{
+					AzureStorageConfiguration = new AzureStorageConfiguration
+					{
+						ConnectionString = Azurite,
+						ContainerName = name,
+						CreateContainerIfNotExists = true,
+						TempPath = captureFolder,
+						UploadTimeInterval = TimeSpan.FromMilliseconds(300),
+						UploadSizeInBytesInterval = 1024 * 1024
+					}
+				});
+				RunUnitOfWork();
+				WaitUntil(() => container.GetBlobs().Any());
+				ProfilerInfrastructure.Shutdown();
+
+				var blob = container.GetBlobs().Single().Name;
+				Assert.Matches(@"^\d{4}-\d\d-\d\d/\d\d:\d\d:\d\d-000000\.profiler$", blob);
+				var blobCreated = JsonConvert.SerializeObject(new BlobEventSubscriptionMessage
+				{
+					eventType = BlobEventSubscriptionMessage.BlobCreatedEventType,
+					subject = "/blobServices/default/containers/" + name + "/blobs/" + blob,
+					data = new BlobEventDetails { url = container.Uri + "/" + blob }
+				});
+				// Event Grid puts its events on a storage queue base64-encoded.
+				queue.SendMessage(Convert.ToBase64String(Encoding.UTF8.GetBytes(blobCreated)));
+
+				using (var bridge = NewBackend())
+				using (new ProtocolBuffersLoggingEventListener(bridge.EventsObserver, bridge.Configuration)
+					.ConnectToAzureStorage(new AzureStorageConnectionConfiguration(Azurite, name, name)))
+				{
+					AssertUnitOfWorkArrived(bridge);
+					WaitUntil(() => container.GetBlobs().Any() == false && queue.PeekMessages().Value.Length == 0);
+				}
+			}
+			finally
+			{
+				container.DeleteIfExists();
+				queue.DeleteIfExists();
+			}
+		}
+
+		/// <summary>
+		/// A production application (what InitializeForProduction(port, password) sets up) listens with TLS;
+		/// the backend connecting with a wrong password is refused, with the right one it gets the events.
+		/// </summary>
+		[Fact]
+		public void ProductionTls_RightPasswordReachesTheBackend_WrongOneIsRefused()
+		{
+			var probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			var endPoint = new IPEndPoint(IPAddress.Loopback, ((IPEndPoint)probe.LocalEndpoint).Port);
+			probe.Stop();
+			ProfilerInfrastructure.Initialize(new EntityFrameworkAppenderConfiguration
+			{
+				Production = true,
+				Port = endPoint.Port,
+				ProductionPassword = "let me in"
+			});
+
+			using (var bridge = NewBackend())
+			{
+				var listener = new ProtocolBuffersLoggingEventListener(bridge.EventsObserver, bridge.Configuration);
+				var statuses = new ConcurrentQueue<string>();
+				Action<string, bool> status = (text, isError) => statuses.Enqueue(text + (isError ? " (error)" : ""));
+
+				using (listener.Connect(endPoint, "guess", status, null))
+					WaitUntil(() => statuses.Count == 1);
+				Assert.Equal("Password is not correct (error)", statuses.Single());
+
+				using (listener.Connect(endPoint, "let me in", status, null))
+				{
+					WaitUntil(() => statuses.Count == 2);
+					Assert.Equal("Connection: OK.", statuses.Last());
+					RunUnitOfWork();
+					AssertUnitOfWorkArrived(bridge);
+				}
+			}
+		}
+	}
+}
