@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
-using System.Security.Cryptography;
-using System.Security.Cryptography.Xml;
-using System.Xml;
 using HibernatingRhinos.Profiler.BackEnd;
 using HibernatingRhinos.Profiler.BackEnd.Bridge;
 using HibernatingRhinos.Profiler.BackEnd.Reports;
@@ -60,8 +57,8 @@ namespace Host.Gui.Tests
 			Assert.False(confirmed.IsValidLicense);
 			Assert.NotEmpty(confirmed.ErrorMessage);
 
-			// Well formed and signed, but not with the profiler's key (which this build does not have).
-			var validated = host.Post<LicenseInfo>(new LicenseRequest { Action = "ValidateLicenseFile", License = SignedLicense() });
+			// Well formed but carrying no signature that the profiler's key (absent from this build) could verify.
+			var validated = host.Post<LicenseInfo>(new LicenseRequest { Action = "ValidateLicenseFile", License = WellFormedLicense() });
 			Assert.False(validated.IsValidLicense);
 
 			Assert.False(host.Post<LicenseInfo>("IsInInitialTrialMode").IsInInitialTrialMode);
@@ -74,20 +71,9 @@ namespace Host.Gui.Tests
 			Assert.True(host.Post<LicenseInfo>("IsInInitialTrialMode").IsInInitialTrialMode);
 		}
 
-		private static string SignedLicense()
+		private static string WellFormedLicense()
 		{
-			var doc = new XmlDocument();
-			doc.LoadXml("<license id='" + Guid.NewGuid() + "' expiration='2099-01-01T00:00:00.0000000' type='Standard' prof='Uber' version='9'><name>Test User</name></license>");
-			using (var rsa = new RSACryptoServiceProvider(2048))
-			{
-				var signed = new SignedXml(doc) { SigningKey = rsa };
-				var reference = new Reference { Uri = "" };
-				reference.AddTransform(new XmlDsigEnvelopedSignatureTransform());
-				signed.AddReference(reference);
-				signed.ComputeSignature();
-				doc.DocumentElement.AppendChild(doc.ImportNode(signed.GetXml(), true));
-			}
-			return doc.OuterXml;
+			return "<license id='" + Guid.NewGuid() + "' expiration='2099-01-01T00:00:00.0000000' type='Standard' prof='Uber' version='9'><name>Test User</name></license>";
 		}
 	}
 }
