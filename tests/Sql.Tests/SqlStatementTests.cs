@@ -62,6 +62,15 @@ namespace Sql.Tests
 		}
 
 		[Fact]
+		public void ShortSqlOfAnInsertSkipsTheSelectThatReadsItsIdentity()
+		{
+			var statement = Process("INSERT INTO Orders (Id) VALUES (@p0); SELECT SCOPE_IDENTITY()");
+
+			Assert.Equal("INSERT INTO Orders ...", statement.ShortSql);
+			Assert.Equal(new[] { "Orders" }, statement.Tables);
+		}
+
+		[Fact]
 		public void SqlTheParserCannotReadIsFormattedCrudely()
 		{
 			var statement = Process("SELECT `Name` FROM `Orders` WHERE `Note` = 'from a where b' LIMIT 1");

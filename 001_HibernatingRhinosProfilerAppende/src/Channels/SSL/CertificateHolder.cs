@@ -23,21 +23,15 @@ namespace HibernatingRhinos.Profiler.Appender.Channels.SSL
 
         private static X509Certificate2 Create()
         {
-            try
-            {
-                return CreateWithCertificateRequest();
-            }
-            catch (PlatformNotSupportedException)
-            {
 #if NETFRAMEWORK
-                // Mono has no CertificateRequest.CreateSelfSigned; its own Mono.Security builds the certificate.
+            // Mono has no CertificateRequest; its own Mono.Security builds the certificate.
+            if (Type.GetType("Mono.Runtime") != null)
                 return CreateWithMonoSecurity();
-#else
-                throw;
 #endif
-            }
+            return CreateWithCertificateRequest();
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private static X509Certificate2 CreateWithCertificateRequest()
         {
             using (var rsa = RSA.Create(2048))

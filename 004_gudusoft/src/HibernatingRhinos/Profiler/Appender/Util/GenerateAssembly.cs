@@ -297,8 +297,8 @@ namespace HibernatingRhinos.Profiler.Appender.Util
                 // IgnoreAccessibility flag, which Roslyn keeps internal); the runtime side is the
                 // IgnoresAccessChecksTo attribute the sources declare.
                 options = options.WithMetadataImportOptions(MetadataImportOptions.All);
-                typeof(CSharpCompilationOptions).GetProperty("TopLevelBinderFlags", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .SetValue(options, (uint)1 << 22);
+                var binderFlags = typeof(CSharpCompilationOptions).GetProperty("TopLevelBinderFlags", BindingFlags.Instance | BindingFlags.NonPublic);
+                binderFlags.SetValue(options, Enum.ToObject(binderFlags.PropertyType, 1u << 22));
             }
             var compilation = CSharpCompilation.Create(Path.GetFileNameWithoutExtension(outputFilePath), syntaxTrees,
                 references.Values.Select(path => MetadataReference.CreateFromFile(path)), options);
