@@ -4,7 +4,7 @@ using HibernatingRhinos.Profiler.BackEnd.Messages;
 
 namespace HibernatingRhinos.Profiler.BackEnd.Extensions
 {
-    internal static class StringExtensions
+    public static class StringExtensions
     {
         public static int CountSubstrings(this string self, string substring)
         {

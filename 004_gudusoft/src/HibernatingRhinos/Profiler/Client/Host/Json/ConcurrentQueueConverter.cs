@@ -16,7 +16,7 @@ namespace HibernatingRhinos.Profiler.Client.Host.Json
 	/// Json.NET converter that writes a ConcurrentQueue&lt;T&gt; as a plain JSON array and reads it
 	/// back through the queue's collection constructor.
 	/// </summary>
-	class ConcurrentQueueConverter : JsonConverter
+	public class ConcurrentQueueConverter : JsonConverter
 	{
 		/// <summary>
 		/// Copy-on-write cache: readers take a snapshot and writers replace the whole dictionary,
@@ -81,7 +81,7 @@ namespace HibernatingRhinos.Profiler.Client.Host.Json
 		}
 	}
 
-	class ProfilerContractResolver : DefaultContractResolver
+	public class ProfilerContractResolver : DefaultContractResolver
 	{
 		/// <summary>
 		/// Matches concrete generic dictionaries and also the IDictionary&lt;,&gt; interface
@@ -133,7 +133,7 @@ namespace HibernatingRhinos.Profiler.Client.Host.Json
 	/// Writes a dictionary as one object holding "$type" and then repeated "$key"/"$value" property
 	/// pairs. Duplicate property names are legal to write, and the reader consumes them in order.
 	/// </summary>
-	class DictionaryWithClassKeyConverter : JsonConverter
+	public class DictionaryWithClassKeyConverter : JsonConverter
 	{
 		public override bool CanRead { get { return true; } }
 
