@@ -80,9 +80,9 @@ namespace Transport.Tests
 		}
 
 		/// <summary>
-		/// The appender's Azure storage channel uploads its batch as a blob; the blob-created event the cloud
-		/// would queue is put on the queue here; the backend's Azure listener takes it, replays the blob into a
-		/// session and deletes blob and message.
+		/// The appender's Azure storage channel uploads its batch as a blob. The backend replays it by date
+		/// (LoadBlobs); then, for the blob-created event the cloud would queue (put on the queue here), its Azure
+		/// listener replays the blob into a session and deletes blob and message.
 		/// </summary>
 		[Fact]
 		public void AzureStorage_BatchesUploadedByTheAppender_AreReplayedIntoSessions()
@@ -110,6 +110,15 @@ namespace Transport.Tests
 
 				var blob = container.GetBlobs().Single().Name;
 				Assert.Matches(@"^\d{4}-\d\d-\d\d/\d\d:\d\d:\d\d-000000\.profiler$", blob);
+				// Replay by date, straight from the container (LoadBlobs).
+				using (var bridge = NewBackend())
+				{
+					var configuration = new AzureStorageConnectionConfiguration(Azurite, name, name);
+					var logs = new AzureProfilerLogsListener(configuration, bridge.EventsObserver, message => { }, new ShouldPublishMessageSpecification());
+					Assert.Equal(1, logs.LoadBlobs(DateTime.UtcNow.AddHours(-1), DateTime.UtcNow.AddHours(1)));
+					AssertUnitOfWorkArrived(bridge);
+				}
+
 				var blobCreated = JsonConvert.SerializeObject(new BlobEventSubscriptionMessage
 				{
 					eventType = BlobEventSubscriptionMessage.BlobCreatedEventType,
