@@ -152,7 +152,7 @@ namespace CosmosEmulator
                 return new Reply(HttpStatusCode.OK, collection.Properties, 1);
             if (segments.Length == 5 && segments[4] == "pkranges" && method == "GET")
                 return PartitionKeyRanges(request, collection);
-            if (segments.Length == 5 && segments[4] == "docs" && method == "POST")
+            if (segments.Length == 5 && segments[4] == "docs" && method == "POST" && IsTrue(request.Headers["x-ms-cosmos-is-batch-request"]) == false)
             {
                 if (IsTrue(request.Headers["x-ms-cosmos-is-query-plan-request"]))
                     return QueryPlan(JObject.Parse(body));
@@ -276,7 +276,7 @@ namespace CosmosEmulator
                 ["rewrittenQuery"] = "",
                 ["hasSelectValue"] = false
             };
-            var fullRange = new JObject { ["min"] = new JArray(), ["max"] = "Infinity", ["isMinInclusive"] = true, ["isMaxInclusive"] = false };
+            var fullRange = new JObject { ["min"] = "", ["max"] = "FF", ["isMinInclusive"] = true, ["isMaxInclusive"] = false };
             var plan = new JObject { ["partitionedQueryExecutionInfoVersion"] = 2, ["queryInfo"] = queryInfo, ["queryRanges"] = new JArray(fullRange) };
             return new Reply(HttpStatusCode.OK, plan, 0);
         }

@@ -1,6 +1,6 @@
 // Part of the Cosmos DB service stand-in (see CosmosEmulatorServer.cs): the stored databases, containers and
 // documents, with the system properties (_rid, _self, _etag, _ts) the SDK reads. Resource ids follow the
-// service's layout: a database is 4 bytes, a container adds 4, a document adds 8 (little-endian numbers,
+// service's layout: a database is 4 bytes, a container adds 4 (top bit set), a document adds 8 (little-endian numbers,
 // base64 with '-' for '/').
 using System;
 using System.Collections.Generic;
@@ -54,7 +54,9 @@ namespace CosmosEmulator
         public Collection(Database database, string id, JObject definition)
         {
             Id = id;
-            RidBytes = database.RidBytes.Concat(BitConverter.GetBytes((uint)database.Collections.Count + 1)).ToArray();
+            // The container's number is big-endian with the top bit set (a clear top bit would mean a user).
+            var number = 0x80000000u | (uint)(database.Collections.Count + 1);
+            RidBytes = database.RidBytes.Concat(new[] { (byte)(number >> 24), (byte)(number >> 16), (byte)(number >> 8), (byte)number }).ToArray();
             Rid = Database.ToRid(RidBytes);
             Self = "dbs/" + database.Rid + "/colls/" + Rid + "/";
             var properties = (JObject)definition.DeepClone();

@@ -41,6 +41,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.CosmosDB
             switch (request.ResourceType)
             {
                 case CosmosResourceType.Account:
+                case CosmosResourceType.Database:
                 case CosmosResourceType.Undefined:
                 case CosmosResourceType.Collection:
                     ProcessGeneralRequest(message, request, stackTrace);

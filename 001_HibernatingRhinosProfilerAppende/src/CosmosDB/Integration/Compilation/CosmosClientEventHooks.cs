@@ -26,6 +26,12 @@ namespace HibernatingRhinos.Profiler.Appender.CosmosDB.Integration
             {
             }
 
+            /// <summary>
+            /// The request and its response are published together once the response is in, from the thread
+            /// that got it: the session of an event is its thread's (ProfilerIntegration.WebRequestOrThreadId), and
+            /// the response must land in the request's session. The request keeps the stack trace taken when it
+            /// was sent.
+            /// </summary>
             protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
             {
                 CosmosRequest cosmosRequest = null;
@@ -33,27 +39,42 @@ namespace HibernatingRhinos.Profiler.Appender.CosmosDB.Integration
                 {
                     cosmosRequest = await Utils.CreateRequestAsync(request).ConfigureAwait(false);
                     if (cosmosRequest != null)
-                        CosmosDBProfiler.OnSendingRequest(cosmosRequest);
+                        ProfilerIntegration.RememberStackTraceBeforeAsyncOperation(CosmosLoggerNames.Request, cosmosRequest.ResourceAddress, Level.Debug);
                 }
                 catch (Exception)
                 {
-                    // Profiling never fails the application's request (e.g. after CosmosDBProfiler.Shutdown).
+                    // Profiling never fails the application's request.
                     cosmosRequest = null;
                 }
 
-                var response = await base.SendAsync(request, cancellationToken).ConfigureAwait(false);
-
-                if (cosmosRequest != null)
+                HttpResponseMessage response;
+                try
                 {
-                    try
-                    {
-                        CosmosDBProfiler.OnReceivedResponse(Utils.CreateResponse(request, response));
-                    }
-                    catch (Exception)
-                    {
-                    }
+                    response = await base.SendAsync(request, cancellationToken).ConfigureAwait(false);
                 }
+                catch (Exception)
+                {
+                    Publish(cosmosRequest, null);
+                    throw;
+                }
+                Publish(cosmosRequest, cosmosRequest == null ? null : Utils.CreateResponse(request, response));
                 return response;
+            }
+
+            private static void Publish(CosmosRequest cosmosRequest, CosmosResponse cosmosResponse)
+            {
+                if (cosmosRequest == null)
+                    return;
+                try
+                {
+                    CosmosDBProfiler.OnSendingRequest(cosmosRequest);
+                    if (cosmosResponse != null)
+                        CosmosDBProfiler.OnReceivedResponse(cosmosResponse);
+                }
+                catch (Exception)
+                {
+                    // E.g. after CosmosDBProfiler.Shutdown: the application's request goes on unprofiled.
+                }
             }
         }
     }

@@ -127,7 +127,15 @@ namespace HibernatingRhinos.Profiler.Appender.CosmosDB.Integration
 
             if (request.Headers.IsBatchRequest)
             {
-                request.Operations = BatchRequestPayloadReader.ReadOperations(body);
+                // A body the reader cannot follow still leaves the batch itself to show.
+                try
+                {
+                    request.Operations = BatchRequestPayloadReader.ReadOperations(body);
+                }
+                catch (Exception)
+                {
+                    request.Operations = new List<CosmosOperation>();
+                }
             }
             else
             {
