@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using HibernatingRhinos.Profiler.BackEnd.Infrastructure.Connections;
+using HibernatingRhinos.Profiler.Appender.LLBLGen;
 
 namespace HibernatingRhinos.Profiler.BackEnd.Profiles
 {
@@ -110,6 +111,15 @@ namespace HibernatingRhinos.Profiler.BackEnd.Profiles
                            new OleDbConnectionDefinition(),
                            new IBMiSeriesConnectionDefinition()
                        };
+        }
+
+        public override void InitailizeProfilerForProduction(string license)
+        {
+            LLBLGenProfiler.Initialize(new LLBLGenAppenderConfiguration()
+            {
+                Production = true,
+                ProductionProfilingLicense = license
+            });
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using HibernatingRhinos.Profiler.BackEnd.Infrastructure.Connections;
+using HibernatingRhinos.Profiler.Appender.LinqToSql;
 
 namespace HibernatingRhinos.Profiler.BackEnd.Profiles
 {
@@ -91,6 +92,15 @@ namespace HibernatingRhinos.Profiler.BackEnd.Profiles
                        {
                            new SqlServerConnectionDefinition()
                        };
+        }
+
+        public override void InitailizeProfilerForProduction(string license)
+        {
+            LinqToSqlProfiler.Initialize(new LinqToSqlAppenderConfiguration
+            {
+                Production = true,
+                ProductionProfilingLicense = license
+            });
         }
     }
 }
