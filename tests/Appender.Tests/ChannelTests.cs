@@ -55,6 +55,35 @@ namespace HibernatingRhinos.Profiler.Appender.Tests
             }
         }
 
+        private class TestTlsChannel : HibernatingRhinos.Profiler.Appender.Channels.SSL.TcpListenerProfilerChannel
+        {
+            public TestTlsChannel() : base(new TestConfiguration { Port = 0 }) { }
+            public void Join(Stream connection) => ((CompositeStream)stream).Add(connection, () => { });
+        }
+
+        private class BrokenStream : MemoryStream
+        {
+            public override void Write(byte[] buffer, int offset, int count) => throw new IOException("connection lost");
+        }
+
+        [Fact]
+        public void Tls_channel_reopened_after_a_failed_write_sends_no_second_marker_to_the_connections_still_open()
+        {
+            using (var channel = new TestTlsChannel())
+            {
+                channel.InitializeChannelToProfiler(true);
+                var open = new MemoryStream();
+                channel.Join(open);
+                channel.Join(new BrokenStream());
+                channel.Send(Event("batch"));
+
+                // Only delimited wrappers: the batch, written again after the reopen.
+                var written = new MemoryStream(open.ToArray());
+                while (written.Position < written.Length)
+                    Assert.Equal("batch", MessageWrapper.Parser.ParseDelimitedFrom(written).Message.Message);
+            }
+        }
+
         [Fact]
         public void File_channel_writes_marker_and_details_and_rolling_names_the_file_by_day()
         {
@@ -68,10 +97,17 @@ namespace HibernatingRhinos.Profiler.Appender.Tests
                     channel.InitializeChannelToProfiler(true);
                     channel.Send(Event("offline"));
                 }
+                // A second, shorter run over the same file leaves nothing of the first behind.
+                using (var channel = new FileProfilerChannel(plain, false))
+                {
+                    channel.InitializeChannelToProfiler(true);
+                    channel.Send(Event("again"));
+                }
                 using (var file = File.OpenRead(plain))
                 {
                     Wire.ReadHeader(file);
-                    Assert.Equal("offline", Wire.ReadEvent(file, "test").Message.Message);
+                    Assert.Equal("again", Wire.ReadEvent(file, "test").Message.Message);
+                    Assert.Equal(file.Length, file.Position);
                 }
 
                 using (var channel = new FileProfilerChannel(Path.Combine(folder, "rolling"), true))

@@ -77,7 +77,7 @@ namespace HibernatingRhinos.Profiler.Appender.Tests
                         }
                         using (var command = connection.CreateCommand())
                         {
-                            command.CommandText = "SELECT Name FROM Users";
+                            command.CommandText = "SELECT Name FROM Users WHERE Id IN (SELECT Id FROM Users)";
                             using (var reader = command.ExecuteReader())
                                 while (reader.Read()) { }
                         }
@@ -96,6 +96,7 @@ namespace HibernatingRhinos.Profiler.Appender.Tests
                 Assert.Equal(new[] { "Ayende", "Oren" }, inserts.Select(x => x.Parameters.Single().Value));
                 Assert.All(inserts, x => Assert.Equal(new[] { 1 }, x.CountOfRows.ToArray()));
                 Assert.NotNull(inserts[0].Duration);
+                // One count for the one reader, though the statement has room for two (two "select"s).
                 Assert.Equal(new[] { 2 }, statements.Single(x => x.RawSql.StartsWith("SELECT")).CountOfRows.ToArray());
                 Assert.Equal(2, statements.Count(x => x.IsTransaction)); // begin and commit
             }

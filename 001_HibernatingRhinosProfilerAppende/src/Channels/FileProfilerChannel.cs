@@ -80,9 +80,9 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
 
         private Stream OpenFile(string fileName)
         {
-            // OpenOrCreate does not truncate, so reopening an existing file writes over it from
-            // the start.
-            fileStream = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write, FileShare.Read);
+            // Create truncates an existing file, so no tail of an earlier, longer run is left
+            // after the new data.
+            fileStream = new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.Read);
             if (compress)
                 return new GZipStream(fileStream, CompressionLevel.Fastest);
 

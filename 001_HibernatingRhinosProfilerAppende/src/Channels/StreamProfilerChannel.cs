@@ -62,14 +62,23 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
                         // anything.
                         if (t.IsFaulted || stream == null)
                             return;
-                        AppenderVersion.WriteVersion(stream);
-                        Send(ApplicationInformationProvider.Id, ApplicationInformationProvider.Name);
+                        WriteStreamStart();
                     }
                 }, TaskContinuationOptions.ExecuteSynchronously);
             }
 
             if (forceSyncInit || InitializeSynchronously || opened.IsCompleted)
                 opened.GetAwaiter().GetResult();
+        }
+
+        /// <summary>
+        /// Called under the lock on each newly opened stream: the version marker, then the
+        /// application details.
+        /// </summary>
+        protected virtual void WriteStreamStart()
+        {
+            AppenderVersion.WriteVersion(stream);
+            Send(ApplicationInformationProvider.Id, ApplicationInformationProvider.Name);
         }
 
         public void Send(ConcurrentQueue<MessageWrapper> messages)

@@ -47,7 +47,8 @@ namespace HibernatingRhinos.Profiler.Appender.ProfiledDataAccess
                 // Disposed after Close, so the row count is reported before Inner goes away.
                 Inner.Dispose();
             }
-            base.Dispose(disposing);
+            // base.Dispose is not called: it only calls Close again, which would report the row
+            // count a second time.
         }
 
         public override void Close()

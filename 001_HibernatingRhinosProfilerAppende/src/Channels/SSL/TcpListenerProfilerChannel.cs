@@ -142,6 +142,14 @@ namespace HibernatingRhinos.Profiler.Appender.Channels.SSL
         {
         }
 
+        /// <summary>
+        /// Nothing: each connection got its own marker and details when it joined. A reopen after a
+        /// failed write must not put a second marker into the streams still open.
+        /// </summary>
+        protected override void WriteStreamStart()
+        {
+        }
+
         public override void Dispose()
         {
             listener.Stop();

@@ -79,8 +79,9 @@ namespace HibernatingRhinos.Profiler.Appender
 
                 }
             // Flushed only after the thread has ended, so the dispatcher is never flushed by two
-            // threads at once.
-            messageDispatcher.FlushAndClear();
+            // threads at once. FlushAllMessages asks the channel first, so a TCP channel the thread
+            // never got to connect still connects for this last flush.
+            messageDispatcher.FlushAllMessages();
             profilerChannel.Dispose();
             profilerChannel = null;
             StatisticsSource.Clear();
