@@ -247,7 +247,7 @@ namespace Caliburn.Micro
         }
     }
 
-    /// <summary>Shows the root model's view as the main window at start-up.</summary>
+    /// <summary>Shows the root model's view as the main window's content at start-up.</summary>
     public class Bootstrapper<TRootModel> : Bootstrapper
     {
         protected override void OnStartup(object sender, StartupEventArgs e)
@@ -257,10 +257,20 @@ namespace Caliburn.Micro
 
         protected virtual void DisplayRootView()
         {
+            // Out of browser the runtime's main window exists before the root model is made (its constructor may
+            // use it); the root view becomes its content (the root visual).
+            var window = Application != null ? Application.MainWindow ?? (Application.MainWindow = new Window()) : new Window();
             var model = IoC.Get<TRootModel>();
-            var window = new WindowManager().CreateWindow(model, null, null);
-            if (Application != null)
-                Application.MainWindow = window;
+            var view = ViewLocator.LocateForModel(model, null, null);
+            ViewModelBinder.Bind(model, view, null);
+            window.Content = view;
+
+            var haveDisplayName = model as IHaveDisplayName;
+            if (haveDisplayName != null)
+                window.Title = haveDisplayName.DisplayName;
+
+            ScreenExtensions.TryActivate(model);
+            window.Closed += (s, e) => ScreenExtensions.TryDeactivate(model, true);
             window.Show();
         }
     }

@@ -77,7 +77,7 @@ namespace HibernatingRhinos.Profiler.Client.Host
 
 			if (!cache.ContainsKey(typeName) && !IsKnownGenericTypes(typeName))
 			{
-				Apply(FindTypesMatching(typeName), x => cache[x.FullName] = x);
+				Apply(FindTypesMatching(typeName), x => cache[typeName] = x);
 			}
 
 			if (!cache.ContainsKey(typeName))

@@ -29,8 +29,8 @@ namespace HibernatingRhinos.Profiler.Client.SL.Coroutines
         public static XNamespace Namespace
         {
             // The namespace depends on the current profile, so files saved under different
-            // profiles do not share element names.
-            get { return XNamespace.Get("http://reports.example/" + Profile.CurrentProfile + ".Profiler/2009/10"); }
+            // profiles do not share element names. The root shares it with the sessions and reports.
+            get { return ReportBase.Namespace; }
         }
 
         public void Execute(ActionExecutionContext context)
