@@ -97,7 +97,7 @@ namespace NAppUpdate.Framework
 			State = UpdateProcessState.AppliedSuccessfully;
 			if (relaunchApplication)
 			{
-				var current = Process.GetCurrentProcess().MainModule.FileName;
+				var current = System.Reflection.Assembly.GetEntryAssembly().Location;
 				Process.Start(current, string.Join(" ", Environment.GetCommandLineArgs(), 1, Environment.GetCommandLineArgs().Length - 1));
 			}
 		}

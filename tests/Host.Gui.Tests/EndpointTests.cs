@@ -1,13 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
+using System.Runtime.Serialization.Formatters.Binary;
 using HibernatingRhinos.Profiler.BackEnd;
 using HibernatingRhinos.Profiler.BackEnd.Bridge;
+using HibernatingRhinos.Profiler.BackEnd.Profiles;
 using HibernatingRhinos.Profiler.BackEnd.Reports;
 using HibernatingRhinos.Profiler.Client;
 using HibernatingRhinos.Profiler.Client.Host;
 using HibernatingRhinos.Profiler.Client.Messages;
+using HibernatingRhinos.Profiler.Filtering;
 using Xunit;
 
 namespace Host.Gui.Tests
@@ -42,8 +46,13 @@ namespace Host.Gui.Tests
 		{
 			var settings = host.Post<UserPreferences>("GetUserSettings");
 			settings.WindowWidth = 1500;
+			settings.Filters.Add(new FilterBySessionUrl { Url = "/orders" });
 			host.Post<object>(new BackendRequest<UserPreferences> { Action = "SaveUserSettings", Argument = settings });
 			Assert.Equal(1500, host.Post<UserPreferences>("GetUserSettings").WindowWidth);
+			using (var saved = File.OpenRead(Path.Combine(Profile.SettingsDirectory, "UserSettings.v2")))
+				Assert.Equal("/orders", ((FilterBySessionUrl)((UserPreferences)new BinaryFormatter().Deserialize(saved)).Filters.Single()).Url);
+			settings.WindowWidth = 1600;
+			Assert.Equal(1600, host.Post<UserPreferences>(new BackendRequest<UserPreferences> { Action = "SaveUserSettingsAndReturn", Argument = settings }).WindowWidth);
 
 			Assert.False(host.Post<bool>("HasAgreementBeenAccepted"));
 			host.Post<object>("AcceptAgreement");

@@ -52,5 +52,24 @@ namespace Host.Gui.Tests
 			Assert.True(plan.IsSuccess, plan.Message);
 			Assert.NotEmpty(plan.Result.Children.Single().Name);
 		}
+
+		/// <summary>
+		/// A connection that can't be built, or a provider with no show-plan service, is answered with a failed
+		/// response that the UI shows, not with an error from the endpoint.
+		/// </summary>
+		[Theory]
+		[InlineData("No.Such.Connection", "Error while building the connection.")]
+		[InlineData("System.Data.Odbc.OdbcConnection, System.Data, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089", "Could not get query plan")]
+		public void A_plan_that_cannot_be_made_is_a_failed_response(string connectionType, string message)
+		{
+			var plan = host.Post<QueryResponse<QueryPlanStep>>(new QueryRequest
+			{
+				Action = "ShowQueryPlanForStatement",
+				Sql = "select 1",
+				ConnectionInfo = new ConnectionInfo { ConnectionTypeName = connectionType, ConnectionString = "Data Source=:memory:" }
+			});
+			Assert.False(plan.IsSuccess);
+			Assert.Equal(message, plan.Message);
+		}
 	}
 }

@@ -174,7 +174,7 @@ namespace HibernatingRhinos.Profiler.Client.Host
 			        UserPreferencesHolder.UserSettings = userPreferencesAgain;
 			        UserPreferencesHolder.Save();
 			        backendBridge.RefreshConfiguration(UserPreferencesHolder.UserSettings.Configuration);
-			        return null;
+			        return UserPreferencesHolder.UserSettings;
                 case "GetQueryResults":
                     var queryResultRequest = (QueryRequest<StatementSnapshot>)request;
                     return queryResultService.GetQueryResults(queryResultRequest.Argument, queryResultRequest.ConnectionInfo);

@@ -186,9 +186,8 @@ namespace HibernatingRhinos.Profiler.Client.Infrastructure.AutoUpdate
 
 		private static string GetUpdateDirectory()
 		{
-			var path = Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName);
-			// GetDirectoryName returns null for a root path. The empty fallback then yields a
-			// relative "AutoUpdate" folder.
+			// The application's folder (under Mono the main module is the runtime, not the program).
+			var path = AppDomain.CurrentDomain.BaseDirectory;
 			return Path.Combine(path ?? string.Empty, "AutoUpdate");
 		}
 	}

@@ -9,6 +9,7 @@ namespace HibernatingRhinos.Profiler.Filtering
 	/// Base for all filters. A filter that overrides neither IsValidStatement nor IsValidSession
 	/// lets every statement and session through.
 	/// </summary>
+	[System.Serializable]
 	public abstract class AbstractFilter : IFilter
 	{
 		private bool isActive = true;

@@ -223,6 +223,7 @@ namespace HibernatingRhinos.Profiler.Filtering
 	/// With Contains true, sessions whose url includes Url are kept; with false, those that lack
 	/// it. Case is ignored.
 	/// </summary>
+	[Serializable]
 	public class FilterBySessionUrl : AbstractFilter
 	{
 		private bool contains = true;

@@ -17,15 +17,14 @@ namespace HibernatingRhinos.Profiler.Client.Services.QueryPlan
 		{
 			var response = new QueryResponse<Services.QueryPlan.QueryPlanStep>();
 
-			var serviceType = InferServiceTypeFromConnection(connectionInfo);
-
 			var res = ConnectionBuilder.BuildConnectionFromInfo(connectionInfo);
 			if (res.WasSuccessful == false)
 			{
 				response.IsSuccess = false;
 				response.Message = "Error while building the connection.";
-				response.ExceptionMessage = res.Exception.ToString();
-				response.ExceptionType = res.Exception.GetType().AssemblyQualifiedName;
+				// The builder may report only a message, without an exception.
+				response.ExceptionMessage = res.Exception != null ? res.Exception.ToString() : res.Error;
+				response.ExceptionType = res.Exception != null ? res.Exception.GetType().AssemblyQualifiedName : null;
 				return response;
 			}
 			using (var connection = res.Connection)
@@ -35,6 +34,7 @@ namespace HibernatingRhinos.Profiler.Client.Services.QueryPlan
 					// The connection string is set again on the built connection before it is
 					// opened.
 					connection.ConnectionString = connectionInfo.ConnectionString;
+					var serviceType = InferServiceTypeFromConnection(connectionInfo);
 					var service = (IShowPlanService)Activator.CreateInstance(serviceType, sql, connection);
 					if (connection.State != ConnectionState.Open)
 						connection.Open();
