@@ -170,8 +170,11 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 				var notification = bridge.Notifications.GetBackendNotificationsSinceLastRequest(0);
 				Assert.Contains(notification.ChangedSessions, s => s.InternalId == session.InternalId);
 				Assert.Equal(8, notification.ChangedStatements.Count());
-				// The host relays it to the UI as JSON.
-				Assert.Contains("SELECT * FROM Orders", Newtonsoft.Json.JsonConvert.SerializeObject(notification));
+				// The host relays it to the UI as JSON, which reads it back.
+				var json = Newtonsoft.Json.JsonConvert.SerializeObject(notification);
+				Assert.Contains("SELECT * FROM Orders", json);
+				var relayed = Newtonsoft.Json.JsonConvert.DeserializeObject<HibernatingRhinos.Profiler.BackEnd.Bridge.BackendNotification>(json);
+				Assert.Contains(relayed.ChangedSessions, s => s.InternalId == session.InternalId);
 				// Attached, then detached when the connection closed: nothing left to show.
 				Assert.Empty(notification.AttachedApplicationsStatus);
 				Assert.Equal("7", bridge.Notifications.GetStatisticsSnapshots().Single(s => s.Name == "ShopContext").Statistics["Queries"]);
@@ -183,6 +186,8 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 				bridge.Reports.WaitForReports();
 				Assert.Equal(3, bridge.Reports.UniqueQueries.GetReportSnapshot().Count());
 				Assert.Contains(bridge.Reports.QueriesByTable.GetReportSnapshot(), t => t.Name.Contains("Orders"));
+				// Raised when the row count arrived, after the reports got the statement.
+				Assert.Contains(bridge.Reports.QueriesByAlert.GetReportSnapshot(), a => a.Alert == AlertInformation.UnboundedResultSet);
 				var overall = bridge.Reports.OverallUsage.GetReportSnapshot();
 				Assert.Equal(1, overall.CountOfSessions);
 				Assert.Equal(1, overall.NumberOfTransactionCommits);
@@ -195,7 +200,9 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 				replay.Configuration.MaxNumberOfStatementsPerSession = 5;
 				replay.Initialize();
 				var load = replay.StartLoadFromFile(capture);
-				WaitUntil(() => replay.GetLoadFileStatus(load).Complete);
+				Bridge.LoadFileStatus status = null;
+				WaitUntil(() => (status = replay.GetLoadFileStatus(load)).Complete);
+				Assert.Null(status.ExceptionMessage); // the end of the file is no error
 				AssertEntityFrameworkSession(replay);
 
 				replay.Clear();
@@ -218,6 +225,26 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 				Assert.Throws<Exceptions.AnotherApplicationIsAlreadyRunningAndControlWasMovedToItException>(() => second.Start(port, "orders.nhprof"));
 				WaitUntil(() => first.Notifications.GetBackendNotificationsSinceLastRequest(0).BringApplicationToFront);
 				Assert.Equal("orders.nhprof", first.Notifications.GetBackendNotificationsSinceLastRequest(0).OpenFileInfo.FileName);
+			}
+		}
+
+		[Fact]
+		public void RefreshedSettings_ReachTheRulesAlreadyMade()
+		{
+			Profile.Current = new EntityFrameworkProfile();
+			using (var bridge = new BackendBridge())
+			{
+				bridge.Initialize();
+				Assert.NotEmpty(bridge.ModelBuilder.StatementProcessors); // made with the first configuration
+				bridge.RefreshConfiguration(new ProfilerConfiguration { MaxRepeatedStatementsForSelectNPlusOne = 1 });
+				for (int i = 0; i < 2; i++)
+					bridge.EventsObserver.Publish(new HibernatingRhinos.Profiler.Appender.LoggingEventMessage
+					{
+						Logger = "EntityFramework.Sql", Message = "-- Statement q" + i + "\r\nSELECT Id FROM Orders WHERE Id = @p0", Level = Debug, SessionId = "s1", ThreadId = "1", Date = Start
+					});
+				bridge.EventsObserver.WaitForAllMessages();
+
+				Assert.Contains(AlertInformation.SelectNPlusOne, bridge.ModelBuilder.Sessions.Values.Single().Statements.Last().Alerts);
 			}
 		}
 

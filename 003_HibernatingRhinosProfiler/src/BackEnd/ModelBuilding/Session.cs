@@ -15,6 +15,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
 {
 	public class Session
 	{
+		[JsonConstructor]
 		public Session(SessionIdHolder sessionId)
 		{
 			Id = sessionId;
@@ -232,7 +233,8 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
 
 		/// <summary>
 		/// The SQL is formatted and analysed, the statement is added, the rules run on it and then
-		/// the reports get it, with any alert the rules raised.
+		/// the reports get it, with any alert the rules raised; alerts raised later (row counts,
+		/// session close) reach the alert report as they come.
 		/// </summary>
 		private void OnSqlStatement(SqlStatementMessage sqlStatementMessage)
 		{
@@ -243,6 +245,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
 				processor.AfterAttachingToSession(this, statement);
 			}
 			modelBuilder.Reports.AddQuery(statement);
+			statement.OnAlertsChanged += changed => modelBuilder.Reports.QueriesByAlert.Add(changed, changed.Alerts.Last());
 		}
 
 		private Statement NewStatement(SessionIdHolder sessionId, string rawSql, string formattedSql, string shortSql, StackTraceInfo stackTrace, Parameter[] parameters, string url, string prefix, SqlStatementOptions options)

@@ -25,12 +25,20 @@ namespace HibernatingRhinos.Profiler.BackEnd.Reports.Abstraction
 
             foreach (var alertInformation in item.Alerts)
             {
-                var alert = alertInformation.HelpTopic;
-                // The group key is HelpTopic, and the first alert with that topic becomes the
-                // group's Alert.
-                var report = Items.GetOrAdd(alert, x => CreateNewReportItem(alertInformation));
-                report.AddItem(item);
+                Add(item, alertInformation);
             }
+        }
+
+        /// <summary>
+        /// Adds the item under one of its alerts, e.g. one raised after the item was first added.
+        /// </summary>
+        public void Add(T item, AlertInformation alertInformation)
+        {
+            var alert = alertInformation.HelpTopic;
+            // The group key is HelpTopic, and the first alert with that topic becomes the
+            // group's Alert.
+            var report = Items.GetOrAdd(alert, x => CreateNewReportItem(alertInformation));
+            report.AddItem(item);
         }
 
         

@@ -268,6 +268,10 @@ namespace HibernatingRhinos.Profiler.BackEnd
 								.PublishMessagesFromStream(cancellationToken);
 						}
 					}
+					catch (InvalidProtocolBufferException)
+					{
+						// The delimited read ends this way at the end of the file, as the listener's does when a socket closes.
+					}
 					catch (Exception e)
 					{
 						cancellationToken.Exception = e;
@@ -343,6 +347,13 @@ namespace HibernatingRhinos.Profiler.BackEnd
 			if (ModelBuilder != null)
 			{
 				ModelBuilder.Configuration = Configuration;
+				// The rules read their limits from the configuration they were made with.
+				foreach (var processor in ModelBuilder.StatementProcessors)
+					processor.Configuration = Configuration;
+				foreach (var processor in ModelBuilder.SessionProcessors)
+					processor.Configuration = Configuration;
+				foreach (var processor in ModelBuilder.CosmosOperationProcessors)
+					processor.Configuration = Configuration;
 			}
 		}
 
