@@ -1,6 +1,6 @@
 // Stand-in for Caliburn.Micro 1.x (MVVM framework): the name conventions that bind a view to its model
 // (x:Name="ActiveItem" shows that screen's view, "Items" lists the items, a button runs the method of its name)
-// and View.Model, which shows the located view of a model in a content control.
+// and View.Model, which shows the located view of a model in a content control (for the display context View.Context).
 namespace Caliburn.Micro
 {
     using System;
@@ -27,20 +27,47 @@ namespace Caliburn.Micro
             d.SetValue(ModelProperty, value);
         }
 
+        /// <summary>The display context the model's view is located for (e.g. "Master", "Details").</summary>
+        public static readonly DependencyProperty ContextProperty = DependencyProperty.RegisterAttached(
+            "Context", typeof(object), typeof(View), new PropertyMetadata(null, OnContextChanged));
+
+        public static object GetContext(DependencyObject d)
+        {
+            return d.GetValue(ContextProperty);
+        }
+
+        public static void SetContext(DependencyObject d, object value)
+        {
+            d.SetValue(ContextProperty, value);
+        }
+
         private static void OnModelChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             if (e.NewValue == e.OldValue)
                 return;
+            Show(d, e.NewValue);
+        }
+
+        private static void OnContextChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            if (Equals(e.NewValue, e.OldValue) || GetModel(d) == null)
+                return;
+            Show(d, GetModel(d));
+        }
+
+        private static void Show(DependencyObject d, object model)
+        {
             var host = d as ContentControl;
             if (host == null)
                 return;
-            if (e.NewValue == null)
+            if (model == null)
             {
                 host.Content = null;
                 return;
             }
-            var view = ViewLocator.LocateForModel(e.NewValue, d, null);
-            ViewModelBinder.Bind(e.NewValue, view, null);
+            var context = GetContext(d);
+            var view = ViewLocator.LocateForModel(model, d, context);
+            ViewModelBinder.Bind(model, view, context);
             host.Content = view;
         }
 
