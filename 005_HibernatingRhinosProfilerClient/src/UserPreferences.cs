@@ -16,7 +16,6 @@ using log4net;
 namespace HibernatingRhinos.Profiler.Client
 {
 	/// <summary>
-	/// The user's settings (joined from Model.UserSettings, which stays out of the build).
 	/// Saved with BinaryFormatter, so the field names and types are the file format. Renaming or
 	/// retyping a field can stop an existing UserSettings.v2 from loading, and Load then falls back
 	/// to defaults.
