@@ -1,5 +1,6 @@
 // Stand-in for Caliburn.Micro 1.x (MVVM framework): the name conventions that bind a view to its model
-// (x:Name="ActiveItem" shows that screen's view, "Items" lists the items, a button runs the method of its name)
+// (x:Name="ActiveItem" shows that screen's view, "Items" lists the items, a button runs the method of its name,
+// its parameters taken from the elements named like them)
 // and View.Model, which shows the located view of a model in a content control (for the display context View.Context).
 namespace Caliburn.Micro
 {
@@ -94,11 +95,11 @@ namespace Caliburn.Micro
                 var property = modelType.GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
                 if (property == null)
                 {
-                    var button = element as ButtonBase;
                     var method = modelType.GetMethods(BindingFlags.Public | BindingFlags.Instance)
-                        .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == 0);
-                    if (button != null && method != null)
-                        BindMethod(model, button, method);
+                        .OrderBy(m => m.GetParameters().Length)
+                        .FirstOrDefault(m => m.Name == name && m.IsSpecialName == false);
+                    if (element is ButtonBase && method != null && string.IsNullOrEmpty(Message.GetAttach(element)))
+                        Message.SetAttach(element, ActionText(method));
                     continue;
                 }
 
@@ -169,50 +170,19 @@ namespace Caliburn.Micro
             return name.EndsWith("s") ? name.Substring(0, name.Length - 1) : name;
         }
 
-        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<ButtonBase, object> HookedButtons =
-            new System.Runtime.CompilerServices.ConditionalWeakTable<ButtonBase, object>();
-
         /// <summary>
-        /// A button runs the method of its name on the model it shows (its DataContext at the click, as a view can be
-        /// shared between models); a Can&lt;Name&gt; property enables it; IResults run as a coroutine.
+        /// A button runs the method of its name ("M(a,b)"): each parameter takes the value of the element named like it
+        /// (or $eventArgs, $dataContext... for parameters of those names); see ActionMessage.
         /// </summary>
-        private static void BindMethod(object model, ButtonBase button, MethodInfo method)
+        private static string ActionText(MethodInfo method)
         {
-            var guard = model.GetType().GetProperty("Can" + method.Name, BindingFlags.Public | BindingFlags.Instance);
-            if (guard != null && guard.PropertyType == typeof(bool))
-                button.SetBinding(UIElement.IsEnabledProperty, new Binding(guard.Name));
-
-            object hooked;
-            if (HookedButtons.TryGetValue(button, out hooked))
-                return;
-            HookedButtons.Add(button, method.Name);
-
-            var name = method.Name;
-            button.Click += (s, e) =>
-            {
-                var target = button.DataContext;
-                if (target == null)
-                    return;
-                var action = target.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
-                    .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == 0);
-                if (action == null)
-                    return;
-                var result = action.Invoke(target, null);
-                var context = new ActionExecutionContext { Source = button, View = button, Target = target, Method = action, EventArgs = e };
-                var results = result as IEnumerable<IResult>;
-                if (results != null)
-                {
-                    Coroutine.BeginExecute(results.GetEnumerator(), context);
-                    return;
-                }
-                var single = result as IResult;
-                if (single != null)
-                    Coroutine.BeginExecute(new List<IResult> { single }.GetEnumerator(), context);
-            };
+            var parameters = method.GetParameters().Select(p =>
+                ActionMessage.SpecialValues.ContainsKey("$" + p.Name.ToLowerInvariant()) ? "$" + p.Name : p.Name);
+            return method.Name + "(" + string.Join(",", parameters) + ")";
         }
 
         /// <summary>The named elements of the view, not looking into nested user controls (views of their own).</summary>
-        private static IEnumerable<FrameworkElement> NamedElements(FrameworkElement root)
+        internal static IEnumerable<FrameworkElement> NamedElements(FrameworkElement root)
         {
             var pending = new Stack<object>(LogicalTreeHelper.GetChildren(root).Cast<object>());
             while (pending.Count > 0)

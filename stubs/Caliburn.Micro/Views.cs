@@ -1,6 +1,6 @@
 // Stand-in for Caliburn.Micro 1.x (MVVM framework): view location and binding, element conventions, trigger
-// parsing, the window manager and the bootstrapper. Plain: a view is found by name, its DataContext set to the
-// model (named elements bound by NameConventions), and shown in a window.
+// and Message.Attach parsing, the window manager and the bootstrapper. Plain: a view is found by name, its
+// DataContext set to the model (named elements bound by NameConventions), and shown in a window.
 namespace Caliburn.Micro
 {
     using System;
@@ -9,6 +9,7 @@ namespace Caliburn.Micro
     using System.Reflection;
     using System.Windows;
     using System.Windows.Controls;
+    using System.Windows.Controls.Primitives;
     using TriggerBase = System.Windows.Interactivity.TriggerBase;
 
     public static class AssemblySource
@@ -69,15 +70,21 @@ namespace Caliburn.Micro
             if (element != null)
             {
                 element.DataContext = viewModel;
+            }
+
+            // The model sees its view before the conventions bind it (as Caliburn.Micro 1.x does), so what it sets
+            // up in OnViewAttached is what the view shows.
+            var viewAware = viewModel as IViewAware;
+            if (viewAware != null)
+                viewAware.AttachView(view, context);
+
+            if (element != null)
+            {
                 var window = element as Window;
                 var conventionRoot = window != null ? window.Content as FrameworkElement : element;
                 if (conventionRoot != null && viewModel != null)
                     NameConventions.Apply(viewModel, conventionRoot);
             }
-
-            var viewAware = viewModel as IViewAware;
-            if (viewAware != null)
-                viewAware.AttachView(view, context);
         };
     }
 
@@ -96,8 +103,11 @@ namespace Caliburn.Micro
         static ConventionManager()
         {
             AddElementConvention<UIElement>(UIElement.VisibilityProperty, "DataContext", "Loaded");
-            AddElementConvention<Button>(ContentControl.ContentProperty, "DataContext", "Click");
+            AddElementConvention<ButtonBase>(ContentControl.ContentProperty, "DataContext", "Click");
+            AddElementConvention<ToggleButton>(ToggleButton.IsCheckedProperty, "IsChecked", "Click");
             AddElementConvention<TextBox>(TextBox.TextProperty, "Text", "TextChanged");
+            AddElementConvention<TextBlock>(TextBlock.TextProperty, "Text", "Loaded");
+            AddElementConvention<Selector>(ItemsControl.ItemsSourceProperty, "SelectedItem", "SelectionChanged");
             AddElementConvention<ContentControl>(ContentControl.ContentProperty, "DataContext", "Loaded");
             AddElementConvention<ItemsControl>(ItemsControl.ItemsSourceProperty, "DataContext", "Loaded");
         }
@@ -137,6 +147,25 @@ namespace Caliburn.Micro
             var triggerDetail = triggerText.Replace("[", string.Empty).Replace("]", string.Empty).Replace("Event", string.Empty).Trim();
             return new System.Windows.Interactivity.EventTrigger { EventName = triggerDetail };
         };
+
+        /// <summary>"[Event E] = [Action M(a, b)]; ..." (or a bare "M(a)" on the convention trigger) into triggers.</summary>
+        public static IEnumerable<TriggerBase> Parse(DependencyObject target, string text)
+        {
+            foreach (var messageText in text.Split(';').Select(x => x.Trim()).Where(x => x.Length > 0))
+            {
+                var triggerPlusMessage = messageText.Split(new[] { '=' }, 2);
+                var trigger = CreateTrigger(target, triggerPlusMessage.Length == 1 ? null : triggerPlusMessage[0].Trim());
+                var messageDetail = triggerPlusMessage.Last().Trim();
+                if (messageDetail.StartsWith("[Action"))
+                    messageDetail = messageDetail.Substring("[Action".Length).TrimEnd(']').Trim();
+                var open = messageDetail.IndexOf('(');
+                var parameters = open < 0
+                    ? new string[0]
+                    : messageDetail.Substring(open + 1).TrimEnd(')').Split(',').Select(x => x.Trim()).Where(x => x.Length > 0);
+                trigger.Actions.Add(new ActionMessage(open < 0 ? messageDetail : messageDetail.Substring(0, open).Trim(), parameters));
+                yield return trigger;
+            }
+        }
     }
 
     public interface IWindowManager
