@@ -1,4 +1,4 @@
-// The BackEnd part of 004 Appender/HibernatingRhinos.cs (copied here; the Appender part stays there).
+// The BackEnd part of 004 Appender/HibernatingRhinos.cs, moved here (the Appender part stays there).
 using System;
 
 namespace HibernatingRhinos.Profiler.BackEnd
