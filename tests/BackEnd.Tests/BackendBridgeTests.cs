@@ -307,6 +307,17 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 				{
 					Assert.Equal("5", statement.Parameters.Single().Value);
 					Assert.Contains(AlertInformation.UseOfImplicitTransactionIsDiscouragedSuggestion, statement.Alerts);
+
+					// The schema export's DDL keeps its flag in the reports that aggregate queries.
+					bridge.EventsObserver.Publish(new HibernatingRhinos.Profiler.Appender.LoggingEventMessage
+					{
+						Logger = "NHibernate.Tool.hbm2ddl.SchemaExport", Message = "create table Orders (Id INT not null)", Level = Debug, SessionId = "s2", ThreadId = "1", Date = Start.AddMilliseconds(ms += 10)
+					});
+					bridge.EventsObserver.WaitForAllMessages();
+					bridge.Reports.WaitForReports();
+					Predicate<Reports.QueryAggregationSnapshot> ddl = query => query.RawSql.StartsWith("create table") && query.Options == Messages.SqlStatementOptions.DDL;
+					Assert.Contains(bridge.Reports.UniqueQueries.GetReportSnapshot(), ddl);
+					Assert.Contains(bridge.Reports.ExpensiveQueries.GetReportSnapshot(), ddl);
 				}
 				if (edition == "EntityFramework")
 				{

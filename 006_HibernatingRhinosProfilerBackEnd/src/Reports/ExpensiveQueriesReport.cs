@@ -24,6 +24,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Reports
                             RawSql = agg.RawSql,
                             ShortSql = agg.ShortSql,
                             FormattedSql = agg.FormattedSql,
+                            Options = agg.Options,
                             RelatedSessions = agg.RelatedSessions.ToArray()
                         })
 				.Take(numberOfReturnedItems)

@@ -58,6 +58,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Reports
                                 FormattedSql = agg.FormattedSql,
                                 AverageDuration = agg.AverageDuration,
                                 Count = agg.Count,
+                                Options = agg.Options,
                                 RelatedSessions = agg.RelatedSessions.ToArray(),
                                 
                             })

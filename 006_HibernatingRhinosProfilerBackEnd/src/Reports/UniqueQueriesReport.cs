@@ -31,6 +31,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Reports
                                  RawSql = agg.RawSql,
                                  ShortSql = agg.ShortSql,
                                  FormattedSql = agg.FormattedSql,
+                                 Options = agg.Options,
                                  RelatedSessions = agg.RelatedSessions.ToArray()
                              })
                              .ToList();
