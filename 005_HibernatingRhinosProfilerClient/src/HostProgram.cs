@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using Google.Protobuf;
 using HibernatingRhinos.Profiler.Appender.Channels;
 using HibernatingRhinos.Profiler.Appender.Messages;
+using HibernatingRhinos.Profiler.BackEnd.Exceptions;
 using HibernatingRhinos.Profiler.Client.Host;
 
 namespace HibernatingRhinos.Profiler.Client
@@ -71,7 +72,15 @@ namespace HibernatingRhinos.Profiler.Client
 
 			using (var clientService = new CommandLineClientService(reportFile))
 			{
-				clientService.Run();
+				try
+				{
+					clientService.Run();
+				}
+				catch (AnotherApplicationIsAlreadyRunningAndControlWasMovedToItException e)
+				{
+					Console.Error.WriteLine(e.Message);
+					return 1;
+				}
 			}
 			return 0;
 		}

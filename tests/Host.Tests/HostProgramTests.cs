@@ -97,8 +97,12 @@ namespace Host.Tests
 		[Theory]
 		[InlineData("/ReportFormat:Html \"/File:report.xml\"", "Unknown report format 'Html'")]
 		[InlineData("/ReportFormat:Xml", "Missing report file")]
-		public async Task Refuses_an_unknown_report_format_or_a_missing_file(string arguments, string error)
+		[InlineData("/ReportFormat:Xml \"/File:report.xml\"", "Another application is already running")]
+		public async Task Refuses_an_unknown_report_format_a_missing_file_or_a_second_instance(string arguments, string error)
 		{
+			// The listen port taken, as by a profiler already running.
+			var running = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Any, port);
+			running.Start();
 			using (var process = Process.Start(new ProcessStartInfo
 			{
 				FileName = HostExecutable,
@@ -110,8 +114,9 @@ namespace Host.Tests
 				var standardError = await process.StandardError.ReadToEndAsync();
 				Assert.True(process.WaitForExit(30000), "The host did not exit");
 				Assert.NotEqual(0, process.ExitCode);
-				Assert.Contains(error, standardError);
+				Assert.StartsWith(error, standardError); // the reason alone, without a stack trace
 			}
+			running.Stop();
 		}
 
 		[Fact]
