@@ -12,8 +12,8 @@ namespace HibernatingRhinos.Profiler.Client
 		/// <summary>
 		/// The desktop mode: the backend on the listen port (or control handed to the instance already there),
 		/// the user interface's endpoint on http://localhost:17560/, the Silverlight user interface, the update
-		/// check, and the wait for exit, restart or update. A file given on the command line goes with the
-		/// hand-off to the running instance.
+		/// check, and the wait for exit, restart or update. A file given on the command line is loaded, or goes
+		/// with the hand-off to the running instance, which loads it.
 		/// </summary>
 		public static int RunDesktopMode(string[] args)
 		{

@@ -3,10 +3,13 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Threading;
+using HibernatingRhinos.Profiler.Appender;
+using HibernatingRhinos.Profiler.Appender.EntityFramework;
 using HibernatingRhinos.Profiler.BackEnd.Bridge;
 using HibernatingRhinos.Profiler.BackEnd.Exceptions;
 using HibernatingRhinos.Profiler.Client;
 using HibernatingRhinos.Profiler.Client.Host;
+using HibernatingRhinos.Profiler.Client.Messages;
 using HibernatingRhinos.Profiler.Client.Services.QueryPlan;
 using Xunit;
 
@@ -30,7 +33,7 @@ namespace Host.Gui.Tests
 		}
 
 		[Fact]
-		public void Files_load_back_a_second_instance_hands_off_and_exit_stops_the_host()
+		public void Files_load_back_a_second_instance_hands_over_its_file_and_exit_stops_the_host()
 		{
 			var file = Path.Combine(host.DataDirectory, "session.capture");
 			host.Service.FileToChoose = file;
@@ -54,11 +57,28 @@ namespace Host.Gui.Tests
 			Assert.Equal("[db].[dbo].[Users].[PK_Users]", relOp.VisibleProperties["Index"]);
 			Assert.Equal("0.0032", relOp.VisibleProperties["Cost"]);
 
+			// A capture file given to a second instance goes to this one, which loads it and tells the UI.
+			var capture = Path.Combine(host.DataDirectory, "custom.capture");
+			ProfilerInfrastructure.Initialize(new EntityFrameworkAppenderConfiguration { FileToLogTo = capture });
+			CustomQueryReporting.ReportQuery(Guid.NewGuid().ToString(), "SELECT Id FROM Users", null, 1, 2, 1);
+			ProfilerInfrastructure.MessageDispatcher.WaitForAllMessagesToBeFlushed(TimeSpan.FromSeconds(5));
+			ProfilerInfrastructure.Shutdown();
 			using (var second = new DesktopClientService())
 			{
 				second.Initialize();
-				Assert.Throws<AnotherApplicationIsAlreadyRunningAndControlWasMovedToItException>(() => second.StartDesktop(null, "http://localhost:" + DesktopHost.FreePort() + "/"));
+				Assert.Throws<AnotherApplicationIsAlreadyRunningAndControlWasMovedToItException>(() => second.StartDesktop(capture, "http://localhost:" + DesktopHost.FreePort() + "/"));
 			}
+			BackendNotification notification = null;
+			for (var i = 0; i < 100 && (notification == null || notification.OpenFileInfo == null); i++, Thread.Sleep(100))
+				notification = host.Post<BackendNotification>(new BackendNotificationRequest { Action = "Notifications.GetBackendNotificationsSinceLastRequest" });
+			Assert.Equal(capture, notification.OpenFileInfo.FileName);
+			Assert.NotEqual(Guid.Empty, notification.OpenFileInfo.Token);
+			for (var i = 0; i < 100 && (status = host.Post<LoadFileStatus>("GetLoadFileStatus", notification.OpenFileInfo.Token)).Complete == false; i++)
+				Thread.Sleep(100);
+			Assert.True(status.Complete);
+			Assert.Null(status.ExceptionMessage);
+			notification = host.Post<BackendNotification>(new BackendNotificationRequest { Action = "Notifications.GetBackendNotificationsSinceLastRequest" });
+			Assert.Contains(notification.ChangedStatements, statement => statement.RawSql.StartsWith("SELECT Id FROM Users"));
 
 			host.Post<object>("Exit");
 			Assert.True(host.Service.IsClosing);

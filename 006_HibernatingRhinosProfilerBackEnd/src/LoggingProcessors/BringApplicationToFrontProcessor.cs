@@ -16,12 +16,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors
 				.OfType<BringApplicationToFront>()
 				.Subscribe(message =>
 				{
-					// A null file info is passed when the message has no context file.
-					OpenFileInfo fileInfo = null;
-					if (string.IsNullOrEmpty(message.ContextFile) == false)
-						fileInfo = new OpenFileInfo { FileName = message.ContextFile };
-
-					ModelBuilder.Notifications.RaiseBringApplicationToFront(fileInfo);
+					ModelBuilder.Bridge.RaiseBringApplicationToFront(message.ContextFile);
 				});
 		}
 	}

@@ -16,7 +16,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors
                 .OfType<ShutdownAndOutputReport>()
                 .Subscribe(message =>
                 {
-                    ModelBuilder.Notifications.RaiseShutdownAndOutputReport();
+                    ModelBuilder.Bridge.RaiseShutdownAndOutputReport();
                 });
         }
 

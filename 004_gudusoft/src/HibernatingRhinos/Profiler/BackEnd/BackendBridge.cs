@@ -20,7 +20,7 @@ using System.Xml;
 
 namespace HibernatingRhinos.Profiler.BackEnd
 {
-	public class BackendBridge : IBackendBridge
+	public class BackendBridge : IBackendBridgeWithNotifications
 	{
 		/// <summary>
 		/// Socket error code returned when the listening port is already bound, which here is taken
@@ -77,8 +77,9 @@ namespace HibernatingRhinos.Profiler.BackEnd
 		}
 
 		/// <summary>
-		/// Returns an id that DisposeOf uses to stop listening. If the port is taken, the running
-		/// instance is asked to come to the front and this call always throws.
+		/// Returns an id that DisposeOf uses to stop listening, and starts loading the context file if one is
+		/// given. If the port is taken, the running instance is asked to come to the front (and to load the
+		/// context file) and this call always throws.
 		/// </summary>
 		public Guid Start(int port, string contextFile = null)
 		{
@@ -123,6 +124,8 @@ namespace HibernatingRhinos.Profiler.BackEnd
 				// that this instance should exit.
 				throw new AnotherApplicationIsAlreadyRunningAndControlWasMovedToItException("Another application is already running, control was moved to it");
 			}
+			if (contextFile != null)
+				RaiseBringApplicationToFront(contextFile);
 			// The closure reads the field at disposal time, so the stop action can run only once,
 			// and a later Start replaces what it stops.
 			var action = new DisposableAction(() =>
@@ -167,7 +170,8 @@ namespace HibernatingRhinos.Profiler.BackEnd
 			loggingEventListener = new ProtocolBuffersLoggingEventListener(EventsObserver, Configuration);
 			ModelBuilder = new ReactiveModelBuilder
 			{
-				Configuration = Configuration
+				Configuration = Configuration,
+				Bridge = this
 			};
 			ModelBuilder.Attach(EventsObserver);
 			if (ModelBuilder.MessageProcessors == null)
@@ -311,6 +315,24 @@ namespace HibernatingRhinos.Profiler.BackEnd
 				return false;
 				// ignore this, this is not an valid log4j file
 			}
+		}
+
+		/// <summary>
+		/// Starts loading the context file, when there is one, and tells the user interface to come to the front
+		/// with the file and its load id.
+		/// </summary>
+		public void RaiseBringApplicationToFront(string contextFile)
+		{
+			// A null file info is passed when there is no context file.
+			OpenFileInfo fileInfo = null;
+			if (string.IsNullOrEmpty(contextFile) == false)
+				fileInfo = new OpenFileInfo { Token = StartLoadFromFile(contextFile), FileName = contextFile };
+			Notifications.RaiseBringApplicationToFront(fileInfo);
+		}
+
+		public void RaiseShutdownAndOutputReport()
+		{
+			Notifications.RaiseShutdownAndOutputReport();
 		}
 
 		public void Clear()

@@ -52,6 +52,11 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
             set { notifications = value; }
         }
 
+        /// <summary>
+        /// The bridge that made this builder: the message processors raise its notifications through it.
+        /// </summary>
+        public IBackendBridgeWithNotifications Bridge { get; set; }
+
         public StackTraceProcessor StackTraceProcessor
         {
             get { return stackTraceProcessor ?? (stackTraceProcessor = new StackTraceProcessor(Configuration)); }
