@@ -14,6 +14,8 @@ namespace AppenderExample
     /// </summary>
     public static class Program
     {
+        private static readonly EntityFrameworkAppender appender = new EntityFrameworkAppender("AppenderExample");
+
         public static int Main(string[] args)
         {
             var scenario = args.Length > 0 ? args[0] : "custom";
@@ -46,6 +48,7 @@ namespace AppenderExample
                 }
                 // The dispatcher thread sends every 250 ms; give it time to reach the profiler.
                 ProfilerInfrastructure.MessageDispatcher.WaitForAllMessagesToBeFlushed(TimeSpan.FromSeconds(5));
+                ProfilerIntegration.UnregisterStatisticsSource(appender);
             }
             finally
             {
@@ -75,7 +78,6 @@ namespace AppenderExample
         /// </summary>
         private static void RunProfiledConnection()
         {
-            var appender = new EntityFrameworkAppender("AppenderExample");
             ProfilerIntegration.RegisterStatisticsSource(appender);
             using (DbConnection connection = new ProfiledConnection(new SqliteConnection("Data Source=:memory:"), appender,
                        DbReaderWrappingMode.ProfiledDataReader, Guid.NewGuid(), null))
@@ -99,7 +101,6 @@ namespace AppenderExample
                     }
                 }
             }
-            ProfilerIntegration.UnregisterStatisticsSource(appender);
         }
 
         private static void Execute(DbConnection connection, DbTransaction transaction, string sql, string name = null)
