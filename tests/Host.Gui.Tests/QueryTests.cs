@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using HibernatingRhinos.Profiler.BackEnd.Bridge;
 using HibernatingRhinos.Profiler.BackEnd.Infrastructure;
+using HibernatingRhinos.Profiler.BackEnd.Messages;
 using HibernatingRhinos.Profiler.Client.Messages;
 using HibernatingRhinos.Profiler.Client.Services.QueryPlan;
 using HibernatingRhinos.Profiler.Client.Services.QueryResult;
@@ -41,7 +42,13 @@ namespace Host.Gui.Tests
 			var results = host.Post<QueryResponse<IList<QueryResultDataTable>>>(new QueryRequest<StatementSnapshot>
 			{
 				Action = "GetQueryResults",
-				Argument = new StatementSnapshot { RawSql = "select 1 as one, 'two' as two", CanExecuteQuery = true },
+				// The parameter runs again as the Int32 it was logged as: PostgreSQL has no integer >= text.
+				Argument = new StatementSnapshot
+				{
+					RawSql = "select 1 as one, 'two' as two where 1 >= @min",
+					Parameters = new[] { new Parameter("@min", "1", "Int32 (0)") },
+					CanExecuteQuery = true
+				},
 				ConnectionInfo = connection
 			});
 			Assert.True(results.IsSuccess, results.Message + results.ExceptionMessage);
