@@ -32,6 +32,12 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework
         private static bool isEntityFramework6;
         private static EntityFrameworkCoreAppender appender;
         private static IDisposable shutdownDisposeable;
+        /// <summary>
+        /// The EF6 sources are compiled once per process. A later Initialize (after Shutdown, with more assemblies
+        /// loaded) misses the compile cache; its copy's wrapped factories would not be the ones the first copy's
+        /// DbConfiguration hook hands to EF6, which then finds no provider name for them.
+        /// </summary>
+        private static Assembly compiledEntityFramework6;
         
         /// <summary>
         /// Initializes the profiler using a default configuration
@@ -268,7 +274,7 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework
                     var systemDataPath = AssemblyFinder.FindAssemblyPath("System.Data");
                     referencedAssemblies.Add(systemDataPath.Location);
                 }
-                EntityFrameworkProfilerInternal.CompiledAssembly = GenerateAssembly.CompileAssembly(
+                EntityFrameworkProfilerInternal.CompiledAssembly = compiledEntityFramework6 ??= GenerateAssembly.CompileAssembly(
                     "HibernatingRhinos.Profiler.Appender.EntityFramework.",
                     profiledConnectionFactoryAssembly,
                     new[] { "NETCOREAPP2_1" },
