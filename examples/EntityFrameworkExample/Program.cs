@@ -1,5 +1,7 @@
 using System;
 using System.Data.Common;
+using System.Data.SQLite;
+using System.Data.SQLite.EF6;
 using System.IO;
 using System.Linq;
 using HibernatingRhinos.Profiler.Appender;
@@ -30,10 +32,37 @@ namespace EntityFrameworkExample
     }
 
     /// <summary>
+    /// Entity Framework 6 over System.Data.SQLite, configured in code (no configuration file on .NET).
+    /// </summary>
+    public class SQLiteConfiguration : System.Data.Entity.DbConfiguration
+    {
+        public SQLiteConfiguration()
+        {
+            SetProviderFactory("System.Data.SQLite", SQLiteFactory.Instance);
+            SetProviderServices("System.Data.SQLite", (System.Data.Entity.Core.Common.DbProviderServices)SQLiteProviderFactory.Instance.GetService(typeof(System.Data.Entity.Core.Common.DbProviderServices)));
+        }
+    }
+
+    [System.Data.Entity.DbConfigurationType(typeof(SQLiteConfiguration))]
+    public class UsersContext6 : System.Data.Entity.DbContext
+    {
+        static UsersContext6()
+        {
+            System.Data.Entity.Database.SetInitializer<UsersContext6>(null);
+        }
+
+        public UsersContext6(DbConnection connection) : base(connection, contextOwnsConnection: false)
+        {
+        }
+
+        public System.Data.Entity.DbSet<User> Users { get; set; }
+    }
+
+    /// <summary>
     /// Starts EntityFrameworkProfiler (TCP to the profiler on this machine, or offline into --file), then
     /// inserts users in a transaction and reads one back with a parameter from a SQLite file:
-    /// efcore through an EF Core context (DiagnosticListener), ef6 through the provider factories the
-    /// profiler wraps for Entity Framework 6.
+    /// efcore through an EF Core context (DiagnosticListener), ef6 through an Entity Framework 6 context
+    /// over the System.Data.SQLite provider, whose factory and services the profiler wraps.
     /// </summary>
     public static class Program
     {
@@ -58,7 +87,8 @@ namespace EntityFrameworkExample
             File.Delete(database);
 
             // On .NET the application registers its ADO.NET providers; Entity Framework 6 finds them there.
-            DbProviderFactories.RegisterFactory("Microsoft.Data.Sqlite", SqliteFactory.Instance);
+            if (scenario == "ef6")
+                DbProviderFactories.RegisterFactory("System.Data.SQLite", SQLiteFactory.Instance);
             if (file != null)
                 EntityFrameworkProfiler.InitializeOfflineProfiling(file);
             else
@@ -99,49 +129,31 @@ namespace EntityFrameworkExample
 
         private static void RunEntityFramework6(string connectionString)
         {
-            var factory = DbProviderFactories.GetFactory("Microsoft.Data.Sqlite");
-            using (var connection = factory.CreateConnection())
+            // The application's connection comes from the provider factory the profiler wrapped; the provider
+            // creates no database, so the table is made with plain SQL and the context only uses the connection.
+            using (var connection = DbProviderFactories.GetFactory("System.Data.SQLite").CreateConnection())
             {
                 connection.ConnectionString = connectionString;
                 connection.Open();
                 EntityFrameworkProfiler.RenameObjectContextInProfiler(connection, "Users");
-                Execute(connection, null, "CREATE TABLE Users (Id INTEGER PRIMARY KEY, Name TEXT)", null);
-                using (var transaction = connection.BeginTransaction())
-                {
-                    Execute(connection, transaction, "INSERT INTO Users (Name) VALUES (@name)", "Ayende");
-                    Execute(connection, transaction, "INSERT INTO Users (Name) VALUES (@name)", "Oren");
-                    transaction.Commit();
-                }
                 using (var command = connection.CreateCommand())
                 {
-                    command.CommandText = "SELECT Id, Name FROM Users WHERE Name = @name";
-                    var parameter = command.CreateParameter();
-                    parameter.ParameterName = "@name";
-                    parameter.Value = "Oren";
-                    command.Parameters.Add(parameter);
-                    using (var reader = command.ExecuteReader())
-                    {
-                        while (reader.Read())
-                            Console.WriteLine(reader.GetInt64(0) + ": " + reader.GetString(1));
-                    }
+                    command.CommandText = "CREATE TABLE Users (Id INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT)";
+                    command.ExecuteNonQuery();
                 }
-            }
-        }
-
-        private static void Execute(DbConnection connection, DbTransaction transaction, string sql, string name)
-        {
-            using (var command = connection.CreateCommand())
-            {
-                command.Transaction = transaction;
-                command.CommandText = sql;
-                if (name != null)
+                using (var context = new UsersContext6(connection))
                 {
-                    var parameter = command.CreateParameter();
-                    parameter.ParameterName = "@name";
-                    parameter.Value = name;
-                    command.Parameters.Add(parameter);
+                    using (var transaction = context.Database.BeginTransaction())
+                    {
+                        context.Users.Add(new User { Name = "Alice" });
+                        context.Users.Add(new User { Name = "Bob" });
+                        context.SaveChanges();
+                        transaction.Commit();
+                    }
+                    var name = "Bob";
+                    foreach (var user in context.Users.Where(user => user.Name == name).ToList())
+                        Console.WriteLine(user.Id + ": " + user.Name);
                 }
-                command.ExecuteNonQuery();
             }
         }
     }

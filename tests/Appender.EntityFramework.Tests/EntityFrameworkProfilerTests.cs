@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Data.SQLite;
+using System.Data.SQLite.EF6;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using HibernatingRhinos.Profiler.Appender.EntityFramework;
 using HibernatingRhinos.Profiler.Appender.Messages;
 using Microsoft.Data.Sqlite;
@@ -28,10 +31,28 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework.Tests
         protected override void OnConfiguring(DbContextOptionsBuilder options) => options.UseSqlite(connectionString);
     }
 
+    /// <summary>Entity Framework 6 over System.Data.SQLite, configured in code.</summary>
+    public class SQLiteConfiguration : System.Data.Entity.DbConfiguration
+    {
+        public SQLiteConfiguration()
+        {
+            SetProviderFactory("System.Data.SQLite", SQLiteFactory.Instance);
+            SetProviderServices("System.Data.SQLite", (System.Data.Entity.Core.Common.DbProviderServices)SQLiteProviderFactory.Instance.GetService(typeof(System.Data.Entity.Core.Common.DbProviderServices)));
+        }
+    }
+
+    [System.Data.Entity.DbConfigurationType(typeof(SQLiteConfiguration))]
+    public class BlogContext6 : System.Data.Entity.DbContext
+    {
+        static BlogContext6() { System.Data.Entity.Database.SetInitializer<BlogContext6>(null); }
+        public BlogContext6(DbConnection connection) : base(connection, contextOwnsConnection: false) { }
+        public System.Data.Entity.DbSet<Blog> Blogs { get; set; }
+    }
+
     /// <summary>
     /// EntityFrameworkProfiler in offline mode: the file must hold the statement with its parameter, the
-    /// row count and the transaction, for EF Core (DiagnosticListener) and for the provider factories it
-    /// wraps for Entity Framework 6 (sources compiled at run time).
+    /// row count and the transaction, for EF Core (DiagnosticListener) and for an Entity Framework 6 context
+    /// over System.Data.SQLite, whose provider factory and services it wraps (sources compiled at run time).
     /// </summary>
     public class EntityFrameworkProfilerTests : IDisposable
     {
@@ -98,53 +119,46 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework.Tests
         }
 
         [Fact]
-        public void EF6_provider_factories_are_wrapped_by_the_compiled_profiled_factory()
+        public void EF6_context_commands_reach_the_offline_file_through_the_wrapped_provider()
         {
-            DbProviderFactories.RegisterFactory("Microsoft.Data.Sqlite", SqliteFactory.Instance);
+            DbProviderFactories.RegisterFactory("System.Data.SQLite", SQLiteFactory.Instance);
             EntityFrameworkProfiler.InitializeOfflineProfiling(profile);
             try
             {
-                var factory = DbProviderFactories.GetFactory("Microsoft.Data.Sqlite");
-                Assert.Equal("ProfiledDbProviderFactory`1", factory.GetType().Name);
-                Assert.Same(EntityFrameworkProfilerInternal.CompiledAssembly, factory.GetType().Assembly);
-                using (var connection = factory.CreateConnection())
+                using (var connection = DbProviderFactories.GetFactory("System.Data.SQLite").CreateConnection())
                 {
                     connection.ConnectionString = "Data Source=" + database;
                     connection.Open();
                     using (var create = connection.CreateCommand())
                     {
-                        create.CommandText = "create table Blog (Id integer primary key, Title text)";
+                        create.CommandText = "create table Blogs (Id integer primary key autoincrement, Title text)";
                         create.ExecuteNonQuery();
                     }
-                    using (var transaction = connection.BeginTransaction())
-                    using (var insert = connection.CreateCommand())
+                    using (var context = new BlogContext6(connection))
                     {
-                        insert.Transaction = transaction;
-                        insert.CommandText = "insert into Blog (Title) values (@title)";
-                        var parameter = insert.CreateParameter();
-                        parameter.ParameterName = "@title";
-                        parameter.Value = "hello";
-                        insert.Parameters.Add(parameter);
-                        Assert.Equal(1, insert.ExecuteNonQuery());
-                        transaction.Commit();
-                    }
-                    using (var select = connection.CreateCommand())
-                    {
-                        select.CommandText = "select Id, Title from Blog";
-                        using (var reader = select.ExecuteReader())
-                            while (reader.Read()) { }
+                        using (var transaction = context.Database.BeginTransaction())
+                        {
+                            context.Blogs.Add(new Blog { Title = "hello" });
+                            context.SaveChanges();
+                            transaction.Commit();
+                        }
+                        var title = "hello";
+                        Assert.Single(context.Blogs.Where(blog => blog.Title == title).ToList());
                     }
                 }
             }
             finally
             {
                 EntityFrameworkProfiler.Shutdown();
-                DbProviderFactories.UnregisterFactory("Microsoft.Data.Sqlite");
+                DbProviderFactories.UnregisterFactory("System.Data.SQLite");
             }
 
             var events = ReadEvents();
-            Assert.Contains("-- @title = [-[hello]-]", Logged(events, "EntityFramework.Sql"));
-            Assert.Contains("Read 1 rows for", Logged(events, "EntityFramework.StatementRowCount"));
+            var sql = Logged(events, "EntityFramework.Sql");
+            Assert.Contains("INSERT INTO [Blogs]", sql);
+            Assert.Contains("WHERE ([Extent1].[Title] = @p__linq__0)", sql);
+            Assert.Contains("-- @p0 = [-[hello]-]", sql);
+            Assert.Equal(2, Regex.Matches(Logged(events, "EntityFramework.StatementRowCount"), "Read 1 rows for").Count);
             Assert.Contains("Transaction committed", Logged(events, "EntityFramework.Transactions"));
         }
     }
