@@ -133,14 +133,14 @@ namespace AppenderExample
                     using (var transaction = session.BeginTransaction())
                     {
                         NHibernateProfiler.RenameSessionInProfiler(session, "Add users");
-                        session.Save(new User { Name = "Ayende" });
-                        session.Save(new User { Name = "Oren" });
+                        session.Save(new User { Name = "Alice" });
+                        session.Save(new User { Name = "Bob" });
                         transaction.Commit();
                     }
                     using (var session = sessionFactory.OpenSession())
                     using (var transaction = session.BeginTransaction())
                     {
-                        foreach (var user in session.QueryOver<User>().Where(user => user.Name == "Oren").List())
+                        foreach (var user in session.QueryOver<User>().Where(user => user.Name == "Bob").List())
                             Console.WriteLine(user.Id + ": " + user.Name);
                         transaction.Commit();
                     }
@@ -192,11 +192,11 @@ namespace AppenderExample
             {
                 using (var context = new UsersDataContext(new SqliteConnection(Database("linqtosql"))))
                 {
-                    context.Users.InsertOnSubmit(new UserRow { Id = 1, Name = "Ayende" });
-                    context.Users.InsertOnSubmit(new UserRow { Id = 2, Name = "Oren" });
+                    context.Users.InsertOnSubmit(new UserRow { Id = 1, Name = "Alice" });
+                    context.Users.InsertOnSubmit(new UserRow { Id = 2, Name = "Bob" });
                     context.SubmitChanges();
                     LinqToSqlProfiler.RenameDataContextInProfiler(context, "Users");
-                    var name = "Oren";
+                    var name = "Bob";
                     foreach (var user in context.Users.Where(user => user.Name == name).ToList())
                         Console.WriteLine(user.Id + ": " + user.Name);
                 }
@@ -225,8 +225,8 @@ namespace AppenderExample
                     Execute(connection, null, "CREATE TABLE Users (Id INTEGER PRIMARY KEY, Name TEXT)", null);
                     using (var transaction = connection.BeginTransaction())
                     {
-                        Execute(connection, transaction, "INSERT INTO Users (Name) VALUES (@name)", "Ayende");
-                        Execute(connection, transaction, "INSERT INTO Users (Name) VALUES (@name)", "Oren");
+                        Execute(connection, transaction, "INSERT INTO Users (Name) VALUES (@name)", "Alice");
+                        Execute(connection, transaction, "INSERT INTO Users (Name) VALUES (@name)", "Bob");
                         transaction.Commit();
                     }
                     using (var command = connection.CreateCommand())
@@ -234,7 +234,7 @@ namespace AppenderExample
                         command.CommandText = "SELECT Id, Name FROM Users WHERE Name = @name";
                         var parameter = command.CreateParameter();
                         parameter.ParameterName = "@name";
-                        parameter.Value = "Oren";
+                        parameter.Value = "Bob";
                         command.Parameters.Add(parameter);
                         using (var reader = command.ExecuteReader())
                         {

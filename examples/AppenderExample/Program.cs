@@ -66,9 +66,9 @@ namespace AppenderExample
             var sessionId = Guid.NewGuid().ToString();
             CustomQueryReporting.ReportTransactionBeginning(sessionId, IsolationLevel.ReadCommitted);
             CustomQueryReporting.ReportQuery(sessionId, "SELECT Id, Name FROM Users WHERE Name = @name",
-                new IDataParameter[] { new SqliteParameter("@name", "Ayende") }, 3, 5, 1);
+                new IDataParameter[] { new SqliteParameter("@name", "Alice") }, 3, 5, 1);
             CustomQueryReporting.ReportQuery(sessionId, "UPDATE Users SET Name = @name WHERE Id = @id",
-                new IDataParameter[] { new SqliteParameter("@name", "Oren"), new SqliteParameter("@id", 1) }, 2, 4, 1);
+                new IDataParameter[] { new SqliteParameter("@name", "Bob"), new SqliteParameter("@id", 1) }, 2, 4, 1);
             CustomQueryReporting.ReportTransactionCommitted(sessionId);
         }
 
@@ -86,8 +86,8 @@ namespace AppenderExample
                 Execute(connection, null, "CREATE TABLE Users (Id INTEGER PRIMARY KEY, Name TEXT)");
                 using (var transaction = connection.BeginTransaction())
                 {
-                    Execute(connection, transaction, "INSERT INTO Users (Name) VALUES (@name)", "Ayende");
-                    Execute(connection, transaction, "INSERT INTO Users (Name) VALUES (@name)", "Oren");
+                    Execute(connection, transaction, "INSERT INTO Users (Name) VALUES (@name)", "Alice");
+                    Execute(connection, transaction, "INSERT INTO Users (Name) VALUES (@name)", "Bob");
                     transaction.Commit();
                 }
                 using (var command = connection.CreateCommand())

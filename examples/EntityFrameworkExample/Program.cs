@@ -117,11 +117,11 @@ namespace EntityFrameworkExample
             using (var context = new UsersContext(connectionString))
             {
                 context.Database.EnsureCreated();
-                context.Users.Add(new User { Name = "Ayende" });
-                context.Users.Add(new User { Name = "Oren" });
+                context.Users.Add(new User { Name = "Alice" });
+                context.Users.Add(new User { Name = "Bob" });
                 context.SaveChanges();
                 EntityFrameworkProfiler.RenameObjectContextInProfiler(context.Database.GetDbConnection(), "Users");
-                var name = "Oren";
+                var name = "Bob";
                 foreach (var user in context.Users.Where(user => user.Name == name).ToList())
                     Console.WriteLine(user.Id + ": " + user.Name);
             }

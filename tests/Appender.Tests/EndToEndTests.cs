@@ -71,8 +71,8 @@ namespace HibernatingRhinos.Profiler.Appender.Tests
                         Execute(connection, "CREATE TABLE Users (Id INTEGER PRIMARY KEY, Name TEXT)");
                         using (var transaction = connection.BeginTransaction())
                         {
-                            Execute(connection, "INSERT INTO Users (Name) VALUES (@name)", "Ayende");
-                            Execute(connection, "INSERT INTO Users (Name) VALUES (@name)", "Oren");
+                            Execute(connection, "INSERT INTO Users (Name) VALUES (@name)", "Alice");
+                            Execute(connection, "INSERT INTO Users (Name) VALUES (@name)", "Bob");
                             transaction.Commit();
                         }
                         using (var command = connection.CreateCommand())
@@ -93,7 +93,7 @@ namespace HibernatingRhinos.Profiler.Appender.Tests
 
                 var statements = bridge.ModelBuilder.Sessions.Values.Single().Statements.ToArray();
                 var inserts = statements.Where(x => x.RawSql.StartsWith("INSERT")).ToArray();
-                Assert.Equal(new[] { "Ayende", "Oren" }, inserts.Select(x => x.Parameters.Single().Value));
+                Assert.Equal(new[] { "Alice", "Bob" }, inserts.Select(x => x.Parameters.Single().Value));
                 Assert.All(inserts, x => Assert.Equal(new[] { 1 }, x.CountOfRows.ToArray()));
                 Assert.NotNull(inserts[0].Duration);
                 // One count for the one reader, though the statement has room for two (two "select"s).
