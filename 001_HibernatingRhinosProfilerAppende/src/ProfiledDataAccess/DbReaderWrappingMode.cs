@@ -1,8 +1,8 @@
 namespace HibernatingRhinos.Profiler.Appender.ProfiledDataAccess
 {
-	public enum DbReaderWrappingMode
-	{
-		ProfiledDataReader,
-		ProxiedSqlDataReader
-	}
+    public enum DbReaderWrappingMode
+    {
+        ProfiledDataReader,
+        ProxiedSqlDataReader
+    }
 }

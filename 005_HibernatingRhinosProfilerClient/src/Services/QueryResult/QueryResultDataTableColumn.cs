@@ -2,17 +2,17 @@ using System.Data;
 
 namespace HibernatingRhinos.Profiler.Client.Services.QueryResult
 {
-	public class QueryResultDataTableColumn
-	{
-		public QueryResultDataTableColumn()
-		{
-		}
+    public class QueryResultDataTableColumn
+    {
+        public QueryResultDataTableColumn()
+        {
+        }
 
-		public QueryResultDataTableColumn(DataColumn column)
-		{
-			Name = column.ColumnName;
-		}
+        public QueryResultDataTableColumn(DataColumn column)
+        {
+            Name = column.ColumnName;
+        }
 
-		public string Name { get; set; }
-	}
+        public string Name { get; set; }
+    }
 }
