@@ -11,33 +11,13 @@ namespace Caliburn.Micro
     using System.Linq.Expressions;
     using System.Windows;
 
-    public interface INotifyPropertyChangedEx : INotifyPropertyChanged
+    public class PropertyChangedBase : INotifyPropertyChanged
     {
-        bool IsNotifying { get; set; }
-        void NotifyOfPropertyChange(string propertyName);
-        void Refresh();
-    }
-
-    public class PropertyChangedBase : INotifyPropertyChangedEx
-    {
-        public PropertyChangedBase()
-        {
-            IsNotifying = true;
-        }
-
         public event PropertyChangedEventHandler PropertyChanged = delegate { };
-
-        public bool IsNotifying { get; set; }
-
-        public virtual void Refresh()
-        {
-            NotifyOfPropertyChange(string.Empty);
-        }
 
         public virtual void NotifyOfPropertyChange(string propertyName)
         {
-            if (IsNotifying)
-                Execute.OnUIThread(() => OnPropertyChanged(new PropertyChangedEventArgs(propertyName)));
+            Execute.OnUIThread(() => OnPropertyChanged(new PropertyChangedEventArgs(propertyName)));
         }
 
         public virtual void NotifyOfPropertyChange<TProperty>(Expression<Func<TProperty>> property)
@@ -62,10 +42,9 @@ namespace Caliburn.Micro
         }
     }
 
-    public interface IObservableCollection<T> : IList<T>, INotifyPropertyChangedEx, INotifyCollectionChanged
+    public interface IObservableCollection<T> : IList<T>, INotifyPropertyChanged, INotifyCollectionChanged
     {
         void AddRange(IEnumerable<T> items);
-        void RemoveRange(IEnumerable<T> items);
     }
 
     public class BindableCollection<T> : ObservableCollection<T>, IObservableCollection<T>
@@ -75,18 +54,7 @@ namespace Caliburn.Micro
             IsNotifying = true;
         }
 
-        public BindableCollection(IEnumerable<T> collection) : base(collection)
-        {
-            IsNotifying = true;
-        }
-
         public bool IsNotifying { get; set; }
-
-        public void NotifyOfPropertyChange(string propertyName)
-        {
-            if (IsNotifying)
-                OnPropertyChanged(new PropertyChangedEventArgs(propertyName));
-        }
 
         public void Refresh()
         {
@@ -102,20 +70,6 @@ namespace Caliburn.Micro
             var index = Count;
             foreach (var item in items)
                 InsertItem(index++, item);
-            IsNotifying = previousNotificationSetting;
-            Refresh();
-        }
-
-        public virtual void RemoveRange(IEnumerable<T> items)
-        {
-            var previousNotificationSetting = IsNotifying;
-            IsNotifying = false;
-            foreach (var item in items.ToList())
-            {
-                var index = IndexOf(item);
-                if (index >= 0)
-                    RemoveItem(index);
-            }
             IsNotifying = previousNotificationSetting;
             Refresh();
         }
@@ -221,11 +175,6 @@ namespace Caliburn.Micro
             throw new InvalidOperationException("IoC is not initialized.");
         };
 
-        public static Func<Type, IEnumerable<object>> GetAllInstances = service =>
-        {
-            throw new InvalidOperationException("IoC is not initialized.");
-        };
-
         public static Action<object> BuildUp = instance =>
         {
             throw new InvalidOperationException("IoC is not initialized.");
@@ -235,16 +184,10 @@ namespace Caliburn.Micro
         {
             return (T)GetInstance(typeof(T), key);
         }
-
-        public static IEnumerable<T> GetAll<T>()
-        {
-            return GetAllInstances(typeof(T)).Cast<T>();
-        }
     }
 
     public interface ILog
     {
-        void Info(string format, params object[] args);
         void Warn(string format, params object[] args);
         void Error(Exception exception);
     }
@@ -257,7 +200,6 @@ namespace Caliburn.Micro
 
         private class NullLog : ILog
         {
-            public void Info(string format, params object[] args) { }
             public void Warn(string format, params object[] args) { }
             public void Error(Exception exception) { }
         }

@@ -3,20 +3,15 @@
 namespace Caliburn.Micro
 {
     using System;
-    using System.Collections;
     using System.Collections.Generic;
     using System.Collections.Specialized;
+    using System.ComponentModel;
     using System.Linq;
     using System.Windows;
 
     public interface IHaveDisplayName
     {
-        string DisplayName { get; set; }
-    }
-
-    public class ActivationEventArgs : EventArgs
-    {
-        public bool WasInitialized;
+        string DisplayName { get; }
     }
 
     public class DeactivationEventArgs : EventArgs
@@ -24,17 +19,9 @@ namespace Caliburn.Micro
         public bool WasClosed;
     }
 
-    public class ViewAttachedEventArgs : EventArgs
-    {
-        public object View;
-        public object Context;
-    }
-
     public interface IActivate
     {
-        bool IsActive { get; }
         void Activate();
-        event EventHandler<ActivationEventArgs> Activated;
     }
 
     public interface IDeactivate
@@ -43,12 +30,7 @@ namespace Caliburn.Micro
         event EventHandler<DeactivationEventArgs> Deactivated;
     }
 
-    public interface IClose
-    {
-        void TryClose();
-    }
-
-    public interface IGuardClose : IClose
+    public interface IGuardClose
     {
         void CanClose(Action<bool> callback);
     }
@@ -60,23 +42,20 @@ namespace Caliburn.Micro
 
     public interface IParent
     {
-        IEnumerable GetChildren();
     }
 
     public interface IViewAware
     {
         void AttachView(object view, object context = null);
         object GetView(object context = null);
-        event EventHandler<ViewAttachedEventArgs> ViewAttached;
     }
 
-    public interface IScreen : IHaveDisplayName, IActivate, IDeactivate, IGuardClose, INotifyPropertyChangedEx
+    public interface IScreen : IHaveDisplayName, IActivate, IDeactivate, IGuardClose, INotifyPropertyChanged
     {
     }
 
-    public interface IConductor : IParent, INotifyPropertyChangedEx
+    public interface IConductor : IParent, INotifyPropertyChanged
     {
-        void ActivateItem(object item);
         void DeactivateItem(object item, bool close);
     }
 
@@ -114,8 +93,6 @@ namespace Caliburn.Micro
 
         protected readonly Dictionary<object, object> Views = new Dictionary<object, object>();
 
-        public event EventHandler<ViewAttachedEventArgs> ViewAttached = delegate { };
-
         void IViewAware.AttachView(object view, object context)
         {
             Views[context ?? DefaultContext] = view;
@@ -131,7 +108,6 @@ namespace Caliburn.Micro
                 };
                 element.Loaded += handler;
             }
-            ViewAttached(this, new ViewAttachedEventArgs { View = view, Context = context });
         }
 
         protected virtual void OnViewAttached(object view, object context)
@@ -186,8 +162,6 @@ namespace Caliburn.Micro
             private set { isInitialized = value; NotifyOfPropertyChange("IsInitialized"); }
         }
 
-        public event EventHandler<ActivationEventArgs> Activated = delegate { };
-
         public event EventHandler<DeactivationEventArgs> Deactivated = delegate { };
 
         void IActivate.Activate()
@@ -195,16 +169,14 @@ namespace Caliburn.Micro
             if (IsActive)
                 return;
 
-            var initialized = false;
             if (!IsInitialized)
             {
-                IsInitialized = initialized = true;
+                IsInitialized = true;
                 OnInitialize();
             }
 
             IsActive = true;
             OnActivate();
-            Activated(this, new ActivationEventArgs { WasInitialized = initialized });
         }
 
         protected virtual void OnInitialize()
@@ -269,18 +241,6 @@ namespace Caliburn.Micro
 
         public abstract void DeactivateItem(T item, bool close);
 
-        public abstract IEnumerable<T> GetChildren();
-
-        IEnumerable IParent.GetChildren()
-        {
-            return GetChildren();
-        }
-
-        void IConductor.ActivateItem(object item)
-        {
-            ActivateItem((T)item);
-        }
-
         void IConductor.DeactivateItem(object item, bool close)
         {
             DeactivateItem((T)item, close);
@@ -316,41 +276,8 @@ namespace Caliburn.Micro
         }
     }
 
-    public partial class Conductor<T> : ConductorBaseWithActiveItem<T> where T : class
+    public partial class Conductor<T> where T : class
     {
-        public override void ActivateItem(T item)
-        {
-            if (item != null && item.Equals(ActiveItem))
-            {
-                if (IsActive)
-                    ScreenExtensions.TryActivate(item);
-                return;
-            }
-            ChangeActiveItem(item, true);
-        }
-
-        public override void DeactivateItem(T item, bool close)
-        {
-            if (item == null || !item.Equals(ActiveItem))
-                return;
-            ChangeActiveItem(default(T), close);
-        }
-
-        protected override void OnActivate()
-        {
-            ScreenExtensions.TryActivate(ActiveItem);
-        }
-
-        protected override void OnDeactivate(bool close)
-        {
-            ScreenExtensions.TryDeactivate(ActiveItem, close);
-        }
-
-        public override IEnumerable<T> GetChildren()
-        {
-            return ActiveItem == null ? new T[0] : new[] { ActiveItem };
-        }
-
         public partial class Collection
         {
             /// <summary>Holds many items with one of them active.</summary>
@@ -371,11 +298,6 @@ namespace Caliburn.Micro
                 public IObservableCollection<T> Items
                 {
                     get { return items; }
-                }
-
-                public override IEnumerable<T> GetChildren()
-                {
-                    return items;
                 }
 
                 public override void ActivateItem(T item)
@@ -483,11 +405,6 @@ namespace Caliburn.Micro
                 public IObservableCollection<T> Items
                 {
                     get { return items; }
-                }
-
-                public override IEnumerable<T> GetChildren()
-                {
-                    return items;
                 }
 
                 public override void ActivateItem(T item)

@@ -265,8 +265,6 @@ namespace gudusoft.gsqlparser.nodes
 			this.items = items;
 		}
 
-		public int Count => items.Count;
-
 		public TJoin this[int index] => new TJoin(items[index]);
 	}
 

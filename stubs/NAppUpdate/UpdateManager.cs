@@ -23,10 +23,8 @@ namespace NAppUpdate.Framework
 		{
 			NotChecked,
 			Checked,
-			Prepared,
 			AppliesReady,
-			AppliedSuccessfully,
-			RollbackRequired
+			AppliedSuccessfully
 		}
 
 		public static readonly UpdateManager Instance = new UpdateManager();
@@ -167,9 +165,8 @@ namespace NAppUpdate.Framework.Tasks
 
 namespace NAppUpdate.Framework.Conditions
 {
-	/// <summary>A condition an update task checks before it runs (the feed reader decides here, so none is built in).</summary>
+	/// <summary>Update conditions: 005 ProfilerUpdateInfo imports this namespace; the feed reader decides here, so none is built in.</summary>
 	public interface IUpdateCondition
 	{
-		bool IsMet(IUpdateTask task);
 	}
 }

@@ -21,7 +21,6 @@ namespace Rhino.Licensing
 		private readonly string publicKey;
 		private readonly string licenseServerUrl;
 		private readonly Guid clientId;
-		private bool futureChecksDisabled;
 
 		public event Action<InvalidationType> LicenseInvalidated = delegate { };
 		public event EventHandler<DiscoveryHost.ClientDiscoveredEventArgs> MultipleLicensesWereDiscovered = delegate { };
@@ -74,7 +73,6 @@ namespace Rhino.Licensing
 		/// <summary>No later re-checks (lease renewals) are made for this validator.</summary>
 		public void DisableFutureChecks()
 		{
-			futureChecksDisabled = true;
 		}
 
 		private bool IsLicenseValid()

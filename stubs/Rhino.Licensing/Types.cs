@@ -16,8 +16,7 @@ namespace Rhino.Licensing
 
 	public enum InvalidationType
 	{
-		CannotGetNewLicense,
-		TimeExpired
+		CannotGetNewLicense
 	}
 
 	[Serializable]
@@ -55,9 +54,9 @@ namespace Rhino.Licensing.Discovery
 	{
 		public class ClientDiscoveredEventArgs : EventArgs
 		{
-			public Guid UserId { get; set; }
-			public string MachineName { get; set; }
-			public string UserName { get; set; }
+			public Guid UserId { get; }
+			public string MachineName { get; }
+			public string UserName { get; }
 		}
 	}
 }

@@ -35,12 +35,6 @@ namespace System.Windows.Controls
             set { dialog.Filter = value; }
         }
 
-        public string DefaultExt
-        {
-            get { return dialog.DefaultExt; }
-            set { dialog.DefaultExt = value; }
-        }
-
         public bool? ShowDialog()
         {
             return dialog.ShowDialog();

@@ -4,11 +4,6 @@ namespace System.Windows.Browser
 {
     public static class HtmlPage
     {
-        public static bool IsEnabled
-        {
-            get { return false; }
-        }
-
         public static HtmlDocument Document
         {
             get { throw new InvalidOperationException("The HTML bridge is not enabled: the application runs out of browser."); }

@@ -42,11 +42,6 @@ namespace System.IO.IsolatedStorage
             return settings.ContainsKey(key);
         }
 
-        public bool Remove(string key)
-        {
-            return settings.Remove(key);
-        }
-
         public void Save()
         {
             var root = new XElement("settings");

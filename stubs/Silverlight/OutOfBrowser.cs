@@ -30,12 +30,6 @@ namespace System.Windows
             public UIElement RootVisual
             {
                 get { return application.MainWindow != null ? application.MainWindow.Content as UIElement : null; }
-                set
-                {
-                    if (application.MainWindow == null)
-                        application.MainWindow = new Window();
-                    application.MainWindow.Content = value;
-                }
             }
         }
 

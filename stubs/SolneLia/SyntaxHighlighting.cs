@@ -4,30 +4,20 @@
 namespace SolneLia.SyntaxHighlighting
 {
     using System.Collections.Generic;
-    using System.Text.RegularExpressions;
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Documents;
 
     internal sealed class Scope
     {
-        public string Name { get; set; }
-        public int Index { get; set; }
-        public int Length { get; set; }
     }
 
     internal sealed class LanguageRule
     {
-        public string Regex { get; set; }
-        public IDictionary<int, string> Captures { get; set; }
     }
 
     internal sealed class CompiledLanguage
     {
-        public string Id { get; set; }
-        public string Name { get; set; }
-        public Regex Regex { get; set; }
-        public IList<string> Captures { get; set; }
     }
 
     internal sealed class StyleDictionary : Dictionary<string, Style>

@@ -98,13 +98,6 @@ namespace System.Windows.Interactivity
         private Delegate handler;
         private EventInfo eventInfo;
 
-        public EventTrigger() { }
-
-        public EventTrigger(string eventName)
-        {
-            EventName = eventName;
-        }
-
         public string EventName { get; set; }
 
         protected override void OnAttached()
@@ -131,14 +124,11 @@ namespace System.Windows.Interactivity
         }
     }
 
-    /// <summary>Attached collections of triggers and behaviours, attached as they are added.</summary>
+    /// <summary>The attached collection of triggers, attached as they are added.</summary>
     public static class Interaction
     {
         public static readonly DependencyProperty TriggersProperty = DependencyProperty.RegisterAttached(
             "ShadowTriggers", typeof(Collection<TriggerBase>), typeof(Interaction), null);
-
-        public static readonly DependencyProperty BehaviorsProperty = DependencyProperty.RegisterAttached(
-            "ShadowBehaviors", typeof(Collection<Behavior>), typeof(Interaction), null);
 
         public static Collection<TriggerBase> GetTriggers(DependencyObject obj)
         {
@@ -149,17 +139,6 @@ namespace System.Windows.Interactivity
                 obj.SetValue(TriggersProperty, triggers);
             }
             return triggers;
-        }
-
-        public static Collection<Behavior> GetBehaviors(DependencyObject obj)
-        {
-            var behaviors = (Collection<Behavior>)obj.GetValue(BehaviorsProperty);
-            if (behaviors == null)
-            {
-                behaviors = new AttachingCollection<Behavior>(obj);
-                obj.SetValue(BehaviorsProperty, behaviors);
-            }
-            return behaviors;
         }
 
         private class AttachingCollection<T> : Collection<T> where T : AttachableBase

@@ -1,5 +1,5 @@
 // Stand-in for Umbraco 5 (Umbraco.Cms.Web) ShowLabelAttribute: tells the back office whether to render the
-// property's label beside its editor.
+// property's label beside its editor (the back office that reads it is not part of this stand-in).
 using System;
 
 namespace Umbraco.Cms.Web.Model.BackOffice
@@ -9,9 +9,6 @@ namespace Umbraco.Cms.Web.Model.BackOffice
     {
         public ShowLabelAttribute(bool showLabel)
         {
-            ShowLabel = showLabel;
         }
-
-        public bool ShowLabel { get; private set; }
     }
 }
