@@ -138,10 +138,10 @@ namespace HibernatingRhinos.Profiler.Appender
         }
 
         /// <summary>
-        /// Order of precedence: Azure storage (unless disabled through Security), then a file, then
-        /// Production (TLS listener with a password, else in memory), otherwise TCP to HostToSendProfilingInformationTo:Port. The
-        /// Azure and file channels are opened here. TCP connects lazily from
-        /// ShouldSendDataToProfiler.
+        /// Order of precedence: Azure storage (unless disabled through Security), then Production
+        /// (TLS listener with a password, else in memory), then TCP to HostToSendProfilingInformationTo:Port
+        /// when no file is set, otherwise a file. The Azure and file channels are opened here. TCP
+        /// connects lazily from ShouldSendDataToProfiler.
         /// </summary>
         private static void InitializeChannelToProfiler(AppenderConfiguration configuration)
         {
@@ -149,11 +149,6 @@ namespace HibernatingRhinos.Profiler.Appender
             {
                 profilerChannel = new AzureStorageChannel(configuration.AzureStorageConfiguration);
                 profilerChannel.InitializeChannelToProfiler();
-            }
-            else if (configuration.FileToLogTo != null)
-            {
-                profilerChannel = new FileProfilerChannel(configuration.FileToLogTo, configuration.IsRolling);
-                profilerChannel.InitializeChannelToProfiler(true);
             }
             else if (configuration.Production)
             {
@@ -164,9 +159,14 @@ namespace HibernatingRhinos.Profiler.Appender
                     : (IProfilerChannel)new InMemoryChannel();
                 profilerChannel.InitializeChannelToProfiler(true);
             }
-            else
+            else if (configuration.FileToLogTo == null)
             {
                 profilerChannel = new TcpProfilerChannel(configuration.Sink);
+            }
+            else
+            {
+                profilerChannel = new FileProfilerChannel(configuration.FileToLogTo, configuration.IsRolling);
+                profilerChannel.InitializeChannelToProfiler(true);
             }
         }
 
