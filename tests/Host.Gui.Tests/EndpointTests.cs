@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Threading;
 using HibernatingRhinos.Profiler.BackEnd;
 using HibernatingRhinos.Profiler.BackEnd.Bridge;
 using HibernatingRhinos.Profiler.BackEnd.Profiles;
@@ -32,9 +33,18 @@ namespace Host.Gui.Tests
 			foreach (var report in new[] { "UniqueQueries", "ExpensiveQueries", "QueriesByMethod", "QueriesByUrl", "QueriesByIsolationLevel" })
 				Assert.NotNull(host.Post<IEnumerable<object>>("Reports." + report + ".GetReportSnapshot()"));
 			Assert.NotNull(host.Post<StatisticsSnapshot[]>("Notifications.GetStatisticsSnapshots"));
-			host.Post<BackendNotification>(new BackendNotificationRequest { Action = "Notifications.GetBackendNotificationsSinceLastRequest", Etag = 0 });
-			foreach (var command in new[] { "Pause", "Resume", "Clear" })
-				Assert.Null(host.Post<object>(command));
+			// A capture loaded while paused is dropped, one loaded after Resume shows up, and Clear empties the sessions.
+			host.Service.FileToChoose = Path.Combine(host.DataDirectory, "query.xml");
+			File.WriteAllText(host.Service.FileToChoose, "<log4j:event logger=\"HibernatingRhinos.Profiler.Appender.CustomReporting\" thread=\"s1\">" +
+				"<log4j:message>SELECT Id FROM Orders&#13;&#10;-- db time: 4</log4j:message></log4j:event>");
+			Assert.Null(host.Post<object>("Pause"));
+			Assert.Empty(LoadChosenFile().ChangedSessions);
+			Assert.Null(host.Post<object>("Resume"));
+			var resumed = LoadChosenFile();
+			Assert.Single(resumed.ChangedSessions);
+			Assert.Single(resumed.ChangedStatements);
+			Assert.Null(host.Post<object>("Clear"));
+			Assert.Empty(Notifications().ChangedSessions);
 			Assert.NotEmpty(host.Post<IEnumerable<string>>("GetAvailableAlerts"));
 
 			using (var client = new WebClient())
@@ -78,6 +88,20 @@ namespace Host.Gui.Tests
 			});
 			Assert.NotNull(trial.TrialLicenseTicket);
 			Assert.True(host.Post<LicenseInfo>("IsInInitialTrialMode").IsInInitialTrialMode);
+		}
+
+		/// <summary>Loads the chosen file, waits until it is loaded and returns every notification since the start.</summary>
+		private BackendNotification LoadChosenFile()
+		{
+			var token = host.Post<OpenFileInfo>("StartLoadFromFile").Token;
+			for (var i = 0; i < 100 && host.Post<LoadFileStatus>("GetLoadFileStatus", token).Complete == false; i++)
+				Thread.Sleep(100);
+			return Notifications();
+		}
+
+		private BackendNotification Notifications()
+		{
+			return host.Post<BackendNotification>(new BackendNotificationRequest { Action = "Notifications.GetBackendNotificationsSinceLastRequest", Etag = 0 });
 		}
 
 		private static string WellFormedLicense()
