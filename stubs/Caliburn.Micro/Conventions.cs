@@ -1,5 +1,6 @@
 // Stand-in for Caliburn.Micro 1.x (MVVM framework): the name conventions that bind a view to its model
-// (x:Name="ActiveItem" shows that screen's view, "Items" lists the items, a button runs the method of its name,
+// (x:Name="ActiveItem" shows that screen's view, "Items" lists the items and selects ActiveItem unless the view
+// binds SelectedItem itself, a button runs the method of its name,
 // its parameters taken from the elements named like them)
 // and View.Model, which shows the located view of a model in a content control (for the display context View.Context).
 namespace Caliburn.Micro
@@ -111,7 +112,7 @@ namespace Caliburn.Micro
                     if (selector != null)
                     {
                         var selected = FindSelection(modelType, name);
-                        if (selected != null)
+                        if (selected != null && BindingOperations.IsDataBound(selector, Selector.SelectedItemProperty) == false)
                             selector.SetBinding(Selector.SelectedItemProperty, new Binding(selected) { Mode = BindingMode.TwoWay });
                     }
                     var tabs = element as TabControl;
