@@ -7,6 +7,7 @@ using System.Windows.Data;
 using Caliburn.Micro;
 using HibernatingRhinos.Profiler.BackEnd.Bridge;
 using HibernatingRhinos.Profiler.BackEnd.Profiles;
+using HibernatingRhinos.Profiler.Client.SL.Coroutines;
 using HibernatingRhinos.Profiler.Client.SL.Filtering;
 using HibernatingRhinos.Profiler.Client.SL.Infrastructure;
 using HibernatingRhinos.Profiler.Client.SL.Reports;
@@ -118,6 +119,17 @@ namespace HibernatingRhinos.Profiler.Client.SL.Sessions
 			recentStatements.ClearExcept(sessionIds);
 			if (ActiveItem == null || Items.Contains(ActiveItem) == false)
 				ActivateItem(recentStatements);
+		}
+
+		/// <summary>
+		/// Shows the rename dialog for the chosen session; the recent statements and a multiple
+		/// selection are not sessions and are not renamed.
+		/// </summary>
+		public IEnumerable<IResult> RenameSession(SessionModel session)
+		{
+			if (session == null)
+				yield break;
+			yield return new ShowDialog<SessionRenameModel>().Init(dialog => dialog.SetSessionToRename(session));
 		}
 
 		public void NextItem()
