@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.Common;
+using System.Threading;
 using HibernatingRhinos.Profiler.Appender;
 using HibernatingRhinos.Profiler.Appender.EntityFramework;
 using HibernatingRhinos.Profiler.Appender.ProfiledDataAccess;
@@ -14,8 +15,6 @@ namespace AppenderExample
     /// </summary>
     public static class Program
     {
-        private static readonly EntityFrameworkAppender appender = new EntityFrameworkAppender("AppenderExample");
-
         public static int Main(string[] args)
         {
             var scenario = args.Length > 0 ? args[0] : "custom";
@@ -48,7 +47,6 @@ namespace AppenderExample
                 }
                 // The dispatcher thread sends every 250 ms; give it time to reach the profiler.
                 ProfilerInfrastructure.MessageDispatcher.WaitForAllMessagesToBeFlushed(TimeSpan.FromSeconds(5));
-                ProfilerIntegration.UnregisterStatisticsSource(appender);
             }
             finally
             {
@@ -78,6 +76,7 @@ namespace AppenderExample
         /// </summary>
         private static void RunProfiledConnection()
         {
+            var appender = new EntityFrameworkAppender("AppenderExample");
             ProfilerIntegration.RegisterStatisticsSource(appender);
             using (DbConnection connection = new ProfiledConnection(new SqliteConnection("Data Source=:memory:"), appender,
                        DbReaderWrappingMode.ProfiledDataReader, Guid.NewGuid(), null))
@@ -101,6 +100,11 @@ namespace AppenderExample
                     }
                 }
             }
+            // Statistics go out on the dispatcher thread's own timer, apart from the messages: ask for one more
+            // push and wait for it, so that the profiler has the final counts before the source goes.
+            ProfilerInfrastructure.ResetStatisticPushed();
+            SpinWait.SpinUntil(() => ProfilerInfrastructure.SuccessfullyPushedStats, TimeSpan.FromSeconds(5));
+            ProfilerIntegration.UnregisterStatisticsSource(appender);
         }
 
         private static void Execute(DbConnection connection, DbTransaction transaction, string sql, string name = null)
