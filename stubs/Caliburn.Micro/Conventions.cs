@@ -1,6 +1,6 @@
 // Stand-in for Caliburn.Micro 1.x (MVVM framework): the name conventions that bind a view to its model
-// (x:Name="ActiveItem" shows that screen's view, "Items" lists the items and selects ActiveItem unless the view
-// binds SelectedItem itself, a button runs the method of its name,
+// (x:Name="ActiveItem" shows that screen's view, "Items" lists the items unless the view binds ItemsSource itself
+// and selects ActiveItem unless the view binds SelectedItem itself, a button runs the method of its name,
 // its parameters taken from the elements named like them)
 // and View.Model, which shows the located view of a model in a content control (for the display context View.Context).
 namespace Caliburn.Micro
@@ -108,7 +108,8 @@ namespace Caliburn.Micro
                 var itemsControl = element as ItemsControl;
                 if (itemsControl != null)
                 {
-                    itemsControl.SetBinding(ItemsControl.ItemsSourceProperty, new Binding(name));
+                    if (BindingOperations.IsDataBound(itemsControl, ItemsControl.ItemsSourceProperty) == false)
+                        itemsControl.SetBinding(ItemsControl.ItemsSourceProperty, new Binding(name));
                     if (selector != null)
                     {
                         var selected = FindSelection(modelType, name);
