@@ -20,11 +20,6 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework
 			this.inner = inner;
 		}
 
-		public IDbConnectionFactory Inner
-		{
-			get { return inner; }
-		}
-
 		public DbConnection CreateConnection(string nameOrConnectionString)
 		{
 			var connection = inner.CreateConnection(nameOrConnectionString);

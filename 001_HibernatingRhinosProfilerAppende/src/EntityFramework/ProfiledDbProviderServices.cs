@@ -30,11 +30,6 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework
 			this.appender = appender;
 		}
 
-		public DbProviderServices Inner
-		{
-			get { return inner; }
-		}
-
 		private static DbConnection Unwrap(DbConnection connection)
 		{
 			var profiledConnection = connection as ProfiledConnection;

@@ -31,16 +31,6 @@ namespace HibernatingRhinos.Profiler.Appender.ProfiledDataAccess
 
         public Guid ConnectionId { get; private set; }
 
-        public IDbAppender Appender
-        {
-            get { return appender; }
-        }
-
-        public DbReaderWrappingMode WrapReaders
-        {
-            get { return wrapReaders; }
-        }
-
         protected override DbProviderFactory DbProviderFactory
         {
             get { return providerFactory; }
