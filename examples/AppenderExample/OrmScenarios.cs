@@ -222,11 +222,11 @@ namespace AppenderExample
                 {
                     connection.ConnectionString = Database("llblgen");
                     connection.Open();
-                    Execute(connection, null, "CREATE TABLE Users (Id INTEGER PRIMARY KEY, Name TEXT)", null);
+                    Program.Execute(connection, null, "CREATE TABLE Users (Id INTEGER PRIMARY KEY, Name TEXT)");
                     using (var transaction = connection.BeginTransaction())
                     {
-                        Execute(connection, transaction, "INSERT INTO Users (Name) VALUES (@name)", "Alice");
-                        Execute(connection, transaction, "INSERT INTO Users (Name) VALUES (@name)", "Bob");
+                        Program.Execute(connection, transaction, "INSERT INTO Users (Name) VALUES (@name)", "Alice");
+                        Program.Execute(connection, transaction, "INSERT INTO Users (Name) VALUES (@name)", "Bob");
                         transaction.Commit();
                     }
                     using (var command = connection.CreateCommand())
@@ -248,23 +248,6 @@ namespace AppenderExample
             finally
             {
                 LLBLGenProfiler.Shutdown();
-            }
-        }
-
-        private static void Execute(DbConnection connection, DbTransaction transaction, string sql, string name)
-        {
-            using (var command = connection.CreateCommand())
-            {
-                command.Transaction = transaction;
-                command.CommandText = sql;
-                if (name != null)
-                {
-                    var parameter = command.CreateParameter();
-                    parameter.ParameterName = "@name";
-                    parameter.Value = name;
-                    command.Parameters.Add(parameter);
-                }
-                command.ExecuteNonQuery();
             }
         }
     }

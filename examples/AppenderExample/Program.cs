@@ -107,7 +107,7 @@ namespace AppenderExample
             ProfilerIntegration.UnregisterStatisticsSource(appender);
         }
 
-        private static void Execute(DbConnection connection, DbTransaction transaction, string sql, string name = null)
+        internal static void Execute(DbConnection connection, DbTransaction transaction, string sql, string name = null)
         {
             using (var command = connection.CreateCommand())
             {
