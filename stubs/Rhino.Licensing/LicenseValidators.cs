@@ -5,7 +5,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Security.Cryptography;
 using System.Security.Cryptography.Xml;
 using System.Xml;
@@ -155,33 +154,11 @@ namespace Rhino.Licensing
 		protected override string License { get; set; }
 	}
 
-	/// <summary>Reads the licence from a file.</summary>
-	public class LicenseValidator : AbstractLicenseValidator
+	/// <summary>
+	/// Only its assembly is used: LicensingService reads the public key resource from
+	/// typeof(LicenseValidator).Assembly.
+	/// </summary>
+	public class LicenseValidator
 	{
-		private readonly string licensePath;
-
-		public LicenseValidator(string publicKey, string licensePath)
-			: base(publicKey)
-		{
-			this.licensePath = licensePath;
-		}
-
-		protected override string License
-		{
-			get { return File.Exists(licensePath) ? File.ReadAllText(licensePath) : null; }
-			set { File.WriteAllText(licensePath, value); }
-		}
-
-		public override void AssertValidLicense()
-		{
-			if (File.Exists(licensePath) == false)
-				throw new LicenseFileNotFoundException();
-			base.AssertValidLicense();
-		}
-
-		public override void RemoveExistingLicense()
-		{
-			File.Delete(licensePath);
-		}
 	}
 }
