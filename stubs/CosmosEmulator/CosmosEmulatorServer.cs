@@ -28,15 +28,12 @@ namespace CosmosEmulator
         private readonly List<Database> databases = new List<Database>();
         private readonly object sync = new object();
 
-        public CosmosEmulatorServer(int port = 0)
+        public CosmosEmulatorServer()
         {
-            if (port == 0)
-            {
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-            }
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
             Endpoint = new Uri("http://127.0.0.1:" + port + "/");
             listener.Prefixes.Add(Endpoint.ToString());
             listener.Start();
