@@ -1,8 +1,7 @@
 // Stand-in for Caliburn.Micro 1.x (MVVM framework): actions. Message.Attach="[Event MouseDoubleClick] = [Action M(p1, p2)]"
 // (several split by ';'; a bare "M(p)" fires on the element's convention trigger) runs method M of the nearest
-// DataContext up the tree that has it. A parameter is a 'literal', a number, $eventArgs, $dataContext, $source, $view,
-// $executionContext, $this[.Path] or an element's x:Name[.Path] (case-insensitive; without a path the value its
-// convention names: Text, SelectedItem, IsChecked...). A Can<M> property or a Can<M>() / Can<M>(same parameter types) method enables it.
+// DataContext up the tree that has it. A parameter is $eventArgs, $dataContext, $this[.Path] or an element's
+// x:Name[.Path] (case-insensitive; without a path the value its convention names: Text, SelectedItem...). A Can<M> property or a Can<M>() / Can<M>(same parameter types) method enables it.
 namespace Caliburn.Micro
 {
     using System;
@@ -47,9 +46,6 @@ namespace Caliburn.Micro
             {
                 { "$eventargs", c => c.EventArgs },
                 { "$datacontext", c => c.Source.DataContext },
-                { "$source", c => c.Source },
-                { "$view", c => c.View },
-                { "$executioncontext", c => c },
             };
 
         private readonly List<FrameworkElement> hookedElements = new List<FrameworkElement>();
@@ -130,7 +126,7 @@ namespace Caliburn.Micro
         private void HookElement(string parameter, FrameworkElement source)
         {
             var name = parameter.Split('.')[0];
-            if (SpecialValues.ContainsKey(name.ToLowerInvariant()) || name.StartsWith("'") || char.IsDigit(name[0]) || name[0] == '-')
+            if (SpecialValues.ContainsKey(name.ToLowerInvariant()))
                 return;
             var element = name == "$this" ? source : FindElement(source, name);
             if (element == null || hookedElements.Contains(element))
@@ -156,7 +152,7 @@ namespace Caliburn.Micro
                 var method = element.DataContext.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
                     .FirstOrDefault(m => m.Name == MethodName && m.IsSpecialName == false && m.GetParameters().Length == Parameters.Length);
                 if (method != null)
-                    return new ActionExecutionContext { Source = source, View = element, Target = element.DataContext, Method = method, EventArgs = eventArgs };
+                    return new ActionExecutionContext { Source = source, Target = element.DataContext, Method = method, EventArgs = eventArgs };
             }
             return null;
         }
@@ -185,10 +181,6 @@ namespace Caliburn.Micro
 
         private static object EvaluateParameter(string text, ActionExecutionContext context)
         {
-            if (text.Length > 1 && text.StartsWith("'") && text.EndsWith("'"))
-                return text.Substring(1, text.Length - 2);
-            if (char.IsDigit(text[0]) || text[0] == '-')
-                return text;
             Func<ActionExecutionContext, object> special;
             if (SpecialValues.TryGetValue(text.ToLowerInvariant(), out special))
                 return special(context);

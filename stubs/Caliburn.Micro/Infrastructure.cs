@@ -87,11 +87,7 @@ namespace Caliburn.Micro
         }
     }
 
-    public interface IHandle
-    {
-    }
-
-    public interface IHandle<TMessage> : IHandle
+    public interface IHandle<TMessage>
     {
         void Handle(TMessage message);
     }
@@ -180,9 +176,9 @@ namespace Caliburn.Micro
             throw new InvalidOperationException("IoC is not initialized.");
         };
 
-        public static T Get<T>(string key = null)
+        public static T Get<T>()
         {
-            return (T)GetInstance(typeof(T), key);
+            return (T)GetInstance(typeof(T), null);
         }
     }
 
@@ -208,13 +204,11 @@ namespace Caliburn.Micro
     public class ResultCompletionEventArgs : EventArgs
     {
         public Exception Error;
-        public bool WasCancelled;
     }
 
     public class ActionExecutionContext
     {
         public FrameworkElement Source { get; set; }
-        public DependencyObject View { get; set; }
         public object Target { get; set; }
         public object EventArgs { get; set; }
         public System.Reflection.MethodInfo Method { get; set; }
@@ -251,9 +245,9 @@ namespace Caliburn.Micro
             if (previous != null)
                 previous.Completed -= ChildCompleted;
 
-            if (args.Error != null || args.WasCancelled)
+            if (args.Error != null)
             {
-                OnComplete(args.Error, args.WasCancelled);
+                OnComplete(args.Error);
                 return;
             }
 
@@ -264,13 +258,13 @@ namespace Caliburn.Micro
             }
             catch (Exception ex)
             {
-                OnComplete(ex, false);
+                OnComplete(ex);
                 return;
             }
 
             if (moveNextSucceeded == false)
             {
-                OnComplete(null, false);
+                OnComplete(null);
                 return;
             }
 
@@ -283,14 +277,14 @@ namespace Caliburn.Micro
             }
             catch (Exception ex)
             {
-                OnComplete(ex, false);
+                OnComplete(ex);
             }
         }
 
-        private void OnComplete(Exception error, bool wasCancelled)
+        private void OnComplete(Exception error)
         {
             enumerator.Dispose();
-            Completed(this, new ResultCompletionEventArgs { Error = error, WasCancelled = wasCancelled });
+            Completed(this, new ResultCompletionEventArgs { Error = error });
         }
     }
 
@@ -302,11 +296,9 @@ namespace Caliburn.Micro
                 LogManager.GetLog(typeof(Coroutine)).Error(e.Error);
         };
 
-        public static void BeginExecute(IEnumerator<IResult> coroutine, ActionExecutionContext context = null, EventHandler<ResultCompletionEventArgs> callback = null)
+        public static void BeginExecute(IEnumerator<IResult> coroutine, ActionExecutionContext context = null)
         {
             var enumerator = new SequentialResult(coroutine);
-            if (callback != null)
-                enumerator.Completed += callback;
             enumerator.Completed += Completed;
             enumerator.Execute(context ?? new ActionExecutionContext());
         }
