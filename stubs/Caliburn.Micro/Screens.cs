@@ -30,11 +30,6 @@ namespace Caliburn.Micro
         event EventHandler<DeactivationEventArgs> Deactivated;
     }
 
-    public interface IGuardClose
-    {
-        void CanClose(Action<bool> callback);
-    }
-
     public interface IChild
     {
         object Parent { get; set; }
@@ -50,7 +45,7 @@ namespace Caliburn.Micro
         object GetView(object context = null);
     }
 
-    public interface IScreen : IHaveDisplayName, IActivate, IDeactivate, IGuardClose, INotifyPropertyChanged
+    public interface IScreen : IHaveDisplayName, IActivate, IDeactivate, INotifyPropertyChanged
     {
     }
 
@@ -76,11 +71,6 @@ namespace Caliburn.Micro
         }
 
         public static void CloseItem(this IConductor conductor, object item)
-        {
-            conductor.DeactivateItem(item, true);
-        }
-
-        public static void CloseItem<T>(this ConductorBase<T> conductor, T item) where T : class
         {
             conductor.DeactivateItem(item, true);
         }
@@ -203,11 +193,6 @@ namespace Caliburn.Micro
         {
         }
 
-        public virtual void CanClose(Action<bool> callback)
-        {
-            callback(true);
-        }
-
         /// <summary>Closes through the conductor that holds this screen, else through a view that can close (a window).</summary>
         public virtual void TryClose()
         {
@@ -322,15 +307,6 @@ namespace Caliburn.Micro
                         return;
                     }
 
-                    var guard = item as IGuardClose;
-                    if (guard != null)
-                        guard.CanClose(canClose => { if (canClose) CloseItemCore(item); });
-                    else
-                        CloseItemCore(item);
-                }
-
-                private void CloseItemCore(T item)
-                {
                     if (item.Equals(ActiveItem))
                     {
                         var index = items.IndexOf(item);
