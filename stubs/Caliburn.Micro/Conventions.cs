@@ -145,24 +145,15 @@ namespace Caliburn.Micro
                 }
 
                 if (element is ContentControl && !(element is ButtonBase))
-                {
-                    var simple = property.PropertyType.IsPrimitive || property.PropertyType == typeof(string);
-                    element.SetBinding(simple ? ContentControl.ContentProperty : View.ModelProperty, new Binding(name));
-                }
+                    element.SetBinding(View.ModelProperty, new Binding(name));
             }
         }
 
         private static string FindSelection(Type modelType, string name)
         {
-            var singular = Singular(name);
-            var candidates = name == "Items"
-                ? new[] { "ActiveItem" }
-                : new[] { "Active" + singular, "Selected" + singular, "Current" + singular };
-            return candidates.FirstOrDefault(candidate =>
-            {
-                var property = modelType.GetProperty(candidate, BindingFlags.Public | BindingFlags.Instance);
-                return property != null && property.CanWrite;
-            });
+            var candidate = name == "Items" ? "ActiveItem" : "Selected" + Singular(name);
+            var property = modelType.GetProperty(candidate, BindingFlags.Public | BindingFlags.Instance);
+            return property != null && property.CanWrite ? candidate : null;
         }
 
         private static string Singular(string name)

@@ -19,21 +19,8 @@ namespace Caliburn.Micro
 
     public static class ViewLocator
     {
-        /// <summary>Default lookup: the model's full name with "Model" replaced by "View".</summary>
-        public static Func<Type, DependencyObject, object, UIElement> LocateForModelType = (modelType, displayLocation, context) =>
-        {
-            var viewTypeName = modelType.FullName.Replace("Model", "View");
-            if (context != null)
-                viewTypeName = viewTypeName + "." + context;
-
-            var viewType = AssemblySource.Instance
-                .SelectMany(assembly => assembly.GetExportedTypes())
-                .FirstOrDefault(type => type.FullName == viewTypeName);
-
-            return viewType == null
-                ? new TextBlock { Text = string.Format("{0} not found.", viewTypeName) }
-                : GetOrCreateViewType(viewType);
-        };
+        /// <summary>The view lookup by model type; the application's bootstrapper sets it in Configure.</summary>
+        public static Func<Type, DependencyObject, object, UIElement> LocateForModelType;
 
         /// <summary>Reuses a view the model already holds for the context, else locates one by its type.</summary>
         public static Func<object, DependencyObject, object, UIElement> LocateForModel = (model, displayLocation, context) =>
@@ -90,9 +77,7 @@ namespace Caliburn.Micro
 
     public class ElementConvention
     {
-        public Type ElementType;
         public string ParameterProperty;
-        public Func<DependencyObject, DependencyProperty> GetBindableProperty;
         public Func<TriggerBase> CreateTrigger;
     }
 
@@ -106,18 +91,13 @@ namespace Caliburn.Micro
             AddElementConvention<ButtonBase>(ContentControl.ContentProperty, "DataContext", "Click");
             AddElementConvention<ToggleButton>(ToggleButton.IsCheckedProperty, "IsChecked", "Click");
             AddElementConvention<TextBox>(TextBox.TextProperty, "Text", "TextChanged");
-            AddElementConvention<TextBlock>(TextBlock.TextProperty, "Text", "Loaded");
             AddElementConvention<Selector>(ItemsControl.ItemsSourceProperty, "SelectedItem", "SelectionChanged");
-            AddElementConvention<ContentControl>(ContentControl.ContentProperty, "DataContext", "Loaded");
-            AddElementConvention<ItemsControl>(ItemsControl.ItemsSourceProperty, "DataContext", "Loaded");
         }
 
         public static ElementConvention AddElementConvention<T>(DependencyProperty bindableProperty, string parameterProperty, string eventName)
         {
             var convention = new ElementConvention
             {
-                ElementType = typeof(T),
-                GetBindableProperty = element => bindableProperty,
                 ParameterProperty = parameterProperty,
                 CreateTrigger = () => new System.Windows.Interactivity.EventTrigger { EventName = eventName }
             };
@@ -138,15 +118,8 @@ namespace Caliburn.Micro
 
     public static class Parser
     {
-        /// <summary>Default: "[Event Name]"; null text takes the element's convention trigger.</summary>
-        public static Func<DependencyObject, string, TriggerBase> CreateTrigger = (target, triggerText) =>
-        {
-            if (triggerText == null)
-                return ConventionManager.GetElementConvention(target.GetType()).CreateTrigger();
-
-            var triggerDetail = triggerText.Replace("[", string.Empty).Replace("]", string.Empty).Replace("Event", string.Empty).Trim();
-            return new System.Windows.Interactivity.EventTrigger { EventName = triggerDetail };
-        };
+        /// <summary>The trigger for a trigger text (null: the element's convention trigger); the application's bootstrapper sets it in Configure.</summary>
+        public static Func<DependencyObject, string, TriggerBase> CreateTrigger;
 
         /// <summary>"[Event E] = [Action M(a, b)]; ..." (or a bare "M(a)" on the convention trigger) into triggers.</summary>
         public static IEnumerable<TriggerBase> Parse(DependencyObject target, string text)
@@ -225,10 +198,7 @@ namespace Caliburn.Micro
         {
             Application = Application.Current;
             if (Application != null)
-            {
                 Application.Startup += OnStartup;
-                Application.Exit += OnExit;
-            }
             StartRuntime();
         }
 
@@ -267,10 +237,6 @@ namespace Caliburn.Micro
         }
 
         protected virtual void OnStartup(object sender, StartupEventArgs e)
-        {
-        }
-
-        protected virtual void OnExit(object sender, EventArgs e)
         {
         }
     }
