@@ -22,8 +22,6 @@ namespace HibernatingRhinos.Profiler.Client.SL
 	{
 		void ShowQueryPlanForStatement(string sql, ConnectionInfo connectionInfo, Action<QueryResponse<QueryPlanStep>> callback);
 		void LoadQueryPlanFromFile(Action<QueryPlanStep> callback);
-		Guid Connect(System.Net.IPEndPoint endPoint);
-		void DisposeOf(Guid guid);
 		void Pause();
 		void Resume();
 		void CollectGarbage();

@@ -18,11 +18,6 @@ namespace HibernatingRhinos.Profiler.Client.SL.CaliburnInfrastructure
 			this.viewType = viewType;
 		}
 
-		public Type ViewType
-		{
-			get { return viewType; }
-		}
-
 		public object Context { get; set; }
 
 		public bool Matches(object context)

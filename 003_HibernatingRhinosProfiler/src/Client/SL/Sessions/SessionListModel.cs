@@ -20,11 +20,10 @@ namespace HibernatingRhinos.Profiler.Client.SL.Sessions
 	/// The navigator's session list: the recent statements first, then one item per session (added
 	/// by ApplicationModel as the back end reports them), shown through the shared filters.
 	/// </summary>
-	public class SessionListModel : Conductor<ISessionItem>.Collection.OneActive, ISupportFiltering, INavigateItems
+	public class SessionListModel : Conductor<ISessionItem>.Collection.OneActive, INavigateItems
 	{
 		private readonly RecentStatementsModel recentStatements;
 		private readonly FilterServiceModel filterService;
-		private Action whenFilteringSupportedChanged;
 
 		public SessionListModel(RecentStatementsModel recentStatements, FilterServiceModel filterService)
 		{
@@ -87,11 +86,6 @@ namespace HibernatingRhinos.Profiler.Client.SL.Sessions
 			return writer.ToString();
 		}
 
-		public RecentStatementsModel RecentStatements
-		{
-			get { return recentStatements; }
-		}
-
 		public void ApplyFilters()
 		{
 			SessionsCollection.View.Filter = filterService.Filters.Count == 0 ? null : (Predicate<object>)PassesFilters;
@@ -145,24 +139,6 @@ namespace HibernatingRhinos.Profiler.Client.SL.Sessions
 		private IList<ISessionItem> VisibleItems()
 		{
 			return SessionsCollection.View.Cast<ISessionItem>().ToList();
-		}
-
-		public bool FilteringSupported
-		{
-			get { return ActiveItem != null && ActiveItem.FilteringSupported; }
-		}
-
-		public void CallWhenFilteringSupportedChanged(Action action)
-		{
-			whenFilteringSupportedChanged = action;
-		}
-
-		protected override void ChangeActiveItem(ISessionItem newItem, bool closePrevious)
-		{
-			base.ChangeActiveItem(newItem, closePrevious);
-			if (whenFilteringSupportedChanged != null)
-				whenFilteringSupportedChanged();
-			NotifyOfPropertyChange(() => FilteringSupported);
 		}
 
 		protected override void OnInitialize()
