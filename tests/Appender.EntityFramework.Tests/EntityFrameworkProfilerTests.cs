@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.SQLite;
 using System.Data.SQLite.EF6;
@@ -7,11 +6,9 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using HibernatingRhinos.Profiler.Appender.EntityFramework;
-using HibernatingRhinos.Profiler.Appender.Messages;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Xunit;
-using WireEvent = HibernatingRhinos.Profiler.Appender.Messages.LoggingEventMessage;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -56,37 +53,14 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework.Tests
     /// </summary>
     public class EntityFrameworkProfilerTests : IDisposable
     {
-        private readonly string profile = Path.Combine(Path.GetTempPath(), "ef-test-" + Guid.NewGuid().ToString("N") + ".efprof");
-        private readonly string database = Path.Combine(Path.GetTempPath(), "ef-test-" + Guid.NewGuid().ToString("N") + ".db");
+        private readonly string profile = OfflineFile.TempPath(".efprof");
+        private readonly string database = OfflineFile.TempPath(".db");
 
         public void Dispose()
         {
             SqliteConnection.ClearAllPools();
             File.Delete(profile);
             File.Delete(database);
-        }
-
-        private List<WireEvent> ReadEvents()
-        {
-            using (var stream = File.OpenRead(profile))
-            {
-                var marker = new byte[16];
-                Assert.Equal(16, stream.Read(marker, 0, 16));
-                Assert.Equal(new Guid("ABABAB04-8C86-48E7-A89D-AD2A9E8CAD68"), new Guid(marker));
-                var events = new List<WireEvent>();
-                while (stream.Position < stream.Length)
-                {
-                    var wrapper = MessageWrapper.Parser.ParseDelimitedFrom(stream);
-                    if (wrapper.Message != null)
-                        events.Add(wrapper.Message);
-                }
-                return events;
-            }
-        }
-
-        private static string Logged(IEnumerable<WireEvent> events, string logger)
-        {
-            return string.Join("\n", events.Where(e => e.Logger == logger).Select(e => e.Message));
         }
 
         [Fact]
@@ -109,13 +83,13 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework.Tests
                 EntityFrameworkProfiler.Shutdown();
             }
 
-            var events = ReadEvents();
-            var sql = Logged(events, "EntityFramework.Sql");
+            var events = OfflineFile.ReadEvents(profile);
+            var sql = events.Logged("EntityFramework.Sql");
             Assert.Contains("INSERT INTO \"Blogs\"", sql);
             Assert.Contains("-- @title = [-[hello]-]", sql);
-            Assert.Contains("Executed in", Logged(events, "EntityFramework.StatementStats"));
-            Assert.Contains("with 1 rows", Logged(events, "EntityFramework.StatementStats"));
-            Assert.Contains("Transaction committed", Logged(events, "EntityFramework.Transactions"));
+            Assert.Contains("Executed in", events.Logged("EntityFramework.StatementStats"));
+            Assert.Contains("with 1 rows", events.Logged("EntityFramework.StatementStats"));
+            Assert.Contains("Transaction committed", events.Logged("EntityFramework.Transactions"));
         }
 
         [Fact]
@@ -153,13 +127,13 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework.Tests
                 DbProviderFactories.UnregisterFactory("System.Data.SQLite");
             }
 
-            var events = ReadEvents();
-            var sql = Logged(events, "EntityFramework.Sql");
+            var events = OfflineFile.ReadEvents(profile);
+            var sql = events.Logged("EntityFramework.Sql");
             Assert.Contains("INSERT INTO [Blogs]", sql);
             Assert.Contains("WHERE ([Extent1].[Title] = @p__linq__0)", sql);
             Assert.Contains("-- @p0 = [-[hello]-]", sql);
-            Assert.Equal(2, Regex.Matches(Logged(events, "EntityFramework.StatementRowCount"), "Read 1 rows for").Count);
-            Assert.Contains("Transaction committed", Logged(events, "EntityFramework.Transactions"));
+            Assert.Equal(2, Regex.Matches(events.Logged("EntityFramework.StatementRowCount"), "Read 1 rows for").Count);
+            Assert.Contains("Transaction committed", events.Logged("EntityFramework.Transactions"));
         }
     }
 }
