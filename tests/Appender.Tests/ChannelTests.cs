@@ -26,13 +26,11 @@ namespace HibernatingRhinos.Profiler.Appender.Tests
         [Fact]
         public void Tcp_channel_retries_connecting_every_15_seconds_and_reconnects_when_a_write_fails()
         {
-            var listener = Wire.Listen();
-            var port = listener.Port();
-            listener.Stop();
+            var port = TestSupport.FreePort();
             using (var channel = new TestTcpChannel(port))
             {
                 Assert.False(channel.ShouldSendDataToProfiler); // nobody listens
-                listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, port);
+                var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, port);
                 listener.Start();
                 try
                 {

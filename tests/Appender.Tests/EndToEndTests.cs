@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.Common;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using HibernatingRhinos.Profiler.Appender.EntityFramework;
 using HibernatingRhinos.Profiler.Appender.ProfiledDataAccess;
 using HibernatingRhinos.Profiler.BackEnd;
@@ -22,16 +21,6 @@ namespace HibernatingRhinos.Profiler.Appender.Tests
         public void Dispose()
         {
             Profile.Current = null;
-        }
-
-        private static void WaitUntil(Func<bool> condition)
-        {
-            var until = DateTime.UtcNow.AddSeconds(20);
-            while (condition() == false)
-            {
-                Assert.True(DateTime.UtcNow < until, "timed out waiting for the backend");
-                Thread.Sleep(50);
-            }
         }
 
         private static void Execute(DbConnection connection, string sql, object name = null)
@@ -54,9 +43,7 @@ namespace HibernatingRhinos.Profiler.Appender.Tests
         public void ProfiledConnection_reaches_the_backend_over_tcp()
         {
             Profile.Current = new EntityFrameworkProfile();
-            var listener = Wire.Listen();
-            var port = listener.Port();
-            listener.Stop();
+            var port = TestSupport.FreePort();
             using (var bridge = new BackendBridge())
             {
                 bridge.Start(port);
@@ -83,7 +70,7 @@ namespace HibernatingRhinos.Profiler.Appender.Tests
                         }
                     }
 
-                    WaitUntil(() => bridge.ModelBuilder.Sessions.Values.Any(s => s.IsOpen == false));
+                    TestSupport.WaitUntil(() => bridge.ModelBuilder.Sessions.Values.Any(s => s.IsOpen == false));
                     bridge.EventsObserver.WaitForAllMessages();
                 }
                 finally
@@ -118,7 +105,7 @@ namespace HibernatingRhinos.Profiler.Appender.Tests
                 {
                     bridge.Initialize();
                     var load = bridge.StartLoadFromFile(file);
-                    WaitUntil(() => bridge.GetLoadFileStatus(load).Complete);
+                    TestSupport.WaitUntil(() => bridge.GetLoadFileStatus(load).Complete);
 
                     var statement = bridge.ModelBuilder.Sessions.Values.Single().Statements.Single();
                     Assert.Equal("SELECT Id FROM Orders WHERE Total > @total", statement.RawSql.Trim());

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using Google.Protobuf;
 using HibernatingRhinos.Profiler.Appender.Channels;
 using HibernatingRhinos.Profiler.Appender.Messages;
@@ -56,25 +55,6 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 					DateAsMillisecondsSinceUnixEpoch = (long)(Start.AddMilliseconds(ms) - ProfilerChannelHelpers.UnixEpoch).TotalMilliseconds
 				}
 			};
-		}
-
-		private static void WaitUntil(Func<bool> condition)
-		{
-			var until = DateTime.UtcNow.AddSeconds(20);
-			while (condition() == false)
-			{
-				Assert.True(DateTime.UtcNow < until, "timed out waiting for the backend");
-				Thread.Sleep(50);
-			}
-		}
-
-		private static int FreePort()
-		{
-			var probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-			return port;
 		}
 
 		/// <summary>
@@ -146,7 +126,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 			{
 				bridge.Configuration.MaxNumberOfStatementsPerSession = 5;
 				bridge.Configuration.TempFolderPath = captureFolder;
-				var port = FreePort();
+				var port = TestSupport.FreePort();
 				bridge.Start(port);
 				bool shutdownReportRequested = false;
 				bridge.Notifications.ShutdownAndOutputReport += () => shutdownReportRequested = true;
@@ -159,7 +139,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 						message.WriteDelimitedTo(stream);
 					stream.Flush();
 				}
-				WaitUntil(() => bridge.ModelBuilder.Sessions.Values.Any(s => s.IsOpen == false));
+				TestSupport.WaitUntil(() => bridge.ModelBuilder.Sessions.Values.Any(s => s.IsOpen == false));
 				bridge.EventsObserver.WaitForAllMessages();
 
 				AssertEntityFrameworkSession(bridge);
@@ -201,7 +181,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 				replay.Initialize();
 				var load = replay.StartLoadFromFile(capture);
 				Bridge.LoadFileStatus status = null;
-				WaitUntil(() => (status = replay.GetLoadFileStatus(load)).Complete);
+				TestSupport.WaitUntil(() => (status = replay.GetLoadFileStatus(load)).Complete);
 				Assert.Null(status.ExceptionMessage); // the end of the file is no error
 				AssertEntityFrameworkSession(replay);
 
@@ -220,10 +200,10 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 			using (var second = new BackendBridge())
 			{
 				first.Configuration.TempFolderPath = second.Configuration.TempFolderPath = captureFolder;
-				var port = FreePort();
+				var port = TestSupport.FreePort();
 				first.Start(port);
 				Assert.Throws<Exceptions.AnotherApplicationIsAlreadyRunningAndControlWasMovedToItException>(() => second.Start(port, "orders.nhprof"));
-				WaitUntil(() => first.Notifications.GetBackendNotificationsSinceLastRequest(0).BringApplicationToFront);
+				TestSupport.WaitUntil(() => first.Notifications.GetBackendNotificationsSinceLastRequest(0).BringApplicationToFront);
 				Assert.Equal("orders.nhprof", first.Notifications.GetBackendNotificationsSinceLastRequest(0).OpenFileInfo.FileName);
 			}
 		}
@@ -264,7 +244,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 			{
 				bridge.Initialize();
 				var load = bridge.StartLoadFromFile(file);
-				WaitUntil(() => bridge.GetLoadFileStatus(load).Complete);
+				TestSupport.WaitUntil(() => bridge.GetLoadFileStatus(load).Complete);
 
 				var session = bridge.ModelBuilder.Sessions.Values.Single();
 				var statement = session.Statements.Single();

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using CosmosEmulator;
 using CosmosExample;
@@ -31,15 +30,6 @@ namespace HibernatingRhinos.Profiler.Cosmos.Tests
             Directory.Delete(captureFolder, true);
         }
 
-        private static int FreePort()
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
-
         [Fact]
         public void Example_requests_reach_the_CosmosDB_backend_with_their_alerts_and_request_reports()
         {
@@ -49,7 +39,7 @@ namespace HibernatingRhinos.Profiler.Cosmos.Tests
             using (var client = Program.CreateClient(emulator))
             {
                 bridge.Configuration.TempFolderPath = captureFolder;
-                var port = FreePort();
+                var port = TestSupport.FreePort();
                 bridge.Start(port);
 
                 CosmosDBProfiler.Initialize(new CosmosDBAppenderConfiguration { Port = port }, client);

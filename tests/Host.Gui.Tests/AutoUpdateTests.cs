@@ -26,7 +26,7 @@ namespace Host.Gui.Tests
 		[Fact]
 		public void A_forced_check_downloads_a_newer_build()
 		{
-			var feedAddress = "http://127.0.0.1:" + DesktopHost.FreePort() + "/";
+			var feedAddress = "http://127.0.0.1:" + TestSupport.FreePort() + "/";
 			using (var feed = new HttpListener())
 			{
 				feed.Prefixes.Add(feedAddress);

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using HibernatingRhinos.Profiler.Client;
 using HibernatingRhinos.Profiler.Client.Host;
@@ -20,7 +19,7 @@ namespace Host.Gui.Tests
 	public sealed class DesktopHost : IDisposable
 	{
 		public readonly string DataDirectory = Path.Combine(Path.GetTempPath(), "host-gui-tests-" + Guid.NewGuid().ToString("N"));
-		public readonly string Address = "http://localhost:" + FreePort() + "/";
+		public readonly string Address = "http://localhost:" + TestSupport.FreePort() + "/";
 		public readonly TestDesktopClientService Service = new TestDesktopClientService();
 
 		public DesktopHost()
@@ -28,7 +27,7 @@ namespace Host.Gui.Tests
 			Directory.CreateDirectory(DataDirectory);
 			// Mono's LocalApplicationData (the profiler's settings directory lives there).
 			Environment.SetEnvironmentVariable("XDG_DATA_HOME", DataDirectory);
-			UserPreferencesHolder.UserSettings = new UserPreferences { ListenPort = FreePort() };
+			UserPreferencesHolder.UserSettings = new UserPreferences { ListenPort = TestSupport.FreePort() };
 			Service.Initialize();
 			Service.StartDesktop(null, Address);
 		}
@@ -45,15 +44,6 @@ namespace Host.Gui.Tests
 		public T Post<T>(string action, Guid sessionId = default(Guid))
 		{
 			return Post<T>(new SessionRequest { Action = action, SessionId = sessionId });
-		}
-
-		public static int FreePort()
-		{
-			var listener = new TcpListener(IPAddress.Loopback, 0);
-			listener.Start();
-			var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-			listener.Stop();
-			return port;
 		}
 
 		public void Dispose()

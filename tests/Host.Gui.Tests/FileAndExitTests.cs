@@ -66,7 +66,7 @@ namespace Host.Gui.Tests
 			using (var second = new DesktopClientService())
 			{
 				second.Initialize();
-				Assert.Throws<AnotherApplicationIsAlreadyRunningAndControlWasMovedToItException>(() => second.StartDesktop(capture, "http://localhost:" + DesktopHost.FreePort() + "/"));
+				Assert.Throws<AnotherApplicationIsAlreadyRunningAndControlWasMovedToItException>(() => second.StartDesktop(capture, "http://localhost:" + TestSupport.FreePort() + "/"));
 			}
 			BackendNotification notification = null;
 			for (var i = 0; i < 100 && (notification == null || notification.OpenFileInfo == null); i++, Thread.Sleep(100))

@@ -36,10 +36,7 @@ namespace Host.Tests
 			// Mono's LocalApplicationData, where the profiler keeps its settings: the started host reads
 			// its listen port from the settings saved there.
 			Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataDirectory);
-			var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-			listener.Start();
-			port = ((System.Net.IPEndPoint) listener.LocalEndpoint).Port;
-			listener.Stop();
+			port = TestSupport.FreePort();
 			new UserPreferences { ListenPort = port }.Save();
 		}
 

@@ -3,9 +3,7 @@ using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using Azure.Storage.Blobs;
 using Azure.Storage.Queues;
 using HibernatingRhinos.Profiler.Appender;
@@ -62,19 +60,9 @@ namespace Transport.Tests
 			ProfilerIntegration.PublishProfilerEvent("s1", "EntityFramework.Connection", "Connection closed");
 		}
 
-		private static void WaitUntil(Func<bool> condition)
-		{
-			var until = DateTime.UtcNow.AddSeconds(30);
-			while (condition() == false)
-			{
-				Assert.True(DateTime.UtcNow < until, "timed out");
-				Thread.Sleep(100);
-			}
-		}
-
 		private static void AssertUnitOfWorkArrived(BackendBridge bridge)
 		{
-			WaitUntil(() => bridge.ModelBuilder.Sessions.Values.Any(s => s.IsOpen == false));
+			TestSupport.WaitUntil(() => bridge.ModelBuilder.Sessions.Values.Any(s => s.IsOpen == false));
 			bridge.EventsObserver.WaitForAllMessages();
 			Assert.Equal("SELECT * FROM Orders", bridge.ModelBuilder.Sessions.Values.Single().Statements.Single().RawSql);
 		}
@@ -105,7 +93,7 @@ namespace Transport.Tests
 					}
 				});
 				RunUnitOfWork();
-				WaitUntil(() => container.GetBlobs().Any());
+				TestSupport.WaitUntil(() => container.GetBlobs().Any());
 				ProfilerInfrastructure.Shutdown();
 
 				var blob = container.GetBlobs().Single().Name;
@@ -133,7 +121,7 @@ namespace Transport.Tests
 					.ConnectToAzureStorage(new AzureStorageConnectionConfiguration(Azurite, name, name)))
 				{
 					AssertUnitOfWorkArrived(bridge);
-					WaitUntil(() => container.GetBlobs().Any() == false && queue.PeekMessages().Value.Length == 0);
+					TestSupport.WaitUntil(() => container.GetBlobs().Any() == false && queue.PeekMessages().Value.Length == 0);
 				}
 			}
 			finally
@@ -150,10 +138,7 @@ namespace Transport.Tests
 		[Fact]
 		public void ProductionTls_RightPasswordReachesTheBackend_WrongOneIsRefused()
 		{
-			var probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			var endPoint = new IPEndPoint(IPAddress.Loopback, ((IPEndPoint)probe.LocalEndpoint).Port);
-			probe.Stop();
+			var endPoint = new IPEndPoint(IPAddress.Loopback, TestSupport.FreePort());
 			ProfilerInfrastructure.Initialize(new EntityFrameworkAppenderConfiguration
 			{
 				Production = true,
@@ -168,12 +153,12 @@ namespace Transport.Tests
 				Action<string, bool> status = (text, isError) => statuses.Enqueue(text + (isError ? " (error)" : ""));
 
 				using (listener.Connect(endPoint, "guess", status, null))
-					WaitUntil(() => statuses.Count == 1);
+					TestSupport.WaitUntil(() => statuses.Count == 1);
 				Assert.Equal("Password is not correct (error)", statuses.Single());
 
 				using (listener.Connect(endPoint, "let me in", status, null))
 				{
-					WaitUntil(() => statuses.Count == 2);
+					TestSupport.WaitUntil(() => statuses.Count == 2);
 					Assert.Equal("Connection: OK.", statuses.Last());
 					RunUnitOfWork();
 					AssertUnitOfWorkArrived(bridge);
