@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.IO;
 using HibernatingRhinos.Profiler.Appender.Channels;
+using HibernatingRhinos.Profiler.Appender.EntityFramework;
 using HibernatingRhinos.Profiler.Appender.Messages;
 using Xunit;
 
@@ -55,7 +56,7 @@ namespace HibernatingRhinos.Profiler.Appender.Tests
 
         private class TestTlsChannel : HibernatingRhinos.Profiler.Appender.Channels.SSL.TcpListenerProfilerChannel
         {
-            public TestTlsChannel() : base(new TestConfiguration { Port = 0 }) { }
+            public TestTlsChannel() : base(new EntityFrameworkAppenderConfiguration { Port = 0 }) { }
             public void Join(Stream connection) => ((CompositeStream)stream).Add(connection, () => { });
         }
 

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
+using HibernatingRhinos.Profiler.Appender.EntityFramework;
 using HibernatingRhinos.Profiler.Appender.Messages;
 using Xunit;
 
@@ -16,7 +17,7 @@ namespace HibernatingRhinos.Profiler.Appender.Tests
             var listener = Wire.Listen();
             try
             {
-                ProfilerInfrastructure.Initialize(new TestConfiguration { Port = listener.Port() });
+                ProfilerInfrastructure.Initialize(new EntityFrameworkAppenderConfiguration { Port = listener.Port() });
                 var statistics = new Statistics();
                 ProfilerIntegration.RegisterStatisticsSource(statistics);
                 try

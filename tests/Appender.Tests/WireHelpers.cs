@@ -12,11 +12,6 @@ using Xunit;
 
 namespace HibernatingRhinos.Profiler.Appender.Tests
 {
-    public class TestConfiguration : AppenderConfiguration
-    {
-        public override int DefaultPort => 22898;
-    }
-
     public static class Wire
     {
         public static TcpListener Listen()

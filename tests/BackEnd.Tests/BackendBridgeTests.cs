@@ -20,7 +20,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 	/// </summary>
 	public class BackendBridgeTests : IDisposable
 	{
-		private const int Debug = 30000; // log4net's Level.Debug value
+		private const int Debug = (int)Appender.Level.Debug;
 		private static readonly DateTime Start = new DateTime(2026, 1, 1, 12, 0, 0, DateTimeKind.Utc);
 		private readonly List<string> filesToDelete = new List<string>();
 		// The listener keeps its capture files here, so the test can remove them.

@@ -10,7 +10,7 @@ namespace Production.Tests
 {
 	public class InProcessChannelTests
 	{
-		const int Debug = 30000; // log4net's Level.Debug value
+		const int Debug = (int)HibernatingRhinos.Profiler.Appender.Level.Debug;
 
 		/// <summary>
 		/// Production mode's transport: the appender's InMemoryChannel feeds the backend that
