@@ -39,7 +39,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 			Directory.Delete(captureFolder, true);
 		}
 
-		private static MessageWrapper Log(string logger, string message, int ms, string session = "s1", string thread = "1")
+		private static MessageWrapper Log(string logger, string message, int ms)
 		{
 			return new MessageWrapper
 			{
@@ -50,8 +50,8 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 					Logger = logger,
 					Message = message,
 					Level = Debug,
-					SessionId = session,
-					ThreadId = thread,
+					SessionId = "s1",
+					ThreadId = "1",
 					DateAsMillisecondsSinceUnixEpoch = (long)(Start.AddMilliseconds(ms) - ProfilerChannelHelpers.UnixEpoch).TotalMilliseconds
 				}
 			};
