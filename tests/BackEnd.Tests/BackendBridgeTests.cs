@@ -191,24 +191,6 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 		}
 
 		[Fact]
-		public void SecondInstanceOnTheSamePort_HandsOverToTheFirst()
-		{
-			// Unset, the edition is read from the embedded Profile.Info: EntityFramework by default.
-			Profile.Current = null;
-			Assert.IsType<EntityFrameworkProfile>(Profile.Current);
-			using (var first = new BackendBridge())
-			using (var second = new BackendBridge())
-			{
-				first.Configuration.TempFolderPath = second.Configuration.TempFolderPath = captureFolder;
-				var port = TestSupport.FreePort();
-				first.Start(port);
-				Assert.Throws<Exceptions.AnotherApplicationIsAlreadyRunningAndControlWasMovedToItException>(() => second.Start(port, "orders.nhprof"));
-				TestSupport.WaitUntil(() => first.Notifications.GetBackendNotificationsSinceLastRequest(0).BringApplicationToFront);
-				Assert.Equal("orders.nhprof", first.Notifications.GetBackendNotificationsSinceLastRequest(0).OpenFileInfo.FileName);
-			}
-		}
-
-		[Fact]
 		public void RefreshedSettings_ReachTheRulesAlreadyMade()
 		{
 			Profile.Current = new EntityFrameworkProfile();

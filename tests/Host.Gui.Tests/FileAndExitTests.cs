@@ -71,6 +71,7 @@ namespace Host.Gui.Tests
 			BackendNotification notification = null;
 			for (var i = 0; i < 100 && (notification == null || notification.OpenFileInfo == null); i++, Thread.Sleep(100))
 				notification = host.Post<BackendNotification>(new BackendNotificationRequest { Action = "Notifications.GetBackendNotificationsSinceLastRequest" });
+			Assert.True(notification.BringApplicationToFront);
 			Assert.Equal(capture, notification.OpenFileInfo.FileName);
 			Assert.NotEqual(Guid.Empty, notification.OpenFileInfo.Token);
 			for (var i = 0; i < 100 && (status = host.Post<LoadFileStatus>("GetLoadFileStatus", notification.OpenFileInfo.Token)).Complete == false; i++)
