@@ -1,12 +1,12 @@
 using System;
 using System.Data.Common;
 using System.Data.SQLite;
-using System.Data.SQLite.EF6;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using HibernatingRhinos.Profiler.Appender.EntityFramework;
 using Microsoft.Data.Sqlite;
+using EntityFrameworkExample;
 using Microsoft.EntityFrameworkCore;
 using Xunit;
 
@@ -14,38 +14,6 @@ using Xunit;
 
 namespace HibernatingRhinos.Profiler.Appender.EntityFramework.Tests
 {
-    public class Blog
-    {
-        public int Id { get; set; }
-        public string Title { get; set; }
-    }
-
-    public class BlogContext : DbContext
-    {
-        private readonly string connectionString;
-        public BlogContext(string connectionString) { this.connectionString = connectionString; }
-        public DbSet<Blog> Blogs { get; set; }
-        protected override void OnConfiguring(DbContextOptionsBuilder options) => options.UseSqlite(connectionString);
-    }
-
-    /// <summary>Entity Framework 6 over System.Data.SQLite, configured in code.</summary>
-    public class SQLiteConfiguration : System.Data.Entity.DbConfiguration
-    {
-        public SQLiteConfiguration()
-        {
-            SetProviderFactory("System.Data.SQLite", SQLiteFactory.Instance);
-            SetProviderServices("System.Data.SQLite", (System.Data.Entity.Core.Common.DbProviderServices)SQLiteProviderFactory.Instance.GetService(typeof(System.Data.Entity.Core.Common.DbProviderServices)));
-        }
-    }
-
-    [System.Data.Entity.DbConfigurationType(typeof(SQLiteConfiguration))]
-    public class BlogContext6 : System.Data.Entity.DbContext
-    {
-        static BlogContext6() { System.Data.Entity.Database.SetInitializer<BlogContext6>(null); }
-        public BlogContext6(DbConnection connection) : base(connection, contextOwnsConnection: false) { }
-        public System.Data.Entity.DbSet<Blog> Blogs { get; set; }
-    }
-
     /// <summary>
     /// EntityFrameworkProfiler in offline mode: the file must hold the statement with its parameter, the
     /// row count and the transaction, for EF Core (DiagnosticListener) and for an Entity Framework 6 context
@@ -69,13 +37,13 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework.Tests
             EntityFrameworkProfiler.InitializeOfflineProfiling(profile);
             try
             {
-                using (var context = new BlogContext("Data Source=" + database))
+                using (var context = new UsersContext("Data Source=" + database))
                 {
                     context.Database.EnsureCreated();
-                    context.Blogs.Add(new Blog { Title = "hello" });
+                    context.Users.Add(new User { Name = "hello" });
                     context.SaveChanges();
-                    var title = "hello";
-                    Assert.Single(context.Blogs.Where(blog => blog.Title == title).ToList());
+                    var name = "hello";
+                    Assert.Single(context.Users.Where(user => user.Name == name).ToList());
                 }
             }
             finally
@@ -85,8 +53,8 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework.Tests
 
             var events = OfflineFile.ReadEvents(profile);
             var sql = events.Logged("EntityFramework.Sql");
-            Assert.Contains("INSERT INTO \"Blogs\"", sql);
-            Assert.Contains("-- @title = [-[hello]-]", sql);
+            Assert.Contains("INSERT INTO \"Users\"", sql);
+            Assert.Contains("-- @name = [-[hello]-]", sql);
             Assert.Contains("Executed in", events.Logged("EntityFramework.StatementStats"));
             Assert.Contains("with 1 rows", events.Logged("EntityFramework.StatementStats"));
             Assert.Contains("Transaction committed", events.Logged("EntityFramework.Transactions"));
@@ -105,19 +73,19 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework.Tests
                     connection.Open();
                     using (var create = connection.CreateCommand())
                     {
-                        create.CommandText = "create table Blogs (Id integer primary key autoincrement, Title text)";
+                        create.CommandText = "create table Users (Id integer primary key autoincrement, Name text)";
                         create.ExecuteNonQuery();
                     }
-                    using (var context = new BlogContext6(connection))
+                    using (var context = new UsersContext6(connection))
                     {
                         using (var transaction = context.Database.BeginTransaction())
                         {
-                            context.Blogs.Add(new Blog { Title = "hello" });
+                            context.Users.Add(new User { Name = "hello" });
                             context.SaveChanges();
                             transaction.Commit();
                         }
-                        var title = "hello";
-                        Assert.Single(context.Blogs.Where(blog => blog.Title == title).ToList());
+                        var name = "hello";
+                        Assert.Single(context.Users.Where(user => user.Name == name).ToList());
                     }
                 }
             }
@@ -129,8 +97,8 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework.Tests
 
             var events = OfflineFile.ReadEvents(profile);
             var sql = events.Logged("EntityFramework.Sql");
-            Assert.Contains("INSERT INTO [Blogs]", sql);
-            Assert.Contains("WHERE ([Extent1].[Title] = @p__linq__0)", sql);
+            Assert.Contains("INSERT INTO [Users]", sql);
+            Assert.Contains("WHERE ([Extent1].[Name] = @p__linq__0)", sql);
             Assert.Contains("-- @p0 = [-[hello]-]", sql);
             Assert.Equal(2, Regex.Matches(events.Logged("EntityFramework.StatementRowCount"), "Read 1 rows for").Count);
             Assert.Contains("Transaction committed", events.Logged("EntityFramework.Transactions"));
