@@ -137,7 +137,7 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
 
         private void UploadToAzureWork()
         {
-            while (doWork)
+            while (doWork || uploadQueue.IsEmpty == false)
             {
                 UploadToAzureOnce();
             }
@@ -180,7 +180,7 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
 
             // On timeout, a batch past its age or size limit is queued even if no new messages
             // arrive to trigger it.
-            if (waitForWork.Wait(config.UploadTimeInterval) == false)
+            if (doWork && waitForWork.Wait(config.UploadTimeInterval) == false)
             {
                 if (logs?.ShouldUpload == true)
                 {
@@ -200,12 +200,17 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
 
         public void Dispose()
         {
-            // Wakes the uploader so it sees doWork false without waiting out the interval.
-            waitForWork.Set();
             lock (currentLogLocker)
             {
+                if (logs != null)
+                {
+                    uploadQueue.Enqueue(logs);
+                    logs = null;
+                }
                 doWork = false;
             }
+            // Wakes the uploader so it sees doWork false without waiting out the interval.
+            waitForWork.Set();
             uploadToAzure.Join();
         }
 
