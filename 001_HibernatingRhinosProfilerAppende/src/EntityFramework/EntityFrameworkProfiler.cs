@@ -28,6 +28,7 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework
         private static readonly ConditionalWeakTable<DbConnection, DbConnectionDetails> ConnectionIds = new ConditionalWeakTable<DbConnection, DbConnectionDetails>();
         private static bool initialized;
         private static Timer afterConfigurationChangedTimer;
+        private static FileSystemWatcher configurationWatcher;
         private static bool isEntityFrameworkCore;
         private static bool isEntityFramework6;
         private static EntityFrameworkCoreAppender appender;
@@ -128,8 +129,8 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework
             if (configuration.TryLoadFromConfigFile(filePath))
                 Initialize(configuration);
 
-            // The watcher is kept by no field. Its events arrive on thread-pool threads.
-            var fileSystemWatcher = new FileSystemWatcher(Path.GetDirectoryName(Path.GetFullPath(filePath)), Path.GetFileName(filePath))
+            // The watcher is kept by a static field. Its events arrive on thread-pool threads.
+            var fileSystemWatcher = configurationWatcher = new FileSystemWatcher(Path.GetDirectoryName(Path.GetFullPath(filePath)), Path.GetFileName(filePath))
             {
                 NotifyFilter = NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.LastWrite | NotifyFilters.CreationTime,
                 EnableRaisingEvents = true,
