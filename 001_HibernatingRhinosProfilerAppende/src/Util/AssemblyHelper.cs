@@ -81,7 +81,7 @@ namespace HibernatingRhinos.Profiler.Appender.Util
 			var tmp = referencedAssemblies.FirstOrDefault(name => assemblyName.Contains(name.Name));
 			if (tmp != null)
 			{
-				var result = Assembly.Load(tmp);
+				var result = TryLoadAssembly(tmp);
 				if (result != null)
 					return result;
 			}
