@@ -125,8 +125,8 @@ namespace HibernatingRhinos.Profiler.BackEnd.Bridge
 				result = (result * 397) ^ (FormattedSql != null ? FormattedSql.GetHashCode() : 0);
 				result = (result * 397) ^ (RawSql != null ? RawSql.GetHashCode() : 0);
 				result = (result * 397) ^ (ShortSql != null ? ShortSql.GetHashCode() : 0);
-				// Throws when CountOfRows is null, unlike the null-guarded fields around it.
-				foreach (int i in CountOfRows)
+				// Treats a null CountOfRows as empty, like the null-guarded fields around it.
+				foreach (int i in CountOfRows ?? new int[0])
 				{
 					result = (result*397) ^ i;
 				}
