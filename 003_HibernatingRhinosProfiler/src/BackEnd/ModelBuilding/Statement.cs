@@ -154,9 +154,9 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
 						.Where(line => !line.StartsWith("USE", StringComparison.OrdinalIgnoreCase) &&
 									   !line.StartsWith("--", StringComparison.Ordinal) &&
 									   !line.StartsWith("/*", StringComparison.Ordinal))
-						.FirstOrDefault(line => line.StartsWith("SELECT",StringComparison.OrdinalIgnoreCase));
+						.FirstOrDefault(line => line.Length > 0);
 
-					isSelectStatement = firstline != null;
+					isSelectStatement = firstline != null && firstline.StartsWith("SELECT",StringComparison.OrdinalIgnoreCase);
 				}
 				return isSelectStatement.Value;
 			}
