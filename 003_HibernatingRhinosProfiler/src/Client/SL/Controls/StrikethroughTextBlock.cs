@@ -95,7 +95,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Controls
             {
                 Source = actualBlock,
                 Path = new PropertyPath("ActualWidth"),
-                Mode = BindingMode.TwoWay
+                Mode = BindingMode.OneWay
             };
 
             BindingOperations.SetBinding(line, Line.X2Property, binding);
