@@ -82,7 +82,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Controls
 
         private void InitializeDefaults(object sender, RoutedEventArgs e)
         {
-            VisualStateHelper.GoToState(this, true, "Watermarked");
+            VisualStateHelper.GoToState(this, true, SelectedItem == null ? "Watermarked" : "Unwatermarked");
         }
 
         #region Public Properties
