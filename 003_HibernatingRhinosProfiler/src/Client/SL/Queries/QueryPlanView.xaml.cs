@@ -42,6 +42,11 @@ namespace HibernatingRhinos.Profiler.Client.SL.Queries
 			{
 				Model.StepsChanged += SetupStepsView;
 			};
+			Unloaded += (s,e)=>
+			{
+				if (Model != null)
+					Model.StepsChanged -= SetupStepsView;
+			};
 		}
 
     	private QueryPlanModel Model
@@ -56,6 +61,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Queries
 		private void SetupStepsView()
 		{
 			rootContainer.UpdateLayout();
+			connectionCanvas.Children.Clear();
 			DrawConnectingLines(connectionCanvas);
 			// The mini-map image is a snapshot taken after the lines are drawn; it is not
 			// refreshed when steps move.
@@ -211,8 +217,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Queries
 			if(newPoint.X >= 0 && VisibleArea.Width + newPoint.X <= MiniMapContainer.Width)
 			{
 				Canvas.SetLeft(VisibleArea, newPoint.X);
-				var visibleAreaWidth = VisibleArea.ActualWidth / 2;
-				var visualAreaRelativePositionX = newPoint.X - visibleAreaWidth;
+				var visualAreaRelativePositionX = newPoint.X;
 				var visualFractionX = visualAreaRelativePositionX / MiniMap.ActualWidth;
 				var horizontalOffset = rootContainer.ExtentWidth * visualFractionX;
 				rootContainer.ScrollToHorizontalOffset(horizontalOffset);
@@ -220,8 +225,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Queries
 			if(newPoint.Y >= 0 && VisibleArea.Height + newPoint.Y <= MiniMapContainer.Height)
 			{
 				Canvas.SetTop(VisibleArea, newPoint.Y);
-				var visibleAreaHeight = VisibleArea.ActualHeight / 2;
-				var visualAreaRelativePositionY = newPoint.Y - visibleAreaHeight;
+				var visualAreaRelativePositionY = newPoint.Y;
 				var visualFractionY = visualAreaRelativePositionY / MiniMap.ActualHeight;
 				var verticalOffset = rootContainer.ExtentHeight * visualFractionY;
 				rootContainer.ScrollToVerticalOffset(verticalOffset);
