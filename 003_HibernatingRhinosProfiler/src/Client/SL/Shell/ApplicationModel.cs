@@ -426,7 +426,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Shell
 					if (previousSession == null ||
 					    previousSession.InternalId != statement.InternalSessionId)
 					{
-						previousSession = Sessions[statement.InternalSessionId];
+						Sessions.TryGetValue(statement.InternalSessionId, out previousSession);
 					}
 					if (previousSession != null)
 					{
