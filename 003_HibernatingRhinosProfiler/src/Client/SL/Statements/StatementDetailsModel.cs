@@ -109,6 +109,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Statements
                 yield break;
             }
 
+            showQueryPlan = false;
             ShowQueryPlan(connectionInfo);
         }
 
@@ -138,8 +139,8 @@ namespace HibernatingRhinos.Profiler.Client.SL.Statements
 
             queryResultsModel = new QueryResultsModel(((StatementModel)statement).Snapshot, trackingService, bridge, userSettingsProvider, windowManager, eventAggregator);
 
-            // Subscribed even when a connection already exists, so a later connection event can
-            // still run the results.
+            // Subscribed before the loop, so a connection saved in the dialog can run the results
+            // from Handle.
             eventAggregator.Subscribe(this);
             var connectionInfo = userSettingsProvider.Default.GetCurrentConnection();
 
@@ -150,12 +151,19 @@ namespace HibernatingRhinos.Profiler.Client.SL.Statements
                 yield return new ShowDialog<EditConnectionModel>(editConnection);
 
                 if (editConnection.Cancelled)
+                {
+                    showQueryResults = false;
                     yield break;
+                }
 
                 connectionInfo = userSettingsProvider.Default.GetCurrentConnection();
             }
             
-            ShowQueryResults(connectionInfo);
+            if (showQueryResults)
+            {
+                showQueryResults = false;
+                ShowQueryResults(connectionInfo);
+            }
         }
 
         /// <summary>
