@@ -86,6 +86,8 @@ namespace HibernatingRhinos.Profiler.Client.SL.Statements
                      statements.SelectedStatement.Alerts.Count == 0)
             {
                 this.CloseItem(alerts);
+                if (Items.Contains(stackTrace) == false)
+                    Items.Add(stackTrace);
             }
             else
             {
