@@ -46,7 +46,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Tracking
                 }
                 // The event is dequeued before this call, so an event whose call fails is logged
                 // and dropped, not retried.
-                HtmlPage.Window.Invoke("trackEvent", val.BuildArgs().Cast<object>());
+                HtmlPage.Window.Invoke("trackEvent", val.BuildArgs().Cast<object>().ToArray());
             }
             catch (Exception e)
             {
