@@ -1039,10 +1039,10 @@ namespace Borland.Delphi.Units
 											break;
 										}
 										ulong num5 = (num3 << 4) + (ulong)num2;
-										// Parsing stops when a shifted value fails to grow, which
-										// is how digits pushed out of the top of the ulong show
-										// up.
-										if (num5 <= num3)
+										// Parsing stops when a shifted nonzero value fails to grow,
+										// which is how digits pushed out of the top of the ulong
+										// show up.
+										if (num3 != 0uL && num5 <= num3)
 										{
 											break;
 										}
@@ -2340,7 +2340,7 @@ namespace Borland.Delphi.Units
 		}
 
 		/// <summary>
-		/// A null AMetaClass, or one equal to the value already stored for the type, is rejected
+		/// A null AMetaClass, or one different from the value already stored for the type, is rejected
 		/// with EClassDelegatorError.
 		/// </summary>
 		public static void SetClassDelegator(global::System.Type ATypeDelegator, object AMetaClass)
@@ -2350,7 +2350,7 @@ namespace Borland.Delphi.Units
 			{
 				throw new global::Borland.Delphi.Units.EClassDelegatorError(global::Borland.Delphi.Units.System.LoadTypeResString(global::System.Type.GetTypeFromHandle(typeof(global::Borland.Delphi.Units.System).TypeHandle), "Borland.Delphi.System:SClassDelegatorMetaNil"));
 			}
-			if (global::Borland.Delphi.Units.System.MetaTypeMap.ContainsKey(ATypeDelegator.TypeHandle) && global::System.Object.Equals(AMetaClass, global::Borland.Delphi.Units.System.MetaTypeMap[ATypeDelegator.TypeHandle]))
+			if (global::Borland.Delphi.Units.System.MetaTypeMap.ContainsKey(ATypeDelegator.TypeHandle) && !global::System.Object.Equals(AMetaClass, global::Borland.Delphi.Units.System.MetaTypeMap[ATypeDelegator.TypeHandle]))
 			{
 				throw new global::Borland.Delphi.Units.EClassDelegatorError(global::Borland.Delphi.Units.System.LoadTypeResString(global::System.Type.GetTypeFromHandle(typeof(global::Borland.Delphi.Units.System).TypeHandle), "Borland.Delphi.System:SClassDelegatorMetaMismatch"));
 			}
@@ -2954,11 +2954,11 @@ namespace Borland.Delphi.Units
 				}
 			}
 			int result;
-			if (i <= num)
+			if (i < num)
 			{
 				result = 1;
 			}
-			else if (i <= num2)
+			else if (i < num2)
 			{
 				result = -1;
 			}
