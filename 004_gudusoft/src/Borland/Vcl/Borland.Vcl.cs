@@ -427,7 +427,7 @@ namespace Borland.Vcl
 
         [MethodImpl(MethodImplOptions.PreserveSig)]
         [return: HRESULT]
-        int GetDocumentation2(int memid, uint lcid, string pbstrHelpString, IntPtr pdwHelpStringContext, string pbstrHelpStringDll);
+        int GetDocumentation2(int memid, uint lcid, [MarshalAs(UnmanagedType.BStr)] out string pbstrHelpString, IntPtr pdwHelpStringContext, [MarshalAs(UnmanagedType.BStr)] out string pbstrHelpStringDll);
 
         [MethodImpl(MethodImplOptions.PreserveSig)]
         [return: HRESULT]
@@ -496,7 +496,7 @@ namespace Borland.Vcl
 
         [MethodImpl(MethodImplOptions.PreserveSig)]
         [return: HRESULT]
-        int FindName([MarshalAs(UnmanagedType.LPWStr)] string szNameBuf, int lHashVal, [Out] [MarshalAs(UnmanagedType.LPArray)] ITypeLib[] rgptinfo, [Out] [MarshalAs(UnmanagedType.LPArray)] int[] rgmemid, out ushort pcFound);
+        int FindName([MarshalAs(UnmanagedType.LPWStr)] string szNameBuf, int lHashVal, [Out] [MarshalAs(UnmanagedType.LPArray)] ITypeInfo[] rgptinfo, [Out] [MarshalAs(UnmanagedType.LPArray)] int[] rgmemid, out ushort pcFound);
 
         [MethodImpl(MethodImplOptions.PreserveSig)]
         void ReleaseTLibAttr(IntPtr ptlibattr);
@@ -544,7 +544,7 @@ namespace Borland.Vcl
 
         [MethodImpl(MethodImplOptions.PreserveSig)]
         [return: HRESULT]
-        int FindName([MarshalAs(UnmanagedType.LPWStr)] string szNameBuf, int lHashVal, [Out] [MarshalAs(UnmanagedType.LPArray)] ITypeLib[] rgptinfo, [Out] [MarshalAs(UnmanagedType.LPArray)] int[] rgmemid, out ushort pcFound);
+        int FindName([MarshalAs(UnmanagedType.LPWStr)] string szNameBuf, int lHashVal, [Out] [MarshalAs(UnmanagedType.LPArray)] ITypeInfo[] rgptinfo, [Out] [MarshalAs(UnmanagedType.LPArray)] int[] rgmemid, out ushort pcFound);
 
         [MethodImpl(MethodImplOptions.PreserveSig)]
         void ReleaseTLibAttr(IntPtr ptlibattr);
