@@ -1295,7 +1295,8 @@ namespace Borland.Vcl
     }
 
     /// <summary>
-    /// A method with no code is written as nil; otherwise its name on the lookup root is written.
+    /// A method with no code is written as nil; otherwise the name from the event or the lookup
+    /// root is written.
     /// </summary>
     private static void WriteMethodProp([In] TWriter Self, [In] ref TWritePropData PropData)
     {
@@ -1304,7 +1305,7 @@ namespace Borland.Vcl
       if ((object) methodProp.Code == null)
         Self.WriteValue(TValueType.vaNil);
       else
-        Self.WriteIdent(TObjectHelper.MethodName(Borland.Delphi.Units.System.fcc(Self.FLookupRoot), methodProp.Code));
+        Self.WriteIdent(Self.FindMethodName(methodProp));
     }
 
     private static void WriteVariantProp([In] TWriter Self, [In] ref TWritePropData PropData)
