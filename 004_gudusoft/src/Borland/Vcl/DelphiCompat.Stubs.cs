@@ -263,7 +263,12 @@ namespace Borland.Vcl
                         limit++;
                         do
                         {
-                            Strings.Add(section[i]);
+                            string line = section.get_Strings(i);
+                            int separator = Borland.Delphi.Units.System.Pos("=", line);
+                            if (separator > 1)
+                            {
+                                Strings.Add(Borland.Delphi.Units.System.fdx(line, 1, separator - 1));
+                            }
                             i += 1;
                         }
                         while (i != limit);
