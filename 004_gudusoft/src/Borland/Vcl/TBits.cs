@@ -37,10 +37,9 @@ namespace Borland.Vcl
         return;
       if (Value < 0)
         this.Error();
-      // Rounds the bit count up to whole 32-bit words, then multiplies by 4. For example, Value 33
-      // gives 2 words, so 8.
-      int NewMemSize = (Value + 32 - 1) / 32 << 2;
-      int OldMemSize = (this.Size + 32 - 1) / 32 << 2;
+      // Rounds the bit count up to whole 32-bit words. For example, Value 33 gives 2 words.
+      int NewMemSize = (Value + 32 - 1) / 32;
+      int OldMemSize = (this.Size + 32 - 1) / 32;
       // Storage is reallocated only when that rounded value changes. A resize within the same word
       // keeps the array and any bits beyond the new Size.
       if (NewMemSize != OldMemSize)
