@@ -818,7 +818,7 @@ namespace Borland.Vcl.Units
         }
         internal static void AddFinishedInstance(ref cg FixupInfo, MarshalByRefObject Instance)
         {
-            if (FixupInfo.FinishedList.IndexOf(Instance) < 0 && FixupInfo.NotFinishedList.IndexOf(Instance) >= 0)
+            if (FixupInfo.FinishedList.IndexOf(Instance) < 0 && FixupInfo.NotFinishedList.IndexOf(Instance) < 0)
                 FixupInfo.FinishedList.Add(Instance);
         }
         internal static void AddNotFinishedInstance(ref cg FixupInfo, MarshalByRefObject Instance)
@@ -961,13 +961,13 @@ namespace Borland.Vcl.Units
                         if (SysUtils.SameText(OldRootName, Fixup.FRootName, TLocaleOptions.loInvariantLocale))
                             Fixup.FRootName = NewRootName;
                 }
-                // Renamed fixups are tried straight away, against the new root name.
-                GlobalFixupReferences();
             }
             finally
             {
                 GlobalFixupList.UnlockList();
             }
+            // Renamed fixups are tried straight away, against the new root name.
+            GlobalFixupReferences();
         }
         public static void RemoveFixupReferences(System.ComponentModel.Component Root, string RootName)
         {
