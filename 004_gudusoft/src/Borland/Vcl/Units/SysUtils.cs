@@ -338,7 +338,7 @@ namespace Borland.Vcl.Units
 			string s = SysUtils.DequotedStr(SysSingleton.AnsiBytesToString(S.Data), (char)(byte)AQuote, ref p);
 			AnsiString ansiString;
 			ansiString.Data = SysSingleton.StringToAnsiBytes(s);
-			if (SysSingleton.StrCompare(SysSingleton.AnsiBytesToString(ansiString.Data), " ") == 0)
+			if (SysSingleton.StrCompare(SysSingleton.AnsiBytesToString(ansiString.Data), "") == 0)
 				ansiString = S;
 			return ansiString;
 		}
@@ -347,7 +347,7 @@ namespace Borland.Vcl.Units
 		{
 			int p = 1;
 			string s = SysUtils.DequotedStr(S, AQuote, ref p);
-			if (SysSingleton.StrCompare(s, " ") == 0)
+			if (SysSingleton.StrCompare(s, "") == 0)
 				s = S;
 			return s;
 		}
@@ -1338,7 +1338,7 @@ namespace Borland.Vcl.Units
 				case 11:
 					return SysUtils.Format("%s %s-", CurrSymbol, Value);
 				case 12:
-					return SysUtils.Format("%s %s", CurrSymbol, Value);
+					return SysUtils.Format("%s -%s", CurrSymbol, Value);
 				case 13:
 					return SysUtils.Format("%s -%s", Value, CurrSymbol);
 				case 14:
@@ -1635,7 +1635,7 @@ namespace Borland.Vcl.Units
 		public static string DateToStr([In] TDateTime ADateTime, [In] TFormatSettings FormatSettings)
 		{
 			string Result = null;
-			SysUtils.DateTimeToString(ref Result, SysUtils.ShortDateFormat, ADateTime, FormatSettings);
+			SysUtils.DateTimeToString(ref Result, FormatSettings.ShortDateFormat, ADateTime, FormatSettings);
 			return Result;
 		}
 
@@ -1659,7 +1659,7 @@ namespace Borland.Vcl.Units
 		public static string TimeToStr([In] TDateTime ADateTime, [In] TFormatSettings FormatSettings)
 		{
 			string Result = null;
-			SysUtils.DateTimeToString(ref Result, SysUtils.LongTimeFormat, ADateTime, FormatSettings);
+			SysUtils.DateTimeToString(ref Result, FormatSettings.LongTimeFormat, ADateTime, FormatSettings);
 			return Result;
 		}
 
@@ -3373,15 +3373,15 @@ namespace Borland.Vcl.Units
 		{
 			FileInfo fileInfo1 = new FileInfo(FileName);
 			int num1 = (int)fileInfo1.Attributes;
-			int num2 = num1;
-			if ((num2 & 1) == 0)
+			int num2 = ReadOnly ? num1 | 1 : num1 & ~1;
+			if (num2 != num1)
 			{
 				int num3;
-				if (SysUtils.FileSetAttr(FileName, num2 | 1) == 0)
+				if (SysUtils.FileSetAttr(FileName, num2) == 0)
 				{
 					FileInfo fileInfo2 = new FileInfo(FileName);
 					int num4 = (int)fileInfo2.Attributes;
-					num3 = (num4 & 1) != 0 ? 1 : 0;
+					num3 = ((num4 & 1) != 0) == ReadOnly ? 1 : 0;
 				}
 				else
 					num3 = 0;
@@ -3861,7 +3861,7 @@ namespace Borland.Vcl.Units
 						while (true)
 						{
 							++index;
-							if (index <= (Format != null ? Format.Length : 0) && Format[index - 1] == ch)
+							if (index <= (Format != null ? Format.Length : 0) && Format[index - 1] != ch)
 								continue;
 							break;
 						}
