@@ -146,8 +146,8 @@ namespace Borland.Vcl.Units
 			UInt32 Result = default(UInt32);
 			UtilWindowClass.hInstance = WinUtils.HInstance();
 			// The application-domain suffix keeps each domain's class name apart. The suffix is
-			// appended to the stored name, so each call adds another one.
-			UtilWindowClass.lpszClassName = SysUtils.Format("%s.%d", new object[] { UtilWindowClass.lpszClassName, AppDomain.CurrentDomain.GetHashCode() });
+			// appended to the base name, so every call gives the same name.
+			UtilWindowClass.lpszClassName = SysUtils.Format("%s.%d", new object[] { @"TPUtilWindow", AppDomain.CurrentDomain.GetHashCode() });
 			TWndClassInfo TempClass = default(TWndClassInfo);
 			// The class is registered only when GetClassInfo finds no class by that name, so a
 			// name already registered is reused.
