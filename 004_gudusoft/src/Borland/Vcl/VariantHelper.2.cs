@@ -301,7 +301,7 @@ namespace Borland.Vcl
 							last = LastCustomVarType;
 							for (int index = 0; index <= last; index++)
 							{
-								if (CustomVarTypes[index].IsInstanceOfType(ASystemType))
+								if (CustomVarTypes[index].IsAssignableFrom(ASystemType))
 								{
 									Borland.Delphi.Units.System.fao = null;
 									return checked(index + 256);
