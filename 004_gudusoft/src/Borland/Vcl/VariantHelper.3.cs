@@ -1080,7 +1080,7 @@ namespace Borland.Vcl
 						LogicalNot_Int32_Result = op_Implicit(~ ToInt32(value));
 						break;
 					case 16:
-						LogicalNot_Int32_Result = op_Implicit((byte)~ ToByte(value));
+						LogicalNot_Int32_Result = op_Implicit((sbyte)~ ToSByte(value));
 						break;
 					default:
 						LogicalNot_Int32_Result = LogicalNot_Int64(value);
