@@ -23,9 +23,9 @@ namespace Borland.Vcl
 				switch (AValueVarType)
 				{
 					case 17:
-					// In C#, ~ on an sbyte widens to int, so the cast brings the result back to 8
-					// bits. For example, ~(sbyte)5 is -6.
-					result = (sbyte)~ToSByte(AValue);
+					// In C#, ~ widens the value to int, so the cast brings the result back to 8
+					// unsigned bits. For example, 5 becomes 250.
+					result = (byte)~ToByte(AValue);
 					break;
 					case 18:
 					// ~ widens ushort to int as well. The cast keeps the low 16 bits, so ~0
