@@ -37,7 +37,15 @@ namespace HibernatingRhinos.Profiler.Appender.StackTraces
 			if (Frames == null)
 				return 0;
 
-			return Frames.GetHashCode();
+			int result = 0;
+			foreach (var frame in Frames)
+			{
+				unchecked
+				{
+					result = (result * 397) ^ (frame != null ? frame.GetHashCode() : 0);
+				}
+			}
+			return result;
 		}
 	}
 }
