@@ -95,8 +95,11 @@ namespace HibernatingRhinos.Profiler.Appender.Util
             CacheKey cacheKey = new CacheKey(assemblyFileName,sources, assemblies);
 
             Assembly existingAssembly;
-            if (cache.TryGetValue(cacheKey, out existingAssembly))
-                return existingAssembly;
+            lock (cache)
+            {
+                if (cache.TryGetValue(cacheKey, out existingAssembly))
+                    return existingAssembly;
+            }
 
             lock (cache)
             {
