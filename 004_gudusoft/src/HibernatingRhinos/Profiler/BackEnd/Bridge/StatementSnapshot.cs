@@ -103,14 +103,21 @@ namespace HibernatingRhinos.Profiler.BackEnd.Bridge
 					hashCode = (hashCode * 397) ^ count;
 				}
 				hashCode = (hashCode * 397) ^ (StackTrace != null ? StackTrace.GetHashCode() : 0);
-				// Parameters and Alerts hash by reference while equality compares their items, so
-				// equal snapshots with different collection instances can hash differently.
-				hashCode = (hashCode * 397) ^ (Parameters != null ? Parameters.GetHashCode() : 0);
+				// Parameters and Alerts hash their items, matching how equality compares them.
+				if (Parameters != null)
+				{
+					foreach (var parameter in Parameters)
+						hashCode = (hashCode * 397) ^ (parameter != null ? parameter.GetHashCode() : 0);
+				}
 				hashCode = (hashCode * 397) ^ (Url != null ? Url.GetHashCode() : 0);
 				hashCode = (hashCode * 397) ^ IsSelectStatement.GetHashCode();
 				hashCode = (hashCode * 397) ^ IsTransaction.GetHashCode();
 				hashCode = (hashCode * 397) ^ CanExecuteQuery.GetHashCode();
-				hashCode = (hashCode * 397) ^ (Alerts != null ? Alerts.GetHashCode() : 0);
+				if (Alerts != null)
+				{
+					foreach (var alert in Alerts)
+						hashCode = (hashCode * 397) ^ (alert != null ? alert.GetHashCode() : 0);
+				}
 				hashCode = (hashCode * 397) ^ Timestamp.GetHashCode();
 				hashCode = (hashCode * 397) ^ (Prefix != null ? Prefix.GetHashCode() : 0);
 				return hashCode;
