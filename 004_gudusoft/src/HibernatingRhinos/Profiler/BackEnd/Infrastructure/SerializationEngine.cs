@@ -10,7 +10,9 @@ namespace HibernatingRhinos.Profiler.BackEnd.Infrastructure
 		{
 			// A new slot takes the current end position, and a reused slot is overwritten in
 			// place.
-			if (locationOnFile.Position == -1)
+			var position = stream.Position;
+			var isNewSlot = locationOnFile.Position == -1;
+			if (isNewSlot)
 			{
 				locationOnFile.Position = stream.Position;
 			}
@@ -20,9 +22,9 @@ namespace HibernatingRhinos.Profiler.BackEnd.Infrastructure
 			}
 
 			stream.Write(bytes, 0, bytes.Length);
-			// Leaves the stream at the end of this slot's reserved space, which is where the next
-			// new slot will start.
-			stream.Position = locationOnFile.Position + locationOnFile.Available;
+			// A new slot leaves the stream at the end of its reserved space, which is where the next
+			// new slot will start; a reused slot restores the previous position.
+			stream.Position = isNewSlot ? locationOnFile.Position + locationOnFile.Available : position;
 		}
 
 		public T Deserialize<T>(Stream stream, LocationOnFile locationOnFile)
