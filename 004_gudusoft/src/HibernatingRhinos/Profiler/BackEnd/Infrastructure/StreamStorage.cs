@@ -37,11 +37,9 @@ namespace HibernatingRhinos.Profiler.BackEnd.Infrastructure
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void Store(Session session)
 		{
-			// Entries are dropped here, so the lookup in GetLocationOnFileAndUpdateFreeList finds
-			// nothing, and the old slot is neither reused nor freed.
+			// The id entry is kept, so GetLocationOnFileAndUpdateFreeList can reuse or free the old slot.
 			if(sessionByIdToFilePointer.ContainsKey(session.InternalId))
 			{
-				sessionByIdToFilePointer.Remove(session.InternalId);
 				sessionBySessionIdToFilePointer.Remove(session.Id.SessionId);
 			}
 			var bytes = SerializeBinary(session);
@@ -123,8 +121,9 @@ namespace HibernatingRhinos.Profiler.BackEnd.Infrastructure
 		}
 
 		/// <summary>
-		/// Not synchronized like Store and Retrieve. The slot is not returned to the free list.
+		/// Synchronized like Store and Retrieve. The slot is not returned to the free list.
 		/// </summary>
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void Remove(Guid idToRemove, SessionIdHolder sessionIdToRemove)
 		{
 			sessionByIdToFilePointer.Remove(idToRemove);
@@ -136,9 +135,9 @@ namespace HibernatingRhinos.Profiler.BackEnd.Infrastructure
 			return sessionByIdToFilePointer.ContainsKey(session.InternalId);
 		}
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void Update(Session session)
 		{
-			sessionByIdToFilePointer.Remove(session.InternalId);
 			sessionBySessionIdToFilePointer.Remove(session.Id.SessionId);
 			Store(session);
 		}
