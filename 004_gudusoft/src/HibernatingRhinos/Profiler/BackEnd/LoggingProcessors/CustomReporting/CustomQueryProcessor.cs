@@ -102,9 +102,9 @@ namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.CustomReporting
 
     private static Parameter[] ExtractParameters(string parametersAsString)
     {
-      // Group 3 is passed with its surrounding brackets and leading space, and is empty when the
+      // Group 4 is passed as the bare type, without brackets or leading space, and is empty when the
       // type part is absent.
-      return (from Match match in ParameterExtractor.Matches(parametersAsString) where match.Success select new Parameter(match.Groups[1].Value, match.Groups[2].Value, match.Groups[3].Value, null)) .ToArray();
+      return (from Match match in ParameterExtractor.Matches(parametersAsString) where match.Success select new Parameter(match.Groups[1].Value, match.Groups[2].Value, match.Groups[4].Value, null)) .ToArray();
     }
     #endregion
   }
