@@ -58,11 +58,11 @@ namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.LinqToSql
 
         private static Parameter[] ExtractParameters(string parametersAsString)
         {
-            // Group 3 is the whole optional type suffix, including its leading space and brackets,
+            // Group 4 is the type captured inside the optional type suffix,
             // or empty when the suffix is absent.
             return (from Match match in ParameterExtractor.Matches(parametersAsString)
                     where match.Success
-                    select new Parameter(match.Groups[1].Value, match.Groups[2].Value, match.Groups[3].Value, null)).
+                    select new Parameter(match.Groups[1].Value, match.Groups[2].Value, match.Groups[4].Value, null)).
                 ToArray();
         }
     }
