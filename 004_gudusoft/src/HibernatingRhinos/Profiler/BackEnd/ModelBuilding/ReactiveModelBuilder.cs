@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reactive.Linq;
+using System.Threading;
 using HibernatingRhinos.Profiler.Appender;
 using HibernatingRhinos.Profiler.Appender.Util;
 using HibernatingRhinos.Profiler.BackEnd.Bridge;
@@ -31,6 +32,8 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
 		private Dictionary<Guid, Session> sessionsById;
 
         private int sessionPosition;
+
+        private readonly object sessionsByIdLock = new object();
 
         public readonly ConcurrentDictionary<string, SessionFactoryStats> CurrentStats = new ConcurrentDictionary<string, SessionFactoryStats>();
 
@@ -192,7 +195,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
 							// SessionsById to null, this line runs before the property has
 							// recreated the dictionary only if the factory ran without touching
 							// SessionsById first.
-							sessionsById.Remove(val.InternalId);
+							lock (sessionsByIdLock) sessionsById.Remove(val.InternalId);
 						}
 					}
 				}
@@ -203,8 +206,8 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
 				// sessions have been dropped. Position, not the name, gives the age order.
 				s.Name = "[[session]] #" + (Sessions.Count + 1);
 				// Position only grows, and eviction relies on that to find the oldest sessions.
-				s.Position = sessionPosition += 1;
-				SessionsById[s.InternalId] = s;
+				s.Position = Interlocked.Increment(ref sessionPosition);
+				lock (sessionsByIdLock) SessionsById[s.InternalId] = s;
 				var hasUrl = message as IHasSessionUrl;
 				if (hasUrl != null)
 				{
