@@ -125,9 +125,10 @@ namespace HibernatingRhinos.Profiler.BackEnd
                 }
 
                 var stackTraceFrames = stackTrace.Frames;
-                // Frames are compared by count only, not by content; an entry with no frames never
+                // Frames are compared by content and order; an entry with no frames never
                 // matches.
-                if (ignore.StackTraceFrames == null || stackTraceFrames.Length != ignore.StackTraceFrames.Length)
+                if (ignore.StackTraceFrames == null || stackTraceFrames.Length != ignore.StackTraceFrames.Length ||
+                    !stackTraceFrames.SequenceEqual(ignore.StackTraceFrames))
                 {
                     continue;
                 }
