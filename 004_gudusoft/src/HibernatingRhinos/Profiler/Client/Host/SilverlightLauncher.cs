@@ -125,6 +125,7 @@ namespace HibernatingRhinos.Profiler.Client.Host
 				Log.Error(logMessage);
 				MessageBox.Show(logMessage);
 			};
+			process.EnableRaisingEvents = true;
 		}
 
 		private void OpenSilverlightInterfaceInternal()
@@ -135,6 +136,9 @@ namespace HibernatingRhinos.Profiler.Client.Host
 			                                         XapFilePath, OriginUri);
 			StartProcess(slLauncherParameters, exitCode =>
 			{
+				// A normal exit is no error.
+				if (exitCode == 0)
+					return true;
 				// This exit code means the out-of-browser app is already installed. Recovery is to
 				// uninstall it, and the uninstall handler then reopens the interface.
 				if (exitCode == unchecked((int)0x80070666))
