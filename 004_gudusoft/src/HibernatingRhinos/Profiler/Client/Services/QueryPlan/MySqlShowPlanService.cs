@@ -45,7 +45,7 @@ namespace HibernatingRhinos.Profiler.Client.Services.QueryPlan
 						el.AllProperties.Add("PossibleKeys", reader["possible_keys"] == DBNull.Value ? null : (string)reader["possible_keys"]);
 						el.AllProperties.Add("Key", reader["key"] == DBNull.Value ? null : (string)reader["key"]);
 						el.AllProperties.Add("Ref", reader["ref"] == DBNull.Value ? null : (string)reader["ref"]);
-						el.AllProperties.Add("Extra", (string)reader["extra"]);
+						el.AllProperties.Add("Extra", reader["extra"] == DBNull.Value ? null : (string)reader["extra"]);
 
 
 						el.Name = el.AllProperties["SelectType"] + " " + el.AllProperties["Table"];
