@@ -642,7 +642,7 @@ public string ArgAsTextByIndex(int pIndex)
     result = "";
     // An index out of range gives an empty string; language terms and date intervals also give an
     // empty string.
-    if (pIndex >= 0 && pIndex <= args.Count() - 1) {
+    if (args != null && pIndex >= 0 && pIndex <= args.Count() - 1) {
         if (args[pIndex] is TSourceToken) {
             result = ((TSourceToken)args[pIndex]).AsText;
         } else if (args[pIndex] is TLz_TypeName) {
