@@ -358,8 +358,8 @@ namespace gudusoft.gsqlparser
 					{
 						Borland.Delphi.Units.System.fao = e;
 						Exception t6 = e;
-						new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlBlock.MetaClass) + " " + "Iterate");
 						Borland.Delphi.Units.System.fao = null;
+						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlBlock.MetaClass) + " " + "Iterate", t6);
 					}
 				}
 				finally
@@ -855,8 +855,8 @@ namespace gudusoft.gsqlparser
 					{
 						Borland.Delphi.Units.System.fao = e;
 						Exception t8 = e;
-						new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlSet.MetaClass) + " " + "Iterate");
 						Borland.Delphi.Units.System.fao = null;
+						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlSet.MetaClass) + " " + "Iterate", t8);
 					}
 				}
 				finally
