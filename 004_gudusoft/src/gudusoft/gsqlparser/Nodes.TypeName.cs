@@ -304,6 +304,18 @@ namespace gudusoft.gsqlparser
                         Result = Result + DmChars +
                                  _stBau.token3.AsText;
                     }
+
+                    if (_stBau.token4 != null)
+                    {
+                        Result = Result + DmChars +
+                                 _stBau.token4.AsText;
+                    }
+
+                    if (_stBau.token5 != null)
+                    {
+                        Result = Result + DmChars +
+                                 _stBau.token5.AsText;
+                    }
                 }
 
 
