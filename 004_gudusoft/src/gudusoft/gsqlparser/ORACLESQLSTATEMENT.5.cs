@@ -68,7 +68,7 @@ namespace gudusoft.gsqlparser
 		      }// try
 		      catch(Exception e)
 		      {
-		        new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TOracleOverflowstoreintablespace.Meta ) + " Iterate");
+		        throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TOracleOverflowstoreintablespace.Meta ) + " Iterate", e);
 		      }// catch
 		    }// try
 		    finally
@@ -221,7 +221,7 @@ namespace gudusoft.gsqlparser
 		      }// try
 		      catch(Exception e)
 		      {
-		        new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TOracleIndex_partitioning_clause.Meta ) + " Iterate");
+		        throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TOracleIndex_partitioning_clause.Meta ) + " Iterate", e);
 		      }// catch
 		    }// try
 		    finally
@@ -670,7 +670,7 @@ namespace gudusoft.gsqlparser
 		      }// try
 		      catch(Exception e)
 		      {
-		        new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TOraclePartitioning_storage_clause_item.Meta ) + " Iterate");
+		        throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TOraclePartitioning_storage_clause_item.Meta ) + " Iterate", e);
 		      }// catch
 		    }// try
 		    finally
