@@ -142,7 +142,7 @@ namespace gudusoft.gsqlparser
 				AddOracleCmds(Self, TSqlStatementType.sstOracleDropIndexType, 314, "indextype", "", "", "", "", "");
 				AddOracleCmds(Self, TSqlStatementType.sstOracleDropJava, 314, "java", "", "", "", "", "");
 				AddOracleCmds(Self, TSqlStatementType.sstOracleDropLibrary, 314, "library", "", "", "", "", "");
-				AddOracleCmds(Self, TSqlStatementType.sstOracleDropMaterializedView, 314, "materialized", "view", "", "", "", "");
+				AddOracleCmds(Self, TSqlStatementType.sstOracleDropMaterializedView, 314, "materialized", "view", " ", "", "", "");
 				AddOracleCmds(Self, TSqlStatementType.sstOracleDropMaterializedViewLog, 314, "materialized", "view", "log", "", "", "");
 				AddOracleCmds(Self, TSqlStatementType.sstOracleDropOperator, 314, "operator", "", "", "", "", "");
 				AddOracleCmds(Self, TSqlStatementType.sstOracleDropOutline, 314, "outline", "", "", "", "", "");
