@@ -926,7 +926,7 @@ namespace gudusoft.gsqlparser {
                                     asourcetoken, 
                                     -1, 
                                     false);
-                                if (f.TokenCode == 311) {
+                                if (f != null && f.TokenCode == 311) {
                                     f.TokenCode = 291;
                                 }
                                 else {
@@ -2633,7 +2633,7 @@ namespace gudusoft.gsqlparser {
         protected internal void FindDBObjectInSourceTokenList(int pEndPos) {
             if (this.FSourceTokenList.Count() != 0) {
                 int n;
-                if (this.FSourceTokenList.Count() < pEndPos) {
+                if (this.FSourceTokenList.Count() <= pEndPos) {
                     n = this.FSourceTokenList.Count() - 1;
                 }
                 else {
@@ -3541,7 +3541,7 @@ namespace gudusoft.gsqlparser {
             string s = null;
             int count = this.SqlStatements.Count();
             for (int cnt = 0; cnt < count; cnt++) {
-                s = this.SqlStatements[cnt].GetRawSqlTextWithoutCmt();
+                s += this.SqlStatements[cnt].GetRawSqlTextWithoutCmt();
                 if (cnt != this.SqlStatements.Count() - 1) {
                     s += lzbasetype.return_code 
                         + "-------" + lzbasetype.return_code;
