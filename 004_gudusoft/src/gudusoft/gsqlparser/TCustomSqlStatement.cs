@@ -1493,13 +1493,15 @@ namespace gudusoft.gsqlparser
 				{
 					if ((int) SourceTokenList[lci].TokenType >= (int) TTokenType.ttsinglequotedstr && (int) SourceTokenList[lci].TokenType <= (int) TTokenType.ttdoublequotedstr)
 					{
-						// Backslashes are doubled before quotes are escaped. Doing it the other
-						// way round would double the backslashes just added. Example in C-like
-						// output: a\b"c becomes a\\b\"c.
-						SourceTokenList[lci].AsText = gudusoft.gsqlparser.Units.lzbasetype.LzWideStringReplace(SourceTokenList[lci].AsText, "\\", "\\\\", Borland.Vcl.TReplaceFlags.rfReplaceAll, false);
+						// Outside the VB range, backslashes are doubled before quotes are escaped.
+						// Doing it the other way round would double the backslashes just added.
+						// Example in C-like output: a\b"c becomes a\\b\"c.
+						if (!((int) pmLang >= (int) TOutputFmt.ofvb && (int) pmLang < (int) TOutputFmt.ofjava))
+						{
+							SourceTokenList[lci].AsText = gudusoft.gsqlparser.Units.lzbasetype.LzWideStringReplace(SourceTokenList[lci].AsText, "\\", "\\\\", Borland.Vcl.TReplaceFlags.rfReplaceAll, false);
+						}
 						// The range from ofvb up to ofjava doubles quotes instead, so a"b becomes
-						// a""b. Backslashes were already doubled above for every format in this
-						// branch.
+						// a""b. Backslashes are left as they are for this range.
 						if ((int) pmLang >= (int) TOutputFmt.ofvb && (int) pmLang < (int) TOutputFmt.ofjava)
 						{
 							SourceTokenList[lci].AsText = gudusoft.gsqlparser.Units.lzbasetype.LzWideStringReplace(SourceTokenList[lci].AsText, "\"", "\"\"", Borland.Vcl.TReplaceFlags.rfReplaceAll, false);
