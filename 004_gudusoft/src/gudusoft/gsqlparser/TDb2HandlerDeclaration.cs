@@ -264,8 +264,8 @@ namespace gudusoft.gsqlparser
 				{
 					DelphiSystem.fao = ex;
 					Exception E = ex;
-					new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as TDb2HandlerDeclaration.MetaTDb2HandlerDeclaration) + " Iterate");
 					DelphiSystem.fao = null;
+					throw new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as TDb2HandlerDeclaration.MetaTDb2HandlerDeclaration) + " Iterate", E);
 				}
 			} finally
 			{
