@@ -278,6 +278,7 @@ namespace gudusoft.gsqlparser
 				{
 					Exception vE = E;
 					Exception E1 = new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as MetaTDb2ProcedureCompoundStatement) + " Iterate");
+					throw E1;
 				}
 				finally
 				{
