@@ -680,6 +680,7 @@ namespace gudusoft.gsqlparser
 				this.Values.Clear();
 			}
 			
+			this.SetColumns.Clear();
 			base.clear();
 		}
 		
