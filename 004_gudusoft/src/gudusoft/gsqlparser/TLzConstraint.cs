@@ -96,8 +96,8 @@ namespace gudusoft.gsqlparser
         public TLz_Node _ndIdentitySeed; //ctmssqlIdentity, IDENTITYSEED
         public TLz_Node _ndIdentityIncrement; //ctmssqlIdentity IDENTITYINCREMENT
         /// <summary>
-        /// May be null. GetAsText then writes a literal comma in its place, but GetAsPrettyText and
-        /// Iterate use it directly whenever _ndIdentitySeed is set.
+        /// May be null. GetAsText and GetAsPrettyText then write a literal comma in its place, but
+        /// Iterate uses it directly whenever _ndIdentitySeed is set.
         /// </summary>
         public TSourceToken _stIdentityComma;   // ctmssqlidentity 可能的逗号
         public TSourceToken _stFor;//default value for column
@@ -333,16 +333,15 @@ namespace gudusoft.gsqlparser
                         Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _opt_onfilegroup.AsPrettyText;
                     }
                     break;
-                // The parenthesised part is written only when a seed exists. With a seed set, the
-                // comma token and _ndIdentityIncrement must also be non-null, because they are
-                // used unchecked.
+                // The parenthesised part is written only when a seed exists. With a seed set,
+                // _ndIdentityIncrement must also be non-null, because it is used unchecked.
                 case TLzConstraintType.ctmssqlIdentity://[ IDENTITY [ (seed , increment) ] ]
                     Result += _stIdentity.AsPrettyText;
                     if ( _ndIdentitySeed != null )
                     {
                         Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stLparen.AsPrettyText;
                         Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndIdentitySeed.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stIdentityComma.AsPrettyText;
+                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( _stIdentityComma != null ? _stIdentityComma.AsPrettyText : "," );
                         Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndIdentityIncrement.AsPrettyText;
                         Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stRparen.AsPrettyText;
                     }
@@ -624,6 +623,11 @@ namespace gudusoft.gsqlparser
                     Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2CompressSystemDefault.token2.AsPrettyText;
                     Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2CompressSystemDefault.token3.AsPrettyText;
                     break;
+                case TLzConstraintType.ctmssqlNotForReplication:
+                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndNotForReplication.token1.AsPrettyText;
+                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndNotForReplication.token2.AsPrettyText;
+                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndNotForReplication.token3.AsPrettyText;
+                    break;
                 case TLzConstraintType.ctUnknown:
                     break;
             }
@@ -749,8 +753,7 @@ namespace gudusoft.gsqlparser
 
                     break;
                 // This kind has no keyword of its own. Its three tokens all come from
-                // _ndNotForReplication, which must be non-null. GetAsPrettyText has no branch for
-                // this type, so the pretty form then holds only the keyword and name.
+                // _ndNotForReplication, which must be non-null.
                 case TLzConstraintType.ctmssqlNotForReplication:
                     Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndNotForReplication.token1.AsText;
                     Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndNotForReplication.token2.AsText;
