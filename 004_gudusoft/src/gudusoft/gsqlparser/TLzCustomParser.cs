@@ -533,6 +533,10 @@ namespace gudusoft.gsqlparser
 					expr.lexpr = lexpr;
 				}
 			}
+			else
+			{
+				expr.lexpr = lexpr;
+			}
 
 			if (rexpr != null && rexpr.Nodetype == TNodeTag.T_SelectStmt)
 			{
@@ -569,6 +573,10 @@ namespace gudusoft.gsqlparser
 				{
 					expr.rexpr = rexpr;
 				}
+			}
+			else
+			{
+				expr.rexpr = rexpr;
 			}
 			return expr;
 		}
