@@ -603,8 +603,9 @@ namespace gudusoft.gsqlparser
 			
 			catch (System.Exception E) {
 				Borland.Delphi.Units.System.fao = E;
-				new System.Exception(System.Convert.ToString(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzJoinMeta) + " Iterate"));
+				System.Exception iterateError = new System.Exception(System.Convert.ToString(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzJoinMeta) + " Iterate"));
 				Borland.Delphi.Units.System.fao = null;
+				throw iterateError;
 			}
 			 finally {
 				pVisitor.Depth--;
