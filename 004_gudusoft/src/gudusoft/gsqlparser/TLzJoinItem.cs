@@ -748,9 +748,9 @@ namespace gudusoft.gsqlparser
                     {
                         Borland.Delphi.Units.System.fao = e;
                         System.Exception E = e;
-                        new System.Exception(gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzJoinItem.vx)
-                        + " Iterate");
                         Borland.Delphi.Units.System.fao = null;
+                        throw new System.Exception(gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzJoinItem.vx)
+                        + " Iterate");
                     }
                 }
                 finally
