@@ -155,8 +155,9 @@ namespace gudusoft.gsqlparser
 			
 			catch (System.Exception E) {
 				Borland.Delphi.Units.System.fao = E;
-				new System.Exception(System.Convert.ToString(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzJoinItemListMeta) + " Iterate"));
+				System.Exception iterateError = new System.Exception(System.Convert.ToString(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzJoinItemListMeta) + " Iterate"), E);
 				Borland.Delphi.Units.System.fao = null;
+				throw iterateError;
 			}
 			 finally {
 				pVisitor.Depth--;
