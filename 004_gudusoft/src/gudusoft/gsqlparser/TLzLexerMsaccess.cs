@@ -957,9 +957,13 @@ namespace gudusoft.gsqlparser
               }
             }
             else
+            if (dashdash > 0)
+            {
+              slashstar = dashdash;
+            }
             if ((slashstar > 0) && (Getyysstate() != 4))
             {
-              nchars = slashstar;
+              nchars = slashstar - 1;
             }
             // Strips a trailing '+' or '-' from an operator run, so a sign can start the next
             // token. It stops as soon as any earlier character is one of isopchar's characters.
