@@ -969,7 +969,7 @@ namespace gudusoft.gsqlparser
                             }
                             else if (slashstar > 0 && Getyysstate() != 4)
                             {
-                                nchars = slashstar;
+                                nchars = slashstar - 1;
                             }
                             // Trailing '+' and '-' are dropped from an operator run so that a sign
                             // stays with the operand that follows. They are kept only when one of
