@@ -132,8 +132,9 @@ namespace gudusoft.gsqlparser
 			catch (Exception e)
 			{
 				DelphiSystem.fao = e;
-				new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
+				Exception iterateError = new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
 				DelphiSystem.fao = null;
+				throw iterateError;
 			}
 			finally
 			{
