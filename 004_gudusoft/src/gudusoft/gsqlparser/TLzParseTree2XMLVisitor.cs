@@ -37,7 +37,7 @@ namespace gudusoft.gsqlparser
         protected internal override bool AcceptVisitor()
         {
             bool result;
-            result=true;
+            result=!wellformed;
             return result;
         }
         public TLzParseTree2XMLVisitor()
