@@ -625,7 +625,7 @@ using Borland.Vcl;
 					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ResTarget.yt.hzw, true);
 					((object)a.yyval.yyTLz_Node as TLz_ResTarget).aliascluase = (object)a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause;
 					((object)a.yyval.yyTLz_Node as TLz_ResTarget).indirection = null;
-					((object)a.yyval.yyTLz_Node as TLz_ResTarget).val = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
+					((object)a.yyval.yyTLz_Node as TLz_ResTarget).val = a.yyv[a.yysp - 2 - 1].yyTLz_Node;
 					((object)a.yyval.yyTLz_Node as TLz_ResTarget).withas = true;
 					break;
 				}
