@@ -81,7 +81,7 @@ namespace gudusoft.gsqlparser
       // never read, so this form has no column name list.
       case 536 : /* common_table_expression ::= name opt_name_list SP2 as SP2 select_with_parens */
 {
-     a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Common_table_expression.ys.hzv, true );  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._ndTablename = a.yyv[a.yysp - 2 - 1].yyTLz_Node as TLz_Attr ;  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._stAs = a.yyv[a.yysp - 1 - 1].yyTSourceToken ;  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._ndSelect_with_parens = a.yyv[a.yysp - 0 - 1].yyTLz_Node ;
+     a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Common_table_expression.ys.hzv, true );  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._ndTablename = a.yyv[a.yysp - 3 - 1].yyTLz_Node as TLz_Attr ;  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._stAs = a.yyv[a.yysp - 1 - 1].yyTSourceToken ;  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._ndSelect_with_parens = a.yyv[a.yysp - 0 - 1].yyTLz_Node ;
 }
 
         break;
@@ -121,7 +121,7 @@ namespace gudusoft.gsqlparser
       // null.
       case 540 : /* select_with_parens ::= LPAREN select_no_parens RPAREN query_hints */
 {
-     a.yyval.yyTLz_Node = a.yyv[a.yysp - 1 - 1].yyTLz_Node;  ((TLz_SelectStmt)a.yyval.yyTLz_Node)._selectOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_MssqlOptionClause ;
+     a.yyval.yyTLz_Node = a.yyv[a.yysp - 2 - 1].yyTLz_Node;  ((TLz_SelectStmt)a.yyval.yyTLz_Node)._selectOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_MssqlOptionClause ;
 
 }
 
