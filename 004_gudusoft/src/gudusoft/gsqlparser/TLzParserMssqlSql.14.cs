@@ -23,10 +23,11 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stDataSource = yy.yyv[yy.yysp - 7 - 1].yyTSourceToken;
 			// Retyping this token changes the shared source token, not a copy. Anything that reads
 			// token types afterwards sees ttSemicolon2 here, not an ordinary semicolon. Only the
-			// data-source separator is retyped; the user-id semicolon below keeps its type.
+			// data-source and user-id separators are retyped.
 			yy.yyv[yy.yysp - 6 - 1].yyTSourceToken.TokenType = TTokenType.ttSemicolon2;
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stDataSourceSemiColon = yy.yyv[yy.yysp - 6 - 1].yyTSourceToken;
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stUserId = yy.yyv[yy.yysp - 5 - 1].yyTSourceToken;
+			yy.yyv[yy.yysp - 4 - 1].yyTSourceToken.TokenType = TTokenType.ttSemicolon2;
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stUserIdSemiColon = yy.yyv[yy.yysp - 4 - 1].yyTSourceToken;
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stPassword = yy.yyv[yy.yysp - 3 - 1].yyTSourceToken;
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stPasswordComa = yy.yyv[yy.yysp - 2 - 1].yyTSourceToken;
