@@ -486,12 +486,14 @@ switch( yyruleno )
 
 //fetchstmt
 	      case 129:
-     // The cursor name is at k = 2 because one symbol sits between it and the into list.
+     // The cursor name is at k = 1, after the extra symbol at k = 2.
      // _hasglobal is true, as in rule 126.
      yy.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlFetch.aar.ibv,true);   
-     ((_TMssqlFetch)yy.yyval.yyTLz_Node)._cursor_name = yy.yyv[yy.yysp - 2 - 1].yyTSourceToken;   
+     ((_TMssqlFetch)yy.yyval.yyTLz_Node)._cursor_name = yy.yyv[yy.yysp - 1 - 1].yyTSourceToken;   
      ((_TMssqlFetch)yy.yyval.yyTLz_Node)._into_list = yy.yyv[yy.yysp - 0 - 1].yyTLz_DummyNode;   
-     ((_TMssqlFetch)yy.yyval.yyTLz_Node)._hasglobal = true; 
+     ((_TMssqlFetch)yy.yyval.yyTLz_Node)._hasglobal = true;   
+	         yy.yyval.yyTLz_Node.RawTokens.Add(yy.yyv[yy.yysp - 3 - 1].yyTSourceToken);   
+	         yy.yyval.yyTLz_Node.RawTokens.Add(yy.yyv[yy.yysp - 2 - 1].yyTSourceToken); 
       break; 
 
 //opt_into_list
