@@ -80,16 +80,16 @@ namespace gudusoft.gsqlparser
 				case 409 :
 				{
 					// This rule has no RELATED_CONVERSATION part. Offsets start at 7, and the last
-					// symbol read is at offset 1, not 0.
+					// symbol read is at offset 0.
 					a.yyval.yyTLz_Node = Self.yaccmakenode( _TMssqlBeginDialogWithOption.aed.ife, true );
 					( a.yyval.yyTLz_Node as _TMssqlBeginDialogWithOption )._stWith = a.yyv[a.yysp - 7 - 1].yyTSourceToken;
-					( a.yyval.yyTLz_Node as _TMssqlBeginDialogWithOption )._stLifetime = a.yyv[a.yysp - 7 - 1].yyTSourceToken;
-					( a.yyval.yyTLz_Node as _TMssqlBeginDialogWithOption )._stEqual2 = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
-					( a.yyval.yyTLz_Node as _TMssqlBeginDialogWithOption )._stDialogLifetime = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
-					( a.yyval.yyTLz_Node as _TMssqlBeginDialogWithOption )._stComma2 = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
-					( a.yyval.yyTLz_Node as _TMssqlBeginDialogWithOption )._stEncryption = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
-					( a.yyval.yyTLz_Node as _TMssqlBeginDialogWithOption )._stEqual3 = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
-					( a.yyval.yyTLz_Node as _TMssqlBeginDialogWithOption )._stEncryptionValue = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
+					( a.yyval.yyTLz_Node as _TMssqlBeginDialogWithOption )._stLifetime = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
+					( a.yyval.yyTLz_Node as _TMssqlBeginDialogWithOption )._stEqual2 = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
+					( a.yyval.yyTLz_Node as _TMssqlBeginDialogWithOption )._stDialogLifetime = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
+					( a.yyval.yyTLz_Node as _TMssqlBeginDialogWithOption )._stComma2 = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
+					( a.yyval.yyTLz_Node as _TMssqlBeginDialogWithOption )._stEncryption = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
+					( a.yyval.yyTLz_Node as _TMssqlBeginDialogWithOption )._stEqual3 = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
+					( a.yyval.yyTLz_Node as _TMssqlBeginDialogWithOption )._stEncryptionValue = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
 				}
 					break;
 				case 410 :
