@@ -269,7 +269,7 @@ namespace gudusoft.gsqlparser
                     a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).funcnametoken = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).FuncType = TLzFuncType.fntTrim;
-                    ((TLz_FuncCall)(a.yyval.yyTLz_Node)).trimtype = TLzTrimType.trtBoth;
+                    ((TLz_FuncCall)(a.yyval.yyTLz_Node)).trimtype = TLzTrimType.trtLeading;
                     if (a.yyv[a.yysp - 1 - 1].yyTLz_Node != null)
                     {
                         ((TLz_FuncCall)(a.yyval.yyTLz_Node)).args = Self.yaccmakeList1(a.yyv[a.yysp - 1 - 1].yyTLz_Node, true);
@@ -288,7 +288,7 @@ namespace gudusoft.gsqlparser
                     a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).funcnametoken = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).FuncType = TLzFuncType.fntTrim;
-                    ((TLz_FuncCall)(a.yyval.yyTLz_Node)).trimtype = TLzTrimType.trtBoth;
+                    ((TLz_FuncCall)(a.yyval.yyTLz_Node)).trimtype = TLzTrimType.trtTrailing;
                     if (a.yyv[a.yysp - 1 - 1].yyTLz_Node != null)
                     {
                         ((TLz_FuncCall)(a.yyval.yyTLz_Node)).args = Self.yaccmakeList1(a.yyv[a.yysp - 1 - 1].yyTLz_Node, true);
