@@ -103,8 +103,8 @@ namespace gudusoft.gsqlparser
                         (((object)(yy.yyval.yyTLz_Node)) as _TOracleConstraintStateItem)._stDeferrable = yy.yyv[yy.yysp - 0 - 1].yyTSourceToken
                         ;
                         break;
-                    // This rule and 784 store the same tokens, NOT then DEFERRABLE, so consumers
-                    // can't tell which of the two rules matched.
+                    // This rule stores NOT then DEFERRABLE. Rule 784 stores INITIALLY and the
+                    // DEFERRED token instead.
                     case 783:
                         yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.aje.ike, true);
                         (((object)(yy.yyval.yyTLz_Node)) as _TOracleConstraintStateItem)._stNot = yy.yyv[yy.yysp - 1 - 1].yyTSourceToken
@@ -114,9 +114,9 @@ namespace gudusoft.gsqlparser
                         break;
                     case 784:
                         yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.aje.ike, true);
-                        (((object)(yy.yyval.yyTLz_Node)) as _TOracleConstraintStateItem)._stNot = yy.yyv[yy.yysp - 1 - 1].yyTSourceToken
+                        (((object)(yy.yyval.yyTLz_Node)) as _TOracleConstraintStateItem)._stInitially = yy.yyv[yy.yysp - 1 - 1].yyTSourceToken
                         ;
-                        (((object)(yy.yyval.yyTLz_Node)) as _TOracleConstraintStateItem)._stDeferrable = yy.yyv[yy.yysp - 0 - 1].yyTSourceToken
+                        (((object)(yy.yyval.yyTLz_Node)) as _TOracleConstraintStateItem)._stdeferred = yy.yyv[yy.yysp - 0 - 1].yyTSourceToken
                         ;
                         break;
                 }
