@@ -179,9 +179,6 @@ internal partial  class TLzParserdb2Sql : TLzCustomParser
 {
             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true);
             ((TLz_DummyNode) a.yyval.yyTLz_Node).token1 = a.yyv[a.yysp-0-1].yyTSourceToken;
-            // The node built just above is discarded: this rule always yields null, so the matched
-            // token is not kept in the tree.
-            a.yyval.yyTLz_Node = null;
             
             break;
         }
