@@ -131,8 +131,8 @@ namespace gudusoft.gsqlparser
 					 break;
 				case 525:
 					 // This produces the enforcement child read by rules 522, 524, 529, 531 and
-					 // 532. Here it stores only one token in token1, and token2 is not set.
-					 a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true); ((TLz_DummyNode)a.yyval.yyTLz_Node).token1 = null; ((TLz_DummyNode)a.yyval.yyTLz_Node).token1 = a.yyv[a.yysp-(0 + 1)].yyTSourceToken;
+					 // 532. Here it stores only one token in token2, and token1 is left null.
+					 a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true); ((TLz_DummyNode)a.yyval.yyTLz_Node).token1 = null; ((TLz_DummyNode)a.yyval.yyTLz_Node).token2 = a.yyv[a.yysp-(0 + 1)].yyTSourceToken;
 					 break;
 			}
 		}
