@@ -20,7 +20,7 @@ namespace gudusoft.gsqlparser
 				// Offset 0 is the last symbol and offset n-1 the first symbol of an n-symbol rule.
 				// Here n is 1, so offset 0 is table_name.
 				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
-				((object)a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
+				((object)a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 0 - 1].yyTLz_Attr;
 				
 			break;
 		//*[280]---simple_table_reference ::= table_name range_variable
