@@ -430,7 +430,7 @@ namespace gudusoft.gsqlparser
 			int result_ = 0;
 			if (SourceTokenList != null)
 			{
-				TSourceToken source_ = GetASourceToken(true);
+				TSourceToken source_ = GetASourceToken(IsIgnore);
 				if ((source_ != null) && (source_.TokenCode != 0))
 				{
 					yylval.yyTSourceToken = source_;
