@@ -121,7 +121,7 @@ namespace gudusoft.gsqlparser
 				{
 					System.Exception LzExc;
 					LzExc = ex;
-					new System.Exception(TLzComponent.ClassName(sys.fcc(this) as TLzPlSql_TableTypeDef_IndexByClass) + " Iterate");
+					throw new System.Exception(TLzComponent.ClassName(sys.fcc(this) as TLzPlSql_TableTypeDef_IndexByClass) + " Iterate", LzExc);
 				}
 				finally
 				{
