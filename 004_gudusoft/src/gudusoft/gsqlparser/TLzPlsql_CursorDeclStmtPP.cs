@@ -106,9 +106,9 @@ class TLzPlsql_CursorDeclStmtPP: TCustomPP
               }
             }
           }
-          // Offset is the pretty length before the list plus one for the opening bracket, so
+          // Offset is the pretty length up to and including the opening bracket, so
           // stacked parameters align just inside it.
-          result = result + lzbasetype.AdjustPos(paramsText, lzbasetype.GetPPLength(result) + 1) + stmt._cursor_parameters_declaration.RawTokens[1].AsPrettyText;
+          result = result + lzbasetype.AdjustPos(paramsText, lzbasetype.GetPPLength(result)) + stmt._cursor_parameters_declaration.RawTokens[1].AsPrettyText;
         }
         if (stmt._returntype != null)
         {
