@@ -125,8 +125,9 @@ namespace gudusoft.gsqlparser
                     catch (Exception exception)
                     {
                         Borland.Delphi.Units.System.fao = exception;
-                        new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as Meta) + " Iterate");
+                        Exception raised = new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as Meta) + " Iterate");
                         Borland.Delphi.Units.System.fao = null;
+                        throw raised;
                     }
                 }
                 finally
