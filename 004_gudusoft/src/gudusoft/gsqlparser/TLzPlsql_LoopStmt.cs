@@ -630,8 +630,9 @@ namespace gudusoft.gsqlparser {
                 catch( System.Exception E )
                 {
                     Borland.Delphi.Units.System.fao = E;
-                    new System.Exception( TLzComponent.ClassName( Borland.Delphi.Units.System.fcc( this ) as TLzPlsql_LoopStmt.asn ) + " Iterate" );
+                    System.Exception F = new System.Exception( TLzComponent.ClassName( Borland.Delphi.Units.System.fcc( this ) as TLzPlsql_LoopStmt.asn ) + " Iterate" );
                     Borland.Delphi.Units.System.fao = null;
+                    throw F;
                 }
                 finally
                 {
