@@ -302,9 +302,10 @@ namespace gudusoft.gsqlparser
 					catch (System.Exception _ex)
 					{
 						Borland.Delphi.Units.System.ExceptObject = _ex;
-						new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaFromObject(this) as TLzPlsql_ProcedureSpecStmt.FactoryDynMethods) +
+						System.Exception _iterEx = new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaFromObject(this) as TLzPlsql_ProcedureSpecStmt.FactoryDynMethods) +
 							" Iterate");
 						Borland.Delphi.Units.System.ExceptObject = null;
+						throw _iterEx;
 					}
 				}
 				finally
