@@ -532,10 +532,11 @@ namespace gudusoft.gsqlparser
 					catch (System.Exception E)
 					{
 						// An exception raised during the visit stops the rest of the visit for
-						// this node and is not rethrown.
+						// this node and is rethrown wrapped.
 						Borland.Delphi.Units.System.fao = E;
-						new System.Exception(gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as gudusoft.gsqlparser.TLzPlsql_Trigger.MetaClass) + " Iterate");
+						System.Exception wrapped = new System.Exception(gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as gudusoft.gsqlparser.TLzPlsql_Trigger.MetaClass) + " Iterate", E);
 						Borland.Delphi.Units.System.fao = null;
+						throw wrapped;
 					}
 				}
 				finally
