@@ -503,7 +503,7 @@ internal class TLzScriptExplorer : TLzComponent
         for (i = 0; i <= stop; i++)
         {
             tmptext += gudusoft.gsqlparser.Units.lzbasetype.return_code + SysUtils.Format("<token text=\"%s\" x=\"%d\" y=\"%d\"/>",
-                new object[]{pdbobject.TokensInScript[i].AsText, pdbobject.TokensInScript[i].XPosition, pdbobject.TokensInScript[i].YPosition})
+                new object[]{XmlAttrEscape(pdbobject.TokensInScript[i].AsText), pdbobject.TokensInScript[i].XPosition, pdbobject.TokensInScript[i].YPosition})
                 ;
         }
         tmptext += gudusoft.gsqlparser.Units.lzbasetype.return_code + "</tokens>";
@@ -748,7 +748,7 @@ internal class TLzScriptExplorer : TLzComponent
                 {
                     TLzDBObject tmpserver, tmpdbobject;
                     tmpserver = TopLevelDBObjectList[i];
-                    tmptext = tmptext + gudusoft.gsqlparser.Units.lzbasetype.return_code + "<server name=\"" + tmpserver.ObjectName + "\">";
+                    tmptext = tmptext + gudusoft.gsqlparser.Units.lzbasetype.return_code + "<server name=\"" + XmlAttrEscape(tmpserver.ObjectName) + "\">";
                     // Placeholder entries get their name in the XML but no <tokens> element, since
                     // they come from no position in the script.
                     if (tmpserver.ObjectToken.TokenStatus != TTokenStatus.tsAddbyHand)
@@ -761,7 +761,7 @@ internal class TLzScriptExplorer : TLzComponent
                         {
                             TLzDBObject tmpdatabase;
                             tmpdatabase = tmpserver.ChildDBObjects[j];
-                            tmptext = tmptext + gudusoft.gsqlparser.Units.lzbasetype.return_code + "<database name=\"" + tmpdatabase.ObjectName
+                            tmptext = tmptext + gudusoft.gsqlparser.Units.lzbasetype.return_code + "<database name=\"" + XmlAttrEscape(tmpdatabase.ObjectName)
                                 + "\">";
                             if (tmpdatabase.ObjectToken.TokenStatus != TTokenStatus.tsAddbyHand)
                                 tmptext = tmptext + gudusoft.gsqlparser.Units.lzbasetype.return_code + tokensofdbobject_xml(tmpdatabase);
@@ -771,7 +771,7 @@ internal class TLzScriptExplorer : TLzComponent
                             for (k = 0; k <= stop2; k++)
                             {
                                 TLzDBObject tmpschema = tmpdatabase.ChildDBObjects[k];
-                                tmptext = tmptext + gudusoft.gsqlparser.Units.lzbasetype.return_code + "<schema name=\"" + tmpschema.ObjectName
+                                tmptext = tmptext + gudusoft.gsqlparser.Units.lzbasetype.return_code + "<schema name=\"" + XmlAttrEscape(tmpschema.ObjectName)
                                     + "\">";
                                 if (tmpschema.ObjectToken.TokenStatus != TTokenStatus.tsAddbyHand)
                                     tmptext = tmptext + gudusoft.gsqlparser.Units.lzbasetype.return_code + tokensofdbobject_xml(tmpschema);
@@ -796,7 +796,7 @@ internal class TLzScriptExplorer : TLzComponent
                                         case TDBObjType.ttObjUnknown: break;
                                     }
                                     tmptext = tmptext + gudusoft.gsqlparser.Units.lzbasetype.return_code + SysUtils.Format("<dbobject name=\"%s\" type=\"%s\">",
-                                        new object[]{tmpdbobject1.ObjectName, localvalue})
+                                        new object[]{XmlAttrEscape(tmpdbobject1.ObjectName), localvalue})
                                         ;
                                     tmptext = tmptext + gudusoft.gsqlparser.Units.lzbasetype.return_code + tokensofdbobject_xml(tmpdbobject1);
                                     string tmpsub = "";
@@ -809,7 +809,7 @@ internal class TLzScriptExplorer : TLzComponent
                                         for (l1 = 0; l1 <= stop4; l1++)
                                         {
                                             tmpdbobject = tmpdbobject1.ChildDBObjects[l1];
-                                            tmpsub = tmpsub + gudusoft.gsqlparser.Units.lzbasetype.return_code + "<field name=\"" + tmpdbobject.ObjectName
+                                            tmpsub = tmpsub + gudusoft.gsqlparser.Units.lzbasetype.return_code + "<field name=\"" + XmlAttrEscape(tmpdbobject.ObjectName)
                                                 + "\">";
                                             tmpsub = tmpsub + gudusoft.gsqlparser.Units.lzbasetype.return_code + tokensofdbobject_xml(tmpdbobject);
                                             tmpsub = tmpsub + gudusoft.gsqlparser.Units.lzbasetype.return_code + "</field>";
@@ -975,6 +975,16 @@ internal class TLzScriptExplorer : TLzComponent
         }
         // Sorting happens on the flattened lists, which also drops duplicate names found there.
         SortDBObjectList();
+    }
+
+    /// <summary>
+    /// Replaces the characters that are special inside an XML attribute value with entities.
+    /// </summary>
+    private static string XmlAttrEscape(string s)
+    {
+        if (s == null)
+            return s;
+        return s.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;").Replace("'", "&apos;");
     }
 
     /// <summary>
