@@ -18,29 +18,29 @@ namespace gudusoft.gsqlparser
             AddMdxCmds(Self, TSqlStatementType.sstMdxCreateAction, 307, "action");
             // Several rows share a statement kind and leading token and differ only in their
             // following words, so each accepted word sequence needs its own row.
-            AddMdxCmds(Self, TSqlStatementType.sstMdxCreateMember, 307, "calculated", "memeber");
+            AddMdxCmds(Self, TSqlStatementType.sstMdxCreateMember, 307, "calculated", "member");
             AddMdxCmds(Self, TSqlStatementType.sstMdxCreateCellCalculation, 307, "cell", "calculation");
             AddMdxCmds(Self, TSqlStatementType.sstMdxCreateDimensionMember, 307, "dimension", "member");
             AddMdxCmds(Self, TSqlStatementType.sstMdxCreateGlobalCube, 307, "global", "cube");
             AddMdxCmds(Self, TSqlStatementType.sstMdxCreateSet, 307, "hidden", "set");
-            AddMdxCmds(Self, TSqlStatementType.sstMdxCreateMember, 307, "memeber");
-            AddMdxCmds(Self, TSqlStatementType.sstMdxCreateMember, 307, "session", "calculated", "memeber");
+            AddMdxCmds(Self, TSqlStatementType.sstMdxCreateMember, 307, "member");
+            AddMdxCmds(Self, TSqlStatementType.sstMdxCreateMember, 307, "session", "calculated", "member");
             AddMdxCmds(Self, TSqlStatementType.sstMdxCreateSessionCube, 307, "session", "cube");
             AddMdxCmds(Self, TSqlStatementType.sstMdxCreateDimensionMember, 307, "session", "dimension", "member");
             AddMdxCmds(Self, TSqlStatementType.sstMdxCreateSet, 307, "session", "hidden", "set");
-            AddMdxCmds(Self, TSqlStatementType.sstMdxCreateMember, 307, "session", "memeber");
+            AddMdxCmds(Self, TSqlStatementType.sstMdxCreateMember, 307, "session", "member");
             AddMdxCmds(Self, TSqlStatementType.sstMdxCreateSet, 307, "session", "set");
             AddMdxCmds(Self, TSqlStatementType.sstMdxCreateSet, 307, "set");
             AddMdxCmds(Self, TSqlStatementType.sstMdxCreateSubcube, 307, "subcube");
             AddMdxCmds(Self, TSqlStatementType.sstMdxDrillThrough, 521);
             AddMdxCmds(Self, TSqlStatementType.sstMdxDropAction, 314, "action");
             AddMdxCmds(Self, TSqlStatementType.sstMdxDropMember, 314, "calculated", "member");
-            AddMdxCmds(Self, TSqlStatementType.sstMdxDropCellCalculation, 314, "cell", "calcution");
+            AddMdxCmds(Self, TSqlStatementType.sstMdxDropCellCalculation, 314, "cell", "calculation");
             AddMdxCmds(Self, TSqlStatementType.sstMdxDropDimensionMember, 314, "dimension", "member");
             AddMdxCmds(Self, TSqlStatementType.sstMdxDropMember, 314, "member");
             AddMdxCmds(Self, TSqlStatementType.sstMdxDropMember, 314, "session", "member");
             AddMdxCmds(Self, TSqlStatementType.sstMdxDropMember, 314, "session", "calculated", "member");
-            AddMdxCmds(Self, TSqlStatementType.sstMdxDropCellCalculation, 314, "session", "cell", "calcution");
+            AddMdxCmds(Self, TSqlStatementType.sstMdxDropCellCalculation, 314, "session", "cell", "calculation");
             AddMdxCmds(Self, TSqlStatementType.sstMdxDropSet, 314, "set");
             AddMdxCmds(Self, TSqlStatementType.sstMdxDropSubCube, 314, "subcube");
             AddMdxCmds(Self, TSqlStatementType.sstMdxExisting, 523);
