@@ -74,7 +74,7 @@ internal partial class TLzSqlCmds : System.IDisposable
     
     AddDB2Cmds(Self, TSqlStatementType.sstDb2Createdistincttype, 307, "distinct", "type");
     
-    AddDB2Cmds(Self, TSqlStatementType.sstDb2Createeventmonitor, 307, "eventmonitor");
+    AddDB2Cmds(Self, TSqlStatementType.sstDb2Createeventmonitor, 307, "event", "monitor");
     
     AddDB2Cmds(Self, TSqlStatementType.sstDb2Createfunction, 307, "function", " ");
     
@@ -208,7 +208,7 @@ internal partial class TLzSqlCmds : System.IDisposable
     
     AddDB2Cmds(Self, TSqlStatementType.sstDb2Setconnection, 325, "connection");
     
-    AddDB2Cmds(Self, TSqlStatementType.sstDb2Setcurrentdefaulttransformgroup, 325, "current default transform group");
+    AddDB2Cmds(Self, TSqlStatementType.sstDb2Setcurrentdefaulttransformgroup, 325, "current", "default", "transform", "group");
     
     AddDB2Cmds(Self, TSqlStatementType.sstDb2Setcurrentdegree, 325, "current", "degree");
     
