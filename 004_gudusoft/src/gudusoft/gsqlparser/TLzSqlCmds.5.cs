@@ -98,7 +98,7 @@ namespace gudusoft.gsqlparser
                 {
                   flag = false;
                 }
-                else if (token.TokenCode == 341)
+                else if (token.TokenCode == 341 && sqlStatement != null)
                 {
                   if (sqlStatement.SqlStatementType == TSqlStatementType.sstCreateTable
                   || sqlStatement.SqlStatementType == TSqlStatementType.sstCreateView)
@@ -106,7 +106,7 @@ namespace gudusoft.gsqlparser
                     flag = false;
                   }
                 }
-                else if (token.TokenCode == 306)
+                else if (token.TokenCode == 306 && sqlStatement != null)
                 {
                   if (sqlStatement.SqlStatementType == TSqlStatementType.sstMssqlSet
                   || sqlStatement.SqlStatementType == TSqlStatementType.sstMssqlDeclare)
