@@ -38,10 +38,11 @@ namespace gudusoft.gsqlparser
 				catch (Exception E)
 				{
 					Borland.Delphi.Units.System.fao = E;
-					// The built exception is never thrown; any error from the three callbacks ends
-					// here and the walk goes on.
-					Exception E2 = new Exception(TLzComponent.ClassName((object) Borland.Delphi.Units.System.fcc(this) as TLzVisitedAbs.vi) + " Iterate error");
+					// Any error from the three callbacks is rethrown as an Iterate error that carries
+					// the original exception, which ends the walk.
+					Exception E2 = new Exception(TLzComponent.ClassName((object) Borland.Delphi.Units.System.fcc(this) as TLzVisitedAbs.vi) + " Iterate error", E);
 					Borland.Delphi.Units.System.fao = null;
+					throw E2;
 				}
 				finally
 				{
