@@ -142,7 +142,8 @@ namespace gudusoft.gsqlparser
                   if ((s != null) && (s.Length > 0) && (Borland.Delphi.Units.System.Pos("--", s) != 1))
                   {
                       Dictionary.Add(s);
-                      // Only entries of two or more characters advance j and can set a pair start.
+                      // Every added entry advances j, but only entries of two or more characters can
+                      // set a pair start.
                       if (s.Length != 1)
                       {
                           AnsiChar L_a = (AnsiChar)(byte)s[0];
@@ -153,8 +154,8 @@ namespace gudusoft.gsqlparser
                           {
                               DicIndex[checked(s[0] - 96 - 1), checked(s[1] - 96 - 1)] = j;
                           }
-                          j = checked(j + 1);
                       }
+                      j = checked(j + 1);
                   }
                   flag = L_f.Eof();
                   Borland.Delphi.Units.System.fbp();
@@ -177,10 +178,10 @@ namespace gudusoft.gsqlparser
           int i = new int();
           bool j = new bool();
           AnsiChar L_c = (AnsiChar)(byte)sch;
-          if (((byte)L_c >= 97) && ((byte)L_c < 123))
+          if ((sch >= 97) && (sch < 123))
           {
               L_c = (AnsiChar)(byte)ech;
-              if (((byte)L_c >= 97) && ((byte)L_c < 123))
+              if ((ech >= 97) && (ech < 123))
               {
                   j = DicIndex[checked(sch - 96 - 1), checked(ech - 96 - 1)] > -1;
                   if (j)
