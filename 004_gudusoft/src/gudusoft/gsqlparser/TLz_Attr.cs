@@ -2982,8 +2982,8 @@ namespace gudusoft.gsqlparser
 					catch (System.Exception E)
 					{
 						Borland.Delphi.Units.System.fao = E;
-						new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_Attr.MetaClass) + " Iterate" + E.Message);
 						Borland.Delphi.Units.System.fao = null;
+						throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_Attr.MetaClass) + " Iterate" + E.Message);
 					}
 				}
 				finally
