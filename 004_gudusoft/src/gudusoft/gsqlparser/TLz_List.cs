@@ -115,9 +115,9 @@ namespace gudusoft.gsqlparser
 						// TokenBefore, the result is sep A , sep B , sep C.
 						if (i != Count() - 1)
 						{
-							// This casts the next item to TLz_Node without the type check used for
-							// item i, so a non-node item after a node throws here.
-							if (((TLz_Node)this[i + 1]).TokenBefore != null)
+							// The next item is checked to be a TLz_Node, as item i is, before its
+							// TokenBefore is read.
+							if (this[i + 1] is TLz_Node && ((TLz_Node)this[i + 1]).TokenBefore != null)
 							{
 								result = result + ((TLz_Node)this[i + 1]).TokenBefore.AsText;
 							}
