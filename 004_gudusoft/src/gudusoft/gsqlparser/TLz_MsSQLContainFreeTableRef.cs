@@ -215,12 +215,12 @@ namespace gudusoft.gsqlparser
 				}
 				catch (System.Exception e)
 				{
-					// An exception from a child is caught here and not rethrown, so the walk ends
-					// quietly for this node.
+					// An exception from a child is caught here and rethrown, wrapped with this
+					// node's class name.
 					Borland.Delphi.Units.System.fao = e;
 					System.Exception x = e;
-					new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_MsSQLContainFreeTableRef.wj) + " Iterate");
 					Borland.Delphi.Units.System.fao = null;
+					throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_MsSQLContainFreeTableRef.wj) + " Iterate", e);
 				}
 				finally
 				{
