@@ -204,9 +204,7 @@ namespace gudusoft.gsqlparser
                             lzbasetype.GetPPLength(exprstr));
                         if (i != ((TLz_List)(this._byexprlist)).Count() - 1)
                         {
-                            // The BY entries are cast to TLz_DummyNode here. Entries that are only
-                            // expressions would make this cast fail.
-                            betweenand = ((TLz_DummyNode)_byexprlist[i + 1]).TokenBefore.AsPrettyText;
+                            betweenand = ((TLz_Node)_byexprlist[i + 1]).TokenBefore.AsPrettyText;
                             exprstr = exprstr + betweenand;
                         }
 
@@ -349,7 +347,7 @@ namespace gudusoft.gsqlparser
                                 ((TLzCustomExpression)(_byexprlist[i])).Iterate(pVisitor);
                                 if (i != ((TLz_List)(this._byexprlist)).Count() - 1)
                                 {
-                                    ((TLz_Node)(_byexprlist[i + 1] as TLz_DummyNode)).Iterate(pVisitor);
+                                    ((TLz_Node)(_byexprlist[i + 1])).TokenBefore.Iterate(pVisitor);
                                 }
 
                                 i = i + 1;
@@ -363,8 +361,8 @@ namespace gudusoft.gsqlparser
                 {
                     Borland.Delphi.Units.System.fao = e;
                     Exception e1 = e;
-                    new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_MssqlCompute.MetaClass) + " Iterate");
                     Borland.Delphi.Units.System.fao = null;
+                    throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_MssqlCompute.MetaClass) + " Iterate", e1);
                 }
 
                 finally
