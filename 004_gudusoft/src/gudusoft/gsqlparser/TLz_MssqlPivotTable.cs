@@ -102,8 +102,8 @@ namespace gudusoft.gsqlparser
 					catch (System.Exception E)
 					{
 						Borland.Delphi.Units.System.CurrentException = E;
-						new System.Exception(TLzComponent.ClassName((Borland.Delphi.Units.System.GetMetaClass(this) as TLz_MssqlPivotTable.comparerclass)) + " Iterate");
 						Borland.Delphi.Units.System.CurrentException = null;
+						throw new System.Exception(TLzComponent.ClassName((Borland.Delphi.Units.System.GetMetaClass(this) as TLz_MssqlPivotTable.comparerclass)) + " Iterate", E);
 					}
 				}
 				finally
@@ -186,7 +186,7 @@ namespace gudusoft.gsqlparser
 				} //if ltable.TableType = TLzTableType.lttSubquery 
 				if(((TCustomSqlStatement) (lsql.AncestorStmt)).get_OnFieldToken() != null)
 				{
-					((TCustomSqlStatement) (lsql.AncestorStmt)).get_OnFieldToken()(((TLz_Attr) (((TLzCustomExpression) (lex)).lexpr)), ltoken, lsql);
+					((TCustomSqlStatement) (lsql.AncestorStmt)).get_OnFieldToken()(((TLz_Attr) (((TLz_MssqlPivotClause) (_ndPivotclause))._stPivotColumn)), ltoken, lsql);
 				}
 			} //if assigned (TLz_MssqlPivotClause (_ndPivotclause)._ndFunc 
 		} //procedure DoParse
