@@ -424,7 +424,7 @@ namespace gudusoft.gsqlparser
                         gudusoft.gsqlparser.TSourceToken token2 = this.p3_aligntokens[num5];
                         if (token2.pp_physical_x < p_y)
                         {
-                            token2.pp_spacebefore = p_y - token2.pp_physical_x;
+                            token2.pp_spacebefore += p_y - token2.pp_physical_x;
                         }
                         num5++;
                     }
@@ -768,6 +768,9 @@ namespace gudusoft.gsqlparser
                     break;
 
                 case TTokenType.ttDoublehyphenComment:
+                    str = lzbasetype.LzWideStringReplace(str, "&", "&#38;", TReplaceFlags.rfReplaceAll, false);
+                    str = lzbasetype.LzWideStringReplace(str, "<", "&#60;", TReplaceFlags.rfReplaceAll, false);
+                    str = lzbasetype.LzWideStringReplace(str, ">", "&#62;", TReplaceFlags.rfReplaceAll, false);
                     str = lzbasetype.LzWideStringReplace(str, " ", "&nbsp;", TReplaceFlags.rfReplaceAll, false);
                     str = lzbasetype.LzWideStringReplace(str, "--", "&#45;&#45;", TReplaceFlags.rfReplaceAll, false);
                     str = lzbasetype.LzWideStringReplace(str, "\t", lzbasetype.gFmtOpt.InputTabHtmlStr, TReplaceFlags.rfReplaceAll, false);
@@ -779,6 +782,9 @@ namespace gudusoft.gsqlparser
                     break;
 
                 case TTokenType.ttSlashStarComment:
+                    str = lzbasetype.LzWideStringReplace(str, "&", "&#38;", TReplaceFlags.rfReplaceAll, false);
+                    str = lzbasetype.LzWideStringReplace(str, "<", "&#60;", TReplaceFlags.rfReplaceAll, false);
+                    str = lzbasetype.LzWideStringReplace(str, ">", "&#62;", TReplaceFlags.rfReplaceAll, false);
                     str = lzbasetype.LzWideStringReplace(str, " ", "&nbsp;", TReplaceFlags.rfReplaceAll, false);
                     str = lzbasetype.LzWideStringReplace(str, "\t", lzbasetype.gFmtOpt.InputTabHtmlStr, TReplaceFlags.rfReplaceAll, false);
                     str = lzbasetype.gFmtOpt.HighlightingElements[11].GetHtmlStart(pouttype) + lzbasetype.LzWideStringReplace(str, lzbasetype.return_code, lzbasetype.return_code + "<br/>", TReplaceFlags.rfReplaceAll, false) + lzbasetype.gFmtOpt.HighlightingElements[11].GetHtmlEnd(pouttype);
