@@ -109,8 +109,8 @@ namespace gudusoft.gsqlparser
                     catch (Exception exception)
                     {
                         Borland.Delphi.Units.System.fao = exception;
-                        new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as Meta) + " Iterate");
                         Borland.Delphi.Units.System.fao = null;
+                        throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as Meta) + " Iterate", exception);
                     }
                 }
                 finally
