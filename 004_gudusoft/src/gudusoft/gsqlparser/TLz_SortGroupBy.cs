@@ -212,6 +212,7 @@ namespace gudusoft.gsqlparser
                         DelphiSystem.fao = ex;
                         Exception _ = new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as Meta) + " Iterate");
                         DelphiSystem.fao = null;
+                        throw _;
                     }
                     finally
                     {
