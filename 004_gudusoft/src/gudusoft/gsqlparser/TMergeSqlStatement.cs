@@ -150,6 +150,10 @@ namespace gudusoft.gsqlparser
                             this.FSqlDesc += _v.DmChars + node3.token1.AsText;
                             this.FSqlDesc += _v.DmChars + node3.token2.AsText;
                             this.FSqlDesc += _v.DmChars + this.UpdateFields.AsText;
+                            if (this._stDelete != null)
+                            {
+                                this.FSqlDesc = _v.PPAddLinebreak(this.FSqlDesc) + this._stDelete.AsText + _v.DmChars + this._ndWhere_of_delete.AsText;
+                            }
                         }
                     }
                     else
@@ -659,6 +663,11 @@ namespace gudusoft.gsqlparser
                                     node.token1.Iterate(pVisitor);
                                     node.token2.Iterate(pVisitor);
                                     this.UpdateFields.Iterate(pVisitor);
+                                    if (this._stDelete != null)
+                                    {
+                                        this._stDelete.Iterate(pVisitor);
+                                        this._ndWhere_of_delete.Iterate(pVisitor);
+                                    }
                                 }
                             }
                             else
