@@ -193,8 +193,8 @@ namespace gudusoft.gsqlparser
                             SqlStatementType = TSqlStatementType.sstMssqlCheckPoint;
                             break;
                         // For the generic dummy statement, the raw text is kept with comments
-                        // included, but whitespace and line breaks are dropped. Tokens are joined
-                        // with no separator, and trailing spaces are trimmed.
+                        // included, but each whitespace or line break token becomes a single
+                        // space, and trailing spaces are trimmed.
                         case TNodeTag.T_MssqlDummyStmt:
                         {
                             string lsrawtext = "";
@@ -205,6 +205,10 @@ namespace gudusoft.gsqlparser
                                     && lRoot.RawTokens[i].TokenType != TTokenType.ttreturn)
                                 {
                                     lsrawtext += lRoot.RawTokens[i].SourceCode;
+                                }
+                                else
+                                {
+                                    lsrawtext += " ";
                                 }
                                 if (i == lastIndex) break;
                             }
