@@ -51,6 +51,7 @@ namespace gudusoft.gsqlparser
                 // This statement created the select and frees it; expr is only dropped because it
                 // belongs to the parse tree.
                 this.selectstmt.Free();
+                this.selectstmt = null;
             }
             this.expr = null;
         }
