@@ -1263,9 +1263,9 @@ if (SelectSetType != TSelectSetType.sltNone)
 						if (( MssqlOptionClauseText ?? "" ).Length > 0 && ( Borland.Delphi.Units.System.fdl( MssqlOptionClauseText, " " ) != 0 ))
 						{
 							// If an OPTION clause is present and there are B parentheses, their
-							// closers are appended again before OPTION. When ORDER BY is also
-							// present, this means they appear a second time.
-							if (WithParenthesisBeforeOrderby > 0)
+							// closers are appended before OPTION, unless ORDER BY already
+							// emitted them.
+							if (WithParenthesisBeforeOrderby > 0 && !(( SortClauseText ?? "" ).Length > 0 && ( Borland.Delphi.Units.System.fdl( SortClauseText, " " ) != 0 )))
 							{
 								postParens = "";
 								
@@ -3038,9 +3038,9 @@ switch (SelectSetType)
 
                             }
                         }
-                        catch (System.Exception)
+                        catch (System.Exception ex)
                         {
-                            new System.Exception(TLzComponent.ClassName(this) + " Iterate");
+                            throw new System.Exception(TLzComponent.ClassName(this) + " Iterate", ex);
                         }
                     }
                     finally
