@@ -151,6 +151,7 @@ namespace gudusoft.gsqlparser
                         // parentheses built above.
                         if (stmt.cte != null)
                             Result = lzbasetype.PPAddLinebreak((stmt.cte).AsPrettyText) + Result;
+                        stmt.InPrettyPrint = false;
                         break;
                     }
 
@@ -477,10 +478,9 @@ namespace gudusoft.gsqlparser
                         string sSegmentOption = stmt.MssqlOptionClauseText;
                         if ((sSegmentOption != null ? sSegmentOption.Length : 0) > 0 && Borland.Delphi.Units.System.fdl(stmt.MssqlOptionClauseText, " ") != 0)
                         {
-                            // This inner-parenthesis loop also runs when ORDER BY already wrote
-                            // the same tokens above. When both clauses are present, those tokens
-                            // appear twice.
-                            if (stmt.WithParenthesisBeforeOrderby > 0)
+                            // This inner-parenthesis loop runs only when ORDER BY has not already
+                            // written the same tokens above.
+                            if (stmt.WithParenthesisBeforeOrderby > 0 && !((stmt.SortClauseText != null ? stmt.SortClauseText.Length : 0) > 0 && Borland.Delphi.Units.System.fdl(stmt.SortClauseText, " ") != 0))
                             {
                                 for (int cnt = stmt.WithParenthesis + stmt.WithParenthesisBeforeOrderby, stop = stmt.WithParenthesis + ((stmt.WithParenthesisBeforeOrderby << 1)) - 1; cnt <= stop; cnt++)
                                     LeadingKeywordBlank = LeadingKeywordBlank + stmt.fcRoot.RawTokens[cnt].AsPrettyText;
