@@ -977,7 +977,7 @@ namespace gudusoft.gsqlparser
 				{
 					this.SourceCode = TSourceToken.RemoveEnclosingChars(this.SourceCode);
 				}
-				if (this.SourceCode.IndexOf(' ') >= 0)
+				if (this.SourceCode[0] != '[' && this.SourceCode.IndexOf(' ') >= 0)
 				{
 					this.SourceCode = "\"" + this.SourceCode + "\"";
 				}
@@ -995,7 +995,7 @@ namespace gudusoft.gsqlparser
 				{
 					this.SourceCode = TSourceToken.RemoveEnclosingChars(this.SourceCode);
 				}
-				if (this.SourceCode.IndexOf(' ') >= 0)
+				if (this.SourceCode[0] != '`' && this.SourceCode.IndexOf(' ') >= 0)
 				{
 					this.SourceCode = "\"" + this.SourceCode + "\"";
 				}
