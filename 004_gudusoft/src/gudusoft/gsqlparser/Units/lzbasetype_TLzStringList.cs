@@ -111,21 +111,21 @@ sealed partial class lzbasetype {
 		}
 	}
 	/// <summary>
-	/// Writes two lowercase hex digits of c into s[1] and s[2], so s must already be at least two
+	/// Writes two lowercase hex digits of c into s[0] and s[1], so s must already be at least two
 	/// chars long. Adding 0x57 maps 10..15 onto 'a'..'f'; for example, 0x3C gives "3c".
 	/// </summary>
 	public static void ToHex_(AnsiChar c, ref string s) {
-		Borland.Delphi.Units.System.fec( ref s, 2, (char) ( (byte) c & 0xF ) );
-		if (s[2] < 10) {
-			Borland.Delphi.Units.System.fec( ref s, 2, (char) ( s[2] + 0x0030 ) );
-		} else {
-			Borland.Delphi.Units.System.fec( ref s, 2, (char) ( s[2] + 0x0057 ) );
-		}
-		Borland.Delphi.Units.System.fec( ref s, 1, (char) ( (byte) c >> 4 ) );
+		Borland.Delphi.Units.System.fec( ref s, 1, (char) ( (byte) c & 0xF ) );
 		if (s[1] < 10) {
 			Borland.Delphi.Units.System.fec( ref s, 1, (char) ( s[1] + 0x0030 ) );
 		} else {
 			Borland.Delphi.Units.System.fec( ref s, 1, (char) ( s[1] + 0x0057 ) );
+		}
+		Borland.Delphi.Units.System.fec( ref s, 0, (char) ( (byte) c >> 4 ) );
+		if (s[0] < 10) {
+			Borland.Delphi.Units.System.fec( ref s, 0, (char) ( s[0] + 0x0030 ) );
+		} else {
+			Borland.Delphi.Units.System.fec( ref s, 0, (char) ( s[0] + 0x0057 ) );
 		}
 	}
 
@@ -302,7 +302,9 @@ sealed partial class lzbasetype {
 				
 				case TCaseOption.coInitCap:
 					result = lzWideLowerCase(st);
-					Borland.Delphi.Units.System.fec( ref result, 0, char.ToUpper( result[ 0 ] ) );
+					if ((result?.Length ?? 0) > 0) {
+						Borland.Delphi.Units.System.fec( ref result, 0, char.ToUpper( result[ 0 ] ) );
+					}
 					break;
 				
 				// Only words longer than one character get an initial capital. Single characters
