@@ -27,7 +27,7 @@ sealed partial class lzbasetype {
 				break;
 			
 			case 2:
-				if (AText[0] == 13 && AText[1] == 12) {
+				if (AText[0] == 13 && AText[1] == 10) {
 					ACol = ACol + 1;
 					ARow = 1;
 					break;
