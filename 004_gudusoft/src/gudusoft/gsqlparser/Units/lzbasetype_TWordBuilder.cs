@@ -155,6 +155,8 @@ namespace gudusoft.gsqlparser.Units {
 								}
 							} else if (c == '\n') {
 								s = s + lzbasetype.LBWindows;
+							} else {
+								s = s + c;
 							}
 						} while (i <= stop);
 					}
