@@ -292,8 +292,8 @@ namespace gudusoft.gsqlparser.Units
         }
 
         /// <summary>
-        /// Both the expression and attribute branches call MarkFieldInExpr; items of any other type
-        /// are skipped silently.
+        /// Expression items go to MarkFieldInExpr and attribute items to MarkFieldInAttr; items of
+        /// any other type are skipped silently.
         /// </summary>
         public static void MarkFieldInColumnlist(TLz_List plist, TLz_Node pstmt)
         {
@@ -315,7 +315,7 @@ namespace gudusoft.gsqlparser.Units
                         }
                         else if (plist[i] is TLz_Attr)
                         {
-                            MarkFieldInExpr(plist[i] as TLz_Attr, pstmt);
+                            MarkFieldInAttr(plist[i] as TLz_Attr, pstmt);
                         }
                         i++;
                     }
