@@ -45,7 +45,7 @@ public override void Iterate(TLzVisitorAbs pVisitor)
 static _TDb2CallStmt()
 {
 }
-        [System.Runtime.InteropServices.ComVisible(false)]
+        [global::System.Runtime.InteropServices.ComVisible(false)]
         [CLSCompliant(false)]
         public class amx
             : _TDb2CustomStmt.amc
