@@ -71,10 +71,10 @@ namespace gudusoft.gsqlparser
                 {
                     Borland.Delphi.Units.System.fao = e;
                     Exception e1 = e;
-                    new Exception(TLzComponent.ClassName(
-                            Borland.Delphi.Units.System.fcc(this) as _TMssqlForClause.MetaClass) +
-                        " Iterate");
                     Borland.Delphi.Units.System.fao = null;
+                    throw new Exception(TLzComponent.ClassName(
+                            Borland.Delphi.Units.System.fcc(this) as _TMssqlForClause.MetaClass) +
+                        " Iterate", e1);
                 }
 
                 finally
