@@ -123,10 +123,10 @@ namespace gudusoft.gsqlparser
                 {
                     Borland.Delphi.Units.System.fao = e;
                     Exception e1 = e;
-                    new Exception(TLzComponent.ClassName(
+                    Borland.Delphi.Units.System.fao = null;
+                    throw new Exception(TLzComponent.ClassName(
                             Borland.Delphi.Units.System.fcc(this) as _TMssqlForXmlClause.MetaClass) +
                         " Iterate");
-                    Borland.Delphi.Units.System.fao = null;
                 }
 
                 finally
