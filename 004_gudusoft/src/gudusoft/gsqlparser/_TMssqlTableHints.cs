@@ -119,11 +119,11 @@ internal class _TMssqlTableHints : _TMssqlElement
 						{
 							if (_hinttype == 1)
 							{
-								((_TMssqlTableHintItem)_lstTableHints[i]).Iterate(pVisitor);
+								((TLz_Node)_lstTableHints[i]).Iterate(pVisitor);
 								if (i != _lstTableHints.Count() - 1)
 								{
-									if (((_TMssqlTableHintItem)_lstTableHints[i + 1]).TokenBefore != null)
-										((_TMssqlTableHintItem)_lstTableHints[i + 1]).TokenBefore.Iterate(pVisitor);
+									if (((TLz_Node)_lstTableHints[i + 1]).TokenBefore != null)
+										((TLz_Node)_lstTableHints[i + 1]).TokenBefore.Iterate(pVisitor);
 								}
 							}
 							if (_hinttype == 2)
@@ -178,8 +178,9 @@ internal class _TMssqlTableHints : _TMssqlElement
 				{
 					if (_hinttype == 1)
 					{
-						_TMssqlTableHintItem tia = (_TMssqlTableHintItem)_lstTableHints[i_];
-						tia.DoParse(psql);
+						_TMssqlTableHintItem tia = _lstTableHints[i_] as _TMssqlTableHintItem;
+						if (tia != null)
+							tia.DoParse(psql);
 					}
 					if (_hinttype == 2)
 					{
