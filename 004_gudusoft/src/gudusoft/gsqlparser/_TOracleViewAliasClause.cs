@@ -12,7 +12,7 @@ namespace gudusoft.gsqlparser
 			var Result = default(string);
 			Result = _stLparen.AsPrettyText;
 			var s = "";
-			for (var i = 0, stop = _lstItems.Count() - 1; i <= stop; i++)
+			for (int i = 0, stop = _lstItems.Count() - 1; i <= stop; i++)
 			{
 				s += (_lstItems[i] as _TOracleViewAliasItem).AsPrettyText;
 				if (i != _lstItems.Count() - 1)
@@ -50,7 +50,7 @@ namespace gudusoft.gsqlparser
 					{
 						pVisitor.PreExecute(this);
 						_stLparen.Iterate(pVisitor);
-						for (var i = 0, stop = _lstItems.Count() - 1; i <= stop; i++)
+						for (int i = 0, stop = _lstItems.Count() - 1; i <= stop; i++)
 						{
 							(_lstItems[i] as _TOracleViewAliasItem).Iterate(pVisitor);
 							if (i != _lstItems.Count() - 1)
@@ -79,7 +79,7 @@ namespace gudusoft.gsqlparser
 			Result = base.DoParse(psql);
 			// Each item is parsed after the base element, in list order; an empty list parses only
 			// the base.
-			for (var i = 0, stop = _lstItems.Count() - 1; i <= stop; i++)
+			for (int i = 0, stop = _lstItems.Count() - 1; i <= stop; i++)
 			{
 				(_lstItems[i] as _TOracleViewAliasItem).DoParse(psql);
 			}
