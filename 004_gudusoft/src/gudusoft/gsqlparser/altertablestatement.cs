@@ -521,8 +521,8 @@ namespace gudusoft.gsqlparser
 				{
 					var e = ex_7B;
 					Borland.Delphi.Units.System.fao = e;
-					new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this)as aaq)+" Iterate");
 					Borland.Delphi.Units.System.fao = null;
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this)as aaq)+" Iterate");
 				}
 				finally
 				{
