@@ -383,8 +383,8 @@ namespace gudusoft.gsqlparser
                     {
                         DelphiSystem.fao = gprintf_exception_tmp;
                         System.Exception e = gprintf_exception_tmp;
-                        new System.Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as gudusoft.gsqlparser.TDb2GotoStmt.GotoStmtMeta) + " Iterate");
                         DelphiSystem.fao = null;
+                        throw new System.Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as gudusoft.gsqlparser.TDb2GotoStmt.GotoStmtMeta) + " Iterate", e);
                     }
                 }
                 finally
@@ -983,8 +983,8 @@ namespace gudusoft.gsqlparser
                     {
                         DelphiSystem.fao = gprintf_exception_tmp;
                         System.Exception e = gprintf_exception_tmp;
-                        new System.Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as TDb2IfStmt.IfStmtMeta) + " Iterate");
                         DelphiSystem.fao = null;
+                        throw new System.Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as TDb2IfStmt.IfStmtMeta) + " Iterate", e);
                     }
                 }
                 finally
