@@ -97,12 +97,20 @@ namespace gudusoft.gsqlparser
 				text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), lzbasetype.AdjustPos(startwith.AsPrettyText, lzbasetype.GetPPLength(string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars)))));
 				text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), _stConnect.AsPrettyText);
 				text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), _stBy.AsPrettyText);
+				if (_stNoCycle != null)
+				{
+					text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), _stNoCycle.AsPrettyText);
+				}
 				text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), lzbasetype.AdjustPos(connectby.AsPrettyText, lzbasetype.GetPPLength(string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars)))));
 			}
 			else
 			{
 				text = _stConnect.AsPrettyText;
 				text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), _stBy.AsPrettyText);
+				if (_stNoCycle != null)
+				{
+					text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), _stNoCycle.AsPrettyText);
+				}
 				text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), lzbasetype.AdjustPos(connectby.AsPrettyText, lzbasetype.GetPPLength(string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars)))));
 				if (startwith != null)
 				{
@@ -201,8 +209,8 @@ namespace gudusoft.gsqlparser
 					catch (System.Exception e)
 					{
 						DelphiSystem.fao = e;
-						new System.Exception(string.Concat(TLzComponent.ClassName((object)DelphiSystem.fcc(this) as TLz_hierarchial_query_clause.MetaClass), " Iterate"));
 						DelphiSystem.fao = null;
+						throw new System.Exception(string.Concat(TLzComponent.ClassName((object)DelphiSystem.fcc(this) as TLz_hierarchial_query_clause.MetaClass), " Iterate"));
 					}
 				}
 				finally
@@ -665,8 +673,8 @@ namespace gudusoft.gsqlparser
 					catch (System.Exception e)
 					{
 						DelphiSystem.fao = e;
-						new System.Exception(string.Concat(TLzComponent.ClassName((object)DelphiSystem.fcc(this) as TLzCaseExpression.MetaClass), " Iterate"));
 						DelphiSystem.fao = null;
+						throw new System.Exception(string.Concat(TLzComponent.ClassName((object)DelphiSystem.fcc(this) as TLzCaseExpression.MetaClass), " Iterate"));
 					}
 				}
 				finally
