@@ -822,7 +822,7 @@ namespace gudusoft.gsqlparser
                     }
                     else if ((this.slashstar > 0) && (base.Getyysstate() != 4))
                     {
-                        this.nchars = this.slashstar;
+                        this.nchars = this.slashstar - 1;
                     }
                     // A trailing '+' or '-' is dropped unless an isopchar character comes before
                     // it. For example, "=-" becomes "=", so "-5" can scan as a signed number.
