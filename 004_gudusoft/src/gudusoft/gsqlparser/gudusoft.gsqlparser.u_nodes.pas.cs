@@ -166,11 +166,12 @@ namespace gudusoft.gsqlparser
 			}
 			catch (Exception exception)
 			{
-				// Exceptions from visiting are swallowed here and the walk ends without
+				// Exceptions from visiting are rethrown wrapped and the walk ends without
 				// PostExecute; Depth is still restored in finally.
 				Borland.Delphi.Units.System.globalScriptException = exception;
-				new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassTypeOf(this) as TLz_AttrList.TLz_AttrListMeta) + " Iterate");
+				Exception lException = new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassTypeOf(this) as TLz_AttrList.TLz_AttrListMeta) + " Iterate", exception);
 				Borland.Delphi.Units.System.globalScriptException = null;
+				throw lException;
 			}
 			finally
 			{
