@@ -75,6 +75,7 @@ namespace gudusoft.gsqlparser
 					// A select with an option node but no sort list.
 					u_parsenodes.insertSelectOptions(stack.yyv[stack.yysp-1-1].yyTLz_Node as TLz_SelectStmt, null, stack.yyv[stack.yysp-0-1].yyTLz_Node, null, null);
 					stack.yyval.yyTLz_Node = stack.yyv[stack.yysp-1-1].yyTLz_Node;
+					(stack.yyval.yyTLz_Node as TLz_SelectStmt).subqueryNestedBeforeOrderby = (stack.yyv[stack.yysp-1-1].yyTLz_Node as TLz_SelectStmt).subqueryNested;
 					(stack.yyval.yyTLz_Node as TLz_SelectStmt).subqueryNested = 0;
 				}
 				break;
