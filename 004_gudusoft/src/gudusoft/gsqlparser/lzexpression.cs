@@ -292,12 +292,11 @@ namespace gudusoft.gsqlparser
 
 					pVisitor.PostExecute(this);
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
-					// The exception object built here is never thrown, so a failure in any child
-					// is swallowed and visiting carries on with the caller; only the depth restore
-					// below still runs.
-					new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLzCaseWhen.TLzCaseWhenClass) + " Iterate");
+					// A failure in any child is rethrown wrapped with this node's class name; the
+					// depth restore below still runs.
+					throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLzCaseWhen.TLzCaseWhenClass) + " Iterate", ex);
 				}
 
 				finally
