@@ -113,7 +113,8 @@ namespace gudusoft.gsqlparser
 					catch (Exception e)
 					{
 					    Exception ex = e;
-					    ex = new Exception(TLzComponent.ClassName(this) + " Iterate");
+					    ex = new Exception(TLzComponent.ClassName(this) + " Iterate", e);
+					    throw ex;
 						
 					}
                 }
