@@ -54,14 +54,14 @@ namespace gudusoft.gsqlparser
             switch (yyruleno)
             {
                 case 123:
-                    // This form has five symbols: name, alias, '(' , list, ')'. It is the only one
-                    // here that sets _IsFunction to true.
+                    // This form has five symbols: name, alias, '(' , list, ')'. Like the other
+                    // forms here, it sets _IsFunction to false.
                     a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz,true);
                     (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 4 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_TableRef)._newalias = ((a.yyv[a.yysp - 3 - 1].yyTLz_Node as TLz_AliasClause));
                     (a.yyval.yyTLz_Node as TLz_TableRef)._lstInsertColumns = a.yyv[a.yysp - 1 - 1].yyTLz_list;
                     (a.yyval.yyTLz_Node as TLz_TableRef)._haswith = false;
-                    (a.yyval.yyTLz_Node as TLz_TableRef)._IsFunction = true;
+                    (a.yyval.yyTLz_Node as TLz_TableRef)._IsFunction = false;
                     (a.yyval.yyTLz_Node as TLz_TableRef)._stInsertLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_TableRef)._stInsertRparen = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     break;
