@@ -34,7 +34,7 @@ namespace gudusoft.gsqlparser
                 case 938: 
                 {
                     a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
-  ((a.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoModifyColumn;
+  ((a.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoAddColumn;
   (a.yyval.yyTLz_Node as TLzAlterTableOption)._stAdd = a.yyv[a.yysp-1-1].yyTSourceToken;
   (a.yyval.yyTLz_Node as TLzAlterTableOption).TableElementList = a.yyv[a.yysp-0-1].yyTLz_list;
   (a.yyval.yyTLz_Node as TLzAlterTableOption)._withparens = false;
