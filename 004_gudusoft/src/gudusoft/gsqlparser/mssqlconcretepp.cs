@@ -67,6 +67,8 @@ int maxlen=0, len=0;
   {
         int j;
         string minvarname;
+        TLzFieldList swapfields;
+        TLzConstraintList swapconstraints;
      for( i = 0; i <= myowner.vars.Count()-1; i++)
       { // find alphabetically minvarname
         minvarname=((_TMssql_declare_var)myowner.vars[i])._var_name.AsText;
@@ -74,20 +76,42 @@ int maxlen=0, len=0;
         if (MyCompareText(minvarname, ((_TMssql_declare_var)myowner.vars[j])._var_name.AsText)>0)
         {
             minvarname=((_TMssql_declare_var)myowner.vars[j])._var_name.AsText;
-             // Only these four fields change places between nodes. The list order and each node's
+             // Only these fields change places between nodes. The list order and each node's
              // TokenBefore separator stay where they were, so commas still fall between entries.
              swaptable._var_name = ((_TMssql_declare_var)myowner.vars[j])._var_name;
              swaptable._datatype = ((_TMssql_declare_var)myowner.vars[j])._datatype;
              swaptable._vartype = ((_TMssql_declare_var)myowner.vars[j])._vartype;
              swaptable._withas = ((_TMssql_declare_var)myowner.vars[j])._withas;
+             swaptable._ndValue = ((_TMssql_declare_var)myowner.vars[j])._ndValue;
+             swaptable._stEqual = ((_TMssql_declare_var)myowner.vars[j])._stEqual;
+             swaptable._stTable = ((_TMssql_declare_var)myowner.vars[j])._stTable;
+             swaptable._stLparen = ((_TMssql_declare_var)myowner.vars[j])._stLparen;
+             swaptable._stRparen = ((_TMssql_declare_var)myowner.vars[j])._stRparen;
+             // The two lists go through locals: swaptable frees its own lists when it is freed.
+             swapfields = ((_TMssql_declare_var)myowner.vars[j]).Fields;
+             swapconstraints = ((_TMssql_declare_var)myowner.vars[j]).TableConstraints;
              ((_TMssql_declare_var)myowner.vars[j])._var_name = ((_TMssql_declare_var)myowner.vars[i])._var_name;
              ((_TMssql_declare_var)myowner.vars[j])._datatype = ((_TMssql_declare_var)myowner.vars[i])._datatype;
              ((_TMssql_declare_var)myowner.vars[j])._vartype = ((_TMssql_declare_var)myowner.vars[i])._vartype;
              ((_TMssql_declare_var)myowner.vars[j])._withas = ((_TMssql_declare_var)myowner.vars[i])._withas;
+             ((_TMssql_declare_var)myowner.vars[j])._ndValue = ((_TMssql_declare_var)myowner.vars[i])._ndValue;
+             ((_TMssql_declare_var)myowner.vars[j])._stEqual = ((_TMssql_declare_var)myowner.vars[i])._stEqual;
+             ((_TMssql_declare_var)myowner.vars[j])._stTable = ((_TMssql_declare_var)myowner.vars[i])._stTable;
+             ((_TMssql_declare_var)myowner.vars[j])._stLparen = ((_TMssql_declare_var)myowner.vars[i])._stLparen;
+             ((_TMssql_declare_var)myowner.vars[j])._stRparen = ((_TMssql_declare_var)myowner.vars[i])._stRparen;
+             ((_TMssql_declare_var)myowner.vars[j]).Fields = ((_TMssql_declare_var)myowner.vars[i]).Fields;
+             ((_TMssql_declare_var)myowner.vars[j]).TableConstraints = ((_TMssql_declare_var)myowner.vars[i]).TableConstraints;
              ((_TMssql_declare_var)myowner.vars[i])._var_name = swaptable._var_name;
              ((_TMssql_declare_var)myowner.vars[i])._datatype = swaptable._datatype;
              ((_TMssql_declare_var)myowner.vars[i])._vartype = swaptable._vartype;
              ((_TMssql_declare_var)myowner.vars[i])._withas = swaptable._withas;
+             ((_TMssql_declare_var)myowner.vars[i])._ndValue = swaptable._ndValue;
+             ((_TMssql_declare_var)myowner.vars[i])._stEqual = swaptable._stEqual;
+             ((_TMssql_declare_var)myowner.vars[i])._stTable = swaptable._stTable;
+             ((_TMssql_declare_var)myowner.vars[i])._stLparen = swaptable._stLparen;
+             ((_TMssql_declare_var)myowner.vars[i])._stRparen = swaptable._stRparen;
+             ((_TMssql_declare_var)myowner.vars[i]).Fields = swapfields;
+             ((_TMssql_declare_var)myowner.vars[i]).TableConstraints = swapconstraints;
         }
    }//ENDFOR for
 
