@@ -107,8 +107,8 @@ namespace gudusoft.gsqlparser {
 				catch (System.Exception e)
 				{
 					Borland.Delphi.Units.System.fao = e;
-					new System.Exception(String.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzNameList.ClassRef), " Iterate"));
 					Borland.Delphi.Units.System.fao = null;
+					throw new System.Exception(String.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzNameList.ClassRef), " Iterate"));
 				}
 			}
 			finally
