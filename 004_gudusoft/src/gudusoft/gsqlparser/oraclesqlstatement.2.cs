@@ -720,10 +720,13 @@ namespace gudusoft.gsqlparser {
 		/// <summary>
 		/// Each branch replaces the result rather than appending to it. If several parts are set,
 		/// only the last one printed is kept: the logging clause, then the tablespace, then the
-		/// physical attributes.
+		/// physical attributes, then the table compression.
 		/// </summary>
 		protected internal override string GetAsPrettyText() {
 			string _Result = "";
+			if ( _ndCompress != null ) {
+				_Result = _ndCompress.AsPrettyText;
+			}
 			if ( _ndPhysical_attributes_clause != null ) {
 				_Result = _ndPhysical_attributes_clause.AsPrettyText;
 			}
