@@ -161,10 +161,10 @@ namespace gudusoft.gsqlparser
                 {
                  Borland.Delphi.Units.System.fao = (System.Exception) ex;
                  Exception excep = ex;
-                        new Exception(
-                            TLzComponent.ClassName((object) Borland.Delphi.Units.System.fcc((object) this) as ElsifStmtMeta) +
-                            " Iterate");
                         Borland.Delphi.Units.System.fao = (System.Exception) null;
+                        throw new Exception(
+                            TLzComponent.ClassName((object) Borland.Delphi.Units.System.fcc((object) this) as ElsifStmtMeta) +
+                            " Iterate", excep);
                     }
                 }
                 finally
