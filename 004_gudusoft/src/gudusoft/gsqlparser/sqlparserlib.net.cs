@@ -215,9 +215,8 @@ namespace gudusoft.gsqlparser
 			int result = base.DoParseStatement(pSql);
 			if (fcRoot != null && fcRoot.Nodetype == TNodeTag.T_MySQLCreateProcedure)
 			{
-				// Any exception while splitting the body is swallowed; IsParsed and result 0 are
-				// already set by then, so a body that fails midway leaves a partial FSqlStatements
-				// and still reports success.
+				// Any exception while splitting the body clears FSqlStatements, resets IsParsed
+				// and makes the result -1, so the statement is not reported as parsed.
 				try
 				{
 					_TMySQLCreateProcedure x = fcRoot as _TMySQLCreateProcedure;
@@ -240,6 +239,9 @@ namespace gudusoft.gsqlparser
 				}
 				catch (Exception)
 				{
+					FSqlStatements.Clear();
+					IsParsed = false;
+					result = -1;
 				}
 			}
 			return result;
