@@ -297,13 +297,12 @@ internal class TLzForUpdate : TLz_Node
 			}
 			catch (System.Exception lcException)
 			{
-				// The exception is recorded in fao and then cleared, and the new exception is
-				// never thrown. Errors from the visit therefore go no further, and PostExecute is
-				// skipped.
+				// The exception is recorded in fao and then cleared, and a new exception naming
+				// this class is thrown with it as the inner exception. PostExecute is skipped.
 				Borland.Delphi.Units.System.fao = lcException;
 				System.Exception E = lcException;
-                new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLzForUpdate.MetaClass) + " Iterate");
 				Borland.Delphi.Units.System.fao = null;
+                throw new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLzForUpdate.MetaClass) + " Iterate", lcException);
 			}
 			finally
 			{
