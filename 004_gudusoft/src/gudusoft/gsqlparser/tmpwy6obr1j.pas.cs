@@ -421,7 +421,7 @@ namespace gudusoft.gsqlparser
     public Borland.Vcl.TObjectList InspectDBObjs;
     internal protected override bool AcceptVisitor()
     {
-      bool Result = true;
+      bool Result = FVisited is TSourceToken;
       return Result;
     }
 
