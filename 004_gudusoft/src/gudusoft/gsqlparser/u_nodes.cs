@@ -186,6 +186,7 @@ internal class TCommonTableExpression : TLz_Node
                     var e = Exception1;
                     Exception e1 = new Exception(TLzComponent.ClassName(Borland.Delphi.TObjectHelper.ClassType(this) as rb___vtable) + " Iterate");
                     Borland.Delphi.Units.System.ExceptObject = null;
+                    throw e1;
                 }
             }
             finally
@@ -509,6 +510,7 @@ internal class TLzCTE : TLz_Node
                     var e = Exception1;
                     Exception e1 = new Exception(TLzComponent.ClassName(Borland.Delphi.TObjectHelper.ClassType(this) as rb___vtable) + " Iterate");
                     Borland.Delphi.Units.System.ExceptObject = null;
+                    throw e1;
                 }
             }
             finally
@@ -860,6 +862,7 @@ internal class TLz_Const : TLz_Node
                     var e = Exception1;
                     Exception e1 = new Exception(TLzComponent.ClassName(Borland.Delphi.TObjectHelper.ClassType(this) as rb___vtable) + " Iterate");
                     Borland.Delphi.Units.System.ExceptObject = null;
+                    throw e1;
                 }
             }
             finally
