@@ -107,7 +107,8 @@ namespace gudusoft.gsqlparser
 					{
                         Exception ex;
 				        ex = e;
-						ex = new Exception(TLzComponent.ClassName(this) + " Iterate");
+						ex = new Exception(TLzComponent.ClassName(this) + " Iterate", e);
+						throw ex;
 						
 					}
                 }
