@@ -89,6 +89,10 @@ namespace HibernatingRhinos.Profiler.Client.Host
 			object[] xapFilePath = new object[] { this.XapFilePath, SilverlightLauncher.OriginUri };
 			string str = string.Format("/emulate:\"{0}\" /origin:\"{1}\" /overwrite", xapFilePath);
 			errorCode = (int exitCode) => {
+				if (exitCode == 0)
+				{
+					return true;
+				}
 				if (exitCode == -2147023258)
 				{
 					SilverlightLauncher.Log.Info("OOB application was in already installed state. Trying to recover by uninstalling it.");
@@ -168,6 +172,7 @@ namespace HibernatingRhinos.Profiler.Client.Host
 				SilverlightLauncher.Log.Error(str1);
 				MessageBox.Show(str1);
 			};
+			process.EnableRaisingEvents = true;
 		}
 
 		private void UninstallOobApplication()
