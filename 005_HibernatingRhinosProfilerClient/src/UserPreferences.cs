@@ -309,7 +309,9 @@ namespace HibernatingRhinos.Profiler.Client
 
 		protected void RaisePropertyChanged(string propertyName)
 		{
-			PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			var handler = PropertyChanged;
+			if (handler != null)
+				handler(this, new PropertyChangedEventArgs(propertyName));
 		}
 	}
 }
