@@ -29,12 +29,16 @@ namespace HibernatingRhinos.Profiler.Client.Services.QueryPlan
 			{
 				// A line such as "Filter: (x > 1)" becomes the property Filter = "x > 1" on the
 				// current step.
-				if (line.Contains(": ("))
+				if (line.Contains(": (") || (!line.Contains("->") && line.Contains(": ")))
 				{
-					var split = line.Trim().Split(new[] { ": (" }, 2, StringSplitOptions.RemoveEmptyEntries);
-					var value = split[1].Trim();
-					if (value.EndsWith(")"))
-						value = value.Substring(0, value.Length - 1);
+					var split = line.Trim().Split(new[] { ": " }, 2, StringSplitOptions.RemoveEmptyEntries);
+					var value = split.Length > 1 ? split[1].Trim() : string.Empty;
+					if (value.StartsWith("("))
+					{
+						value = value.Substring(1);
+						if (value.EndsWith(")"))
+							value = value.Substring(0, value.Length - 1);
+					}
 					current.VisibleProperties[split[0]] = value;
 					continue;
 				}
@@ -60,6 +64,8 @@ namespace HibernatingRhinos.Profiler.Client.Services.QueryPlan
 				foreach (var sp in rows.Split(' '))
 				{
 					var rw = sp.Split('=');
+					if (rw.Length < 2)
+						continue;
 					var val = rw[1].Trim();
 					if (val.EndsWith(")"))
 						val = val.Substring(0, val.Length - 1);
