@@ -13,7 +13,9 @@ namespace HibernatingRhinos.Profiler.Client.Services.QueryPlan.SqlServer.Operato
         {
             var objectElement = element.Element((XNamespace)ns + "Object");
             // For example, kind Clustered and name Index Seek give "Clustered Index Seek".
-            step.Name = objectElement.Attribute("IndexKind").Value + " " + step.Name;
+            var indexKind = objectElement.Attribute("IndexKind");
+            if (indexKind != null)
+                step.Name = indexKind.Value + " " + step.Name;
 
             step.VisibleProperties["Index"] = string.Join(".", new[]
                                                     {
