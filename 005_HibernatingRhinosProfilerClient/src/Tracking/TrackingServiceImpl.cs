@@ -108,7 +108,7 @@ namespace HibernatingRhinos.Profiler.Client.Tracking
 
 			// Each call replaces the text of the same script element, wrapped so that script
 			// errors are ignored.
-			script = s => Set(scriptEl, "text", "try \r\n{ \r\n" + s + "\r\n}\r\ncatch(err)\r\n{\r\n // ignore\r\n}");
+			script = s => browser.Invoke((MethodInvoker)(() => Set(scriptEl, "text", "try \r\n{ \r\n" + s + "\r\n}\r\ncatch(err)\r\n{\r\n // ignore\r\n}")));
 		}
 
 		private static void Set(object target, string name, object value)
