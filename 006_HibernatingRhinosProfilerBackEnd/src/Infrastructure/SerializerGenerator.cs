@@ -130,7 +130,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Infrastructure
             // This type list mirrors the one in GenerateWrite. A type added there also needs a
             // matching branch here, or it falls through to the nested-type branch.
             if (type == typeof(string) || type == typeof(Guid) || type == typeof(DateTime) || type == typeof(TimeSpan) ||
-                typeof(BinaryWriter).GetMethod("Write", new[] { type }) != null || type.IsEnum || type.FullName.StartsWith("System.Nullable`1"))
+                (!type.IsArray && typeof(BinaryWriter).GetMethod("Write", new[] { type }) != null) || type.IsEnum || type.FullName.StartsWith("System.Nullable`1"))
             {
                 statements.Add(
                     new CodeMethodInvokeExpression(
@@ -293,7 +293,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Infrastructure
                 var getTicks = new CodeFieldReferenceExpression(expression, "Ticks");
                 statements.Add(new CodeMethodInvokeExpression(writerField, "Write", getTicks));
             }
-            else if (typeof(BinaryWriter).GetMethod("Write", new[] { type }) != null)
+            else if (!type.IsArray && typeof(BinaryWriter).GetMethod("Write", new[] { type }) != null)
             {
                 statements.Add(new CodeMethodInvokeExpression(writerField, "Write", expression));
             }
