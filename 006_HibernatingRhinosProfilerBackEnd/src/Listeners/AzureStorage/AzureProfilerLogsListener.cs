@@ -115,7 +115,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Listeners.AzureStorage
 			try
 			{
 				string messageText;
-				if (message.MessageText.Length % 4 == 0)
+				if (message.MessageText.Length % 4 == 0 && message.MessageText.TrimStart().StartsWith("{") == false)
 				{
 					var bytes = Convert.FromBase64String(message.MessageText);
 					messageText = Encoding.UTF8.GetString(bytes);
@@ -157,6 +157,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Listeners.AzureStorage
 			catch (Exception ex)
 			{
 				Log.Fatal("Error when processing profiler logs from Azure storage", ex);
+				blobClient = null;
 			}
 
 			if (blobClient != null && configuration.DeleteBlobsAfterProcessing)
