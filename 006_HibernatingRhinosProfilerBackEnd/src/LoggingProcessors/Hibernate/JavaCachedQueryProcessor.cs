@@ -18,7 +18,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.Hibernate
 		private const string MsgPrefix = "returning cached query results for: sql: ";
 		private const string PositionalParametersMarker = "; parameters: ";
 		private const string NamedParametersMarker = "named parameters: {";
-		private static readonly Regex PositionalParameterEndMarker = new Regex("; [transformer:|named]", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+		private static readonly Regex PositionalParameterEndMarker = new Regex("; (transformer:|named)", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 		private const string NamedParameterEndMarker = "'}";
 
 		/// <summary>
@@ -44,13 +44,15 @@ namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.Hibernate
 			// Text before the positional marker is the SQL, and text after it holds the
 			// parameters.
 			var positionalParameterIndex = query.IndexOf(PositionalParametersMarker, StringComparison.InvariantCultureIgnoreCase); //extract positional params
+			if (positionalParameterIndex == -1)
+				positionalParameterIndex = query.Length;
 			var statement = new StringBuilder(query.Substring(0, positionalParameterIndex));
 
-			query = query.Substring(positionalParameterIndex + PositionalParametersMarker.Length);
+			query = query.Substring(Math.Min(query.Length, positionalParameterIndex + PositionalParametersMarker.Length));
 
 			// Positional parameters end where the next section begins.
 			var positionalEndCallMatch = PositionalParameterEndMarker.Match(query); //get all positional params until next boundry (eg: named/transformer/"end"
-			var positionalParameterEndIndex = positionalEndCallMatch.Index;
+			var positionalParameterEndIndex = positionalEndCallMatch.Success ? positionalEndCallMatch.Index : query.Length;
 
 			int parameterIndex;
 			var positionalParameters = ExtractPositionalParameters(query.Substring(0, positionalParameterEndIndex), out parameterIndex);
@@ -79,7 +81,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.Hibernate
 			Publish(sqlStatement);
 		}
 
-		private static readonly Regex NamedParameter = new Regex(@"^'([\w_\d]+)'='([\w\d\s]+)$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+		private static readonly Regex NamedParameter = new Regex(@"^'([\w_\d]+)'='([\s\S]*)$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 		/// <summary>
 		/// Named parameters are read from the whole message, between "named parameters: {" and the
 		/// closing "'}". If the opening marker is absent, only the positional ones are returned.
