@@ -248,10 +248,10 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
         {
             lock (Lock)
             {
-                // TimestampMatch is called with the stored id first, so the time window checked is
-                // the one from the argument sessionId.
+                // TimestampMatch is called with the argument sessionId first, so the time window
+                // checked is the one from the stored id.
                 if (sessionIdsAutomaticallyGeneratedOpenedSessions.Any(id => id.IdentifierId.SessionId == sessionId.IdentifierId.SessionId &&
-                    TimestampMatch(id, sessionId)))
+                    TimestampMatch(sessionId, id)))
                 {
                     TryGetValue(sessionId, out session);
                     return session != null;
@@ -440,10 +440,11 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
 
             var sessionToRemoveId = mostRecentlyUsedSessions.Last.Value;
             SessionInformation sessionToRemoveInformation;
-            // If the oldest id is not in cacheById it stays in the MRU list, and nothing is
+            // If the oldest id is not in cacheById it is dropped from the MRU list, and nothing is
             // evicted on this call.
             if (cacheById.TryGetValue(sessionToRemoveId, out sessionToRemoveInformation) == false)
             {
+                mostRecentlyUsedSessions.RemoveLast();
                 return;
             }
 
@@ -454,9 +455,16 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
             }
 
             cacheById.Remove(sessionToRemoveInformation.Id);
-            // The whole entry for the identifier SessionId is removed, which also drops any other
-            // sessions sharing that identifier from this index.
-            cacheBySessionId.Remove(sessionToRemoveInformation.SessionId.IdentifierId.SessionId);
+            // Only this session's pair is removed; the entry goes when no other session shares
+            // that identifier.
+            IList<KeyValuePair<SessionId, SessionInformation>> pairs;
+            if (TryGetListOfSessionsFromCacheBySessionId(sessionToRemoveInformation.SessionId, out pairs))
+            {
+                foreach (var pair in pairs.Where(p => p.Value.Id == sessionToRemoveInformation.Id).ToList())
+                    pairs.Remove(pair);
+                if (pairs.Count == 0)
+                    cacheBySessionId.Remove(sessionToRemoveInformation.SessionId.IdentifierId.SessionId);
+            }
             mostRecentlyUsedSessions.RemoveLast();
             StoreSession(sessionToRemoveInformation);
         }
