@@ -33,6 +33,19 @@ namespace HibernatingRhinos.Profiler.BackEnd.Remote
 				// happens when the listener is stopped
 				return;
 			}
+			catch (SocketException e)
+			{
+				log.Warn("Failed to accept internal connection", e);
+				try
+				{
+					listener.BeginAcceptTcpClient(OnAcceptTcpClient, null);
+				}
+				catch (ObjectDisposedException)
+				{
+					// happens when the listener is stopped
+				}
+				return;
+			}
 
 			log.Debug("Internal connection from " + tcpClient.Client.RemoteEndPoint);
 
