@@ -16,6 +16,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Reports.Cosmos
     {
         private ConcurrentQueue<Duration> durations = new ConcurrentQueue<Duration>();
         private ConcurrentQueue<RequestCharge> requestCharges = new ConcurrentQueue<RequestCharge>();
+        private readonly object addLock = new object();
 
         /// <summary>
         /// Counts every AddRequest call and is not reduced by ClearExcept.
@@ -56,7 +57,10 @@ namespace HibernatingRhinos.Profiler.BackEnd.Reports.Cosmos
         /// </summary>
         public void AddRequest(CosmosRequestOperation request)
         {
-            Count += 1;
+            lock (addLock)
+            {
+                Count += 1;
+            }
             var duration = new Duration(request);
             request.OperationCompleted += duration.Update;
             durations.Enqueue(duration);
@@ -69,7 +73,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Reports.Cosmos
             // to any session.
             if (request.InternalSessionId != Guid.Empty)
             {
-                RelatedSessions.Add(new RelatedSessionSpecification()
+                lock (addLock) RelatedSessions.Add(new RelatedSessionSpecification()
                 {
                     SessionId = request.InternalSessionId,
                     StatementId = request.InternalId,
