@@ -16,16 +16,18 @@ namespace HibernatingRhinos.Profiler.BackEnd.Reports
         readonly ConcurrentDictionary<string, IsolationLevelQueries> queriesByIsolationLevel = new ConcurrentDictionary<string, IsolationLevelQueries>();
 
         /// <summary>
-        /// Every statement of a session is filed under the isolation level of its first statement.
-        /// A session with no statements adds nothing, and statements[0] is only read inside the
-        /// loop, once at least one exists.
+        /// Every statement of a session is filed under its own isolation level, or, when it carries
+        /// none, under the last level seen earlier in the session. A session with no statements adds nothing.
         /// </summary>
         public void AddTransactionalQueries(Session session)
         {
             var statements = session.Statements.ToList();
+            string isolationLevel = null;
             foreach (var statement in statements)
             {
-                AddQuery(statement, session.Id.ToString(), statements[0].IsolationLevel);
+                if (!string.IsNullOrEmpty(statement.IsolationLevel))
+                    isolationLevel = statement.IsolationLevel;
+                AddQuery(statement, session.Id.ToString(), isolationLevel);
             }
         }
 
