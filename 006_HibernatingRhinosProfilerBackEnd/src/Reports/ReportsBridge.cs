@@ -97,6 +97,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Reports
             RequestsByMethod?.Clear();
             RequestsByCollection?.Clear();
             RequestsByAlert?.Clear();
+            RequestsByUrl?.Clear();
         }
 
         public void ClearExcept(string[] sessionIds)
@@ -114,6 +115,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Reports
             RequestsByMethod?.ClearExcept(sessionIds);
             RequestsByCollection?.ClearExcept(sessionIds);
             RequestsByAlert?.ClearExcept(sessionIds);
+            RequestsByUrl?.ClearExcept(sessionIds);
         }
 
         /// <summary>
