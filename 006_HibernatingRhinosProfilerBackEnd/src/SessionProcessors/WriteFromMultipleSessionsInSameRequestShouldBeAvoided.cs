@@ -33,7 +33,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.SessionProcessors
 
 			// Only the closing session's own write statements receive the alert.
 			if (sessionsOnSameThread.Any(
-				x => x.Statements.Any(
+				x => ReferenceEquals(x, session) == false && x.Statements.Any(
 					 IsWriteStatement)) == false)
 			{
 				return;// no additional writes from multiple sessions
