@@ -137,9 +137,10 @@ namespace HibernatingRhinos.Profiler.BackEnd
                         var beginFrom = i == 0 ? lastOffset : (lastOffset + 1);
 
                         var index = matches[i].Index;
-                        // With no ';' after OFFSET this is -1 and the Substring below throws, so
-                        // the catch block formats the SQL crudely.
+                        // With no ';' after OFFSET the clause runs to the end of the SQL.
                         lastOffset = useRawSql.IndexOf(';', index);
+                        if (lastOffset == -1)
+                            lastOffset = useRawSql.Length - 1;
 
                         var offset = useRawSql.Substring(index, (lastOffset - index) + 1);
 
