@@ -50,7 +50,7 @@ internal partial class TLzSqlCmds : System.IDisposable
 		AddMssqlCmds(Self, TSqlStatementType.sstMssqlAlterRole, 426, "role", "", "", "");
 		AddMssqlCmds(Self, TSqlStatementType.sstMssqlAlterRoute, 426, "route", "", "", "");
 		AddMssqlCmds(Self, TSqlStatementType.sstMssqlAlterSchema, 426, "schema", "", "", "");
-		AddMssqlCmds(Self, TSqlStatementType.sstMssqlAlterService, 426, "service", "", "", "");
+		AddMssqlCmds(Self, TSqlStatementType.sstMssqlAlterService, 426, "service", " ", "", "");
 		// This shares its first word with the plain "service" row above, and extends it with
 		// "master key".
 		AddMssqlCmds(Self, TSqlStatementType.sstMssqlAlterServiceMasterKey, 426, "service", "master", "key", "");
