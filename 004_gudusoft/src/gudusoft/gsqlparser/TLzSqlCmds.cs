@@ -79,7 +79,7 @@ namespace gudusoft.gsqlparser
             AddAccessCmds(Self, TSqlStatementType.sstMssqlAlterRole, 426, "role", "", "", "");
             AddAccessCmds(Self, TSqlStatementType.sstMssqlAlterRoute, 426, "route", "", "", "");
             AddAccessCmds(Self, TSqlStatementType.sstMssqlAlterSchema, 426, "schema", "", "", "");
-            AddAccessCmds(Self, TSqlStatementType.sstMssqlAlterService, 426, "service", "", "", "");
+            AddAccessCmds(Self, TSqlStatementType.sstMssqlAlterService, 426, "service", " ", "", "");
             AddAccessCmds(Self, TSqlStatementType.sstMssqlAlterServiceMasterKey, 426, "service", "master", "key", "");
             AddAccessCmds(Self, TSqlStatementType.sstMssqlAlterSymmetricKey, 426, "symmetric", "key", "", "");
             AddAccessCmds(Self, TSqlStatementType.sstAlterTable, 426, "table", "", "", "");
