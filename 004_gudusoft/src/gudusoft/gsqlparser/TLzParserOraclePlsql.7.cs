@@ -493,7 +493,7 @@ namespace gudusoft.gsqlparser
                 yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).funcnametoken = yystack.yyv[yystack.yysp - 4 - 1].yyTSourceToken;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).FuncType = TLzFuncType.fntTrim;
-                ((TLz_FuncCall)yystack.yyval.yyTLz_node).trimtype = TLzTrimType.trtBoth;
+                ((TLz_FuncCall)yystack.yyval.yyTLz_node).trimtype = TLzTrimType.trtLeading;
                 if (yystack.yyv[yystack.yysp - 1 - 1].yyTLz_node != null)
                 {
                     ((TLz_FuncCall)yystack.yyval.yyTLz_node).args = Self.yaccmakeList1(yystack.yyv[yystack.yysp - 1 - 1].yyTLz_node, true);
@@ -514,7 +514,7 @@ namespace gudusoft.gsqlparser
                 yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).funcnametoken = yystack.yyv[yystack.yysp - 4 - 1].yyTSourceToken;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).FuncType = TLzFuncType.fntTrim;
-                ((TLz_FuncCall)yystack.yyval.yyTLz_node).trimtype = TLzTrimType.trtBoth;
+                ((TLz_FuncCall)yystack.yyval.yyTLz_node).trimtype = TLzTrimType.trtTrailing;
                 if (yystack.yyv[yystack.yysp - 1 - 1].yyTLz_node != null)
                 {
                     ((TLz_FuncCall)yystack.yyval.yyTLz_node).args = Self.yaccmakeList1(yystack.yyv[yystack.yysp - 1 - 1].yyTLz_node, true);
