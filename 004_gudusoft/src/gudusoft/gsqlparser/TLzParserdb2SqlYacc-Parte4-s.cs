@@ -257,7 +257,7 @@ namespace gudusoft.gsqlparser
 					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_FuncCall.wx.hya, true);
 					(a.yyval.yyTLz_Node as TLz_FuncCall).funcnametoken = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).FuncType = TLzFuncType.fntTrim;
-					(a.yyval.yyTLz_Node as TLz_FuncCall).trimtype = TLzTrimType.trtBoth;
+					(a.yyval.yyTLz_Node as TLz_FuncCall).trimtype = TLzTrimType.trtLeading;
 					if (a.yyv[a.yysp - 1 - 1].yyTLz_Node != null)
 					{
 						(a.yyval.yyTLz_Node as TLz_FuncCall).args = ((TLzParserdb2Sql)Self).yaccmakeList1(a.yyv[a.yysp - 1 - 1].yyTLz_Node, true);
@@ -282,7 +282,7 @@ namespace gudusoft.gsqlparser
 					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_FuncCall.wx.hya, true);
 					(a.yyval.yyTLz_Node as TLz_FuncCall).funcnametoken = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).FuncType = TLzFuncType.fntTrim;
-					(a.yyval.yyTLz_Node as TLz_FuncCall).trimtype = TLzTrimType.trtBoth;
+					(a.yyval.yyTLz_Node as TLz_FuncCall).trimtype = TLzTrimType.trtTrailing;
 					if (a.yyv[a.yysp - 1 - 1].yyTLz_Node != null)
 					{
 						(a.yyval.yyTLz_Node as TLz_FuncCall).args = ((TLzParserdb2Sql)Self).yaccmakeList1(a.yyv[a.yysp - 1 - 1].yyTLz_Node, true);
