@@ -141,9 +141,9 @@ class TLzPlsql_CursorDeclStmt: TLzPlsql_Stmt
             }
           }
         }
-        // The whole list is shifted by the length of the text before it plus one for the bracket,
-        // so stacked lines line up after the opening bracket.
-        result = result + lzbasetype.AdjustPos(paramsText, lzbasetype.GetPPLength(result) + 1) + _cursor_parameters_declaration.RawTokens[1].AsText;
+        // The whole list is shifted by the length of the text up to and including the opening
+        // bracket, so stacked lines line up after it.
+        result = result + lzbasetype.AdjustPos(paramsText, lzbasetype.GetPPLength(result)) + _cursor_parameters_declaration.RawTokens[1].AsText;
       }
       if (_returntype != null)
       {
