@@ -159,11 +159,12 @@ namespace gudusoft.gsqlparser
 		public override int DoParseStatement(TCustomSqlStatement pSql)
 		{
 			int Result = -1;
-			// The base result is ignored; 0 is returned once the base call returns.
+			// The base result is ignored; 0 is returned once the base call returns and Root is a
+			// _TMssqlBeginDialog, else -1.
 			base.DoParseStatement(pSql);
 			try
 			{
-				Result = 0;
+				Result = (Root is _TMssqlBeginDialog) ? 0 : -1;
 			}
 			catch (System.Exception E)
 			{
