@@ -96,12 +96,12 @@ namespace gudusoft.gsqlparser
 		public override int DoParseStatement(TCustomSqlStatement pSql)
 		{
 			int Result = -1;
-			// The base call's return value is not used; this method returns 0 whenever the base
-			// call returns.
+			// The base call's return value is not used; this method returns 0 once the base call
+			// returns and Root is a _TMssqlEndConversation, else -1.
 			base.DoParseStatement(pSql);
 			try
 			{
-				Result = 0;
+				Result = (Root is _TMssqlEndConversation) ? 0 : -1;
 			}
 			catch (System.Exception E)
 			{
