@@ -382,15 +382,17 @@ namespace gudusoft.gsqlparser
 #line 694 "mysql.y"
 					case 67 : 
 						// Rules 67 and 68 have no sort clause, so null is passed for it. They
-						// reset subqueryNested without saving it first.
+						// save subqueryNested as rule 66 does before resetting it.
 						u_parsenodes.insertSelectOptions(state.yyv[state.yysp - 2 - 1].yyTLz_Node as TLz_SelectStmt, null, state.yyv[state.yysp - 0 - 1].yyTLz_Node, state.yyv[state.yysp - 1 - 1].yyTLz_Node, null);
 						state.yyval.yyTLz_Node =  state.yyv[state.yysp - 2 - 1].yyTLz_Node;
+						(state.yyval.yyTLz_Node as TLz_SelectStmt).subqueryNestedBeforeOrderby = ((state.yyv[state.yysp - 2 - 1].yyTLz_Node as TLz_SelectStmt).subqueryNested);
 						(state.yyval.yyTLz_Node as TLz_SelectStmt).subqueryNested = 0;
 						break;
 #line 701 "mysql.y"
 					case 68 : 
 						u_parsenodes.insertSelectOptions(state.yyv[state.yysp - 1 - 1].yyTLz_Node as TLz_SelectStmt, null, null, state.yyv[state.yysp - 0 - 1].yyTLz_Node, null);
 						state.yyval.yyTLz_Node =  state.yyv[state.yysp - 1 - 1].yyTLz_Node;
+						(state.yyval.yyTLz_Node as TLz_SelectStmt).subqueryNestedBeforeOrderby = ((state.yyv[state.yysp - 1 - 1].yyTLz_Node as TLz_SelectStmt).subqueryNested);
 						(state.yyval.yyTLz_Node as TLz_SelectStmt).subqueryNested = 0;
 						break;
 #line 708 "mysql.y"
