@@ -290,10 +290,10 @@ namespace gudusoft.gsqlparser
 				}
 				
 				case 58 : {
-					// This takes the same route as rule 57 but with a null sort list, and
-					// subqueryNestedBeforeOrderby is left as it was.
+					// This takes the same route as rule 57 but with a null sort list.
 					u_parsenodes.insertSelectOptions(state.yyv[state.yysp-1-1].yyTLz_Node as TLz_SelectStmt,null,state.yyv[state.yysp-0-1].yyTLz_Node,null,null);
 					state.yyval.yyTLz_Node = state.yyv[state.yysp-1-1].yyTLz_Node;
+					((TLz_SelectStmt) state.yyval.yyTLz_Node).subqueryNestedBeforeOrderby = ((TLz_SelectStmt)state.yyv[state.yysp-1-1].yyTLz_Node).subqueryNested;
 					((TLz_SelectStmt) state.yyval.yyTLz_Node).subqueryNested = 0;
 					break;
 				}
