@@ -90,7 +90,7 @@ namespace gudusoft.gsqlparser
 							// The line break is added only when the restriction node exists, which
 							// keeps this path safe when ViewRestriction is set without that node.
 							Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result);
-							for (var i = 0, stop = Values._ViewRestrictionNode.RawTokens.Count() - 1; i <= stop; i++)
+							for (int i = 0, stop = Values._ViewRestrictionNode.RawTokens.Count() - 1; i <= stop; i++)
 							{
 								Result += Values._ViewRestrictionNode.RawTokens[i].AsPrettyText;
 								// DmChars is placed between tokens and not after the last one, so
