@@ -471,7 +471,7 @@ namespace gudusoft.gsqlparser
 						{
 							// With a restriction set, _ViewRestrictionNode is dereferenced without
 							// a null check, unlike p3_linebreak and the pretty printer.
-							for (var i = 0, stop = Values._ViewRestrictionNode.RawTokens.Count() - 1; i <= stop; i++)
+							for (int i = 0, stop = Values._ViewRestrictionNode.RawTokens.Count() - 1; i <= stop; i++)
 							{
 								Values._ViewRestrictionNode.RawTokens[i].Iterate(pVisitor);
 							}
