@@ -967,7 +967,11 @@ namespace gudusoft.gsqlparser
                                     slashstar = dashdash;
                                 }
                             }
-                            else if (slashstar > 0 && Getyysstate() != 4)
+                            else if (dashdash > 0)
+                            {
+                                slashstar = dashdash;
+                            }
+                            if (slashstar > 0 && Getyysstate() != 4)
                             {
                                 nchars = slashstar - 1;
                             }
