@@ -820,7 +820,11 @@ namespace gudusoft.gsqlparser
                             this.slashstar = this.dashdash;
                         }
                     }
-                    else if ((this.slashstar > 0) && (base.Getyysstate() != 4))
+                    else if (this.dashdash > 0)
+                    {
+                        this.slashstar = this.dashdash;
+                    }
+                    if ((this.slashstar > 0) && (base.Getyysstate() != 4))
                     {
                         this.nchars = this.slashstar - 1;
                     }
