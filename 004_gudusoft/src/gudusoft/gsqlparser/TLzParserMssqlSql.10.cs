@@ -185,9 +185,8 @@ namespace gudusoft.gsqlparser
                                     null,
                                     a.yyv[a.yysp - 1 - 1].yyTLz_Node,null,null );
 
-     // This form does not update subqueryNestedBeforeOrderby, so that field keeps any earlier
-     // value.
-     a.yyval.yyTLz_Node = a.yyv[a.yysp - 2 - 1].yyTLz_Node;  ((TLz_SelectStmt)a.yyval.yyTLz_Node).subqueryNested = 0;  ((TLz_SelectStmt)a.yyval.yyTLz_Node)._selectOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_MssqlOptionClause ;
+     // Before subqueryNested is reset to zero, it is moved into subqueryNestedBeforeOrderby.
+     a.yyval.yyTLz_Node = a.yyv[a.yysp - 2 - 1].yyTLz_Node;  ((TLz_SelectStmt)a.yyval.yyTLz_Node).subqueryNestedBeforeOrderby = (a.yyv[a.yysp - 2 - 1].yyTLz_Node as TLz_SelectStmt).subqueryNested;  ((TLz_SelectStmt)a.yyval.yyTLz_Node).subqueryNested = 0;  ((TLz_SelectStmt)a.yyval.yyTLz_Node)._selectOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_MssqlOptionClause ;
 }
 
         break;
