@@ -132,6 +132,38 @@ namespace Transport.Tests
 		}
 
 		/// <summary>
+		/// A batch still below its upload interval when the profiler shuts down is uploaded by the shutdown.
+		/// </summary>
+		[Fact]
+		public void AzureStorage_ShutdownUploadsTheCurrentBatch()
+		{
+			var container = new BlobContainerClient(Azurite, name);
+			try
+			{
+				ProfilerInfrastructure.Initialize(new EntityFrameworkAppenderConfiguration
+				{
+					AzureStorageConfiguration = new AzureStorageConfiguration
+					{
+						ConnectionString = Azurite,
+						ContainerName = name,
+						CreateContainerIfNotExists = true,
+						TempPath = captureFolder,
+						UploadTimeInterval = TimeSpan.FromHours(1),
+						UploadSizeInBytesInterval = 1024 * 1024
+					}
+				});
+				RunUnitOfWork();
+				ProfilerInfrastructure.Shutdown();
+
+				Assert.Single(container.GetBlobs());
+			}
+			finally
+			{
+				container.DeleteIfExists();
+			}
+		}
+
+		/// <summary>
 		/// A production application (what InitializeForProduction(port, password) sets up) listens with TLS;
 		/// the backend connecting with a wrong password is refused, with the right one it gets the events.
 		/// </summary>
