@@ -211,6 +211,25 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 		}
 
 		[Fact]
+		public void InsertFromSelect_IsNoSelect_AndIsNotOfferedToRun()
+		{
+			Profile.Current = new EntityFrameworkProfile();
+			using (var bridge = new BackendBridge())
+			{
+				bridge.Initialize();
+				bridge.EventsObserver.Publish(new HibernatingRhinos.Profiler.Appender.LoggingEventMessage
+				{
+					Logger = "EntityFramework.Sql", Message = "-- Statement q1\r\nINSERT INTO OrdersArchive (Id)\r\nSELECT Id FROM Orders", Level = Debug, SessionId = "s1", ThreadId = "1", Date = Start
+				});
+				bridge.EventsObserver.WaitForAllMessages();
+
+				var statement = bridge.ModelBuilder.Sessions.Values.Single().GetStatementsSnapshots().Single();
+				Assert.False(statement.IsSelectStatement);
+				Assert.False(statement.CanExecuteQuery);
+			}
+		}
+
+		[Fact]
 		public void Log4JXmlFile_LoadsWithTheHibernateEdition()
 		{
 			Profile.Current = new HibernateProfile();
