@@ -31,7 +31,18 @@ namespace HibernatingRhinos.Profiler.Appender.StackTraces
 
 		public override int GetHashCode()
 		{
-			return (Frames != null ? Frames.GetHashCode() : 0);
+			if (Frames == null)
+				return 0;
+
+			int result = 0;
+			foreach (var frame in Frames)
+			{
+				unchecked
+				{
+					result = (result * 397) ^ (frame != null ? frame.GetHashCode() : 0);
+				}
+			}
+			return result;
 		}
 		/// <summary>
 		/// Creates an empty instance for serialization
