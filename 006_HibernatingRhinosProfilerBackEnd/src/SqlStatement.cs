@@ -84,8 +84,8 @@ namespace HibernatingRhinos.Profiler.BackEnd
 					.Where(line => !line.StartsWith("USE", StringComparison.InvariantCultureIgnoreCase) &&
 								   !line.StartsWith("--", StringComparison.InvariantCultureIgnoreCase) &&
 								   !line.StartsWith("/*", StringComparison.InvariantCultureIgnoreCase))
-					.FirstOrDefault(line => line.StartsWith("SELECT", StringComparison.InvariantCultureIgnoreCase));
-				return result != null;
+					.FirstOrDefault(line => line.Length > 0);
+				return result != null && result.StartsWith("SELECT", StringComparison.InvariantCultureIgnoreCase);
 			}
 		}
 
