@@ -117,9 +117,9 @@ namespace gudusoft.gsqlparser
                 catch (System.Exception E){
                     Borland.Delphi.Units.System.fao = E;
                     System.Exception e = E;
-                    new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlDropViewMeta) +
-                                                         " Iterate");
                     Borland.Delphi.Units.System.fao = null;
+                    throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlDropViewMeta) +
+                                                         " Iterate");
                 }
             }
             finally
@@ -263,9 +263,9 @@ namespace gudusoft.gsqlparser
                 {
                     Borland.Delphi.Units.System.fao = E;
                     System.Exception e = E;
-                    new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlDropTableMeta) +
-                                                         " Iterate");
                     Borland.Delphi.Units.System.fao = null;
+                    throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlDropTableMeta) +
+                                                         " Iterate");
                 }
             }
             finally
@@ -628,9 +628,9 @@ namespace gudusoft.gsqlparser
                 {
                     Borland.Delphi.Units.System.fao = E;
                     System.Exception e = E;
-                    new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlDropIndexMeta) +
-                                                         " Iterate");
                     Borland.Delphi.Units.System.fao = null;
+                    throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlDropIndexMeta) +
+                                                         " Iterate");
                 }
             }
             finally
@@ -836,9 +836,9 @@ namespace gudusoft.gsqlparser
                 {
                     Borland.Delphi.Units.System.fao = E;
                     System.Exception e = E;
-                    new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlDropDbObjectMeta) +
-                                                         " Iterate");
                     Borland.Delphi.Units.System.fao = null;
+                    throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlDropDbObjectMeta) +
+                                                         " Iterate");
                 }
             }
             finally

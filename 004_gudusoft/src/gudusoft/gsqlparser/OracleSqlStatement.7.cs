@@ -294,11 +294,10 @@ internal class TOracleCreateMaterializedViewStmt : TCustomOracleSqlStmt {
       catch(System.Exception e) {
         Borland.Delphi.Units.System.fao = e;
         System.Exception E = e;
-        // The exception built here is never thrown, so a failure in any child's Iterate is
-        // swallowed and the walk simply stops at that child; the finally block still restores
-        // Depth.
-        new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TOracleCreateMaterializedViewStmt.MetaClass) + " Iterate");
         Borland.Delphi.Units.System.fao = null;
+        // A failure in any child's Iterate is rethrown as an Iterate error and ends the walk;
+        // the finally block still restores Depth.
+        throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TOracleCreateMaterializedViewStmt.MetaClass) + " Iterate");
       }
       finally {
         // Depth is decremented in finally so the visitor's nesting level stays balanced even when
@@ -544,10 +543,9 @@ internal class TOracleCreateMaterializedViewLogStmt : TCustomOracleSqlStmt {
       catch(System.Exception e) {
         Borland.Delphi.Units.System.fao = e;
         System.Exception E = e;
-        // As in the view statement, this exception is created but not thrown, so iteration
-        // failures are silently dropped.
-        new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TOracleCreateMaterializedViewLogStmt.MetaClass) + " Iterate");
         Borland.Delphi.Units.System.fao = null;
+        // As in the view statement, iteration failures are rethrown as an Iterate error.
+        throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TOracleCreateMaterializedViewLogStmt.MetaClass) + " Iterate");
       }
       finally {
         pVisitor.Depth = pVisitor.Depth - 1;

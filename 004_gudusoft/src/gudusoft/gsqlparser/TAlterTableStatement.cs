@@ -378,10 +378,9 @@ namespace gudusoft.gsqlparser
 					catch (Exception e)
 					{
 						System.CurrentException = e;
-						// The exception object is built but never thrown, so a failure ends the
-						// walk quietly and PostExecute is skipped.
-						new Exception(TLzComponent.ClassName(System.GetMetaFromObject(this) as TAlterTableStatement.MetaTAlterTableStatement) + " Iterate");
 						System.CurrentException = null;
+						// A failure is rethrown as an Iterate error, and PostExecute is skipped.
+						throw new Exception(TLzComponent.ClassName(System.GetMetaFromObject(this) as TAlterTableStatement.MetaTAlterTableStatement) + " Iterate");
 					}
 				}
 				finally

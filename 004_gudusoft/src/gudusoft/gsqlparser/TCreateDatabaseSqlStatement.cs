@@ -169,10 +169,10 @@ namespace gudusoft.gsqlparser
 				catch (System.Exception ex)
 				{
 					Borland.Delphi.Units.System.fao = ex;
-					// The exception built here is never thrown, so a failure while visiting ends
-					// quietly after Depth is restored.
-					new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TCreateDatabaseSqlStatement.ajp) + " Iterate");
 					Borland.Delphi.Units.System.fao = null;
+					// A failure while visiting is rethrown as an Iterate error after Depth is
+					// restored.
+					throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TCreateDatabaseSqlStatement.ajp) + " Iterate");
 				}
 				finally
 				{

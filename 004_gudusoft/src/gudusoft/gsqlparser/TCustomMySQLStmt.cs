@@ -466,12 +466,12 @@ namespace gudusoft.gsqlparser
 				}
 				catch (Exception ex)
 				{
-					// Exceptions from the walk are stored and then cleared, so the caller never
-					// sees them.
+					// Exceptions from the walk are stored, cleared and rethrown as an Iterate
+					// error.
 					global::Borland.Delphi.Units.System.fao = ex;
 					object obj = ex;
-					new Exception(TLzComponent.ClassName(global::Borland.Delphi.Units.System.fcc(this) as TMySQLReturn.apv) + " Iterate");
 					global::Borland.Delphi.Units.System.fao = null;
+					throw new Exception(TLzComponent.ClassName(global::Borland.Delphi.Units.System.fcc(this) as TMySQLReturn.apv) + " Iterate");
 				}
 				finally
 				{

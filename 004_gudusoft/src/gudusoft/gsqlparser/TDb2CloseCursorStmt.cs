@@ -138,8 +138,8 @@ namespace gudusoft.gsqlparser
                 catch (global::System.Exception exception)
                 {
                     global::Borland.Delphi.Units.System.fao = exception;
-                    new global::System.Exception(TLzComponent.ClassName((object)global::Borland.Delphi.Units.System.fcc(this) as TDb2CloseCursorStmt.ang) + " Iterate");
                     global::Borland.Delphi.Units.System.fao = null;
+                    throw new global::System.Exception(TLzComponent.ClassName((object)global::Borland.Delphi.Units.System.fcc(this) as TDb2CloseCursorStmt.ang) + " Iterate");
                 }
                 finally
                 {

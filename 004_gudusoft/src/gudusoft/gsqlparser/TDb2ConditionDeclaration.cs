@@ -119,8 +119,8 @@ namespace gudusoft.gsqlparser
 			catch (Exception e)
 			{
                 Borland.Delphi.Units.System.fao = e;
-                new System.Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2ConditionDeclaration.MetaClass), " Iterate"));
                 Borland.Delphi.Units.System.fao = null;
+                throw new System.Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2ConditionDeclaration.MetaClass), " Iterate"));
 			}
 			finally
 			{

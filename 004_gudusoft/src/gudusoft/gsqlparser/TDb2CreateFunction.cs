@@ -373,8 +373,8 @@ namespace gudusoft.gsqlparser
                     catch (Exception ex)
                     {
                         Borland.Delphi.Units.System.fao = ex;
-                        new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2CreateFunction.MetaClass) + " Iterate");
                         Borland.Delphi.Units.System.fao = null;
+                        throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2CreateFunction.MetaClass) + " Iterate");
                     }
                 }
                 finally

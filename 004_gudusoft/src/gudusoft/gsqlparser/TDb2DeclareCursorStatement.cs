@@ -211,8 +211,8 @@ namespace gudusoft.gsqlparser
 				{
 					DelphiSystem.fao = ex;
 					Exception E = ex;
-					new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as TDb2DeclareCursorStatement.MetaTDb2DeclareCursorStatement) + " Iterate");
 					DelphiSystem.fao = null;
+					throw new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as TDb2DeclareCursorStatement.MetaTDb2DeclareCursorStatement) + " Iterate");
 				}
 			} finally
 			{

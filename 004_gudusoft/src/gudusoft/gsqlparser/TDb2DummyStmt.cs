@@ -126,8 +126,8 @@ namespace gudusoft.gsqlparser
 					{
 						Borland.Delphi.Units.System.fao = ex;
 						Exception lstrException = ex;
-						new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2DummyStmt.TDb2DummyStmtClass) + " Iterate");
 						Borland.Delphi.Units.System.fao = null;
+						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2DummyStmt.TDb2DummyStmtClass) + " Iterate");
 					}
 				}
 				finally

@@ -166,7 +166,7 @@ namespace gudusoft.gsqlparser
 				}
 				catch ( Exception )
 				{
-					new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassType(this) as TDb2LoopStmt.MetaTDb2LoopStmt) + " Iterate");
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassType(this) as TDb2LoopStmt.MetaTDb2LoopStmt) + " Iterate");
 				}
 				finally
 				{
@@ -423,7 +423,7 @@ namespace gudusoft.gsqlparser
 				}
 				catch ( Exception )
 				{
-					new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassType(this) as TDb2OpenCursorStmt.MetaTDb2OpenCursorStmt) + " Iterate");
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassType(this) as TDb2OpenCursorStmt.MetaTDb2OpenCursorStmt) + " Iterate");
 				}
 				finally
 				{
@@ -684,7 +684,7 @@ namespace gudusoft.gsqlparser
 				}
 				catch ( Exception )
 				{
-					new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassType(this) as TDb2SetVariableStatement.MetaTDb2SetVariableStatement) + " Iterate");
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassType(this) as TDb2SetVariableStatement.MetaTDb2SetVariableStatement) + " Iterate");
 				}
 				finally
 				{

@@ -248,6 +248,7 @@ namespace gudusoft.gsqlparser
 				{
 					Exception vE = E;
 					Exception E1 = new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as MetaTDb2RepeatStmt) + " Iterate");
+					throw E1;
 				}
 				finally
 				{

@@ -143,8 +143,8 @@ namespace gudusoft.gsqlparser
 			catch (Exception e)
 			{
                 Borland.Delphi.Units.System.fao = e;
-                new System.Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2ReturnCodesDeclaration.MetaClass), " Iterate"));
                 Borland.Delphi.Units.System.fao = null;
+                throw new System.Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2ReturnCodesDeclaration.MetaClass), " Iterate"));
 			}
 			finally
 			{

@@ -143,6 +143,7 @@ object ex = e;
     Exception l_e = ex as Exception;
     Exception e1 = new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2SqlProcedureStatement.amt) + " Iterate");
     Borland.Delphi.Units.System.fao = null;
+    throw e1;
 }
 finally
 {

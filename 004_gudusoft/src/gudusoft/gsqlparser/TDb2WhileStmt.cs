@@ -305,8 +305,8 @@ namespace gudusoft.gsqlparser {
 						catch (System.Exception exception)
 						{
 							Borland.Delphi.Units.System.fao = exception;
-							new System.Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2WhileStmt.aou), " Iterate"));
 							Borland.Delphi.Units.System.fao = null;
+							throw new System.Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2WhileStmt.aou), " Iterate"));
 						}
 					}
 				}

@@ -362,10 +362,9 @@ namespace gudusoft.gsqlparser
 				catch (System.Exception ex)
 				{
 					Borland.Delphi.Units.System.fao = ex;
-					// This exception is only created and never thrown, so failures are swallowed
-					// after Depth is restored.
-					new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDropTableSqlStatement.ajr) + " Iterate");
 					Borland.Delphi.Units.System.fao = null;
+					// Failures are rethrown as an Iterate error after Depth is restored.
+					throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDropTableSqlStatement.ajr) + " Iterate");
 				}
 				finally
 				{

@@ -3299,12 +3299,12 @@ namespace gudusoft.gsqlparser
                     }
                     catch (Exception e)
                     {
-                        // An exception from a child is stored and then cleared, so it never leaves
-                        // Iterate. PostExecute is skipped for that node, but the finally block
+                        // An exception from a child is stored, cleared and rethrown as an Iterate
+                        // error. PostExecute is skipped for that node, but the finally block
                         // still restores Depth.
                         Borland.Delphi.Units.System.fao = e;
-                        new Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzAlterTableOption.MetaClass), " Iterate"));
                         Borland.Delphi.Units.System.fao = null;
+                        throw new Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzAlterTableOption.MetaClass), " Iterate"));
                     }
                 }
                 finally

@@ -101,8 +101,8 @@ namespace gudusoft.gsqlparser
 					catch (Exception ex)
 					{
 						Borland.Delphi.Units.System.fao = ex;
-						new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzConstraintColumn.ColumnMeta) + " Iterate");
 						Borland.Delphi.Units.System.fao = null;
+						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzConstraintColumn.ColumnMeta) + " Iterate");
 					}
 				}
 				finally

@@ -194,11 +194,11 @@ namespace gudusoft.gsqlparser
 				catch (System.Exception E)
 				{
 					Borland.Delphi.Units.System.fao = E;
-					// The exception object is built but never thrown, so failures during the visit
-					// are swallowed and Depth is still restored.
-					new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzJoinList.MetaTLzJoinList) + 
-						" Iterate");
 					Borland.Delphi.Units.System.fao = null;
+					// Failures during the visit are rethrown as an Iterate error and Depth is still
+					// restored.
+					throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzJoinList.MetaTLzJoinList) + 
+						" Iterate");
 				}
 				finally
 				{

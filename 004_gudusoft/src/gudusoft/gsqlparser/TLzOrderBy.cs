@@ -388,8 +388,8 @@ namespace gudusoft.gsqlparser
 
             /// <summary>
             /// Depth is raised before PreExecute and lowered in finally, so it stays balanced even
-            /// when a child throws. An exception is caught and not rethrown, which skips
-            /// PostExecute for this node.
+            /// when a child throws. An exception is caught and rethrown as an Iterate error, which
+            /// skips PostExecute for this node.
             /// </summary>
             public override void Iterate(TLzVisitorAbs pVisitor)
             {
@@ -462,6 +462,7 @@ namespace gudusoft.gsqlparser
                         DelphiSystem.fao = ex;
                         Exception _ = new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as Meta) + " Iterate");
                         DelphiSystem.fao = null;
+                        throw _;
                     }
                     finally
                     {

@@ -133,9 +133,9 @@ namespace gudusoft.gsqlparser
 					catch (System.Exception _ex)
 					{
 						Borland.Delphi.Units.System.ExceptObject = _ex;
-						new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaFromObject(this) as TLzPlsql_AssignStmt.FactoryDynMethods) +
-							" Iterate");
 						Borland.Delphi.Units.System.ExceptObject = null;
+						throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaFromObject(this) as TLzPlsql_AssignStmt.FactoryDynMethods) +
+							" Iterate");
 					}
 				}
 				finally

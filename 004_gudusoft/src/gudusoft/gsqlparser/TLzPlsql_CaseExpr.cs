@@ -222,8 +222,8 @@ namespace gudusoft.gsqlparser
 				catch (Exception e)
 				{
 					Borland.Delphi.Units.System.fao = e;
-					new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as CaseExprMetaClass) + " Iterate");
 					Borland.Delphi.Units.System.fao = null;
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as CaseExprMetaClass) + " Iterate");
 				}
 				finally
 				{

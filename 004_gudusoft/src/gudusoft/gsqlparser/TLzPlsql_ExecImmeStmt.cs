@@ -336,8 +336,8 @@ internal class TLzPlsql_ExecImmeStmt: TLzPlsql_Stmt
 			catch (Exception E)
 			{
 				Exception Errorex = E;
-				new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLzPlsql_ExecImmeStmt.aco) + " Iterate");
 				Errorex = null;
+				throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLzPlsql_ExecImmeStmt.aco) + " Iterate");
 			}
 			finally
 			{

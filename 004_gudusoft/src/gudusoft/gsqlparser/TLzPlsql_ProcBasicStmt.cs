@@ -151,8 +151,8 @@ namespace gudusoft.gsqlparser
                 {
                     Borland.Delphi.Units.System.fao = ex;
                     Exception e = ex;
-                    new Exception((string)TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzPlsql_ProcBasicStmt.MetaClass) + " Iterate");
                     Borland.Delphi.Units.System.fao = null;
+                    throw new Exception((string)TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzPlsql_ProcBasicStmt.MetaClass) + " Iterate");
                 }
                 finally
                 {

@@ -178,8 +178,8 @@ namespace gudusoft.gsqlparser
                     catch (System.Exception E)
                     {
                         Borland.Delphi.Units.System.fao = E;
-                        new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as gudusoft.gsqlparser.TLzPlsql_ReturnStmt.asr) + " Iterate");
                         Borland.Delphi.Units.System.fao = null;
+                        throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as gudusoft.gsqlparser.TLzPlsql_ReturnStmt.asr) + " Iterate");
                     }
                 }
                 finally

@@ -144,10 +144,11 @@ namespace gudusoft.gsqlparser
                 }
                 catch (Exception caught)
                 {
-                    // Exceptions from visiting are caught here and do not propagate to the caller.
+                    // Exceptions from visiting are caught here and rethrown as an Iterate error.
                     Borland.Delphi.Units.System.fao = caught;
                     System.Exception exception1 = new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as MetaClass) + " Iterate");
                     Borland.Delphi.Units.System.fao = null;
+                    throw exception1;
                 }
                 finally
                 {

@@ -140,10 +140,10 @@ namespace gudusoft.gsqlparser
 					catch (Exception ex)
 					{
 						System.fao = ex;
-						// The created exception is discarded, so a child failure ends the visit
-						// without PostExecute.
-						new Exception(TLzComponent.ClassName(System.fcc(this) as TLz_CreateIndexOption.MetaClass) + " Iterate");
 						System.fao = null;
+						// A child failure is rethrown as an Iterate error and ends the visit
+						// without PostExecute.
+						throw new Exception(TLzComponent.ClassName(System.fcc(this) as TLz_CreateIndexOption.MetaClass) + " Iterate");
 					}
 				}
 				finally

@@ -107,8 +107,8 @@ namespace gudusoft.gsqlparser
 					catch (Exception ex)
 					{
 						System.fao = ex;
-						new Exception(TLzComponent.ClassName(System.fcc(this) as TLz_CreateIndexOption_Include.MetaClass) + " Iterate");
 						System.fao = null;
+						throw new Exception(TLzComponent.ClassName(System.fcc(this) as TLz_CreateIndexOption_Include.MetaClass) + " Iterate");
 					}
 				}
 				finally

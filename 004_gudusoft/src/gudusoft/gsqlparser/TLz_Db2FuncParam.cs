@@ -124,8 +124,8 @@ namespace gudusoft.gsqlparser
 				catch (Exception E)
 				{
 					Borland.Delphi.Units.System.fao = E;
-					new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as anm) + " Iterate");
 					Borland.Delphi.Units.System.fao = null;
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as anm) + " Iterate");
 				}
 				finally
 				{

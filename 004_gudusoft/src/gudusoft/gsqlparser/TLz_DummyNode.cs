@@ -220,10 +220,11 @@ namespace gudusoft.gsqlparser
 				catch (Exception ex)
 				{
 					Borland.Delphi.Units.System.fao = ex;
-                    // The exception is caught here and IterateAllTokens returns normally, so the
-                    // visitor sees no failure; the finally block still restores Depth.
+                    // The exception is caught here and rethrown as an Iterate error; the finally
+                    // block still restores Depth.
                     Exception e = new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_DummyNode.vz) + " Iterate");
 					Borland.Delphi.Units.System.fao = null;
+					throw e;
 				}
 				finally
 				{

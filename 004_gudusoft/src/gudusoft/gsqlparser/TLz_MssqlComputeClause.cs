@@ -147,8 +147,8 @@ namespace gudusoft.gsqlparser
 				catch (Exception E)
 				{
 					Borland.Delphi.Units.System.fao = E;
-					new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_MssqlComputeClause.ClassRef) + " Iterate");
 					Borland.Delphi.Units.System.fao = null;
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_MssqlComputeClause.ClassRef) + " Iterate");
 				}
 				finally
 				{

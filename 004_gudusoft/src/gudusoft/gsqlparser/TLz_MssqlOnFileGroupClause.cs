@@ -221,10 +221,9 @@ namespace gudusoft.gsqlparser
 					catch (Exception ex)
 					{
 						System.fao = ex;
-						// This exception is created but not raised, so child errors are swallowed
-						// here.
-						new Exception(TLzComponent.ClassName(System.fcc(this) as TLz_MssqlOnFileGroupClause.MetaClass) + " Iterate");
 						System.fao = null;
+						// Child errors are rethrown here as an Iterate error.
+						throw new Exception(TLzComponent.ClassName(System.fcc(this) as TLz_MssqlOnFileGroupClause.MetaClass) + " Iterate");
 					}
 				}
 				finally

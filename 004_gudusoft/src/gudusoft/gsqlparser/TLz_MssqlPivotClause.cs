@@ -156,8 +156,8 @@ namespace gudusoft.gsqlparser
 					catch (System.Exception E)
 					{
 						Borland.Delphi.Units.System.CurrentException = E;
-						new System.Exception(TLzComponent.ClassName((Borland.Delphi.Units.System.GetMetaClass(this) as TLz_MssqlPivotClause.comparerclass)) + " Iterate");
 						Borland.Delphi.Units.System.CurrentException = null;
+						throw new System.Exception(TLzComponent.ClassName((Borland.Delphi.Units.System.GetMetaClass(this) as TLz_MssqlPivotClause.comparerclass)) + " Iterate");
 					}
 				}
 				finally

@@ -622,9 +622,9 @@ namespace gudusoft.gsqlparser
                 }
                 catch (Exception)
                 {
-                    // The exception object is created but never thrown, so a failure during
-                    // iteration is swallowed after the depth is restored.
-                    new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as aki) + " Iterate");
+                    // A failure during iteration is rethrown as an Iterate error, and the depth is
+                    // restored.
+                    throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as aki) + " Iterate");
                 }
                 finally
                 {

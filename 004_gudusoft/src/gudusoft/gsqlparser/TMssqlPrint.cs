@@ -90,15 +90,16 @@ namespace gudusoft.gsqlparser
                 {
                     pVisitor.PreExecute(this);
                     Root.RawTokens[0].Iterate(pVisitor);
-                    // This call has no null check, so a null expr throws here. The catch swallows
-                    // it, which skips PostExecute.
+                    // This call has no null check, so a null expr throws here. The catch rethrows
+                    // it as an Iterate error, which skips PostExecute.
                     expr.Iterate(pVisitor);
                     pVisitor.PostExecute(this);
                 }
                 catch (Exception e)
                 {
-                    // E_ is built but never thrown, so the failure is silent.
+                    // The failure is rethrown as E_.
                     Exception E_ = new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
+                    throw E_;
                 }
                 finally
                 {

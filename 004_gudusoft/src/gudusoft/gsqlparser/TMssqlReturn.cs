@@ -114,8 +114,8 @@ namespace gudusoft.gsqlparser
         }
 
         /// <summary>
-        /// Depth is restored in the finally block even when the walk throws. Exceptions are not
-        /// rethrown.
+        /// Depth is restored in the finally block even when the walk throws. Exceptions are
+        /// rethrown as an Iterate error.
         /// </summary>
         public override void Iterate(TLzVisitorAbs pVisitor)
         {
@@ -132,8 +132,9 @@ namespace gudusoft.gsqlparser
                 }
                 catch (Exception e)
                 {
-                    // E_ is built but never thrown, so the failure is silent.
+                    // The failure is rethrown as E_.
                     Exception E_ = new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
+                    throw E_;
                 }
                 finally
                 {

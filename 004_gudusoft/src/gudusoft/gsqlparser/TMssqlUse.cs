@@ -96,8 +96,9 @@ namespace gudusoft.gsqlparser
                 }
                 catch (Exception e)
                 {
-                    // E_ is built but never thrown, so the failure is silent.
+                    // The failure is rethrown as E_.
                     Exception E_ = new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
+                    throw E_;
                 }
                 finally
                 {

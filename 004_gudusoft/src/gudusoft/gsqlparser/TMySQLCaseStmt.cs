@@ -209,9 +209,9 @@ protected internal override void BuildSql()
 			}
 			pVisitor.PostExecute(this);
 			} catch (Exception e) {
-				// The new exception is only assigned to the local variable and never thrown, so
-				// any failure while visiting ends the walk quietly.
+				// Any failure while visiting is rethrown as an Iterate error.
 				e = new Exception(TLzComponent.ClassName(this) + " Iterate");
+				throw e;
 			}  finally {
 				pVisitor.Depth --;
 			}

@@ -114,8 +114,8 @@ namespace gudusoft.gsqlparser
                 catch (Exception e)
                 {
                     Borland.Delphi.Units.System.fao = e;
-                    new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMySQLFetchCursor.MetaClass) + " Iterate");
                     Borland.Delphi.Units.System.fao = null;
+                    throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMySQLFetchCursor.MetaClass) + " Iterate");
                 }
                 finally
                 {

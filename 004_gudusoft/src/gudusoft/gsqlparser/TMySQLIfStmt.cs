@@ -189,7 +189,7 @@ protected internal override void BuildSql()
 				return;
 			}
 			// Depth stays balanced through finally even if a child visit throws; such errors are
-			// swallowed because the new exception is never thrown.
+			// rethrown as an Iterate error.
 			pVisitor.Depth ++;
 			try {
 
@@ -227,6 +227,7 @@ protected internal override void BuildSql()
 			pVisitor.PostExecute(this);
 			} catch (Exception e) {
 				e = new Exception(TLzComponent.ClassName(this) + " Iterate");
+				throw e;
 			}  finally {
 				pVisitor.Depth --;
 			}

@@ -91,8 +91,8 @@ namespace gudusoft.gsqlparser
                 catch (Exception e)
                 {
                     Borland.Delphi.Units.System.fao = e;
-                    new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMySQLOpenCursor.MetaClass) + " Iterate");
                     Borland.Delphi.Units.System.fao = null;
+                    throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMySQLOpenCursor.MetaClass) + " Iterate");
                 }
                 finally
                 {

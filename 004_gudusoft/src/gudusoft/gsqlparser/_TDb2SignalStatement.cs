@@ -109,8 +109,8 @@ namespace gudusoft.gsqlparser {
 						catch (System.Exception exception)
 						{
 							Borland.Delphi.Units.System.fao = exception;
-							new System.Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TDb2SignalStatement.aos), " Iterate"));
 							Borland.Delphi.Units.System.fao = null;
+							throw new System.Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TDb2SignalStatement.aos), " Iterate"));
 						}
 					}
 				}

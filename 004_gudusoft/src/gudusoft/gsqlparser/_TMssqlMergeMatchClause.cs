@@ -304,10 +304,10 @@ namespace gudusoft.gsqlparser
 					catch (Exception ex)
 					{
 						System.fao = ex;
-						// The exception built here is never thrown, so a failing child visit ends
-						// silently after PreExecute without PostExecute.
-						new Exception(TLzComponent.ClassName(System.fcc(this) as _TMssqlMergeMatchClause.MetaClass) + " Iterate");
 						System.fao = null;
+						// A failing child visit is rethrown as an Iterate error, after PreExecute
+						// and without PostExecute.
+						throw new Exception(TLzComponent.ClassName(System.fcc(this) as _TMssqlMergeMatchClause.MetaClass) + " Iterate");
 					}
 				}
 				finally

@@ -94,8 +94,8 @@ internal class _TMssqlTableHintItem : _TMssqlElement
 			catch (System.Exception E)
 			{
 				Borland.Delphi.Units.System.fao = E;
-				new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TMssqlTableHintItem.MetaClass) + " Iterate");
 				Borland.Delphi.Units.System.fao = null;
+				throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TMssqlTableHintItem.MetaClass) + " Iterate");
 			}
 			finally
 			{

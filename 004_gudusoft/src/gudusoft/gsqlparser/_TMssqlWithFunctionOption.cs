@@ -160,8 +160,8 @@ namespace gudusoft.gsqlparser
 				catch (Exception E)
 				{
 					Borland.Delphi.Units.System.fao = E;
-					new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TMssqlWithFunctionOption.ClassRef) + " Iterate");
 					Borland.Delphi.Units.System.fao = null;
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TMssqlWithFunctionOption.ClassRef) + " Iterate");
 				}
 				finally
 				{

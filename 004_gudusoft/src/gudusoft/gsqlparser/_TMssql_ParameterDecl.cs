@@ -115,10 +115,9 @@ namespace gudusoft.gsqlparser
 				catch (Exception E)
 				{
 					Borland.Delphi.Units.System.fao = E;
-					// The exception is built but never thrown, so a failure in a child visit is
-					// swallowed here.
-					new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TMssql_ParameterDecl.ClassRef) + " Iterate");
 					Borland.Delphi.Units.System.fao = null;
+					// A failure in a child visit is rethrown here as an Iterate error.
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TMssql_ParameterDecl.ClassRef) + " Iterate");
 				}
 				finally
 				{

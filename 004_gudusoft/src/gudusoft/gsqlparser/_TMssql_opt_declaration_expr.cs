@@ -119,8 +119,8 @@ namespace gudusoft.gsqlparser
 				catch (Exception E)
 				{
 					Borland.Delphi.Units.System.fao = E;
-					new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TMssql_opt_declaration_expr.ClassRef) + " Iterate");
 					Borland.Delphi.Units.System.fao = null;
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TMssql_opt_declaration_expr.ClassRef) + " Iterate");
 				}
 				finally
 				{

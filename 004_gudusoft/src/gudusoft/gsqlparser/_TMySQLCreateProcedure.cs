@@ -278,8 +278,8 @@ namespace gudusoft.gsqlparser
 					catch (System.Exception exceptionRetVal)
 					{
                         Borland.Delphi.Units.System.ExceptObject = exceptionRetVal;
-						new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaFromObject(this) as TLz_MySQLFuncParam.MetaClass) + " Iterate");
 						Borland.Delphi.Units.System.ExceptObject = null;
+						throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaFromObject(this) as TLz_MySQLFuncParam.MetaClass) + " Iterate");
 					}
 				}
 				finally
@@ -1024,8 +1024,8 @@ namespace gudusoft.gsqlparser
 					catch (System.Exception exceptionRetVal)
 					{
 						Borland.Delphi.Units.System.ExceptObject = exceptionRetVal;
-						new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaFromObject(this) as _TMySQLElseIf.MetaClass) + " Iterate");
 						Borland.Delphi.Units.System.ExceptObject = null;
+						throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaFromObject(this) as _TMySQLElseIf.MetaClass) + " Iterate");
 					}
 				}
 				finally

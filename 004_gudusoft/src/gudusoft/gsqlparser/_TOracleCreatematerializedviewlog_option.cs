@@ -112,8 +112,8 @@ namespace gudusoft.gsqlparser
                     catch (Exception exception)
                     {
                         Borland.Delphi.Units.System.ExceptObject = exception;
-                        new Exception(String.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as _TOracleCreatematerializedviewlog_option.Meta_TOracleCreatematerializedviewlog_option), " Iterate"));
                         Borland.Delphi.Units.System.ExceptObject = null;
+                        throw new Exception(String.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as _TOracleCreatematerializedviewlog_option.Meta_TOracleCreatematerializedviewlog_option), " Iterate"));
                     }
                 }
                 finally

@@ -127,8 +127,8 @@ namespace gudusoft.gsqlparser
                     catch (Exception exception)
                     {
                         Borland.Delphi.Units.System.ExceptObject = exception;
-                        new Exception(String.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as _TOracleCreatematerializedviewlog_withoption.Meta_TOracleCreatematerializedviewlog_withoption), " Iterate"));
                         Borland.Delphi.Units.System.ExceptObject = null;
+                        throw new Exception(String.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as _TOracleCreatematerializedviewlog_withoption.Meta_TOracleCreatematerializedviewlog_withoption), " Iterate"));
                     }
                 }
                 finally

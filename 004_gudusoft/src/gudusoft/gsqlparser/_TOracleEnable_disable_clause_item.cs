@@ -204,6 +204,7 @@ namespace gudusoft.gsqlparser
 				{
 					System.Exception LzException = E;
 					System.Exception S1 = new Exception(TLzComponent.ClassName(this) + " Iterate");
+					throw S1;
 				}
 				finally
 				{

@@ -127,6 +127,7 @@ namespace gudusoft.gsqlparser
 						Exception ex2 = ex;
 						Exception ex3 = new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
 						DelphiSystem.fao = null;
+						throw ex3;
 					}
 				}
 				finally

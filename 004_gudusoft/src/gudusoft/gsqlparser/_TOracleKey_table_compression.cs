@@ -96,8 +96,8 @@ namespace gudusoft.gsqlparser
                     catch (Exception exception)
                     {
                         Borland.Delphi.Units.System.ExceptObject = exception;
-                        new Exception(String.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as _TOracleKey_table_compression.Meta_TOracleKey_table_compression), " Iterate"));
                         Borland.Delphi.Units.System.ExceptObject = null;
+                        throw new Exception(String.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as _TOracleKey_table_compression.Meta_TOracleKey_table_compression), " Iterate"));
                     }
                 }
                 finally

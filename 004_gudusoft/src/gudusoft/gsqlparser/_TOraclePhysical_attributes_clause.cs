@@ -108,8 +108,8 @@ namespace gudusoft.gsqlparser
                     catch (Exception exception)
                     {
                         Borland.Delphi.Units.System.ExceptObject = exception;
-                        new Exception(String.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as _TOraclePhysical_attributes_clause.Meta_TOraclePhysical_attributes_clause), " Iterate"));
                         Borland.Delphi.Units.System.ExceptObject = null;
+                        throw new Exception(String.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as _TOraclePhysical_attributes_clause.Meta_TOraclePhysical_attributes_clause), " Iterate"));
                     }
                 }
                 finally

@@ -89,8 +89,8 @@ namespace gudusoft.gsqlparser
                     catch (Exception exception)
                     {
                         Borland.Delphi.Units.System.ExceptObject = exception;
-                        new Exception(String.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as _TOraclePhysical_attributes_clause_item.Meta_TOraclePhysical_attributes_clause_item), " Iterate"));
                         Borland.Delphi.Units.System.ExceptObject = null;
+                        throw new Exception(String.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as _TOraclePhysical_attributes_clause_item.Meta_TOraclePhysical_attributes_clause_item), " Iterate"));
                     }
                 }
                 finally

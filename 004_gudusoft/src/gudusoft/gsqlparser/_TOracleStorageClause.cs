@@ -135,8 +135,8 @@ namespace gudusoft.gsqlparser
                     catch (Exception exception)
                     {
                         Borland.Delphi.Units.System.ExceptObject = exception;
-                        new Exception(String.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as _TOracleStorageClause.Meta_TOracleStorageClause), " Iterate"));
                         Borland.Delphi.Units.System.ExceptObject = null;
+                        throw new Exception(String.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as _TOracleStorageClause.Meta_TOracleStorageClause), " Iterate"));
                     }
                 }
                 finally

@@ -95,10 +95,10 @@ namespace gudusoft.gsqlparser
 					catch (Exception e)
 					{
 						System.CurrentException = e;
-						// The exception object is built but never thrown, so a failure in any
-						// child ends this walk quietly and PostExecute is skipped.
-						new Exception(TLzComponent.ClassName(System.GetMetaFromObject(this) as _TOracleViewAliasItem.Meta_TOracleViewAliasItem) + " Iterate");
 						System.CurrentException = null;
+						// A failure in any child is rethrown as an Iterate error, and PostExecute
+						// is skipped.
+						throw new Exception(TLzComponent.ClassName(System.GetMetaFromObject(this) as _TOracleViewAliasItem.Meta_TOracleViewAliasItem) + " Iterate");
 					}
 				}
 				finally

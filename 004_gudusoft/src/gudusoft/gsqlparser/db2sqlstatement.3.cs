@@ -147,8 +147,8 @@ namespace gudusoft.gsqlparser
                     catch (Exception exception2)
                     {
                         System.fao = exception2;
-                        new Exception(TLzComponent.ClassName(System.fcc(this) as _TDb2ElseIfMeta) + " Iterate");
                         System.fao = null;
+                        throw new Exception(TLzComponent.ClassName(System.fcc(this) as _TDb2ElseIfMeta) + " Iterate");
                     }
                 }
                 finally
@@ -426,8 +426,8 @@ namespace gudusoft.gsqlparser
                     catch (Exception exception2)
                     {
                         System.fao = exception2;
-                        new Exception(TLzComponent.ClassName(System.fcc(this) as TDb2IterateStmtMeta) + " Iterate");
                         System.fao = null;
+                        throw new Exception(TLzComponent.ClassName(System.fcc(this) as TDb2IterateStmtMeta) + " Iterate");
                     }
                 }
                 finally
@@ -673,8 +673,8 @@ namespace gudusoft.gsqlparser
                     catch (Exception exception2)
                     {
                         System.fao = exception2;
-                        new Exception(TLzComponent.ClassName(System.fcc(this) as TDb2LeaveStmtMeta) + " Iterate");
                         System.fao = null;
+                        throw new Exception(TLzComponent.ClassName(System.fcc(this) as TDb2LeaveStmtMeta) + " Iterate");
                     }
                 }
                 finally

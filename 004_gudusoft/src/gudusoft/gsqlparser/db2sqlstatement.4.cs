@@ -189,8 +189,8 @@ namespace gudusoft.gsqlparser
                     catch ( Exception ex )
                     {
                         Borland.Delphi.Units.System.fao = ex;
-                        new Exception( TLzComponent.ClassName( Borland.Delphi.Units.System.fcc( this ) as TDb2ReturnStmt.TDb2ReturnStmtClass ) + " Iterate" );
                         Borland.Delphi.Units.System.fao = null;
+                        throw new Exception( TLzComponent.ClassName( Borland.Delphi.Units.System.fcc( this ) as TDb2ReturnStmt.TDb2ReturnStmtClass ) + " Iterate" );
                     }
                 }
                 finally
@@ -651,8 +651,8 @@ _TDb2DynamicCompoundStatement node;
                     catch ( Exception ex )
                     {
                         Borland.Delphi.Units.System.fao = ex;
-                        new Exception( TLzComponent.ClassName( Borland.Delphi.Units.System.fcc( this ) as TDb2DynamicCompoundStatement.TDb2DynamicCompoundStatementClass ) + " Iterate" );
                         Borland.Delphi.Units.System.fao = null;
+                        throw new Exception( TLzComponent.ClassName( Borland.Delphi.Units.System.fcc( this ) as TDb2DynamicCompoundStatement.TDb2DynamicCompoundStatementClass ) + " Iterate" );
                     }
                 }
                 finally
@@ -935,8 +935,8 @@ _TDb2DynamicCompoundStatement node;
                     catch ( Exception ex )
                     {
                         Borland.Delphi.Units.System.fao = ex;
-                        new Exception( TLzComponent.ClassName( Borland.Delphi.Units.System.fcc( this ) as TDb2ValuesIntoStmt.TDb2ValuesIntoStmtClass ) + " Iterate" );
                         Borland.Delphi.Units.System.fao = null;
+                        throw new Exception( TLzComponent.ClassName( Borland.Delphi.Units.System.fcc( this ) as TDb2ValuesIntoStmt.TDb2ValuesIntoStmtClass ) + " Iterate" );
                     }
                 }
                 finally

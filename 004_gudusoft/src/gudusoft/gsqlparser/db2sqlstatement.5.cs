@@ -302,8 +302,8 @@ namespace gudusoft.gsqlparser
 				catch (Exception TE)
 				{
 					Borland.Delphi.Units.System.CurrentException = TE;
-					new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as _TDb2FunctionReturns._ClassTDb2FunctionReturns) + " Iterate");
 					Borland.Delphi.Units.System.CurrentException = null;
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as _TDb2FunctionReturns._ClassTDb2FunctionReturns) + " Iterate");
 				}
 				finally
 				{
@@ -506,8 +506,8 @@ namespace gudusoft.gsqlparser
 				catch (Exception TE)
 				{
 					Borland.Delphi.Units.System.CurrentException = TE;
-					new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as _TDb2PredicateSpecification._ClassTDb2PredicateSpecification) + " Iterate");
 					Borland.Delphi.Units.System.CurrentException = null;
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as _TDb2PredicateSpecification._ClassTDb2PredicateSpecification) + " Iterate");
 				}
 				finally
 				{
@@ -581,8 +581,8 @@ namespace gudusoft.gsqlparser
 				catch (Exception TE)
 				{
 					Borland.Delphi.Units.System.CurrentException = TE;
-					new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as _TDb2DataFilter._ClassTDb2DataFilter) + " Iterate");
 					Borland.Delphi.Units.System.CurrentException = null;
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as _TDb2DataFilter._ClassTDb2DataFilter) + " Iterate");
 				}
 				finally
 				{

@@ -125,8 +125,8 @@ namespace gudusoft.gsqlparser {
 				catch(Exception exception) {
 					Borland.Delphi.Units.System.fao = exception;
 					Exception ex = exception;
-					new Exception(gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2FetchCursorStmt.MetaClass) + " Iterate");
 					Borland.Delphi.Units.System.fao = null;
+					throw new Exception(gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2FetchCursorStmt.MetaClass) + " Iterate");
 				}
 				finally {
 					pVisitor.Depth = pVisitor.Depth - 1;
@@ -459,8 +459,8 @@ namespace gudusoft.gsqlparser {
 				catch(Exception exception) {
 					Borland.Delphi.Units.System.fao = exception;
 					Exception ex = exception;
-					new Exception(gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2ForStmt.MetaClass) + " Iterate");
 					Borland.Delphi.Units.System.fao = null;
+					throw new Exception(gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2ForStmt.MetaClass) + " Iterate");
 				}
 				finally {
 					pVisitor.Depth = pVisitor.Depth - 1;

@@ -407,8 +407,8 @@ namespace gudusoft.gsqlparser
 					catch (System.Exception e)
 					{
 						Borland.Delphi.Units.System.fao = e;
-						new System.Exception((TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TDb2SimpleCaseStatementWhenClause.MetaClass) + " Iterate"));
 						Borland.Delphi.Units.System.fao = null;
+						throw new System.Exception((TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TDb2SimpleCaseStatementWhenClause.MetaClass) + " Iterate"));
 					}
 				}
 				finally
@@ -653,8 +653,8 @@ namespace gudusoft.gsqlparser
 					catch (System.Exception e)
 					{
 						Borland.Delphi.Units.System.fao = e;
-						new System.Exception((TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TDb2CaseStmtWhenClause.MetaClass) + " Iterate"));
 						Borland.Delphi.Units.System.fao = null;
+						throw new System.Exception((TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TDb2CaseStmtWhenClause.MetaClass) + " Iterate"));
 					}
 				}
 				finally
@@ -993,8 +993,8 @@ namespace gudusoft.gsqlparser
 					catch (System.Exception e)
 					{
 						Borland.Delphi.Units.System.fao = e;
-						new System.Exception((TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TDb2SearchedCaseStatementWhenClause.MetaClass) + " Iterate"));
 						Borland.Delphi.Units.System.fao = null;
+						throw new System.Exception((TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TDb2SearchedCaseStatementWhenClause.MetaClass) + " Iterate"));
 					}
 				}
 				finally

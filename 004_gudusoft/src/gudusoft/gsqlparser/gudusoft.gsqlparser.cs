@@ -94,8 +94,8 @@ namespace gudusoft.gsqlparser
 					catch (Exception ex)
 					{
 						Borland.Delphi.Units.System.fao = ex;
-						new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLz_CastArg.Meta) + " Iterate");
 						Borland.Delphi.Units.System.fao = null;
+						throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLz_CastArg.Meta) + " Iterate");
 					}
 				}
 				finally
@@ -215,8 +215,8 @@ namespace gudusoft.gsqlparser
 					catch (Exception ex)
 					{
 						Borland.Delphi.Units.System.fao = ex;
-						new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLz_MySQLGroupConcat.Meta) + " Iterate");
 						Borland.Delphi.Units.System.fao = null;
+						throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLz_MySQLGroupConcat.Meta) + " Iterate");
 					}
 				}
 				finally
@@ -399,8 +399,8 @@ namespace gudusoft.gsqlparser
 					catch (Exception ex)
 					{
 						Borland.Delphi.Units.System.fao = ex;
-						new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TMySQLCastTypename.Meta) + " Iterate");
 						Borland.Delphi.Units.System.fao = null;
+						throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TMySQLCastTypename.Meta) + " Iterate");
 					}
 				}
 				finally
@@ -576,8 +576,8 @@ namespace gudusoft.gsqlparser
 					catch (Exception ex)
 					{
 						Borland.Delphi.Units.System.fao = ex;
-						new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLz_TrimList.Meta) + " Iterate");
 						Borland.Delphi.Units.System.fao = null;
+						throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLz_TrimList.Meta) + " Iterate");
 					}
 				}
 				finally
@@ -668,8 +668,8 @@ namespace gudusoft.gsqlparser
 					catch (Exception ex)
 					{
 						Borland.Delphi.Units.System.fao = ex;
-						new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLz_ExtractList.Meta) + " Iterate");
 						Borland.Delphi.Units.System.fao = null;
+						throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLz_ExtractList.Meta) + " Iterate");
 					}
 				}
 				finally

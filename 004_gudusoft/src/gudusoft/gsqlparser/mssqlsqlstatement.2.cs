@@ -371,10 +371,10 @@ namespace gudusoft.gsqlparser
 				catch (Exception ex)
 				{
 					DelphiSystem.fao = ex;
-					// The exception is built and dropped without being thrown, so a failure in a
-					// child only ends this visit; Depth is still restored by the finally block.
-					new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
 					DelphiSystem.fao = null;
+					// A failure in a child is rethrown as an Iterate error; Depth is still
+					// restored by the finally block.
+					throw new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
 				}
 				finally
 				{
@@ -747,8 +747,8 @@ namespace gudusoft.gsqlparser
 				catch (Exception ex)
 				{
 					DelphiSystem.fao = ex;
-					new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
 					DelphiSystem.fao = null;
+					throw new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
 				}
 				finally
 				{

@@ -183,10 +183,9 @@ namespace gudusoft.gsqlparser{
 				{
 					#region handler 
 					DelphiSystem.CurrentException = e;
-					// The exception built here is never thrown, so a failing visitor ends the walk
-					// silently.
-					new System.Exception(TLzComponent.ClassName(DelphiSystem.ClassOf(this) as TMssqlLabel.ClassRef) + " Iterate");
 					DelphiSystem.CurrentException = null;
+					// A visitor failure is rethrown as an Iterate error, which ends the walk.
+					throw new System.Exception(TLzComponent.ClassName(DelphiSystem.ClassOf(this) as TMssqlLabel.ClassRef) + " Iterate");
 					#endregion
 				}
 				finally
@@ -554,8 +553,8 @@ namespace gudusoft.gsqlparser{
 				{
 					#region handler 
 					DelphiSystem.CurrentException = e;
-					new System.Exception(TLzComponent.ClassName(DelphiSystem.ClassOf(this) as TMssqlIfElse.ClassRef) + " Iterate");
 					DelphiSystem.CurrentException = null;
+					throw new System.Exception(TLzComponent.ClassName(DelphiSystem.ClassOf(this) as TMssqlIfElse.ClassRef) + " Iterate");
 					#endregion
 				}
 				finally

@@ -278,6 +278,7 @@ namespace gudusoft.gsqlparser
                     System.Exception _e_;
                     _e_ = new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TMssqlBulkInsert.IInstanceRegistrator) + " Iterate");
                     Borland.Delphi.Units.System.fao = null;
+                    throw _e_;
                 }
                 finally
                 {
@@ -450,6 +451,7 @@ namespace gudusoft.gsqlparser
                     System.Exception _e_;
                     _e_ = new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TMssqlDeallocate.IInstanceRegistrator) + " Iterate");
                     Borland.Delphi.Units.System.fao = null;
+                    throw _e_;
                 }
                 finally
                 {
@@ -698,6 +700,7 @@ namespace gudusoft.gsqlparser
                     System.Exception _e_;
                     _e_ = new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TMssqlRaiserror.IInstanceRegistrator) + " Iterate");
                     Borland.Delphi.Units.System.fao = null;
+                    throw _e_;
                 }
                 finally
                 {
@@ -924,6 +927,7 @@ namespace gudusoft.gsqlparser
                     System.Exception _e_;
                     _e_ = new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TMssqlGoTo.IInstanceRegistrator) + " Iterate");
                     Borland.Delphi.Units.System.fao = null;
+                    throw _e_;
                 }
                 finally
                 {

@@ -423,9 +423,9 @@ namespace gudusoft.gsqlparser
 				catch (Exception ex)
 				{
                     Borland.Delphi.Units.System.fao = ex;
-					new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TMssqlBeginDialogWithOption.aed) + " Iterate");
-
 					Borland.Delphi.Units.System.fao = null;
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TMssqlBeginDialogWithOption.aed) + " Iterate");
+
 				}
 				finally
 				{

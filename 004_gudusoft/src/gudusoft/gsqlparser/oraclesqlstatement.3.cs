@@ -306,9 +306,9 @@ namespace gudusoft.gsqlparser
                     catch (System.Exception E)
                     {
                         Borland.Delphi.Units.System.fao = E;
-                        new System.Exception(TLzComponent.ClassName((System.Object)(Borland.Delphi.Units.System.fcc(this)) as _TOracleCreate_mv_refresh.MetaClass)
-                            + " Iterate");
                         Borland.Delphi.Units.System.fao = null;
+                        throw new System.Exception(TLzComponent.ClassName((System.Object)(Borland.Delphi.Units.System.fcc(this)) as _TOracleCreate_mv_refresh.MetaClass)
+                            + " Iterate");
                     }
                 }
                 finally
@@ -521,9 +521,9 @@ namespace gudusoft.gsqlparser
                     catch (System.Exception E)
                     {
                         Borland.Delphi.Units.System.fao = E;
-                        new System.Exception(TLzComponent.ClassName((System.Object)(Borland.Delphi.Units.System.fcc(this)) as _TOracleCreate_mv_refresh_option.MetaClass)
-                            + " Iterate");
                         Borland.Delphi.Units.System.fao = null;
+                        throw new System.Exception(TLzComponent.ClassName((System.Object)(Borland.Delphi.Units.System.fcc(this)) as _TOracleCreate_mv_refresh_option.MetaClass)
+                            + " Iterate");
                     }
                 }
                 finally
@@ -829,9 +829,9 @@ namespace gudusoft.gsqlparser
                      catch (System.Exception E)
                      {
                           Borland.Delphi.Units.System.fao = E;
-                          new System.Exception(TLzComponent.ClassName((System.Object)(Borland.Delphi.Units.System.fcc(this)) as _TOracleCascade_keepdropIndex.MetaClass)
-                                 + " Iterate");
                           Borland.Delphi.Units.System.fao = null;
+                          throw new System.Exception(TLzComponent.ClassName((System.Object)(Borland.Delphi.Units.System.fcc(this)) as _TOracleCascade_keepdropIndex.MetaClass)
+                                 + " Iterate");
                       }
                 }
                 finally
@@ -967,9 +967,9 @@ namespace gudusoft.gsqlparser
                     catch (System.Exception E)
                     {
                         Borland.Delphi.Units.System.fao = E;
-                        new System.Exception(TLzComponent.ClassName((System.Object)(Borland.Delphi.Units.System.fcc(this)) as _TOracleEnable_disable_clause.MetaClass)
-                            + " Iterate");
                         Borland.Delphi.Units.System.fao = null;
+                        throw new System.Exception(TLzComponent.ClassName((System.Object)(Borland.Delphi.Units.System.fcc(this)) as _TOracleEnable_disable_clause.MetaClass)
+                            + " Iterate");
                     }
                 }
                 finally

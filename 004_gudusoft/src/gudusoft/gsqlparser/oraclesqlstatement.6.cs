@@ -322,8 +322,8 @@ namespace gudusoft.gsqlparser
                     catch (Exception E)
                     {
                         Borland.Delphi.Units.System.CurrentException = E;
-                        new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as TOracleCreateSequenceStmtMeta) + " Iterate");
                         Borland.Delphi.Units.System.CurrentException = null;
+                        throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as TOracleCreateSequenceStmtMeta) + " Iterate");
                     }
                 }
                 finally
@@ -521,8 +521,8 @@ namespace gudusoft.gsqlparser
                     catch (Exception E)
                     {
                         Borland.Delphi.Units.System.CurrentException = E;
-                        new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as TOracleCreateSynonymStmtMeta) + " Iterate");
                         Borland.Delphi.Units.System.CurrentException = null;
+                        throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.ClassOf(this) as TOracleCreateSynonymStmtMeta) + " Iterate");
                     }
                 }
                 finally

@@ -135,7 +135,7 @@ namespace gudusoft.gsqlparser
 				}
 				catch( Exception )
 				{
-					new Exception ( GetType().Name + " Iterate" );
+					throw new Exception ( GetType().Name + " Iterate" );
 				}
 				
 				finally
@@ -266,7 +266,7 @@ namespace gudusoft.gsqlparser
 				}
 				catch( Exception )
 				{
-					new Exception ( GetType().Name + " Iterate" );
+					throw new Exception ( GetType().Name + " Iterate" );
 				}
 				
 				finally
@@ -512,7 +512,7 @@ namespace gudusoft.gsqlparser
 				}
 				catch( Exception )
 				{
-					new Exception ( GetType().Name + " Iterate" );
+					throw new Exception ( GetType().Name + " Iterate" );
 				}
 				
 				finally
@@ -747,7 +747,7 @@ namespace gudusoft.gsqlparser
 				}
 				catch( Exception )
 				{
-					new Exception ( GetType().Name + " Iterate" );
+					throw new Exception ( GetType().Name + " Iterate" );
 				}
 				
 				finally
@@ -841,7 +841,7 @@ namespace gudusoft.gsqlparser
 				}
 				catch( Exception )
 				{
-					new Exception ( GetType().Name + " Iterate" );
+					throw new Exception ( GetType().Name + " Iterate" );
 				}
 				
 				finally
@@ -967,7 +967,7 @@ namespace gudusoft.gsqlparser
 				}
 				catch( Exception )
 				{
-					new Exception ( GetType().Name + " Iterate" );
+					throw new Exception ( GetType().Name + " Iterate" );
 				}
 				
 				finally
@@ -1044,7 +1044,7 @@ namespace gudusoft.gsqlparser
 				}
 				catch( Exception )
 				{
-					new Exception ( GetType().Name + " Iterate" );
+					throw new Exception ( GetType().Name + " Iterate" );
 				}
 				
 				finally

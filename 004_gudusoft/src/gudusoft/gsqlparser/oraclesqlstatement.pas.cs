@@ -69,6 +69,7 @@ namespace gudusoft.gsqlparser
                         Exception ex;
 				        ex = e;
 						ex = new Exception(TLzComponent.ClassName(this) + " Iterate");
+						throw ex;
 					    
 					}
                 }
@@ -207,6 +208,7 @@ namespace gudusoft.gsqlparser
                         Exception ex;
 				        ex = e;
 						ex = new Exception(TLzComponent.ClassName(this) + " Iterate");
+						throw ex;
 						
 					}
                 }
@@ -419,6 +421,7 @@ namespace gudusoft.gsqlparser
                         Exception ex;
 				        ex = e;
 						ex = new Exception(TLzComponent.ClassName(this) + " Iterate");
+						throw ex;
 						
 					}
                 }
@@ -614,6 +617,7 @@ namespace gudusoft.gsqlparser
                         Exception ex;
 				        ex = e;
 						ex = new Exception(TLzComponent.ClassName(this) + " Iterate");
+						throw ex;
 					    
 					}
                 }

@@ -111,6 +111,7 @@ namespace gudusoft.gsqlparser
                         Borland.Delphi.Units.System.LastException = E;
                         Exception obj1 = new Exception(ClassName(Borland.Delphi.Units.System.GetMetaFromObject(this) as _TOracleOn_range_partitioned_table_item_class_) + " Iterate");
                         Borland.Delphi.Units.System.LastException = null;
+                        throw obj1;
                     }
                 }
                 finally
@@ -255,6 +256,7 @@ namespace gudusoft.gsqlparser
                         Borland.Delphi.Units.System.LastException = E;
                         Exception obj1 = new Exception(ClassName(Borland.Delphi.Units.System.GetMetaFromObject(this) as _TOracleOn_hash_partitioned_table_class_) + " Iterate");
                         Borland.Delphi.Units.System.LastException = null;
+                        throw obj1;
                     }
                 }
                 finally
@@ -344,6 +346,7 @@ namespace gudusoft.gsqlparser
                         Borland.Delphi.Units.System.LastException = E;
                         Exception obj1 = new Exception(ClassName(Borland.Delphi.Units.System.GetMetaFromObject(this) as _TOracleStoreintablespace_class_) + " Iterate");
                         Borland.Delphi.Units.System.LastException = null;
+                        throw obj1;
                     }
                 }
                 finally
@@ -483,6 +486,7 @@ namespace gudusoft.gsqlparser
                         Borland.Delphi.Units.System.LastException = E;
                         Exception obj1 = new Exception(ClassName(Borland.Delphi.Units.System.GetMetaFromObject(this) as _TOracleIndex_subpartition_clause_class_) + " Iterate");
                         Borland.Delphi.Units.System.LastException = null;
+                        throw obj1;
                     }
                 }
                 finally
@@ -590,6 +594,7 @@ namespace gudusoft.gsqlparser
                         Borland.Delphi.Units.System.LastException = E;
                         Exception obj1 = new Exception(ClassName(Borland.Delphi.Units.System.GetMetaFromObject(this) as _TOracleOn_index_subpartition_clause_item_class_) + " Iterate");
                         Borland.Delphi.Units.System.LastException = null;
+                        throw obj1;
                     }
                 }
                 finally
@@ -738,6 +743,7 @@ namespace gudusoft.gsqlparser
                         Borland.Delphi.Units.System.LastException = E;
                         Exception obj1 = new Exception(ClassName(Borland.Delphi.Units.System.GetMetaFromObject(this) as _TOracleGlobal_partitioned_index_class_) + " Iterate");
                         Borland.Delphi.Units.System.LastException = null;
+                        throw obj1;
                     }
                 }
                 finally
@@ -849,6 +855,7 @@ namespace gudusoft.gsqlparser
                         Borland.Delphi.Units.System.LastException = E;
                         Exception obj1 = new Exception(ClassName(Borland.Delphi.Units.System.GetMetaFromObject(this) as _TOracleHash_partitions_by_quantity_class_) + " Iterate");
                         Borland.Delphi.Units.System.LastException = null;
+                        throw obj1;
                     }
                 }
                 finally

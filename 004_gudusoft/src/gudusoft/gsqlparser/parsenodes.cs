@@ -260,8 +260,8 @@ namespace gudusoft.gsqlparser {
 				catch (Exception E)
 				{
 					SystemUtils.ExceptionInst = E;
-					new Exception(TLzComponent.ClassName(SystemUtils.ClassOf(this) as MetaClass) + " " + "Iterate");
 					SystemUtils.ExceptionInst = null;
+					throw new Exception(TLzComponent.ClassName(SystemUtils.ClassOf(this) as MetaClass) + " " + "Iterate");
 				}
 				finally
 				{
@@ -562,8 +562,8 @@ namespace gudusoft.gsqlparser {
 				catch (Exception E)
 				{
 					SystemUtils.ExceptionInst = E;
-					new Exception(TLzComponent.ClassName(SystemUtils.ClassOf(this) as MetaClass) + " " + "Iterate");
 					SystemUtils.ExceptionInst = null;
+					throw new Exception(TLzComponent.ClassName(SystemUtils.ClassOf(this) as MetaClass) + " " + "Iterate");
 				}
 				finally
 				{

@@ -645,6 +645,7 @@ namespace gudusoft.gsqlparser
                         System.ExceptObject = exception;
                         Exception exception2 = new Exception(TLzComponent.ClassName(System.GetMetaClass(this) as MetaTLzPlsql_CreateType) + " Iterate");
                         System.ExceptObject = null;
+                        throw exception2;
                     }
                 }
                 finally
@@ -786,6 +787,7 @@ namespace gudusoft.gsqlparser
                         System.ExceptObject = exception;
                         Exception exception2 = new Exception(TLzComponent.ClassName(System.GetMetaClass(this) as MetaTLzPlsql_AttributeDatatype) + " Iterate");
                         System.ExceptObject = null;
+                        throw exception2;
                     }
                 }
                 finally

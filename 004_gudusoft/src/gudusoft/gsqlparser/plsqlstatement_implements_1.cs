@@ -202,7 +202,7 @@ namespace gudusoft.gsqlparser
                     }
                     catch (System.Exception)
                     {
-                        new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TlzPlsql_ProcSect.abj) + " Iterate");
+                        throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TlzPlsql_ProcSect.abj) + " Iterate");
                     }
                 }
                 finally
@@ -732,7 +732,7 @@ namespace gudusoft.gsqlparser
                     }
                     catch (System.Exception)
                     {
-                        new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzPlsql_Decl.abn) + " Iterate");
+                        throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzPlsql_Decl.abn) + " Iterate");
                     }
                 }
                 finally

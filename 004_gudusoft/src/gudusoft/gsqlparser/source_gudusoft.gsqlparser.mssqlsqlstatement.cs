@@ -463,10 +463,9 @@ namespace gudusoft.gsqlparser
                     }
                     catch (Exception)
                     {
-                        // The exception object is created but not thrown, so errors during the
-                        // walk are swallowed. The walk stops where the error occurred, and
-                        // PostExecute for this statement may not run.
-                        new System.Exception(TLzComponent.ClassName(DelphiSys.fcc(this) as TMssqlCreateTriggerClass) +
+                        // Errors during the walk are rethrown as an Iterate error. The walk stops
+                        // where the error occurred, and PostExecute for this statement may not run.
+                        throw new System.Exception(TLzComponent.ClassName(DelphiSys.fcc(this) as TMssqlCreateTriggerClass) +
                         " Iterate");
 
                     }

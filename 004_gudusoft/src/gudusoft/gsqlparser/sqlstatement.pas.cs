@@ -630,8 +630,8 @@ internal class TLzField : TLz_Node
         catch (Exception e)
         {
           System.fao = e;
-          new Exception(ClassName(System.fcc(this) as Meta) + " Iterate");
           System.fao = null;
+          throw new Exception(ClassName(System.fcc(this) as Meta) + " Iterate");
         }
         finally
         {
@@ -980,8 +980,8 @@ internal class TLzConstraintList : TLz_Node
       catch (Exception e)
       {
         System.fao = e;
-        new Exception(ClassName(System.fcc(this) as Meta) + " Iterate");
         System.fao = null;
+        throw new Exception(ClassName(System.fcc(this) as Meta) + " Iterate");
       }
       finally
       {

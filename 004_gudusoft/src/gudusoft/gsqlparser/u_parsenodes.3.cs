@@ -220,10 +220,10 @@ namespace gudusoft.gsqlparser
 			catch (Exception e)
 			{
 				DelphiSystem.fao = e;
-				// The exception is built but never thrown, so a failure inside the visit is
-				// swallowed; the finally block still restores Depth.
-				new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
 				DelphiSystem.fao = null;
+				// A failure inside the visit is rethrown as an Iterate error; the finally block
+				// still restores Depth.
+				throw new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
 			}
 			finally
 			{
@@ -380,8 +380,8 @@ namespace gudusoft.gsqlparser
 			catch (Exception e)
 			{
 				DelphiSystem.fao = e;
-				new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
 				DelphiSystem.fao = null;
+				throw new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
 			}
 			finally
 			{
