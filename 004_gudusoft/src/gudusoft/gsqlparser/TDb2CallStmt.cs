@@ -51,7 +51,7 @@ static TDb2CallStmt()
 {
 }
 
-        public TDb2CallStmt([System.Runtime.InteropServices.DefaultParameterValue(gudusoft.gsqlparser.TDbVendor.DbVGeneric)] TDbVendor pDbVendor) :
+        public TDb2CallStmt([global::System.Runtime.InteropServices.DefaultParameterValue(gudusoft.gsqlparser.TDbVendor.DbVGeneric)] TDbVendor pDbVendor) :
             base(pDbVendor)
         {
             SqlStatementType = TSqlStatementType.sstDb2CallStmt;
@@ -130,7 +130,7 @@ return;
 }
 
         [CLSCompliant(false)]
-        [System.Runtime.InteropServices.ComVisible(false)]
+        [global::System.Runtime.InteropServices.ComVisible(false)]
         public class amw
             : TCustomDb2Stmt.alz
         {

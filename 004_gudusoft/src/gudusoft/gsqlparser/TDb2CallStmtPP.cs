@@ -71,7 +71,7 @@ internal class TDb2CallStmtPP : TCustomPP
         {
         }
         
-        [System.Runtime.InteropServices.ComVisible(false)]
+        [global::System.Runtime.InteropServices.ComVisible(false)]
         [CLSCompliant(false)]
         public class amy
             : TCustomPP.wu

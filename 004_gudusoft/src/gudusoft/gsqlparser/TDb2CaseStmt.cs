@@ -91,7 +91,7 @@ static TDb2CaseStmt()
 {
 }
 
-        public TDb2CaseStmt([System.Runtime.InteropServices.DefaultParameterValue(gudusoft.gsqlparser.TDbVendor.DbVGeneric)] TDbVendor pDbVendor) 
+        public TDb2CaseStmt([global::System.Runtime.InteropServices.DefaultParameterValue(gudusoft.gsqlparser.TDbVendor.DbVGeneric)] TDbVendor pDbVendor) 
         : base(pDbVendor)
         {
             SqlStatementType = TSqlStatementType.sstDb2CaseStmt;
@@ -196,7 +196,7 @@ finally
 return;
 }
 
-        [System.Runtime.InteropServices.ComVisible(false)]
+        [global::System.Runtime.InteropServices.ComVisible(false)]
         [CLSCompliant(false)]
         public class amz
             : TCustomDb2Stmt.alz

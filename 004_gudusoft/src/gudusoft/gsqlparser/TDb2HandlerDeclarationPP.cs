@@ -132,7 +132,7 @@ static TDb2HandlerDeclarationPP()
         }
         
         [CLSCompliant(false)]
-        [System.Runtime.InteropServices.ComVisible(false)]
+        [global::System.Runtime.InteropServices.ComVisible(false)]
         public class ams
             : TCustomPP.wu
         {

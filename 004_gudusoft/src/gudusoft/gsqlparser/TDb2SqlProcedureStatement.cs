@@ -67,7 +67,7 @@ static TDb2SqlProcedureStatement()
 {
 }
 
-        public TDb2SqlProcedureStatement([System.Runtime.InteropServices.DefaultParameterValue(gudusoft.gsqlparser.TDbVendor.DbVGeneric)] TDbVendor pDbVendor) 
+        public TDb2SqlProcedureStatement([global::System.Runtime.InteropServices.DefaultParameterValue(gudusoft.gsqlparser.TDbVendor.DbVGeneric)] TDbVendor pDbVendor) 
         : base(pDbVendor)
         {
             SqlStatementType = TSqlStatementType.sstDb2SqlProcedureStatement;
@@ -152,7 +152,7 @@ finally
         }
         return;
     }
-        [System.Runtime.InteropServices.ComVisible(false)]
+        [global::System.Runtime.InteropServices.ComVisible(false)]
         [CLSCompliant(false)]
         public class amt
             : TCustomDb2Stmt.alz

@@ -69,7 +69,7 @@ internal class TDb2SqlProcedureStatementPP : TCustomPP
         }
         
         [CLSCompliant(false)]
-        [System.Runtime.InteropServices.ComVisible(false)]
+        [global::System.Runtime.InteropServices.ComVisible(false)]
         public class amv
             : TCustomPP.wu
         {

@@ -37,7 +37,7 @@ public override void Dispose()
 static _TDb2SqlProcedureStatement()
 {
 }
-        [System.Runtime.InteropServices.ComVisible(false)]
+        [global::System.Runtime.InteropServices.ComVisible(false)]
         [CLSCompliant(false)]
         public class amu
             : _TDb2CustomStmt.amc
