@@ -837,6 +837,7 @@ namespace gudusoft.gsqlparser
                     {
                         System.Exception e1;
                         e1 = new System.Exception(ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_TypeName.TypeNameMeta) + " Iterate");
+                        throw e1;
                     }
                 }
                 finally

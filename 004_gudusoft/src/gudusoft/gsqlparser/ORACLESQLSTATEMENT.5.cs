@@ -331,7 +331,7 @@ namespace gudusoft.gsqlparser
 		      }// try
 		      catch(Exception e)
 		      {
-		        new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TOracleIndividual_hash_partitions.Meta ) + " Iterate");
+		        throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TOracleIndividual_hash_partitions.Meta ) + " Iterate", e);
 		      }// catch
 		    }// try
 		    finally
@@ -431,7 +431,7 @@ namespace gudusoft.gsqlparser
 		    }// try
 		    catch(Exception e)
 		    {
-		      new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TOracleIndividual_hash_partition_item.Meta ) + " Iterate");
+		      throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TOracleIndividual_hash_partition_item.Meta ) + " Iterate", e);
 		    }// catch
 		    finally
 		    { pVisitor.Depth = pVisitor.Depth - 1; }
@@ -525,7 +525,7 @@ namespace gudusoft.gsqlparser
 		      }// try
 		      catch(Exception e)
 		      {
-		        new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TOraclePartitioning_storage_clause.Meta ) + " Iterate");
+		        throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TOraclePartitioning_storage_clause.Meta ) + " Iterate", e);
 		      }// catch
 		    }// try
 		    finally
@@ -803,7 +803,7 @@ namespace gudusoft.gsqlparser
 		      }// try
 		      catch(Exception e)
 		      {
-		        new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TOracleLOB_partitioning_storage.Meta ) + " Iterate");
+		        throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TOracleLOB_partitioning_storage.Meta ) + " Iterate", e);
 		      }// catch
 		    }// try
 		    finally

@@ -1414,12 +1414,12 @@ namespace gudusoft.gsqlparser
                     }
                     catch ( Exception ex )
                     {
-                        // The exception is caught and not rethrown, so a failure in any child ends
-                        // this constraint's walk at that point and PostExecute is skipped. The
-                        // caller sees no error.
+                        // The exception is caught and rethrown as an Iterate error, so a failure in
+                        // any child ends this constraint's walk at that point and PostExecute is
+                        // skipped.
                         DelphiSystem.fao = ex;
-                        new Exception( TLzComponent.ClassName( DelphiSystem.fcc( this ) as Meta ) + " Iterate" );
                         DelphiSystem.fao = null;
+                        throw new Exception( TLzComponent.ClassName( DelphiSystem.fcc( this ) as Meta ) + " Iterate" );
                     }
                 }
                 finally

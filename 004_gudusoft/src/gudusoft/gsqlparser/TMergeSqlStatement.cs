@@ -715,12 +715,12 @@ namespace gudusoft.gsqlparser
                 }
                 catch (Exception exception)
                 {
-                    // Exceptions from any child's Iterate are swallowed here, so PostExecute is
-                    // skipped for this statement while the finally block still restores Depth.
+                    // Exceptions from any child's Iterate are rethrown here as an Iterate error, so
+                    // PostExecute is skipped for this statement while the finally block still
+                    // restores Depth.
                     Borland.Delphi.Units.System.fao = exception;
-                    // The exception built here is never thrown; it has no effect on control flow.
-                    new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMergeSqlStatement.MetaClass) + " Iterate");
                     Borland.Delphi.Units.System.fao = null;
+                    throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMergeSqlStatement.MetaClass) + " Iterate");
                 }
             }
             finally

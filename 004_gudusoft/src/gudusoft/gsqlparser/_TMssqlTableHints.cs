@@ -145,10 +145,9 @@ internal class _TMssqlTableHints : _TMssqlElement
 			catch (System.Exception E)
 			{
 				Borland.Delphi.Units.System.fao = E;
-				// The exception built here is never thrown, so a failing visit is swallowed and
-				// the walk of the parent goes on.
-				new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TMssqlTableHints.MetaClass) + " Iterate");
 				Borland.Delphi.Units.System.fao = null;
+				// A failing visit is rethrown as an Iterate error and ends the walk of the parent.
+				throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TMssqlTableHints.MetaClass) + " Iterate");
 			}
 			finally
 			{

@@ -548,12 +548,11 @@ namespace gudusoft.gsqlparser {
 						pVisitor.PostExecute(this);
 					}
 					catch ( System.Exception E ) {
-						// The caught exception is stored in fao for the span of building the
-						// message and cleared afterwards; the new exception is not thrown, so
-						// visiting errors are swallowed.
+						// The caught exception is stored in fao and cleared again, and visiting errors
+						// are rethrown as an Iterate error.
 						Borland.Delphi.Units.System.fao = E;
-						new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLzPlsql_SubProgram.Meta) + " Iterate");
 						Borland.Delphi.Units.System.fao = null;
+						throw new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLzPlsql_SubProgram.Meta) + " Iterate");
 					}
 				}
 				finally {
@@ -762,8 +761,8 @@ namespace gudusoft.gsqlparser {
 					}
 					catch ( System.Exception E ) {
 						Borland.Delphi.Units.System.fao = E;
-						new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLzPlsql_ParameterDecl.Meta) + " Iterate");
 						Borland.Delphi.Units.System.fao = null;
+						throw new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLzPlsql_ParameterDecl.Meta) + " Iterate");
 					}
 				}
 				finally {

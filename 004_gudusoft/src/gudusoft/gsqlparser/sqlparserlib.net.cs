@@ -303,10 +303,9 @@ namespace gudusoft.gsqlparser
 				}
 				catch (Exception)
 				{
-					// The exception object is created but never thrown, so a failure inside the
-					// walk is swallowed and PostExecute is skipped for this node; the finally
-					// block still restores Depth.
-					new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as TMySQLCreateProcedureMeta) + " Iterate");
+					// A failure inside the walk is rethrown as an Iterate error and PostExecute is
+					// skipped for this node; the finally block still restores Depth.
+					throw new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as TMySQLCreateProcedureMeta) + " Iterate");
 				}
 			}
 			finally

@@ -345,11 +345,11 @@ namespace gudusoft.gsqlparser
           }
           catch (Exception LE)
           {
-            // An exception from the walk is held while a message exception is built but never
-            // thrown, and then cleared, so the walk fails quietly.
+            // An exception from the walk is held and then cleared, and the walk fails with an
+            // Iterate error.
             Borland.Delphi.Units.System.fao = LE;
-            new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_Ident.Meta) + " Iterate");
             Borland.Delphi.Units.System.fao = null;
+            throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_Ident.Meta) + " Iterate");
           }
         }
         finally
