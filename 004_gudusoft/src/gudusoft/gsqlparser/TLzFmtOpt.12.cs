@@ -151,7 +151,7 @@ namespace gudusoft.gsqlparser {
         /// The Name setter and IComponent.SetName both end here, so overriding this one method
         /// covers every rename path.
         /// </summary>
-        protected internal virtual void SetName([System.Runtime.InteropServices.InAttribute()][Borland.Vcl.TComponentName()]string NewName) {
+        protected internal virtual void SetName([global::System.Runtime.InteropServices.InAttribute()][Borland.Vcl.TComponentName()]string NewName) {
             Borland.Vcl.TComponentHelper.SetName(this, NewName);
         }
 
@@ -185,7 +185,7 @@ namespace gudusoft.gsqlparser {
             Borland.Vcl.TComponentHelper.SetTag(this, Value);
         }
 
-        protected internal void ChangeName([System.Runtime.InteropServices.InAttribute()][Borland.Vcl.TComponentName()]string NewName) {
+        protected internal void ChangeName([global::System.Runtime.InteropServices.InAttribute()][Borland.Vcl.TComponentName()]string NewName) {
             Borland.Vcl.TComponentHelper.ChangeName(this, NewName);
         }
 
@@ -195,25 +195,25 @@ namespace gudusoft.gsqlparser {
 
         void Borland.Vcl.IObject.DefineProperties(TFiler Filer) { DefineProperties(Filer); }
 
-        protected internal virtual void GetChildren(TGetChildProc Proc, System.ComponentModel.Component Root) {
+        protected internal virtual void GetChildren(TGetChildProc Proc, global::System.ComponentModel.Component Root) {
             Borland.Vcl.TComponentHelper.GetChildren(this, Proc, Root);
         }
 
-        void Borland.Vcl.IComponent.GetChildren(Borland.Vcl.TGetChildProc Proc, System.ComponentModel.Component Root) { GetChildren(Proc, Root); }
+        void Borland.Vcl.IComponent.GetChildren(Borland.Vcl.TGetChildProc Proc, global::System.ComponentModel.Component Root) { GetChildren(Proc, Root); }
 
-        protected internal virtual System.ComponentModel.Component GetChildOwner() {
-            System.ComponentModel.Component Result = Borland.Vcl.TComponentHelper.GetChildOwner(this);
+        protected internal virtual global::System.ComponentModel.Component GetChildOwner() {
+            global::System.ComponentModel.Component Result = Borland.Vcl.TComponentHelper.GetChildOwner(this);
             return Result;
         }
 
-        System.ComponentModel.Component Borland.Vcl.IComponent.GetChildOwner() { return GetChildOwner(); }
+        global::System.ComponentModel.Component Borland.Vcl.IComponent.GetChildOwner() { return GetChildOwner(); }
 
-        protected internal virtual System.ComponentModel.Component GetChildParent() {
-            System.ComponentModel.Component Result = Borland.Vcl.TComponentHelper.GetChildParent(this);
+        protected internal virtual global::System.ComponentModel.Component GetChildParent() {
+            global::System.ComponentModel.Component Result = Borland.Vcl.TComponentHelper.GetChildParent(this);
             return Result;
         }
 
-        System.ComponentModel.Component Borland.Vcl.IComponent.GetChildParent() { return GetChildParent(); }
+        global::System.ComponentModel.Component Borland.Vcl.IComponent.GetChildParent() { return GetChildParent(); }
 
         protected internal virtual MarshalByRefObject GetOwner() {
             MarshalByRefObject Result = Borland.Vcl.TComponentHelper.GetOwner(this);
@@ -227,7 +227,7 @@ namespace gudusoft.gsqlparser {
             return Result;
         }
 
-        protected internal void HandleDisposed(object Sender, System.EventArgs Args) {
+        protected internal void HandleDisposed(object Sender, global::System.EventArgs Args) {
             Borland.Vcl.TComponentHelper.HandleDisposed(this, Sender, Args);
         }
 
@@ -237,11 +237,11 @@ namespace gudusoft.gsqlparser {
 
         void Borland.Vcl.IComponent.Loaded() { Loaded(); }
 
-        protected internal virtual void Notification(System.ComponentModel.Component AComponent, TOperation Operation) {
+        protected internal virtual void Notification(global::System.ComponentModel.Component AComponent, TOperation Operation) {
             Borland.Vcl.TComponentHelper.Notification(this, AComponent, Operation);
         }
 
-        void Borland.Vcl.IComponent.Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation Operation) { Notification(AComponent, Operation); }
+        void Borland.Vcl.IComponent.Notification(global::System.ComponentModel.Component AComponent, Borland.Vcl.TOperation Operation) { Notification(AComponent, Operation); }
 
         protected internal virtual void PaletteCreated() {
             Borland.Vcl.TComponentHelper.PaletteCreated(this);
@@ -263,7 +263,7 @@ namespace gudusoft.gsqlparser {
         /// SetChildren carries a default-value attribute. Whether a C# caller may omit it depends
         /// on how the compiler treats that attribute, so pass it explicitly.
         /// </summary>
-        protected internal void SetDesigning(bool Value, [System.Runtime.InteropServices.DefaultParameterValueAttribute(true)]bool SetChildren) {
+        protected internal void SetDesigning(bool Value, [global::System.Runtime.InteropServices.DefaultParameterValueAttribute(true)]bool SetChildren) {
             Borland.Vcl.TComponentHelper.SetDesigning(this, Value, SetChildren);
         }
 
@@ -275,11 +275,11 @@ namespace gudusoft.gsqlparser {
             Borland.Vcl.TComponentHelper.SetDesignInstance(this, Value);
         }
 
-        protected internal virtual void SetChildOrder(System.ComponentModel.Component Child, int Order) {
+        protected internal virtual void SetChildOrder(global::System.ComponentModel.Component Child, int Order) {
             Borland.Vcl.TComponentHelper.SetChildOrder(this, Child, Order);
         }
 
-        void Borland.Vcl.IComponent.SetChildOrder(System.ComponentModel.Component Child, int Order) { SetChildOrder(Child, Order); }
+        void Borland.Vcl.IComponent.SetChildOrder(global::System.ComponentModel.Component Child, int Order) { SetChildOrder(Child, Order); }
 
         protected internal virtual void Updating() {
             Borland.Vcl.TComponentHelper.Updating(this);
@@ -293,23 +293,23 @@ namespace gudusoft.gsqlparser {
 
         void Borland.Vcl.IComponent.Updated() { Updated(); }
 
-        protected internal virtual void ValidateRename(System.ComponentModel.Component AComponent, [System.Runtime.InteropServices.InAttribute()]string CurName, [System.Runtime.InteropServices.InAttribute()]string NewName) {
+        protected internal virtual void ValidateRename(global::System.ComponentModel.Component AComponent, [global::System.Runtime.InteropServices.InAttribute()]string CurName, [global::System.Runtime.InteropServices.InAttribute()]string NewName) {
             Borland.Vcl.TComponentHelper.ValidateRename(this, AComponent, CurName, NewName);
         }
 
-        void Borland.Vcl.IComponent.ValidateRename(System.ComponentModel.Component AComponent, string CurName, string NewName) { ValidateRename(AComponent, CurName, NewName); }
+        void Borland.Vcl.IComponent.ValidateRename(global::System.ComponentModel.Component AComponent, string CurName, string NewName) { ValidateRename(AComponent, CurName, NewName); }
 
-        protected internal virtual void ValidateContainer(System.ComponentModel.Component AComponent) {
+        protected internal virtual void ValidateContainer(global::System.ComponentModel.Component AComponent) {
             Borland.Vcl.TComponentHelper.ValidateContainer(this, AComponent);
         }
 
-        void Borland.Vcl.IComponent.ValidateContainer(System.ComponentModel.Component AComponent) { ValidateContainer(AComponent); }
+        void Borland.Vcl.IComponent.ValidateContainer(global::System.ComponentModel.Component AComponent) { ValidateContainer(AComponent); }
 
-        protected internal virtual void ValidateInsert(System.ComponentModel.Component AComponent) {
+        protected internal virtual void ValidateInsert(global::System.ComponentModel.Component AComponent) {
             Borland.Vcl.TComponentHelper.ValidateInsert(this, AComponent);
         }
 
-        void Borland.Vcl.IComponent.ValidateInsert(System.ComponentModel.Component AComponent) { ValidateInsert(AComponent); }
+        void Borland.Vcl.IComponent.ValidateInsert(global::System.ComponentModel.Component AComponent) { ValidateInsert(AComponent); }
 
         protected internal virtual void WriteState(TWriter Writer) {
             Borland.Vcl.TComponentHelper.WriteState(this, Writer);
@@ -330,16 +330,16 @@ namespace gudusoft.gsqlparser {
             return Result;
         }
 
-        public System.ComponentModel.Component FindComponent([System.Runtime.InteropServices.InAttribute()]string AName) {
-            System.ComponentModel.Component Result = Borland.Vcl.TComponentHelper.FindComponent(this, AName);
+        public global::System.ComponentModel.Component FindComponent([global::System.Runtime.InteropServices.InAttribute()]string AName) {
+            global::System.ComponentModel.Component Result = Borland.Vcl.TComponentHelper.FindComponent(this, AName);
             return Result;
         }
 
-        public void FreeNotification(System.ComponentModel.Component AComponent) {
+        public void FreeNotification(global::System.ComponentModel.Component AComponent) {
             Borland.Vcl.TComponentHelper.FreeNotification(this, AComponent);
         }
 
-        public void RemoveFreeNotification(System.ComponentModel.Component AComponent) {
+        public void RemoveFreeNotification(global::System.ComponentModel.Component AComponent) {
             Borland.Vcl.TComponentHelper.RemoveFreeNotification(this, AComponent);
         }
 
@@ -348,8 +348,8 @@ namespace gudusoft.gsqlparser {
             return Result;
         }
 
-        public virtual System.ComponentModel.Component GetParentComponent() {
-            System.ComponentModel.Component Result = Borland.Vcl.TComponentHelper.GetParentComponent(this);
+        public virtual global::System.ComponentModel.Component GetParentComponent() {
+            global::System.ComponentModel.Component Result = Borland.Vcl.TComponentHelper.GetParentComponent(this);
             return Result;
         }
 
@@ -363,15 +363,15 @@ namespace gudusoft.gsqlparser {
             return Result;
         }
 
-        public void InsertComponent(System.ComponentModel.Component AComponent) {
+        public void InsertComponent(global::System.ComponentModel.Component AComponent) {
             Borland.Vcl.TComponentHelper.InsertComponent(this, AComponent);
         }
 
-        public void RemoveComponent(System.ComponentModel.Component AComponent) {
+        public void RemoveComponent(global::System.ComponentModel.Component AComponent) {
             Borland.Vcl.TComponentHelper.RemoveComponent(this, AComponent);
         }
 
-        public virtual void SetParentComponent(System.ComponentModel.Component Value) {
+        public virtual void SetParentComponent(global::System.ComponentModel.Component Value) {
             Borland.Vcl.TComponentHelper.SetParentComponent(this, Value);
         }
 
@@ -384,21 +384,21 @@ namespace gudusoft.gsqlparser {
             return Result;
         }
 
-        public bool IsImplementorOf([System.Runtime.InteropServices.InAttribute()][Borland.Delphi.IInterface()]object I) {
+        public bool IsImplementorOf([global::System.Runtime.InteropServices.InAttribute()][Borland.Delphi.IInterface()]object I) {
             bool Result = Borland.Vcl.TComponentHelper.IsImplementorOf(this, I);
             return Result;
         }
 
-        public bool ReferenceInterface([System.Runtime.InteropServices.InAttribute()][Borland.Delphi.IInterface()]object I, TOperation Operation) {
+        public bool ReferenceInterface([global::System.Runtime.InteropServices.InAttribute()][Borland.Delphi.IInterface()]object I, TOperation Operation) {
             bool Result = Borland.Vcl.TComponentHelper.ReferenceInterface(this, I, Operation);
             return Result;
         }
 
-        public static void ChangeComponentName(System.ComponentModel.Component Instance, [System.Runtime.InteropServices.InAttribute()]string NewName) {
+        public static void ChangeComponentName(global::System.ComponentModel.Component Instance, [global::System.Runtime.InteropServices.InAttribute()]string NewName) {
             Borland.Vcl.TComponentHelper.ChangeComponentName(Instance, NewName);
         }
 
-        public static void SetComponentParent(System.ComponentModel.Component Instance, System.ComponentModel.Component Parent) {
+        public static void SetComponentParent(global::System.ComponentModel.Component Instance, global::System.ComponentModel.Component Parent) {
             Borland.Vcl.TComponentHelper.SetComponentParent(Instance, Parent);
         }
 
@@ -427,7 +427,7 @@ namespace gudusoft.gsqlparser {
             return Result;
         }
 
-        [Borland.Delphi.TMethodAttribute(4u)]public static bool ClassNameIs(MetaClass Self, [System.Runtime.InteropServices.InAttribute()]string Name) {
+        [Borland.Delphi.TMethodAttribute(4u)]public static bool ClassNameIs(MetaClass Self, [global::System.Runtime.InteropServices.InAttribute()]string Name) {
             bool Result = Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
             return Result;
         }
@@ -437,8 +437,8 @@ namespace gudusoft.gsqlparser {
             return Result;
         }
 
-        [Borland.Delphi.TMethodAttribute(4u)]public static System.Type ClassInfo(MetaClass Self) {
-            System.Type Result = Borland.Delphi.TObjectHelper.ClassInfo(Self);
+        [Borland.Delphi.TMethodAttribute(4u)]public static global::System.Type ClassInfo(MetaClass Self) {
+            global::System.Type Result = Borland.Delphi.TObjectHelper.ClassInfo(Self);
             return Result;
         }
 
@@ -447,17 +447,17 @@ namespace gudusoft.gsqlparser {
             return Result;
         }
 
-        [Borland.Delphi.TMethodAttribute(4u)]public static System.Reflection.MemberInfo MethodAddress(MetaClass Self, [System.Runtime.InteropServices.InAttribute()]string AName) {
-            System.Reflection.MemberInfo Result = Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
+        [Borland.Delphi.TMethodAttribute(4u)]public static global::System.Reflection.MemberInfo MethodAddress(MetaClass Self, [global::System.Runtime.InteropServices.InAttribute()]string AName) {
+            global::System.Reflection.MemberInfo Result = Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
             return Result;
         }
 
-        [Borland.Delphi.TMethodAttribute(4u)]public static string MethodName(MetaClass Self, System.Reflection.MemberInfo ACode) {
+        [Borland.Delphi.TMethodAttribute(4u)]public static string MethodName(MetaClass Self, global::System.Reflection.MemberInfo ACode) {
             string Result = Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
             return Result;
         }
 
-        public object FieldAddress([System.Runtime.InteropServices.InAttribute()]string AName) {
+        public object FieldAddress([global::System.Runtime.InteropServices.InAttribute()]string AName) {
             object Result = Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
             return Result;
         }
@@ -471,7 +471,7 @@ namespace gudusoft.gsqlparser {
         /// TLzFmtOpt, so its static state is initialised first.
         /// </summary>
         static TLzFmtOpt() {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(gudusoft.gsqlparser.Units.lzbasetype).TypeHandle);
+            global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(gudusoft.gsqlparser.Units.lzbasetype).TypeHandle);
         }
 
         private static string CopyInner(string pStr) {
@@ -502,18 +502,18 @@ namespace gudusoft.gsqlparser {
             /// </summary>
             static MetaClass() {
                 Instance = new gudusoft.gsqlparser.TLzFmtOpt.MetaClass();
-                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(gudusoft.gsqlparser.TLzFmtOpt).TypeHandle);
+                global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(gudusoft.gsqlparser.TLzFmtOpt).TypeHandle);
             }
             /// <summary>
             /// Returns a new component for each call, passing AOwner straight to the constructor.
             /// The result is typed as object, so callers must cast it.
             /// </summary>
-            public virtual object Create(System.ComponentModel.Component AOwner) {
+            public virtual object Create(global::System.ComponentModel.Component AOwner) {
                 gudusoft.gsqlparser.TLzFmtOpt Result = new gudusoft.gsqlparser.TLzFmtOpt(AOwner);
                 return Result;
             }
 
-            protected internal virtual void UpdateRegistry(bool Register, [System.Runtime.InteropServices.In]string ClassID, [System.Runtime.InteropServices.In]string ProgID) {
+            protected internal virtual void UpdateRegistry(bool Register, [global::System.Runtime.InteropServices.In]string ClassID, [global::System.Runtime.InteropServices.In]string ProgID) {
                 Borland.Vcl.TComponentHelper.UpdateRegistry(this, Register, ClassID, ProgID);
             }
         }

@@ -80,7 +80,7 @@ namespace gudusoft.gsqlparser
             this._expr.ppv3(this, false, 0, 0, null, TLzOwnerLocation.elUnknown);
         }
 
-        [CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
+        [CLSCompliant(false), global::System.Runtime.InteropServices.ComVisible(false)]
         public class MetaClass : TLzPlsql_Stmt.abg
         {
             public static TLzPlsql_CaseStmt.MetaClass Instance;

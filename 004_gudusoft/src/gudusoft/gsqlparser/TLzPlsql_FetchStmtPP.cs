@@ -74,7 +74,7 @@ namespace gudusoft.gsqlparser
             return text;
         }
 
-        [CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
+        [CLSCompliant(false), global::System.Runtime.InteropServices.ComVisible(false)]
         public class MetaClass : TCustomPP.wu
         {
             public static TLzPlsql_FetchStmtPP.MetaClass Instance;

@@ -65,7 +65,7 @@ namespace gudusoft.gsqlparser
             this.RawTokens[0].pp_linebreakbefore = 1;
         }
 
-        [CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
+        [CLSCompliant(false), global::System.Runtime.InteropServices.ComVisible(false)]
         public class MetaClass : TLzPlsql_Stmt.abg
         {
             public static TLzPlsql_NullStmt.MetaClass Instance;

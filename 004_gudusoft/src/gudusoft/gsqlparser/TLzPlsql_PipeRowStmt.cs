@@ -55,7 +55,7 @@ namespace gudusoft.gsqlparser
             return result;
         }
 
-        [CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
+        [CLSCompliant(false), global::System.Runtime.InteropServices.ComVisible(false)]
         public class MetaClass : TLzPlsql_Stmt.abg
         {
             public static TLzPlsql_PipeRowStmt.MetaClass Instance;

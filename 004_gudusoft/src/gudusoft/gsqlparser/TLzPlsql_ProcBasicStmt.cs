@@ -68,7 +68,7 @@ namespace gudusoft.gsqlparser
             }
         }
 
-        [CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
+        [CLSCompliant(false), global::System.Runtime.InteropServices.ComVisible(false)]
         public class MetaClass : TLzPlsql_Stmt.abg
         {
             public static TLzPlsql_ProcBasicStmt.MetaClass Instance;

@@ -108,7 +108,7 @@ namespace gudusoft.gsqlparser
             }
         }
 
-        [CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
+        [CLSCompliant(false), global::System.Runtime.InteropServices.ComVisible(false)]
         public class MetaClass : TLzPlsql_Stmt.abg
         {
             public static TLzPlsql_SqlStmt.MetaClass Instance;
