@@ -21,14 +21,13 @@ namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.Hibernate
 		private const string NamedParameterEndMarker = "'}";
 
 		/// <summary>
-		/// This is a character class: "; " followed by one listed character. That covers both ";
-		/// transformer:" and "; named".
+		/// "; " followed by "transformer:" or "named".
 		/// </summary>
 		private static readonly Regex PositionalParameterEndMarker =
-			new Regex("; [transformer:|named]", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+			new Regex("; (transformer:|named)", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
 		private static readonly Regex NamedParameter =
-			new Regex("^'([\\w_\\d]+)'='([\\w\\d\\s]+)$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+			new Regex("^'([\\w_\\d]+)'='([\\s\\S]*)$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
 		private static readonly Regex Digit = new Regex(@"\d*");
 
@@ -52,10 +51,13 @@ namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.Hibernate
 			int index;
 			// cached positional parameters
 			index = remainder.IndexOf(PositionalParametersMarker, StringComparison.InvariantCultureIgnoreCase);
+			if (index == -1)
+				index = remainder.Length;
 			var statement = new StringBuilder(remainder.Substring(0, index));
-			remainder = remainder.Substring(index + PositionalParametersMarker.Length);
+			remainder = remainder.Substring(Math.Min(remainder.Length, index + PositionalParametersMarker.Length));
 			
-			index = PositionalParameterEndMarker.Match(remainder).Index;
+			var endMatch = PositionalParameterEndMarker.Match(remainder);
+			index = endMatch.Success ? endMatch.Index : remainder.Length;
 			int parameterIndex;
 			var parameters = ExtractPositionalParameters(remainder.Substring(0, index), out parameterIndex);
 			
