@@ -60,14 +60,15 @@ namespace HibernatingRhinos.Profiler.BackEnd.Reports
 
         public void AddTransactionalQueries(Session session)
         {
-            // Statements are materialized once so every statement can be tagged with the first
-            // statement's isolation level; an empty session adds nothing.
+            // Each statement is filed under its own isolation level or, when it carries none,
+            // under the last level seen earlier in the session; an empty session adds nothing.
             var statements = session.Statements.ToList();
+            string isolationLevel = null;
             foreach (var statement in statements)
             {
-                // All statements of the session are filed under the level of its first statement,
-                // whatever level later statements report.
-                AddQuery(statement, session.Id.ToString(), statements[0].IsolationLevel);
+                if (!string.IsNullOrEmpty(statement.IsolationLevel))
+                    isolationLevel = statement.IsolationLevel;
+                AddQuery(statement, session.Id.ToString(), isolationLevel);
             }
         }
 
