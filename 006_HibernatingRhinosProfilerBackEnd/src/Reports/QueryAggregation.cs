@@ -74,10 +74,14 @@ namespace HibernatingRhinos.Profiler.BackEnd.Reports
         public HashSet<RelatedSessionSpecification> RelatedSessions { get; set; }
 
         ConcurrentQueue<Duration> durations = new ConcurrentQueue<Duration>();
+        private readonly object addLock = new object();
 
         public void AddQuery(Statement statement)
         {
-            Count++;
+            lock (addLock)
+            {
+                Count++;
+            }
             var duration = new Duration(statement);
 
             // Subscribing keeps this entry's duration and session id in step with later refreshes
@@ -91,7 +95,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Reports
             // Statements with an empty internal session id are not listed as related sessions.
             if (statement.InternalSessionId != Guid.Empty)
             {
-                RelatedSessions.Add(new RelatedSessionSpecification()
+                lock (addLock) RelatedSessions.Add(new RelatedSessionSpecification()
                 {
                     SessionId = statement.InternalSessionId,
                     StatementId = statement.InternalId
