@@ -71,6 +71,16 @@ namespace Sql.Tests
 		}
 
 		[Fact]
+		public void PagedQueryWithNoSemicolonAfterOffsetIsParsed()
+		{
+			var statement = Process("SELECT Id FROM Orders ORDER BY Id OFFSET 10 ROWS FETCH NEXT 5 ROWS ONLY");
+
+			Assert.True(string.IsNullOrEmpty(statement.Errors), statement.Errors);
+			Assert.Equal(new[] { "Orders" }, statement.Tables);
+			Assert.Contains("OFFSET 10 ROWS FETCH NEXT 5 ROWS ONLY", statement.FormattedSql);
+		}
+
+		[Fact]
 		public void SqlTheParserCannotReadIsFormattedCrudely()
 		{
 			var statement = Process("SELECT `Name` FROM `Orders` WHERE `Note` = 'from a where b' LIMIT 1");
