@@ -256,6 +256,78 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 			}
 		}
 
+		private static void Publish(BackendBridge bridge, string sessionId, string threadId, params string[] loggerAndMessage)
+		{
+			for (int i = 0; i < loggerAndMessage.Length; i += 2)
+				bridge.EventsObserver.Publish(new HibernatingRhinos.Profiler.Appender.LoggingEventMessage
+				{
+					Logger = loggerAndMessage[i], Message = loggerAndMessage[i + 1], Level = Debug, SessionId = sessionId, ThreadId = threadId, Date = Start
+				});
+			bridge.EventsObserver.WaitForAllMessages();
+		}
+
+		[Fact]
+		public void TwoSessionsInOneRequest_OnlyOneOfThemWriting_IsNoMultipleWriteSessions()
+		{
+			Profile.Current = new EntityFrameworkProfile();
+			using (var bridge = new BackendBridge())
+			{
+				bridge.Initialize();
+				Publish(bridge, "s1", "ASP.Net/1", "EntityFramework.Connection", "Connection opened", "EntityFramework.Sql", "-- Statement q1\r\nSELECT Id FROM Orders");
+				Publish(bridge, "s2", "ASP.Net/1", "EntityFramework.Connection", "Connection opened",
+					"EntityFramework.Sql", "-- Statement u1\r\nUPDATE Orders SET Total = 1 WHERE Id = 1", "EntityFramework.Connection", "Connection closed");
+
+				var write = bridge.ModelBuilder.Sessions.Values.Single(s => s.IsOpen == false).Statements.Single();
+				Assert.Contains(AlertInformation.MultipleSessionsInTheSameRequest, write.Alerts);
+				Assert.DoesNotContain(AlertInformation.MultipleWriteSessionsInTheSameRequest, write.Alerts);
+			}
+		}
+
+		[Fact]
+		public void QueriesByIsolationLevel_FilesEachStatementUnderItsTransactionsLevel()
+		{
+			Profile.Current = new EntityFrameworkProfile();
+			using (var bridge = new BackendBridge())
+			{
+				bridge.Initialize();
+				Publish(bridge, "s1", "1", "EntityFramework.Connection", "Connection opened",
+					"EntityFramework.Sql", "-- Statement q1\r\nSELECT Id FROM Orders",
+					"EntityFramework.Transactions", "Transaction began: Serializable",
+					"EntityFramework.Sql", "-- Statement u1\r\nUPDATE Orders SET Total = 1 WHERE Id = 1",
+					"EntityFramework.Transactions", "Transaction committed",
+					"EntityFramework.Transactions", "Transaction began: ReadCommitted",
+					"EntityFramework.Sql", "-- Statement d1\r\nDELETE FROM Orders WHERE Id = 2",
+					"EntityFramework.Transactions", "Transaction committed");
+
+				var levels = bridge.Reports.QueriesByIsolationLevel.GetReportSnapshot()
+					.ToDictionary(x => x.IsolationLevel, x => x.Statements.Select(s => s.RawSql.Split(' ')[0]).ToArray());
+				Assert.Equal(new[] { "ReadCommitted", "Serializable" }, levels.Keys.OrderBy(x => x));
+				Assert.Equal(new[] { "UPDATE" }, levels["Serializable"]);
+				Assert.Equal(new[] { "DELETE" }, levels["ReadCommitted"]);
+			}
+		}
+
+		[Fact]
+		public void HibernateCachedQueries_KeepTheirSqlAndParameters()
+		{
+			Profile.Current = new HibernateProfile();
+			using (var bridge = new BackendBridge())
+			{
+				bridge.Initialize();
+				const string cache = "org.hibernate.cache.StandardQueryCache", prefix = "returning cached query results for: sql: ";
+				Publish(bridge, "s1", "main", "org.hibernate.impl.SessionImpl", "opened session at timestamp: 1",
+					cache, prefix + "select o.Id from Orders o",
+					cache, prefix + "select o.Id from Orders o where o.Id=?; parameters: 5, ",
+					cache, prefix + "select o.Id from Orders o where o.Note=:note; parameters: ; named parameters: {'note'='to be sent: 2.5 kg'}");
+
+				var statements = bridge.ModelBuilder.Sessions.Values.Single().Statements.ToArray();
+				Assert.Equal(3, statements.Length);
+				Assert.EndsWith("select o.Id from Orders o", statements[0].RawSql);
+				Assert.Equal("5", statements[1].Parameters.Single().Value);
+				Assert.Equal("to be sent: 2.5 kg", statements[2].Parameters.Single().Value);
+			}
+		}
+
 		/// <summary>
 		/// Each edition's own logging processors turn its loggers' text into a session with a
 		/// statement and a row count; the custom-reporting processors run in every edition.
