@@ -131,6 +131,83 @@ namespace Transport.Tests
 			}
 		}
 
+		private static string BlobCreated(BlobContainerClient container, string blob) => JsonConvert.SerializeObject(new BlobEventSubscriptionMessage
+		{
+			eventType = BlobEventSubscriptionMessage.BlobCreatedEventType,
+			subject = "/blobServices/default/containers/" + container.Name + "/blobs/" + blob,
+			data = new BlobEventDetails { url = container.Uri + "/" + blob }
+		});
+
+		/// <summary>
+		/// A blob-created event queued as plain JSON rather than base64, here of a length that is a multiple of four,
+		/// is read as JSON and its blob replayed.
+		/// </summary>
+		[Fact]
+		public void AzureStorage_PlainJsonEvent_IsReplayed()
+		{
+			var container = new BlobContainerClient(Azurite, name);
+			var queue = new QueueClient(Azurite, name);
+			queue.Create();
+			try
+			{
+				ProfilerInfrastructure.Initialize(new EntityFrameworkAppenderConfiguration
+				{
+					AzureStorageConfiguration = new AzureStorageConfiguration
+					{
+						ConnectionString = Azurite, ContainerName = name, CreateContainerIfNotExists = true, TempPath = captureFolder,
+						UploadTimeInterval = TimeSpan.FromMilliseconds(300), UploadSizeInBytesInterval = 1024 * 1024
+					}
+				});
+				RunUnitOfWork();
+				TestSupport.WaitUntil(() => container.GetBlobs().Any());
+				ProfilerInfrastructure.Shutdown();
+
+				var json = BlobCreated(container, container.GetBlobs().Single().Name);
+				queue.SendMessage(json + new string(' ', (4 - json.Length % 4) % 4));
+				using (var bridge = NewBackend())
+				using (new ProtocolBuffersLoggingEventListener(bridge.EventsObserver, bridge.Configuration)
+					.ConnectToAzureStorage(new AzureStorageConnectionConfiguration(Azurite, name, name)))
+					AssertUnitOfWorkArrived(bridge);
+			}
+			finally
+			{
+				container.DeleteIfExists();
+				queue.DeleteIfExists();
+			}
+		}
+
+		/// <summary>
+		/// A blob that cannot be read (here not compressed) is kept, though its event is taken off the queue.
+		/// </summary>
+		[Fact]
+		public void AzureStorage_BlobThatFailsToProcess_IsNotDeleted()
+		{
+			var container = new BlobContainerClient(Azurite, name);
+			var queue = new QueueClient(Azurite, name);
+			container.Create();
+			queue.Create();
+			try
+			{
+				const string blob = "2026-01-01/12:00:00-000000.profiler";
+				container.UploadBlob(blob, BinaryData.FromString("not a profiler log"));
+				queue.SendMessage(Convert.ToBase64String(Encoding.UTF8.GetBytes(BlobCreated(container, blob))));
+
+				using (var bridge = NewBackend())
+				using (new ProtocolBuffersLoggingEventListener(bridge.EventsObserver, bridge.Configuration)
+					.ConnectToAzureStorage(new AzureStorageConnectionConfiguration(Azurite, name, name)))
+				{
+					TestSupport.WaitUntil(() => queue.PeekMessages().Value.Length == 0);
+					System.Threading.Thread.Sleep(1000); // a delete would be under way by now
+					Assert.True(container.GetBlobClient(blob).Exists().Value);
+				}
+			}
+			finally
+			{
+				container.DeleteIfExists();
+				queue.DeleteIfExists();
+			}
+		}
+
 		/// <summary>
 		/// A batch still below its upload interval when the profiler shuts down is uploaded by the shutdown.
 		/// </summary>
