@@ -328,6 +328,24 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 			}
 		}
 
+		[Fact]
+		public void ClearingTheData_ClearsTheRequestsByAddressReport()
+		{
+			Profile.Current = new CosmosDBProfile();
+			using (var bridge = new BackendBridge())
+			{
+				bridge.Initialize();
+				bridge.Reports.RequestsByUrl.Add(new ModelBuilding.Cosmos.CosmosRequestOperation
+				{
+					Url = "/orders", RawSql = "SELECT * FROM c", SessionId = new Messages.SessionIdHolder { SessionId = "s1", ThreadId = "1", Timestamp = Start }
+				});
+				Assert.Single(bridge.Reports.RequestsByUrl.GetReportSnapshot());
+
+				bridge.Clear();
+				Assert.Empty(bridge.Reports.RequestsByUrl.GetReportSnapshot());
+			}
+		}
+
 		/// <summary>
 		/// Each edition's own logging processors turn its loggers' text into a session with a
 		/// statement and a row count; the custom-reporting processors run in every edition.
