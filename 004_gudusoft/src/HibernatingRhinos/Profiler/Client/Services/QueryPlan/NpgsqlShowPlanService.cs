@@ -30,14 +30,18 @@ namespace HibernatingRhinos.Profiler.Client.Services.QueryPlan
 			string line;
 			while ((line = reader.ReadLine()) != null)
 			{
-				if (line.Contains(": ("))
+				if (line.Contains(": (") || (!line.Contains("->") && line.Contains(": ")))
 				{
-					// Splits at the first ": (" only, so values that contain that text stay whole.
-					var parts = line.Trim().Split(new[] { ": (" }, 2, StringSplitOptions.RemoveEmptyEntries);
-					var value = parts[1].Trim();
-					if (value.EndsWith(")"))
+					// Splits at the first ": " only, so values that contain that text stay whole.
+					var parts = line.Trim().Split(new[] { ": " }, 2, StringSplitOptions.RemoveEmptyEntries);
+					var value = parts.Length > 1 ? parts[1].Trim() : string.Empty;
+					if (value.StartsWith("("))
 					{
-						value = value.Substring(0, value.Length - 1);
+						value = value.Substring(1);
+						if (value.EndsWith(")"))
+						{
+							value = value.Substring(0, value.Length - 1);
+						}
 					}
 					tmpRoot.VisibleProperties[parts[0]] = value;
 					continue;
@@ -59,11 +63,12 @@ namespace HibernatingRhinos.Profiler.Client.Services.QueryPlan
 				tmpRoot.Name = parts2[0].Trim();
 
 				if (parts2.Length <= 1) continue;
-				// A token without "=" makes valuesAndCost[1] throw. For example, "(cost=0.00..1.00
-				// rows=1)" gives cost and rows.
+				// A token without "=" is skipped. For example, "(cost=0.00..1.00 rows=1)" gives
+				// cost and rows.
 				foreach (var dic in parts2[1].Split(' '))
 				{
 					var valuesAndCost = dic.Split('=');
+					if (valuesAndCost.Length < 2) continue;
 					var value = valuesAndCost[1].Trim();
 					if (value.EndsWith(")"))
 					{
