@@ -97,8 +97,8 @@ namespace HibernatingRhinos.Profiler.BackEnd.Bridge
 				hashCode = (hashCode * 397) ^ (FormattedSql != null ? FormattedSql.GetHashCode() : 0);
 				hashCode = (hashCode * 397) ^ (RawSql != null ? RawSql.GetHashCode() : 0);
 				hashCode = (hashCode * 397) ^ (ShortSql != null ? ShortSql.GetHashCode() : 0);
-				// CountOfRows must not be null here, or hashing throws.
-				foreach (var count in CountOfRows)
+				// A null CountOfRows is treated as empty, like the null-guarded fields around it.
+				foreach (var count in CountOfRows ?? new int[0])
 				{
 					hashCode = (hashCode * 397) ^ count;
 				}
