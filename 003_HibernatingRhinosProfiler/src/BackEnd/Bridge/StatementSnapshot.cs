@@ -109,8 +109,8 @@ namespace HibernatingRhinos.Profiler.BackEnd.Bridge
 		}
 
 		/// <summary>
-		/// Combines the same fields Equals checks; Parameters and Alerts use reference hashes, so
-		/// equal snapshots holding different sequence instances can hash differently.
+		/// Combines the same fields Equals checks; Parameters and Alerts hash their items, matching
+		/// how equality compares them.
 		/// </summary>
 		public override int GetHashCode()
 		{
@@ -131,12 +131,20 @@ namespace HibernatingRhinos.Profiler.BackEnd.Bridge
 					result = (result*397) ^ i;
 				}
 				result = (result * 397) ^ (StackTrace != null ? StackTrace.GetHashCode() : 0);
-				result = (result * 397) ^ (Parameters != null ? Parameters.GetHashCode() : 0);
+				if (Parameters != null)
+				{
+					foreach (var parameter in Parameters)
+						result = (result * 397) ^ (parameter != null ? parameter.GetHashCode() : 0);
+				}
 				result = (result * 397) ^ (Url != null ? Url.GetHashCode() : 0);
 				result = (result * 397) ^ IsSelectStatement.GetHashCode();
 				result = (result * 397) ^ IsTransaction.GetHashCode();
 				result = (result * 397) ^ CanExecuteQuery.GetHashCode();
-				result = (result * 397) ^ (Alerts != null ? Alerts.GetHashCode() : 0);
+				if (Alerts != null)
+				{
+					foreach (var alert in Alerts)
+						result = (result * 397) ^ (alert != null ? alert.GetHashCode() : 0);
+				}
 				result = (result * 397) ^ Timestamp.GetHashCode();
 				result = (result * 397) ^ (Prefix != null ? Prefix.GetHashCode() : 0);
 				return result;
