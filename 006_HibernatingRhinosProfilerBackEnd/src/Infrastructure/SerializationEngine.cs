@@ -8,7 +8,9 @@ namespace HibernatingRhinos.Profiler.BackEnd.Infrastructure
     {
         public void Serialize(Stream stream, LocationOnFile locationOnFile, byte[] bytes)
         {
-            if (locationOnFile.Position == -1)
+            var position = stream.Position;
+            var isNewSlot = locationOnFile.Position == -1;
+            if (isNewSlot)
             {
                 locationOnFile.Position = stream.Position;
             }
@@ -18,7 +20,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Infrastructure
             }
             stream.Write(bytes, 0, bytes.Length);
 
-            stream.Position = locationOnFile.Position + locationOnFile.Available;
+            stream.Position = isNewSlot ? locationOnFile.Position + locationOnFile.Available : position;
         }
 
         public T Deserialize<T>(Stream stream, LocationOnFile locationOnFile)
