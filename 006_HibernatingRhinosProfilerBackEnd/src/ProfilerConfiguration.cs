@@ -218,8 +218,8 @@ namespace HibernatingRhinos.Profiler.BackEnd
         }
 
         /// <summary>
-        /// An entry matches when its SQL text is identical and its frame count equals that of the
-        /// captured trace. Frame contents are not compared. With no stack trace nothing matches.
+        /// An entry matches when its SQL text is identical and its frames equal those of the
+        /// captured trace, in order. With no stack trace nothing matches.
         /// Several entries may return the same alert.
         /// </summary>
         public string[] FindIgnoredAlerts(string rawSql, Appender.StackTraces.StackTraceInfo stackTrace)
@@ -232,7 +232,8 @@ namespace HibernatingRhinos.Profiler.BackEnd
                 if (stackTrace == null)
                     continue;
                 var stackTraceFrames = stackTrace.Frames;
-                if (alert.StackTraceFrames == null || stackTraceFrames.Length != alert.StackTraceFrames.Length)
+                if (alert.StackTraceFrames == null || stackTraceFrames.Length != alert.StackTraceFrames.Length ||
+                    !stackTraceFrames.SequenceEqual(alert.StackTraceFrames))
                     continue;
                 results.Add(alert.Alert);
             }
