@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization;
 using HibernatingRhinos.Profiler.Appender.StackTraces;
 
@@ -99,7 +100,7 @@ namespace HibernatingRhinos.Profiler.BackEnd
 
 		/// <summary>
 		/// Returns the alert names ignored for this exact SQL; stack traces are matched by frame
-		/// count only, not frame contents.
+		/// contents and order.
 		/// </summary>
 		public string[] FindIgnoredAlerts(string rawSql, StackTraceInfo stackTrace)
 		{
@@ -111,7 +112,8 @@ namespace HibernatingRhinos.Profiler.BackEnd
 				    stackTrace == null) continue;
 				var frames = stackTrace.Frames;
 				if (alert.StackTraceFrames == null ||
-				    frames.Length != alert.StackTraceFrames.Length) continue;
+				    frames.Length != alert.StackTraceFrames.Length ||
+				    !frames.SequenceEqual(alert.StackTraceFrames)) continue;
 				result.Add(alert.Alert);
 			}
 			return result.ToArray();
