@@ -397,5 +397,58 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 				}
 			}
 		}
+
+		/// <summary>
+		/// A slot written again in place leaves the next new slot after the others, so it overwrites none.
+		/// </summary>
+		[Fact]
+		public void PagedSessionsFile_KeepsOtherSlots_WhenOneIsWrittenAgain()
+		{
+			var engine = new Infrastructure.SerializationEngine();
+			Func<string, byte[]> bytes = text =>
+			{
+				using (var ms = new MemoryStream())
+				{
+					new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(ms, text);
+					return ms.ToArray();
+				}
+			};
+			using (var stream = new MemoryStream())
+			{
+				var first = new Infrastructure.LocationOnFile(bytes("first").Length);
+				var second = new Infrastructure.LocationOnFile(bytes("second").Length);
+				engine.Serialize(stream, first, bytes("first"));
+				engine.Serialize(stream, second, bytes("second"));
+				engine.Serialize(stream, first, bytes("first again"));
+				engine.Serialize(stream, new Infrastructure.LocationOnFile(bytes("third").Length), bytes("third"));
+
+				Assert.Equal("first again", engine.Deserialize<string>(stream, first));
+				Assert.Equal("second", engine.Deserialize<string>(stream, second));
+			}
+		}
+
+		/// <summary>
+		/// A parameter logged with its type, in a custom-reported query or a LINQ to SQL statement, keeps the bare type.
+		/// </summary>
+		[Theory]
+		[InlineData("EntityFramework", "HibernatingRhinos.Profiler.Appender.CustomReporting", "SELECT Id FROM Orders WHERE Id = @p0\r\n-- Parameters:\r\n-- @p0 = [-[5]-] [-[Int32 (0)]-]\r\n-- db time: 4")]
+		[InlineData("LinqToSql", "LinqToSql.SQL", "-- Statement q1\r\nSELECT [t0].[Id] FROM [Orders] AS [t0] WHERE [t0].[Id] = @p0\r\n-- Parameters:\r\n-- @p0 = [-[5]-] [-[Int32 (0)]-]")]
+		public void LoggedParameters_KeepTheirType(string edition, string logger, string sql)
+		{
+			Profile.Current = Profile.InstantiateProfile(edition);
+			using (var bridge = new BackendBridge())
+			{
+				bridge.Initialize();
+				bridge.EventsObserver.Publish(new HibernatingRhinos.Profiler.Appender.LoggingEventMessage
+				{
+					Logger = logger, Message = sql, Level = Debug, SessionId = "s1", ThreadId = "1", Date = Start
+				});
+				bridge.EventsObserver.WaitForAllMessages();
+
+				var parameter = bridge.ModelBuilder.Sessions.Values.Single().Statements.Single().Parameters.Single();
+				Assert.Equal("5", parameter.Value);
+				Assert.Equal("Int32 (0)", parameter.Type);
+			}
+		}
 	}
 }
