@@ -125,6 +125,20 @@ namespace Host.Tests
 			Assert.False(preferences.AvoidTrackingFeaturesUsage);
 		}
 
+		[Fact]
+		public void Settings_read_back_from_their_file_take_changes()
+		{
+			var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+			using (var file = new MemoryStream())
+			{
+				formatter.Serialize(file, new UserPreferences { ListenPort = port });
+				file.Position = 0;
+				var loaded = (UserPreferences)formatter.Deserialize(file);
+				loaded.ListenPort = port + 1;
+				Assert.Equal(port + 1, loaded.ListenPort);
+			}
+		}
+
 		/// <summary>
 		/// The profiled application: one SQLite connection (one session) under the URL /orders, with a
 		/// serializable transaction.
