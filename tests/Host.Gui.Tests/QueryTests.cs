@@ -27,6 +27,9 @@ namespace Host.Gui.Tests
 		[Theory]
 		[InlineData("Npgsql.NpgsqlConnection", "Npgsql.dll", "Host=127.0.0.1;Port=5432;Database=profiler_tests;Username=profiler;Password=profiler",
 			"select * from pg_class where relname = 'pg_type'")]
+		// A sort key on an expression: its detail line has no ": (" and a token without "=".
+		[InlineData("Npgsql.NpgsqlConnection", "Npgsql.dll", "Host=127.0.0.1;Port=5432;Database=profiler_tests;Username=profiler;Password=profiler",
+			"select relname from pg_class order by relnamespace, lower(relname)")]
 		[InlineData("MySql.Data.MySqlClient.MySqlConnection", "MySql.Data.dll", "Server=127.0.0.1;Port=3306;Database=profiler_tests;Uid=profiler;Pwd=profiler",
 			"select table_name from information_schema.tables")]
 		public void Results_and_plans_come_from_the_database(string connectionType, string assembly, string connectionString, string planSql)
