@@ -80,18 +80,7 @@ namespace Transport.Tests
 			queue.Create();
 			try
 			{
-				ProfilerInfrastructure.Initialize(new EntityFrameworkAppenderConfiguration
-				{
-					AzureStorageConfiguration = new AzureStorageConfiguration
-					{
-						ConnectionString = Azurite,
-						ContainerName = name,
-						CreateContainerIfNotExists = true,
-						TempPath = captureFolder,
-						UploadTimeInterval = TimeSpan.FromMilliseconds(300),
-						UploadSizeInBytesInterval = 1024 * 1024
-					}
-				});
+				InitializeAzureAppender(TimeSpan.FromMilliseconds(300));
 				RunUnitOfWork();
 				TestSupport.WaitUntil(() => container.GetBlobs().Any());
 				ProfilerInfrastructure.Shutdown();
@@ -208,6 +197,22 @@ namespace Transport.Tests
 			}
 		}
 
+		private void InitializeAzureAppender(TimeSpan uploadInterval)
+		{
+			ProfilerInfrastructure.Initialize(new EntityFrameworkAppenderConfiguration
+			{
+				AzureStorageConfiguration = new AzureStorageConfiguration
+				{
+					ConnectionString = Azurite,
+					ContainerName = name,
+					CreateContainerIfNotExists = true,
+					TempPath = captureFolder,
+					UploadTimeInterval = uploadInterval,
+					UploadSizeInBytesInterval = 1024 * 1024
+				}
+			});
+		}
+
 		/// <summary>
 		/// A batch still below its upload interval when the profiler shuts down is uploaded by the shutdown.
 		/// </summary>
@@ -217,18 +222,7 @@ namespace Transport.Tests
 			var container = new BlobContainerClient(Azurite, name);
 			try
 			{
-				ProfilerInfrastructure.Initialize(new EntityFrameworkAppenderConfiguration
-				{
-					AzureStorageConfiguration = new AzureStorageConfiguration
-					{
-						ConnectionString = Azurite,
-						ContainerName = name,
-						CreateContainerIfNotExists = true,
-						TempPath = captureFolder,
-						UploadTimeInterval = TimeSpan.FromHours(1),
-						UploadSizeInBytesInterval = 1024 * 1024
-					}
-				});
+				InitializeAzureAppender(TimeSpan.FromHours(1));
 				RunUnitOfWork();
 				ProfilerInfrastructure.Shutdown();
 
