@@ -34,15 +34,33 @@ namespace HibernatingRhinos.Profiler.Appender
 			set;
 		}
 
+		private static readonly object ignoreScopesLock = new object();
+		private static int openIgnoreScopes;
+		private static bool valueBeforeIgnoreScopes;
+
 		/// <summary>
-		/// Suppresses publishing until the result is disposed, then restores the earlier value, so
-		/// nested scopes unwind in order.
+		/// Suppresses publishing until the result is disposed. The value from before the first open
+		/// scope is restored when the last one is disposed, so scopes opened on several threads may
+		/// end in any order.
 		/// </summary>
 		public static IDisposable IgnoreAll()
 		{
-			var oldValue = AvoidPublishing;
-			AvoidPublishing = true;
-			return new DisposableAction(() => AvoidPublishing = oldValue);
+			lock (ignoreScopesLock)
+			{
+				if (openIgnoreScopes++ == 0)
+					valueBeforeIgnoreScopes = AvoidPublishing;
+				AvoidPublishing = true;
+			}
+			var open = true;
+			return new DisposableAction(() =>
+			{
+				lock (ignoreScopesLock)
+				{
+					if (open && --openIgnoreScopes == 0)
+						AvoidPublishing = valueBeforeIgnoreScopes;
+					open = false;
+				}
+			});
 		}
 
 		/// <summary>
