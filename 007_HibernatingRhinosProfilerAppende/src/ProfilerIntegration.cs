@@ -55,20 +55,28 @@ namespace HibernatingRhinos.Profiler.Appender
 		/// <returns>Object, which resumes (revert value of IgnoreAll) publishing when disposed</returns>
 		public static IDisposable IgnoreAll()
 		{
-			// Keep the prior value so that on dispose a nested IgnoreAll block restores the outer
-			// block's state rather than re-enabling publishing.
-			var currentValue = AvoidPublishing;
-			AvoidPublishing = true;
-			return new ResumePublishing(currentValue);
+			// Keep the value from before the first open block; the last block to be disposed
+			// restores it, so blocks opened on several threads may end in any order.
+			lock (ignoreScopesLock)
+			{
+				if (openIgnoreScopes++ == 0)
+					valueBeforeIgnoreScopes = AvoidPublishing;
+				AvoidPublishing = true;
+			}
+			return new ResumePublishing();
 		}
+
+		private static readonly object ignoreScopesLock = new object();
+		private static int openIgnoreScopes;
+		private static bool valueBeforeIgnoreScopes;
 
 		/// <summary>
 		/// Resume publishing events to the profiler
 		/// </summary>
 		public static void ResumeProfiling()
 		{
-			// Clears the flag even inside an IgnoreAll block; that block's Dispose later restores
-			// whatever value it saved.
+			// Clears the flag even inside an IgnoreAll block; the last block's Dispose later
+			// restores the value from before the first block.
 			AvoidPublishing = false;
 		}
 
@@ -191,16 +199,16 @@ namespace HibernatingRhinos.Profiler.Appender
 
 		private class ResumePublishing : IDisposable
 		{
-			private readonly bool valueToResume;
-
-			public ResumePublishing(bool valueToResume)
-			{
-				this.valueToResume = valueToResume;
-			}
+			private bool open = true;
 
 			public void Dispose()
 			{
-				AvoidPublishing = valueToResume;
+				lock (ignoreScopesLock)
+				{
+					if (open && --openIgnoreScopes == 0)
+						AvoidPublishing = valueBeforeIgnoreScopes;
+					open = false;
+				}
 			}
 		}
 	}
