@@ -44,5 +44,27 @@ namespace HibernatingRhinos.Profiler.Appender.Tests
             Assert.False(dispatcher.FlushAllMessages());
             dispatcher.WaitForAllMessagesToBeFlushed(TimeSpan.FromSeconds(1));
         }
+
+        [Fact]
+        public void Ignore_scopes_ended_out_of_order_ignore_until_the_last_one_ends()
+        {
+            ProfilerInfrastructure.InitializeNullMessageDispatcher(new StackTraces.IStackTraceFilter[0]);
+            try
+            {
+                var first = ProfilerIntegration.IgnoreAll();
+                var second = ProfilerIntegration.IgnoreAll();
+                first.Dispose();
+                ProfilerIntegration.PublishProfilerEvent("session", "test", "while the second scope is open");
+                second.Dispose();
+                ProfilerIntegration.PublishProfilerEvent("session", "test", "after both scopes");
+
+                var published = Assert.Single(ProfilerInfrastructure.MessageDispatcher.EventMessages);
+                Assert.Equal("after both scopes", published.Message.Message);
+            }
+            finally
+            {
+                ProfilerInfrastructure.ClearNullMessageDispatcher();
+            }
+        }
     }
 }
