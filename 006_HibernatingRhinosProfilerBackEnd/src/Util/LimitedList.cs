@@ -54,13 +54,17 @@ namespace HibernatingRhinos.Profiler.BackEnd.Util
                 list.RemoveFirst();
 
             // After deserialization changed is null, since field initializers do not run.
-            changed(this, EventArgs.Empty);
+            var handler = changed;
+            if (handler != null)
+                handler(this, EventArgs.Empty);
         }
 
         public void Clear()
         {
             list.Clear();
-            changed(this, EventArgs.Empty);
+            var handler = changed;
+            if (handler != null)
+                handler(this, EventArgs.Empty);
         }
 
         public IEnumerator<T> GetEnumerator()
