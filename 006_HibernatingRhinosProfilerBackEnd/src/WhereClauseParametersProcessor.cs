@@ -220,9 +220,9 @@ namespace HibernatingRhinos.Profiler.BackEnd
 
                 TableNamesAndScema tableInfo;
 
-                // An alias match is tried before a table name; Contains is a substring test, so a
-                // short alias can match inside another name.
-                if ((tableInfo = tableList.FirstOrDefault(t => !string.IsNullOrEmpty(t.Alias) && param.LeftExp.Contains(t.Alias))) != null)
+                // An alias match is tried before a table name; the left text must start with
+                // "alias." for an alias to match.
+                if ((tableInfo = tableList.FirstOrDefault(t => !string.IsNullOrEmpty(t.Alias) && param.LeftExp.StartsWith(t.Alias + ".", StringComparison.Ordinal))) != null)
                 {
                     // Skips when nothing follows "alias." to strip; e.g. "t.Id" with alias "t"
                     // gives column "Id".
