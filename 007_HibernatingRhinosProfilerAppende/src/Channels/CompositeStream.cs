@@ -108,7 +108,6 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
 					catch (Exception)
 					{
 						Remove(x);
-						throw;
 					}
 				}
 				);
