@@ -39,6 +39,9 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
 			{
 				RegisterNewConnection(ar);
 			}
+			catch (Exception)
+			{
+			}
 			finally
 			{
 				try
@@ -46,6 +49,9 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
 					listener.BeginAcceptTcpClient(OnAcceptTcpClient, null);
 				}
 				catch (ObjectDisposedException)
+				{
+				}
+				catch (SocketException)
 				{
 				}
 			}
