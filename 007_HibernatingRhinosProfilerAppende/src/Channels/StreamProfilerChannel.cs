@@ -13,6 +13,7 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
 		protected Stream stream;
 		protected MessageStreamWriter<MessageWrapper> writer;
 		protected object locker = new object();
+		private bool reinitializing;
 
 		public abstract bool ShouldSendDataToProfiler { get; }
 
@@ -162,7 +163,20 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
 			{
 				if (retryCount == 0)
 					throw;
-				InitializeChannelToProfiler();
+				lock (locker)
+				{
+					if (reinitializing)
+						throw;
+					reinitializing = true;
+					try
+					{
+						InitializeChannelToProfiler();
+					}
+					finally
+					{
+						reinitializing = false;
+					}
+				}
 				WriteToProfilerWithRetries(wrappers, retryCount - 1);
 			}
 		}
