@@ -66,20 +66,25 @@ namespace HibernatingRhinos.Profiler.Appender.Tests
         }
 
         [Fact]
-        public void Tls_channel_reopened_after_a_failed_write_sends_no_second_marker_to_the_connections_still_open()
+        public void Tls_channel_gives_each_connection_still_open_the_batch_once_when_another_fails_mid_write()
         {
             using (var channel = new TestTlsChannel())
             {
                 channel.InitializeChannelToProfiler(true);
-                var open = new MemoryStream();
-                channel.Join(open);
+                var before = new MemoryStream();
+                var after = new MemoryStream();
+                channel.Join(before);
                 channel.Join(new BrokenStream());
+                channel.Join(after);
                 channel.Send(Event("batch"));
 
-                // Only delimited wrappers: the batch, written again after the reopen.
-                var written = new MemoryStream(open.ToArray());
-                while (written.Position < written.Length)
+                // Only the batch, once: no second marker and no resend.
+                foreach (var open in new[] { before, after })
+                {
+                    var written = new MemoryStream(open.ToArray());
                     Assert.Equal("batch", MessageWrapper.Parser.ParseDelimitedFrom(written).Message.Message);
+                    Assert.Equal(written.Length, written.Position);
+                }
             }
         }
 

@@ -78,7 +78,6 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
                 catch (Exception)
                 {
                     Remove(x);
-                    throw;
                 }
             });
         }
