@@ -80,6 +80,9 @@ namespace HibernatingRhinos.Profiler.Appender.Channels.SSL
                 {
                     // the listener was stopped
                 }
+                catch (SocketException)
+                {
+                }
             }
         }
 
