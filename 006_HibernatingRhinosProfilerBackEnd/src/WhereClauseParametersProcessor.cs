@@ -233,7 +233,7 @@ namespace HibernatingRhinos.Profiler.BackEnd
                     param.Schema = tableInfo.TableSchema;
                     param.IsTabaleNameExist = true;
                 }
-                else if((tableInfo = tableList.FirstOrDefault(t => !string.IsNullOrEmpty(t.Name) && param.LeftExp.Contains(t.Name))) != null)
+                else if((tableInfo = tableList.FirstOrDefault(t => !string.IsNullOrEmpty(t.Name) && param.LeftExp.StartsWith(t.Name + ".", StringComparison.Ordinal))) != null)
                 {
                     if (tableInfo.Name.Length + 1 >= param.LeftExp.Length)
                         continue;
