@@ -12,6 +12,7 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
 		protected readonly object locker = new object();
 		protected Stream stream;
 		protected MessageStreamWriter<MessageWrapper> writer;
+		private bool reinitializing;
 
 		protected StreamProfilerChannel()
 		{
@@ -142,7 +143,7 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
 		/// <summary>
 		/// A retryCount of 3 allows up to four attempts. Each failure reopens the channel, which
 		/// resends the application details first, and then writes the whole batch again. After the
-		/// last failure the exception propagates to the caller.
+		/// last failure, or a failure to resend the details, the exception propagates to the caller.
 		/// </summary>
 		private void WriteToProfilerWithRetries(IEnumerable<MessageWrapper> wrappers, int retryCount)
 		{
@@ -162,7 +163,20 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
 			{
 				if (retryCount == 0)
 					throw;
-				InitializeChannelToProfiler();
+				lock (locker)
+				{
+					if (reinitializing)
+						throw;
+					reinitializing = true;
+					try
+					{
+						InitializeChannelToProfiler();
+					}
+					finally
+					{
+						reinitializing = false;
+					}
+				}
 				WriteToProfilerWithRetries(wrappers, retryCount - 1);
 			}
 		}
