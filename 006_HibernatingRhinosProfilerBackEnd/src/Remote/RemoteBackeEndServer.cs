@@ -44,6 +44,9 @@ namespace HibernatingRhinos.Profiler.BackEnd.Remote
 				{
 					// happens when the listener is stopped
 				}
+				catch (SocketException)
+				{
+				}
 				return;
 			}
 
@@ -62,6 +65,9 @@ namespace HibernatingRhinos.Profiler.BackEnd.Remote
 			catch (ObjectDisposedException)
 			{
 				// happens when the listener is stopped
+			}
+			catch (SocketException)
+			{
 			}
 		}
 
