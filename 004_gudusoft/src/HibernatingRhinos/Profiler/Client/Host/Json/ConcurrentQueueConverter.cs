@@ -251,36 +251,36 @@ namespace HibernatingRhinos.Profiler.Client.Host.Json
 			}
 
 			var builder = new System.Text.StringBuilder();
-			var flag = false;
-			var flag2 = false;
+			var writingAssemblyName = false;
+			var skippingAssemblyDetails = false;
 			for (var i = 0; i < fullyQualifiedTypeName.Length; i++)
 			{
 				var c = fullyQualifiedTypeName[i];
 				switch (c)
 				{
 					case '[':
-						flag = false;
-						flag2 = false;
+						writingAssemblyName = false;
+						skippingAssemblyDetails = false;
 						builder.Append(c);
 						break;
 					case ']':
-						flag = false;
-						flag2 = false;
+						writingAssemblyName = false;
+						skippingAssemblyDetails = false;
 						builder.Append(c);
 						break;
 					case ',':
-						if (!flag)
+						if (!writingAssemblyName)
 						{
-							flag = true;
+							writingAssemblyName = true;
 							builder.Append(c);
 						}
 						else
 						{
-							flag2 = true;
+							skippingAssemblyDetails = true;
 						}
 						break;
 					default:
-						if (!flag2)
+						if (!skippingAssemblyDetails)
 						{
 							builder.Append(c);
 						}
