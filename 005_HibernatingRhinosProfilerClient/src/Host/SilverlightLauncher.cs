@@ -40,12 +40,12 @@ namespace HibernatingRhinos.Profiler.Client.Host
 		{
 			get
 			{
-				string str = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HibernatingRhinos.Profiler.Client.SL.xap");
-				if (!File.Exists(str))
+				string xapFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HibernatingRhinos.Profiler.Client.SL.xap");
+				if (!File.Exists(xapFilePath))
 				{
-					SilverlightLauncher.ShutdownWithErrorLogging(string.Format("The {0} file is missing from the root directory.", str));
+					SilverlightLauncher.ShutdownWithErrorLogging(string.Format("The {0} file is missing from the root directory.", xapFilePath));
 				}
-				return str;
+				return xapFilePath;
 			}
 		}
 
@@ -85,10 +85,8 @@ namespace HibernatingRhinos.Profiler.Client.Host
 
 		private void OpenSilverlightInterfaceInternal()
 		{
-			Func<int, bool> errorCode;
-			object[] xapFilePath = new object[] { this.XapFilePath, SilverlightLauncher.OriginUri };
-			string str = string.Format("/emulate:\"{0}\" /origin:\"{1}\" /overwrite", xapFilePath);
-			errorCode = (int exitCode) => {
+			string slLauncherParameters = string.Format("/emulate:\"{0}\" /origin:\"{1}\" /overwrite", this.XapFilePath, SilverlightLauncher.OriginUri);
+			Func<int, bool> handleExit = (int exitCode) => {
 				if (exitCode == 0)
 				{
 					return true;
@@ -102,7 +100,7 @@ namespace HibernatingRhinos.Profiler.Client.Host
 				SilverlightLauncher.Log.Error("Got an error when tried to start the user interface.");
 				return false;
 			};
-			this.StartProcess(str, errorCode);
+			this.StartProcess(slLauncherParameters, handleExit);
 		}
 
 		public Task<Process> OpenSilverlightInterface()
@@ -135,21 +133,21 @@ namespace HibernatingRhinos.Profiler.Client.Host
 				UseShellExecute = false
 			});
 			Task.Factory.StartNew(() => {
-				string str;
-				while ((str = process.StandardOutput.ReadLine()) != null)
+				string line;
+				while ((line = process.StandardOutput.ReadLine()) != null)
 				{
-					output.Add(str);
+					output.Add(line);
 				}
 			});
 			Task.Factory.StartNew(() => {
-				string str;
-				while ((str = process.StandardError.ReadLine()) != null)
+				string line;
+				while ((line = process.StandardError.ReadLine()) != null)
 				{
-					error.Add(str);
+					error.Add(line);
 				}
 			});
 			process.Exited += (object sender, EventArgs args) => {
-				string str;
+				string line;
 				int exitCode = process.ExitCode;
 				if (handleProcessExit(exitCode))
 				{
@@ -159,28 +157,26 @@ namespace HibernatingRhinos.Profiler.Client.Host
 				stringBuilder.AppendLine(string.Format("SLLauncher error code: {0} (0x{0:X}).", exitCode));
 				stringBuilder.AppendLine(string.Format("SLLauncher parameters: {0}", slLauncherParameters));
 				stringBuilder.AppendLine(string.Format("Output: {0}. Errors: {1}.", output.Count, error.Count));
-				while (output.TryTake(out str, 1000))
+				while (output.TryTake(out line, 1000))
 				{
-					stringBuilder.AppendLine(str);
+					stringBuilder.AppendLine(line);
 				}
 				stringBuilder.AppendLine("--->");
-				while (error.TryTake(out str, 1000))
+				while (error.TryTake(out line, 1000))
 				{
-					stringBuilder.AppendLine(str);
+					stringBuilder.AppendLine(line);
 				}
-				string str1 = stringBuilder.ToString();
-				SilverlightLauncher.Log.Error(str1);
-				MessageBox.Show(str1);
+				string logMessage = stringBuilder.ToString();
+				SilverlightLauncher.Log.Error(logMessage);
+				MessageBox.Show(logMessage);
 			};
 			process.EnableRaisingEvents = true;
 		}
 
 		private void UninstallOobApplication()
 		{
-			Func<int, bool> handleExit;
-			object[] xapFilePath = new object[] { this.XapFilePath, SilverlightLauncher.OriginUri };
-			string str = string.Format("/uninstall:\"{0}\" /origin:\"{1}\"", xapFilePath);
-			handleExit = (int errorCode) => {
+			string slLauncherParameters = string.Format("/uninstall:\"{0}\" /origin:\"{1}\"", this.XapFilePath, SilverlightLauncher.OriginUri);
+			Func<int, bool> handleExit = (int errorCode) => {
 				if (errorCode != 0)
 				{
 					SilverlightLauncher.Log.Error("Tried to uninstall the uninstall and got an error.");
@@ -194,7 +190,7 @@ namespace HibernatingRhinos.Profiler.Client.Host
 				}
 				return true;
 			};
-			this.StartProcess(str, handleExit);
+			this.StartProcess(slLauncherParameters, handleExit);
 		}
 
 		private static void ShutdownWithErrorLogging(string errorMessage)
