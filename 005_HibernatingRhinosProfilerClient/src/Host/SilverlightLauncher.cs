@@ -67,14 +67,14 @@ namespace HibernatingRhinos.Profiler.Client.Host
 			Process silverlightProcess = SilverlightLauncher.GetSilverlightProcess();
 			if (silverlightProcess == null)
 			{
-				return Win32.SearchForWindow(Profile.CurrentProfileDisplayName, (uint)0);
+				return Win32.SearchForWindow(Profile.CurrentProfileDisplayName, 0);
 			}
 			return silverlightProcess.MainWindowHandle;
 		}
 
 		public static Process GetSilverlightProcess()
 		{
-			return ((IEnumerable<Process>)Process.GetProcesses()).FirstOrDefault<Process>((Process process) => {
+			return Process.GetProcesses().FirstOrDefault<Process>((Process process) => {
 				if (!process.ProcessName.Contains("sllauncher"))
 				{
 					return false;
