@@ -32,7 +32,7 @@ namespace HibernatingRhinos.Profiler.Client.Host
 		{
 			get
 			{
-				return string.Concat(Profile.Current.StatisticsUrl, "/HibernatingRhinos.Profiler.Client.SL.xap");
+				return string.Concat(Profile.Current.StatisticsUrl, "/", SilverlightLauncher.XapFileName);
 			}
 		}
 
@@ -40,7 +40,7 @@ namespace HibernatingRhinos.Profiler.Client.Host
 		{
 			get
 			{
-				string xapFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HibernatingRhinos.Profiler.Client.SL.xap");
+				string xapFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, SilverlightLauncher.XapFileName);
 				if (!File.Exists(xapFilePath))
 				{
 					SilverlightLauncher.ShutdownWithErrorLogging(string.Format("The {0} file is missing from the root directory.", xapFilePath));
