@@ -14,44 +14,35 @@ namespace HibernatingRhinos.Profiler.Client.Host
 		static MessageSerializer()
 		{
 			JsonSerializer jsonSerializer = new JsonSerializer();
-			JsonSerializer nullValueHandling = jsonSerializer;
-			nullValueHandling.NullValueHandling = NullValueHandling.Ignore;
-			JsonSerializer jsonSerializer1 = nullValueHandling;
-			jsonSerializer1.TypeNameHandling = TypeNameHandling.All;
-			JsonSerializer typeNameAssemblyFormat = jsonSerializer1;
-			typeNameAssemblyFormat.TypeNameAssemblyFormat = FormatterAssemblyStyle.Simple;
-			JsonSerializer binder = typeNameAssemblyFormat;
-			binder.Binder = new MessageBinder();
-			JsonSerializer contractResolver = binder;
-			contractResolver.ContractResolver = new ProfilerContractResolver();
-			contractResolver.Converters.Add(new ConcurrentQueueConverter());
-			MessageSerializer.Serializer = contractResolver;
+			jsonSerializer.NullValueHandling = NullValueHandling.Ignore;
+			jsonSerializer.TypeNameHandling = TypeNameHandling.All;
+			jsonSerializer.TypeNameAssemblyFormat = FormatterAssemblyStyle.Simple;
+			jsonSerializer.Binder = new MessageBinder();
+			jsonSerializer.ContractResolver = new ProfilerContractResolver();
+			jsonSerializer.Converters.Add(new ConcurrentQueueConverter());
+			MessageSerializer.Serializer = jsonSerializer;
 		}
 
 		public static T Deserialize<T>(Stream stream)
 		{
-			T t;
 			using (StreamReader streamReader = new StreamReader(stream))
 			{
 				using (JsonTextReader jsonTextReader = new JsonTextReader(streamReader))
 				{
-					t = MessageSerializer.Serializer.Deserialize<T>(jsonTextReader);
+					return MessageSerializer.Serializer.Deserialize<T>(jsonTextReader);
 				}
 			}
-			return t;
 		}
 
 		public static T Deserialize<T>(string json)
 		{
-			T t;
 			using (StringReader stringReader = new StringReader(json))
 			{
 				using (JsonTextReader jsonTextReader = new JsonTextReader(stringReader))
 				{
-					t = MessageSerializer.Serializer.Deserialize<T>(jsonTextReader);
+					return MessageSerializer.Serializer.Deserialize<T>(jsonTextReader);
 				}
 			}
-			return t;
 		}
 
 		public static void Serialize(object request, Stream stream)
@@ -65,7 +56,6 @@ namespace HibernatingRhinos.Profiler.Client.Host
 
 		public static string Serialize(object request)
 		{
-			string str;
 			using (StringWriter stringWriter = new StringWriter())
 			{
 				using (JsonTextWriter jsonTextWriter = new JsonTextWriter(stringWriter))
@@ -73,10 +63,9 @@ namespace HibernatingRhinos.Profiler.Client.Host
 					MessageSerializer.Serializer.Serialize(jsonTextWriter, request);
 					jsonTextWriter.Flush();
 					stringWriter.Flush();
-					str = stringWriter.ToString();
+					return stringWriter.ToString();
 				}
 			}
-			return str;
 		}
 	}
 }
