@@ -47,7 +47,7 @@ namespace HibernatingRhinos.Profiler.Client.Host
 				typeMap = new Dictionary<string, Func<string, Type>>
 				          	{
 				          		{ "HibernatingRhinos.Profiler.Client.Messages.BackendRequest`1[[System.Collections.Generic.IList`1[[", BuildBackendRequestListType },
-				          		{ "HibernatingRhinos.Profiler.Client.Messages.QueryResponse`1[[System.Collections.Generic.IList`1[[", BuildQueryRequestListType },
+				          		{ "HibernatingRhinos.Profiler.Client.Messages.QueryResponse`1[[System.Collections.Generic.IList`1[[", BuildQueryResponseListType },
 				          		{ "System.Collections.Generic.Dictionary`2[", BuildDictionaryType },
 				          		{ "System.Collections.Generic.List`1[", BuildListType },
 				          		{ "HibernatingRhinos.Profiler.Client.Messages.BackendRequest`1[", BuildBackendRequestType },
@@ -160,7 +160,7 @@ namespace HibernatingRhinos.Profiler.Client.Host
 			return typeof(QueryResponse<>).MakeGenericType(keyType);
 		}
 
-		private Type BuildQueryRequestListType(string typeName)
+		private Type BuildQueryResponseListType(string typeName)
 		{
 			var groups = GetTypeRegex.Match(typeName).Groups;
 			var keyType = GetTypeFor("key", groups);
