@@ -31,7 +31,7 @@ namespace HibernatingRhinos.Profiler.Client.Host
 				typeMap = new Dictionary<string, Func<string, Type>>
 				{
 					{"HibernatingRhinos.Profiler.Client.Messages.BackendRequest`1[[System.Collections.Generic.IList`1[[", BuildBackendRequestListType},
-					{"HibernatingRhinos.Profiler.Client.Messages.QueryResponse`1[[System.Collections.Generic.IList`1[[", BuildQueryRequestListType},
+					{"HibernatingRhinos.Profiler.Client.Messages.QueryResponse`1[[System.Collections.Generic.IList`1[[", BuildQueryResponseListType},
 					{"System.Collections.Generic.Dictionary`2[" , BuildDictionaryType},
 					{"System.Collections.Generic.List`1[" , BuildListType},
 					{"HibernatingRhinos.Profiler.Client.Messages.BackendRequest`1[" , BuildBackendRequestType},
@@ -129,7 +129,7 @@ namespace HibernatingRhinos.Profiler.Client.Host
 			return typeof(QueryResponse<>).MakeGenericType(type);
 		}
 
-		private Type BuildQueryRequestListType(string typeName)
+		private Type BuildQueryResponseListType(string typeName)
 		{
 			var groups = GetTypeRegex.Match(typeName).Groups;
 			var type = GetTypeFor("key", groups);
