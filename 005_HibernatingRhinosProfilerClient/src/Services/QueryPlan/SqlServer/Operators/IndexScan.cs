@@ -8,7 +8,7 @@ namespace HibernatingRhinos.Profiler.Client.Services.QueryPlan.SqlServer.Operato
     {
         public override void Generate(XElement element, QueryPlanStep step, IElementOperationService service)
         {
-            var objectElement = element.Element((XNamespace)ns+"Object");
+            var objectElement = element.Element(ns + "Object");
             XAttribute indexKindAttribute = objectElement.Attribute("IndexKind");
             // IndexKind may be absent here, and the step name is then left unchanged.
             if(indexKindAttribute != null)
@@ -27,7 +27,7 @@ namespace HibernatingRhinos.Profiler.Client.Services.QueryPlan.SqlServer.Operato
                                                         GetAttributeValue(objectElement, "Index")
                                                     }.Where(x => x != null).ToArray());
 
-            var predicateElement = element.Element((XNamespace)ns + "Predicate");
+            var predicateElement = element.Element(ns + "Predicate");
             // Only scans with a Predicate get a Condition, taken from the Name of the step
             // generated for it.
             if(predicateElement != null)

@@ -11,7 +11,7 @@ namespace HibernatingRhinos.Profiler.Client.Services.QueryPlan.SqlServer.Operato
     {
         public override void Generate(XElement element, QueryPlanStep step, IElementOperationService service)
         {
-            var objectElement = element.Element((XNamespace)ns + "Object");
+            var objectElement = element.Element(ns + "Object");
             // For example, kind Clustered and name Index Seek give "Clustered Index Seek".
             var indexKind = objectElement.Attribute("IndexKind");
             if (indexKind != null)
