@@ -28,8 +28,7 @@ namespace HibernatingRhinos.Profiler.Client.Services.QueryPlan
 
 			var statementsElement = doc.Descendants(ns + "Statements").First();
 			var service = new ElementOperationService();
-			var generate = service.Generate(statementsElement);
-			return generate;
+			return service.Generate(statementsElement);
 		}
 
 		private XDocument GetPlanAsXml()
@@ -62,8 +61,7 @@ namespace HibernatingRhinos.Profiler.Client.Services.QueryPlan
 		{
 			var statementsElement = doc.Descendants(ns + "Statements").First();
 			var service = new ElementOperationService();
-			var generate = service.Generate(statementsElement);
-			return generate;
+			return service.Generate(statementsElement);
 		}
 	}
 }
