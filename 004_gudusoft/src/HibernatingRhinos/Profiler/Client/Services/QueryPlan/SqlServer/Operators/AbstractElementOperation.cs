@@ -22,10 +22,10 @@ namespace HibernatingRhinos.Profiler.Client.Services.QueryPlan.SqlServer.Operato
 				// Add throws if a property with the same name is already on the step.
 				queryPlanStep.AllProperties.Add(attribute.Name.LocalName, attribute.Value);
 			}
-			string tmp;
-			if (queryPlanStep.AllProperties.TryGetValue("EstimatedTotalSubtreeCost", out tmp))
+			string cost;
+			if (queryPlanStep.AllProperties.TryGetValue("EstimatedTotalSubtreeCost", out cost))
 			{
-				queryPlanStep.VisibleProperties["Cost"] = tmp;
+				queryPlanStep.VisibleProperties["Cost"] = cost;
 			}
 		}
 
