@@ -65,7 +65,7 @@ namespace HibernatingRhinos.Profiler.Production.Controllers
 
 			byte[] bytes = null;
 			if (
-				ResourceHelper.TryGetResource(file, stream1 => bytes = stream1.ReadData()) == false)
+				ResourceHelper.TryGetResource(file, stream => bytes = stream.ReadData()) == false)
 			{
 				httpResponseMessage.StatusCode = HttpStatusCode.NotFound;
 				return httpResponseMessage;
