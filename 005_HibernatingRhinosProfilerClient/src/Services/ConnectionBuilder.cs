@@ -69,7 +69,7 @@ namespace HibernatingRhinos.Profiler.Client.Services
 				// Provider static constructors fail as TypeInitializationException. The Oracle
 				// bitness mismatch is matched by type name and exact message, so no Oracle
 				// reference is needed, and any other wording gets the plain error.
-				var ex = (Exception)e;
+				Exception ex = e;
 				if (e.InnerException != null &&
 					e.InnerException.GetType().Name == "OracleException" &&
 					e.InnerException.Message == "The provider is not compatible with the version of Oracle client")
