@@ -264,8 +264,8 @@ namespace HibernatingRhinos.Profiler.Client
 			{
 				using (var stream = File.Create(UsersSettingsFilename))
 				{
-					var b = new BinaryFormatter();
-					b.Serialize(stream, this);
+					var formatter = new BinaryFormatter();
+					formatter.Serialize(stream, this);
 					stream.Flush();
 				}
 			}
@@ -287,8 +287,8 @@ namespace HibernatingRhinos.Profiler.Client
 					return new UserPreferences();
 				using (var stream = File.Open(UsersSettingsFilename, FileMode.Open, FileAccess.Read))
 				{
-					var b = new BinaryFormatter();
-					var userSettings = (UserPreferences)b.Deserialize(stream);
+					var formatter = new BinaryFormatter();
+					var userSettings = (UserPreferences)formatter.Deserialize(stream);
 					userSettings.EnsureIsValid();
 					return userSettings;
 				}
