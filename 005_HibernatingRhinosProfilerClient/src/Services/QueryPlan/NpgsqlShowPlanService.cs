@@ -60,16 +60,16 @@ namespace HibernatingRhinos.Profiler.Client.Services.QueryPlan
 				current.Name = splits[0].Trim();
 				if (splits.Length == 1)
 					continue;
-				var rows = splits[1];
-				foreach (var sp in rows.Split(' '))
+				var pairs = splits[1];
+				foreach (var pair in pairs.Split(' '))
 				{
-					var rw = sp.Split('=');
-					if (rw.Length < 2)
+					var keyAndValue = pair.Split('=');
+					if (keyAndValue.Length < 2)
 						continue;
-					var val = rw[1].Trim();
+					var val = keyAndValue[1].Trim();
 					if (val.EndsWith(")"))
 						val = val.Substring(0, val.Length - 1);
-					current.VisibleProperties[rw[0]] = val;
+					current.VisibleProperties[keyAndValue[0]] = val;
 				}
 			}
 
