@@ -63,20 +63,20 @@ namespace HibernatingRhinos.Profiler.Client.Services.QueryResult
                 // copied. A statement that returns no tables gives an empty list.
                 var queryResultDataTables = tables.Cast<System.Data.DataTable>().Select(table =>
                               new { table, queryResultDataTableRows = table.Rows.Cast<System.Data.DataRow>().Select(row => 
-                                  new QueryResultDataTableRow(row)).ToList()}).Select(e =>
+                                  new QueryResultDataTableRow(row)).ToList()}).Select(tableWithRows =>
                               new 
                                   { 
-                                      e, 
+                                      tableWithRows, 
                                       queryResultDataTableColumns =
-                                          e.table.Columns.Cast<System.Data.DataColumn>().Select(column =>
+                                          tableWithRows.table.Columns.Cast<System.Data.DataColumn>().Select(column =>
                                                                                                 new QueryResultDataTableColumn(column)).
                                               ToList()
-                                  }).Select(e =>
+                                  }).Select(tableWithColumns =>
                               new QueryResultDataTable
                                   {
-                                      Name = e.e.table.TableName, 
-                                      Columns = e.queryResultDataTableColumns, 
-                                      Rows = e.e.queryResultDataTableRows
+                                      Name = tableWithColumns.tableWithRows.table.TableName, 
+                                      Columns = tableWithColumns.queryResultDataTableColumns, 
+                                      Rows = tableWithColumns.tableWithRows.queryResultDataTableRows
                                   }).ToList();
 
                 queryResponse.IsSuccess = true;
