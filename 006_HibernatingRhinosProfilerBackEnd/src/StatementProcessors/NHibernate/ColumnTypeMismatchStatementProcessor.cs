@@ -17,7 +17,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.StatementProcessors.NHibernate
 
 			if (statement.Tables == null || statement.Tables.Length == 0)
 			{
-				return; // #4188 don't receive information about table here
+				return; // don't receive information about table here
 			}
 
 			if (statement.Parameters == null || statement.Parameters.Length == 0)
