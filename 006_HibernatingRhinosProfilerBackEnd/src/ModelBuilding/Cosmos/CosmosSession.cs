@@ -73,7 +73,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding.Cosmos
                 operation.Url = requestMessage.Url;
                 // Reference comparison marks the inner batch operations, leaving the batch
                 // operation itself unmarked so it is the one the response completes.
-                if (requestMessage.Headers.IsBatchRequest && (object)operationMessage != (object)umbrallaOperation)
+                if (requestMessage.Headers.IsBatchRequest && operationMessage != umbrallaOperation)
                 {
                     operation.IsBatchOperation = true;
                 }
