@@ -80,7 +80,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding.Cosmos
                 this.AddStatement(operation);
 
                 // Adds the operation to the alert report each time its alerts change.
-                operation.OnAlertsChanged += statement1 =>
+                operation.OnAlertsChanged += _ =>
                 {
                     this.modelBuilder.Reports.RequestsByAlert?.Add(operation);
                 };
