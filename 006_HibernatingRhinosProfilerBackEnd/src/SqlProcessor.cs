@@ -159,11 +159,11 @@ namespace HibernatingRhinos.Profiler.BackEnd
                     var remaining = useRawSql.Substring(lastOffset + 1);
                     if (!string.IsNullOrWhiteSpace(remaining))
 					{
-                        parserResult = MakeSqlPretty(remaining, out var prettySql1, out statements, out var parserErrorMsg);
+                        parserResult = MakeSqlPretty(remaining, out var prettyRemaining, out statements, out var parserErrorMsg);
                         if (parserResult != 0)
                             throw new parserException(parserResult, parserErrorMsg);
 
-                        prettySql.Append(prettySql1);
+                        prettySql.Append(prettyRemaining);
                     }
 
                     toReturn = prettySql.ToString();
@@ -182,14 +182,14 @@ namespace HibernatingRhinos.Profiler.BackEnd
                 result.Sql = PostProcessSql(toReturn, rawSql);
                 // Short SQL reuses the parsed statements when the text is short enough. Otherwise
                 // it parses only the leading characters.
-                var shortSql1 = (useRawSql.Length < MaxShortSqlLengthProcessing ? 
+                var unprocessedShortSql = (useRawSql.Length < MaxShortSqlLengthProcessing ? 
 					GetShortSql(statements) : GetShortSql(useRawSql));
-                result.ShortSql = PostProcessSql(shortSql1.Trim(), rawSql);
+                result.ShortSql = PostProcessSql(unprocessedShortSql.Trim(), rawSql);
                 result.SubStatement = statements;
                 if(statements != null)
                 {
-                    var tablesFinder = new SqlStatementsAnalysis(statements);
-                    result.StatementsAnalysis = tablesFinder.DoAnalysis();                    
+                    var statementsAnalysis = new SqlStatementsAnalysis(statements);
+                    result.StatementsAnalysis = statementsAnalysis.DoAnalysis();                    
                     foreach (TCustomSqlStatement statement in statements)
                     {
                         if (statement.tables == null)
