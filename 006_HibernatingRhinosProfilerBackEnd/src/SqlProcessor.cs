@@ -446,8 +446,7 @@ namespace HibernatingRhinos.Profiler.BackEnd
 
         private string PostProcessSql(string formattedSql, string sql)
         {
-            formattedSql = VendorSpecificPostProcessing(sql, formattedSql);
-            return formattedSql;
+            return VendorSpecificPostProcessing(sql, formattedSql);
         }
 
         /// <summary>
