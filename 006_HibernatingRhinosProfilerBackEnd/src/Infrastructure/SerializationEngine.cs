@@ -42,8 +42,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Infrastructure
         private static T DeserializeBinary<T>(Stream stream)
         {
             var binaryFormatter = new BinaryFormatter();
-            T deserialize = (T)binaryFormatter.Deserialize(stream);
-            return deserialize;
+            return (T)binaryFormatter.Deserialize(stream);
         }
     }
 }

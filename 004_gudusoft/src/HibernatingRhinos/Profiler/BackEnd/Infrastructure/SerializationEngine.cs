@@ -48,8 +48,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Infrastructure
 		private static T DeserializeBinary<T>(Stream stream)
 		{
 			var formatter = new BinaryFormatter();
-			var value = (T)formatter.Deserialize(stream);
-			return value;
+			return (T)formatter.Deserialize(stream);
 		}
 	}
 }
