@@ -29,9 +29,9 @@ namespace HibernatingRhinos.Profiler.BackEnd.Infrastructure
             try
             {
                 stream.Position = locationOnFile.Position;
-                var deserialize = DeserializeBinary<T>(stream);
-                locationOnFile.WeakSessionReference = new WeakReference(deserialize);
-                return deserialize;
+                var value = DeserializeBinary<T>(stream);
+                locationOnFile.WeakSessionReference = new WeakReference(value);
+                return value;
             }
             finally
             {
