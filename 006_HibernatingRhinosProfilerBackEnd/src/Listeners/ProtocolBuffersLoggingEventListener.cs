@@ -160,8 +160,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Listeners
 
         public int GetListenerPort()
         {
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            return port;
+            return ((IPEndPoint)listener.LocalEndpoint).Port;
         }
 
         private void BeginAcceptTcpClient(IAsyncResult ar)

@@ -76,8 +76,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Reports
 
         public OverallUsageSnapshot GetReportSnapshot()
         {
-            var overallUsageSnapshot = CreateAndPopulateSnapshot();
-            return overallUsageSnapshot;
+            return CreateAndPopulateSnapshot();
         }
 
         private OverallUsageSnapshot CreateAndPopulateSnapshot()
