@@ -59,9 +59,7 @@ namespace HibernatingRhinos.Profiler.BackEnd
 
 			// Strips the trailing newline so the path combines cleanly with the devenv subfolder.
 			var path = output.TrimEnd(Environment.NewLine.ToCharArray());
-			var devenv = Path.Combine(path, @"Common7\IDE\devenv");
-
-			return devenv;
+			return Path.Combine(path, @"Common7\IDE\devenv");
 		}
 	}
 }

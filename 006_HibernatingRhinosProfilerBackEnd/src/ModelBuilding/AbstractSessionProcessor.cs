@@ -19,11 +19,10 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
         /// </summary>
         protected Session[] GetSessionsOnSameThread(Session session)
         {
-            var sessions = ModelBuilder.Sessions
+            return ModelBuilder.Sessions
                 .Where(pair => (pair.Key.ThreadId == session.Id.ThreadId))
                 .Select(pair => pair.Value)
                 .ToArray();
-            return sessions;
         }
     }
 }

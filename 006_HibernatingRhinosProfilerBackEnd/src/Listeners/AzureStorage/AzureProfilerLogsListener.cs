@@ -235,9 +235,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Listeners.AzureStorage
 				throw new InvalidOperationException("Could not extract blob name from url: " + subscriptionEvent.data.url);
 			}
 
-			var blobName = subscriptionEvent.data.url.Substring(containerIndex + key.Length, subscriptionEvent.data.url.Length - (containerIndex + key.Length));
-
-			return blobName;
+			return subscriptionEvent.data.url.Substring(containerIndex + key.Length, subscriptionEvent.data.url.Length - (containerIndex + key.Length));
 
 		}
 
