@@ -38,8 +38,8 @@ namespace HibernatingRhinos.Profiler.BackEnd.Reports
 
 			// Keyed by the exact raw SQL text, so queries that differ only in literals or
 			// whitespace are counted apart.
-			var orAdd = queriesLookup.GetOrAdd(statement.RawSql, x => new QueryAggregation(statement));
-			orAdd.AddQuery(statement);
+			var aggregation = queriesLookup.GetOrAdd(statement.RawSql, x => new QueryAggregation(statement));
+			aggregation.AddQuery(statement);
 		}
 
 		public void Clear()
