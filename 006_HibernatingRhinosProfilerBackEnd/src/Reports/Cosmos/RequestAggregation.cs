@@ -103,9 +103,9 @@ namespace HibernatingRhinos.Profiler.BackEnd.Reports.Cosmos
             {
                 if (sessionIds.Contains(charge.SessionId) == false)
                 {
-                    var durationsList = requestCharges.ToList();
-                    durationsList.Remove(charge);
-                    requestCharges = new ConcurrentQueue<RequestCharge>(durationsList);
+                    var chargesList = requestCharges.ToList();
+                    chargesList.Remove(charge);
+                    requestCharges = new ConcurrentQueue<RequestCharge>(chargesList);
                 }
             }
 
