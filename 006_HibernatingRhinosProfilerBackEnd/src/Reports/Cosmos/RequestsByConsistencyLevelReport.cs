@@ -27,11 +27,11 @@ namespace HibernatingRhinos.Profiler.BackEnd.Reports.Cosmos
         {
             return requestsByConsistencyLevel.Values
                 .OrderBy(x => x.ConsistencyLevel) //always performed in stable order
-                .Select(queryByIsolationLevel => new ConsistencyLevelRequestSnapshot
+                .Select(levelRequests => new ConsistencyLevelRequestSnapshot
                 {
-                    ConsistencyLevel = queryByIsolationLevel.ConsistencyLevel,
-                    SessionId = queryByIsolationLevel.SessionId,
-                    Requests = queryByIsolationLevel.GetRequestsSnapshot()
+                    ConsistencyLevel = levelRequests.ConsistencyLevel,
+                    SessionId = levelRequests.SessionId,
+                    Requests = levelRequests.GetRequestsSnapshot()
                 })
                 .ToArray();
         }
