@@ -39,10 +39,10 @@ namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.Hibernate
 			// The last '.' splits the owning entity name from the collection name. For example,
 			// "a.B.items" gives "a.B" and "items".
 			var separatorIndex = entryNameAndIdInfo[0].LastIndexOf('.');
-			const int successDelta = 1;
+			const int separatorLength = 1;
 			var entityName = entryNameAndIdInfo[0].Substring(startIndex: 0, length: separatorIndex);
-			var collectionName = entryNameAndIdInfo[0].Substring(startIndex: separatorIndex + successDelta,
-				length: entryNameAndIdInfo[0].Length - separatorIndex - successDelta);
+			var collectionName = entryNameAndIdInfo[0].Substring(startIndex: separatorIndex + separatorLength,
+				length: entryNameAndIdInfo[0].Length - separatorIndex - separatorLength);
 			
 			Publish(new LoadedCollectionFromSecondLevelCache
 			{
