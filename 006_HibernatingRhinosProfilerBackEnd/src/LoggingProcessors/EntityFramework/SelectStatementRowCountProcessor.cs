@@ -28,13 +28,13 @@ namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.EntityFramework
             // A count beyond int range fails to parse and the message is dropped.
             if (int.TryParse(rowCountAsString, out var rows) == false)
                 return;
-            var statement = match.Groups[2].Value;
+            var statementId = match.Groups[2].Value;
 
 
             Publish(new CountOfRowsInQuery
             {
                 SessionId = loggingEvent.SessionId,
-                StatementId = statement,
+                StatementId = statementId,
                 RowCount = rows
             });
         }
