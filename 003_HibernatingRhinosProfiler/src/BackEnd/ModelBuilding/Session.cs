@@ -66,7 +66,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
 		/// </summary>
 		public SessionStatistics CreateSessionStatistics()
 		{
-			var ls = new SessionStatistics
+			var sessionStatistics = new SessionStatistics
             {
                 SessionId = InternalId, 
                 Name = Name
@@ -78,37 +78,37 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
 			{
 				if(statement.Options.HasFlag(SqlStatementOptions.Cached))
 				{
-					ls.NumberOfCachedStatements++;
+					sessionStatistics.NumberOfCachedStatements++;
 				}
 				else if (statement.IsTransaction)
 				{
-					ls.NumberOfTransactionsStatements++;
+					sessionStatistics.NumberOfTransactionsStatements++;
 				}
 				else
 				{
-					ls.NumberOfStatements++;
+					sessionStatistics.NumberOfStatements++;
 				}
 
 				// The flags only ever go from false to true, so once one is set its alert scan is
 				// skipped for the remaining statements.
-				if (ls.HasSuggestions == false)
+				if (sessionStatistics.HasSuggestions == false)
 				{
 					if(statement.Alerts.Any(x=>x.Severity == Severity.Suggestion))
 					{
-						ls.HasSuggestions = true;
+						sessionStatistics.HasSuggestions = true;
 					}
 				}
 
-				if (ls.HasWarnings == false)
+				if (sessionStatistics.HasWarnings == false)
 				{
 					if (statement.Alerts.Any(x => x.Severity == Severity.Warning))
 					{
-						ls.HasWarnings = true;
+						sessionStatistics.HasWarnings = true;
 					}
 				}
 			}
 
-			return ls;
+			return sessionStatistics;
 		}
 
 		public StatementSnapshot[] GetStatementsSnapshots()
