@@ -112,15 +112,15 @@ namespace HibernatingRhinos.Profiler.BackEnd.Bridge
 			// Keeps the last status per application id. A detached status is dropped only when
 			// that id appears more than once in the batch. For example, attach then detach gives
 			// nothing, while a lone detach is kept.
-			foreach (var drop in from application in applications
+			foreach (var lastStatus in from application in applications
 			                     group application by application.Id
-				                     into applicationApplicationInstanceInformationGroup
-				                     let last = applicationApplicationInstanceInformationGroup.Last()
+				                     into applicationGroup
+				                     let last = applicationGroup.Last()
 				                     where last.IsDetached == false ||
-				                           applicationApplicationInstanceInformationGroup.Count() == 1
+				                           applicationGroup.Count() == 1
 				                     select last)
 			{
-				yield return drop;
+				yield return lastStatus;
 			}
 		}
 
