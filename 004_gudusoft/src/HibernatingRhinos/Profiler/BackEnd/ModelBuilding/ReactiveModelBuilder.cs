@@ -188,35 +188,35 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
 						Sessions.OrderBy(pair => pair.Value.Position).Take(Sessions.Count - 1000 + 400).ToArray();
 					foreach (var pair in toRemove)
 					{
-						Session val;
-						if (Sessions.TryRemove(pair.Key, out val))
+						Session evicted;
+						if (Sessions.TryRemove(pair.Key, out evicted))
 						{
 							// The field is used here, not the property. After Clear sets
 							// SessionsById to null, this line runs before the property has
 							// recreated the dictionary only if the factory ran without touching
 							// SessionsById first.
-							lock (sessionsByIdLock) sessionsById.Remove(val.InternalId);
+							lock (sessionsByIdLock) sessionsById.Remove(evicted.InternalId);
 						}
 					}
 				}
-				var s = new Session(message.SessionId);
-				CreateCosmosSession(message, ref s);
-				s.ModelBuilder = this;
+				var newSession = new Session(message.SessionId);
+				CreateCosmosSession(message, ref newSession);
+				newSession.ModelBuilder = this;
 				// The number comes from the count after eviction, so names can repeat once old
 				// sessions have been dropped. Position, not the name, gives the age order.
-				s.Name = "[[session]] #" + (Sessions.Count + 1);
+				newSession.Name = "[[session]] #" + (Sessions.Count + 1);
 				// Position only grows, and eviction relies on that to find the oldest sessions.
-				s.Position = Interlocked.Increment(ref sessionPosition);
-				lock (sessionsByIdLock) SessionsById[s.InternalId] = s;
+				newSession.Position = Interlocked.Increment(ref sessionPosition);
+				lock (sessionsByIdLock) SessionsById[newSession.InternalId] = newSession;
 				var hasUrl = message as IHasSessionUrl;
 				if (hasUrl != null)
 				{
-					s.Url = hasUrl.Url;
+					newSession.Url = hasUrl.Url;
 				}
 				// The first message is handled here because the update delegate runs only for
 				// sessions that already exist.
-				s.HandleMessage(message);
-				return s;
+				newSession.HandleMessage(message);
+				return newSession;
 
 			}, (holder, session) =>
 			{
@@ -261,18 +261,18 @@ namespace HibernatingRhinos.Profiler.BackEnd.ModelBuilding
         {
             // The guids to keep are turned into the session ids that Reports uses. This has to run
             // before any sessions are removed.
-            var convert = Sessions.Where(pair => sessionIds.Contains(pair.Value.InternalId))
+            var sessionIdsToKeep = Sessions.Where(pair => sessionIds.Contains(pair.Value.InternalId))
                                 .Select(pair => pair.Key.SessionId)
                                 .ToArray();
-            Reports.ClearExcept(convert);
+            Reports.ClearExcept(sessionIdsToKeep);
             var removed = SessionsById.Where(pair => !sessionIds.Contains(pair.Key))
                 .ToArray();
             foreach (var pair in removed)
             {
-                Session val;
+                Session removedSession;
                 // The entry is removed by pair.Value.Id. This matches the Sessions key only if
                 // that id converts to the SessionIdHolder the session was stored under.
-                Sessions.TryRemove(pair.Value.Id, out val);
+                Sessions.TryRemove(pair.Value.Id, out removedSession);
                 SessionsById.Remove(pair.Key);
             }
             // Status notifications are kept, and so are notifications without a changed session
