@@ -48,8 +48,8 @@ namespace HibernatingRhinos.Profiler.BackEnd.Bridge
 		/// </summary>
 		private static bool IsSetEquals<T>(IEnumerable<T> x, IEnumerable<T> y)
 		{
-			var zipAll = x.ZipAll(y, (t, z) => Equals(t, z));
-			return zipAll.Any(r => !r) == false;
+			var pairsEqual = x.ZipAll(y, (t, z) => Equals(t, z));
+			return pairsEqual.Any(r => !r) == false;
 		}
 
 		public Guid StatementId { get; set; }
