@@ -83,13 +83,13 @@ namespace HibernatingRhinos.Profiler.BackEnd
                                 for (int i = 0; i < n.ExprList.Count; i++)
                                 {
                                     var exp = n.ExprList[i];
-                                    var param2 = new WhereClauseParameter
+                                    var argumentParam = new WhereClauseParameter
                                     {
                                         Operation = parent.current.Operation,
                                         LeftExp = parent.current.LeftExp,
                                         RightExp = exp.String
                                     };
-                                    parent.ParametersList.Add(param2);
+                                    parent.ParametersList.Add(argumentParam);
                                 }
                                 break;
                         }
@@ -185,9 +185,9 @@ namespace HibernatingRhinos.Profiler.BackEnd
                         continue;
                     indexOf = indexOfParam;
                     // For example "@p0" tied to column Id becomes "@p0 - Id".
-                    var str =  " - " + param.Parameter.AssociateColumn;
-                    sb.Insert(indexOfParam + param.Parameter.Name.Length + offset, str);
-                    offset += str.Length;
+                    var annotation =  " - " + param.Parameter.AssociateColumn;
+                    sb.Insert(indexOfParam + param.Parameter.Name.Length + offset, annotation);
+                    offset += annotation.Length;
                 }
 
                 statement.FormattedSql = sb.ToString();
