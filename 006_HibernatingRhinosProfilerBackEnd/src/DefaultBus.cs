@@ -41,8 +41,8 @@ namespace HibernatingRhinos.Profiler.BackEnd
 				do
 				{
 					comparand = DisposedAction;
-					Action value2 = (Action)Delegate.Combine(comparand, value);
-					previousValue = Interlocked.CompareExchange(ref DisposedAction, value2, comparand);
+					Action updated = (Action)Delegate.Combine(comparand, value);
+					previousValue = Interlocked.CompareExchange(ref DisposedAction, updated, comparand);
 				} while (previousValue != comparand);
 			}
 
@@ -52,8 +52,8 @@ namespace HibernatingRhinos.Profiler.BackEnd
 				do
 				{
 					comparand = DisposedAction;
-					Action value2 = (Action)Delegate.Remove(comparand, value);
-					previousValue = Interlocked.CompareExchange(ref DisposedAction, value2, comparand);
+					Action updated = (Action)Delegate.Remove(comparand, value);
+					previousValue = Interlocked.CompareExchange(ref DisposedAction, updated, comparand);
 				} while (previousValue != comparand);
 			}
 		}
@@ -121,8 +121,8 @@ namespace HibernatingRhinos.Profiler.BackEnd
 				do
 				{
 					comparand = DispatchingMessageAction;
-					Action<object> value2 = (Action<object>)Delegate.Combine(comparand, value);
-					previousValue = Interlocked.CompareExchange(ref DispatchingMessageAction, value2, comparand);
+					Action<object> updated = (Action<object>)Delegate.Combine(comparand, value);
+					previousValue = Interlocked.CompareExchange(ref DispatchingMessageAction, updated, comparand);
 				} while (previousValue != comparand);
 			}
 			remove
@@ -131,8 +131,8 @@ namespace HibernatingRhinos.Profiler.BackEnd
 				do
 				{
 					comparand = DispatchingMessageAction;
-					Action<object> value2 = (Action<object>)Delegate.Remove(comparand, value);
-					previousValue = Interlocked.CompareExchange(ref DispatchingMessageAction, value2, comparand);
+					Action<object> updated = (Action<object>)Delegate.Remove(comparand, value);
+					previousValue = Interlocked.CompareExchange(ref DispatchingMessageAction, updated, comparand);
 				} while (previousValue != comparand);
 			}
 		}
