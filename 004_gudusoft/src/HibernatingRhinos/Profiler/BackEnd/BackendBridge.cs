@@ -56,9 +56,9 @@ namespace HibernatingRhinos.Profiler.BackEnd
 			{
 				throw new InvalidOperationException("Cannot connect to remote endpoint before bridge initialization");
 			}
-			IDisposable listeningStopAction = loggingEventListener.Connect(endPoint, null, null, null);
+			IDisposable connectionStopAction = loggingEventListener.Connect(endPoint, null, null, null);
 			var guid = Guid.NewGuid();
-			disposables.Add(guid, listeningStopAction);
+			disposables.Add(guid, connectionStopAction);
 			return guid;
 		}
 
