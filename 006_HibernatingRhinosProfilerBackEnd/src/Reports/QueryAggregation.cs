@@ -28,7 +28,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Reports
             public void Update(Statement statement)
             {
                 SessionId = statement.SessionId.SessionId;
-                StatementDuration = statement.Duration?.Value ?? (int?) null;
+                StatementDuration = statement.Duration?.Value;
             }
 
             
