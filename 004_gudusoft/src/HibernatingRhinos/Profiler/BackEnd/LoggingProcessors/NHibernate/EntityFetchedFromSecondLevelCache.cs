@@ -17,8 +17,8 @@ namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.NHibernate
 
 			// Drops the prefix and the final character: "assembling entity from second-level
 			// cache: [Order#42]" gives "Order#42".
-			string s = loggingEvent.Message.Substring(MsgPrefix.Length, loggingEvent.Message.Length - MsgPrefix.Length - 1);
-			var info = s.Split('#');
+			string id = loggingEvent.Message.Substring(MsgPrefix.Length, loggingEvent.Message.Length - MsgPrefix.Length - 1);
+			var info = id.Split('#');
 			// Anything other than exactly one '#', including an id that itself contains '#', is
 			// skipped.
 			if (info.Length != 2)

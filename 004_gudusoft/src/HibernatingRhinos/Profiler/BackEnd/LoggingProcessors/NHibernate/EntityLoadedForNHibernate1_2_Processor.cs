@@ -17,8 +17,8 @@ namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.NHibernate
 
 			// No brackets in this format, so only the prefix is removed: "Hydrating entity:
 			// Order#42" splits into "Order" and "42".
-			string s = loggingEvent.Message.Substring(MsgPrefix.Length);
-			var info = s.Split('#');
+			string id = loggingEvent.Message.Substring(MsgPrefix.Length);
+			var info = id.Split('#');
 			// Exactly one '#' is required; other shapes are ignored.
 			if (info.Length != 2)
 				return;

@@ -17,8 +17,8 @@ namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.NHibernate
 
 			// The prefix includes "[" and the last character is dropped: "Hydrating entity:
 			// [Order#42]" gives "Order#42".
-			string s = loggingEvent.Message.Substring(msgPrefix.Length, loggingEvent.Message.Length - msgPrefix.Length - 1);
-			var info = s.Split('#');
+			string id = loggingEvent.Message.Substring(msgPrefix.Length, loggingEvent.Message.Length - msgPrefix.Length - 1);
+			var info = id.Split('#');
 			// Names or ids containing '#' fail this check and are skipped.
 			if (info.Length != 2)
 				return;
