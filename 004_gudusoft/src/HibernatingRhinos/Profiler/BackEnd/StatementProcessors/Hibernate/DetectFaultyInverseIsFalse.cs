@@ -27,12 +27,12 @@ namespace HibernatingRhinos.Profiler.BackEnd.StatementProcessors.Hibernate
 
 			// Raises the alert when a statement in this session inserted into the same table and
 			// its line lists the updated column. Multi-line SQL is checked line by line.
-			var t = "insert into " + tableToUpdate;
-			foreach (var st in session.Statements)
+			var insertPart = "insert into " + tableToUpdate;
+			foreach (var sessionStatement in session.Statements)
 			{
-				foreach (var line in st.RawSql.Split('\n'))
+				foreach (var line in sessionStatement.RawSql.Split('\n'))
 				{
-					if (line.StartsWith(t, StringComparison.InvariantCultureIgnoreCase) && ContainsColumn(line, columnName))
+					if (line.StartsWith(insertPart, StringComparison.InvariantCultureIgnoreCase) && ContainsColumn(line, columnName))
 					{
 						statement.AcceptAlert(AlertInformation.SuperfluousManyToOneUpdate);
 					}

@@ -9,16 +9,16 @@ namespace HibernatingRhinos.Profiler.BackEnd.StatementProcessors.NHibernate
 	{
 		public override void AfterAttachingToSession(Session session, Statement statement)
 		{
-			using (var sr = new StringReader(statement.RawSql))
+			using (var stringReader = new StringReader(statement.RawSql))
 			{
-				string s;
+				string line;
 				// Reading stops at the first empty line, so joins after a blank line are never
 				// counted.
-				while (string.IsNullOrEmpty(s = sr.ReadLine()) == false)
+				while (string.IsNullOrEmpty(line = stringReader.ReadLine()) == false)
 				{
 					// Splitting on an empty array splits on whitespace; the limit applies per
 					// line, not to the whole statement.
-					var joins = s.Split(new char[0])
+					var joins = line.Split(new char[0])
 						.Count(x => "join".Equals(x, StringComparison.InvariantCultureIgnoreCase));
 					if (joins > Configuration.MaxNumberOfJoinsPerStatement)
 					{
