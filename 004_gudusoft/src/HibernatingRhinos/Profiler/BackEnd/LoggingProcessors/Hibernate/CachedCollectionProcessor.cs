@@ -31,21 +31,21 @@ namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.Hibernate
 			var threadContext = loggingEvent.ThreadContext;
         	threadContext =threadContext.TrimStart('[');
         	threadContext = threadContext.TrimEnd(']');
-			var vals = threadContext.Split('#');
-			if (vals.Length != 2)
+			var entryNameAndIdInfo = threadContext.Split('#');
+			if (entryNameAndIdInfo.Length != 2)
 				return;
 			// Split at the last dot so a dotted entity name stays whole: "a.B.items#7" gives
 			// entity "a.B", collection "items" and id "7".
-			var indexOfLastDot = vals[0].LastIndexOf('.');
-			var entityName = vals[0].Substring(0, indexOfLastDot);
-        	var propName = vals[0].Substring(indexOfLastDot + 1, vals[0].Length - indexOfLastDot - 1);
+			var indexOfLastDot = entryNameAndIdInfo[0].LastIndexOf('.');
+			var entityName = entryNameAndIdInfo[0].Substring(0, indexOfLastDot);
+        	var propName = entryNameAndIdInfo[0].Substring(indexOfLastDot + 1, entryNameAndIdInfo[0].Length - indexOfLastDot - 1);
 			Publish(new LoadedCollectionFromSecondLevelCache
 			{
 				StackTrace = loggingEvent.StackTrace,
 				SessionId = loggingEvent.SessionId,
 				EntityName = entityName,
 				CollectionName = propName,
-				EntityId = vals[1],
+				EntityId = entryNameAndIdInfo[1],
 				Url = loggingEvent.Url,
 			});
 		}
