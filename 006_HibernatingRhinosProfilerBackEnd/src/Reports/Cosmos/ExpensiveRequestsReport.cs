@@ -58,7 +58,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Reports.Cosmos
                     RelatedSessions = agg.RelatedSessions.ToArray()
                 })
                 .Take(numberOfRequestsToTake) // We take the 5% most expensive requests, but at least 5
-                .ToArray(); ;
+                .ToArray();
 
             return new ExpensiveRequestsSnapshot()
             {
