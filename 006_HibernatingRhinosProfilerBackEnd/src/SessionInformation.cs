@@ -299,7 +299,7 @@ namespace HibernatingRhinos.Profiler.BackEnd
 		/// </summary>
 		public SessionInformation Clone()
 		{
-			var info = new SessionInformation(SessionId, recentStatements, configuration, Name, Url)
+			return new SessionInformation(SessionId, recentStatements, configuration, Name, Url)
 			{
 				addActionToCurrentTransaction = addActionToCurrentTransaction,
 				AutomaticallyGenerated = AutomaticallyGenerated,
@@ -312,7 +312,6 @@ namespace HibernatingRhinos.Profiler.BackEnd
 					.Reverse()
 					.Aggregate(new ImutableList<SqlStatement>(), (list, statement) => list.AddFirst(statement)),
 			};
-			return info;
 		}
 
 		public SqlStatement GetStatement(CountOfRowsInQuery rowCount)

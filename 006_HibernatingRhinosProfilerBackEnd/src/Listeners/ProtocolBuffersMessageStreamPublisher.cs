@@ -385,7 +385,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Listeners
             if (message.StackTrace == null)
                 return null;
 
-            var stackTraceInfo = new StackTraceInfo
+            return new StackTraceInfo
             {
                 Frames = message.StackTrace.Frames.Select(x => new StackTraceFrame
                 {
@@ -397,7 +397,6 @@ namespace HibernatingRhinos.Profiler.BackEnd.Listeners
                     Type = stackTraceStringPool.Types.GetOrCreate(x.Type)
                 }).ToArray()
             };
-            return stackTraceInfo;
         }
 
         private static DateTime GetDate(Appender.Messages.LoggingEventMessage message)

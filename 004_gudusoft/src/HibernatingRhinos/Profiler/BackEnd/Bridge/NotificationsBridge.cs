@@ -55,7 +55,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Bridge
 				// order. The returned Etag is the last one taken, so a client that passes it back
 				// receives that notification again.
 				List<BackendNotification> notifications = NotificationsAfterEtag(etag).ToList();
-				var backendNotification = new BackendNotification
+				return new BackendNotification
 				{
 					OpenFileInfo = notifications.Select(notification => notification.OpenFileInfo).LastOrDefault(
 						openFileInfo => openFileInfo != null),
@@ -86,7 +86,6 @@ namespace HibernatingRhinos.Profiler.BackEnd.Bridge
 						.ToArray(),
 					Etag = notifications.Count == 0 ? currentNotificationEtag : notifications[notifications.Count - 1].Etag,
 				};
-				return backendNotification;
 			}
 			catch (Exception e)
 			{
