@@ -26,16 +26,15 @@ namespace HibernatingRhinos.Profiler.BackEnd.StatementProcessors.NHibernate
 			var insertPrefix = "insert into " + table;
 			// Statements may hold several commands separated by newlines, so each line is checked
 			// on its own.
-			foreach (var t in session.Statements)
+			foreach (var sessionStatement in session.Statements)
 			{
-				var possibleMatch = t;
-				var sql = possibleMatch.RawSql;
-				var statements = sql.Split('\n');
+				var sql = sessionStatement.RawSql;
+				var lines = sql.Split('\n');
 
-				foreach (var stmt in statements)
+				foreach (var line in lines)
 				{
-					if (stmt.StartsWith(insertPrefix, System.StringComparison.InvariantCultureIgnoreCase) &&
-						ContainsColumn(stmt, column))
+					if (line.StartsWith(insertPrefix, System.StringComparison.InvariantCultureIgnoreCase) &&
+						ContainsColumn(line, column))
 					{
 						statement.AcceptAlert(AlertInformation.SuperfluousManyToOneUpdate);
 					}
