@@ -10,8 +10,8 @@ namespace HibernatingRhinos.Profiler.BackEnd.StatementProcessors.NHibernate
 		{
 			// Counts every cached statement in the session, so each later statement is flagged
 			// once the threshold is reached.
-			var sessionStatements = session.Statements.Count(x => x.Options.HasFlag(SqlStatementOptions.Cached));
-            if (sessionStatements < Configuration.MaxNumberOfCachedStatementsPerSession)
+			var cachedStatementsCount = session.Statements.Count(x => x.Options.HasFlag(SqlStatementOptions.Cached));
+            if (cachedStatementsCount < Configuration.MaxNumberOfCachedStatementsPerSession)
 				return;
 			
 			statement.AcceptAlert(AlertInformation.TooManyCachedCalls);
