@@ -49,8 +49,7 @@ namespace HibernatingRhinos.Profiler.Client.Host
 			using (var reader = new StreamReader(stream))
 			using (var jsonReader = new JsonTextReader(reader))
 			{
-				var deserialized = Serializer.Deserialize<T>(jsonReader);
-				return deserialized;
+				return Serializer.Deserialize<T>(jsonReader);
 			}
 		}
 
@@ -59,8 +58,7 @@ namespace HibernatingRhinos.Profiler.Client.Host
 			using (var stringReader = new StringReader(json))
 			using (var jsonReader = new JsonTextReader(stringReader))
 			{
-				var deserialized = Serializer.Deserialize<T>(jsonReader);
-				return deserialized;
+				return Serializer.Deserialize<T>(jsonReader);
 			}
 		}
 	}

@@ -156,8 +156,7 @@ namespace HibernatingRhinos.Profiler.Client.SL
 			string responseString = null;
 			try
 			{
-				var value = await client.UploadStringTaskAsync(AsyncBackend.AddressUrl, "POST", serialized);
-				responseString = value;
+				responseString = await client.UploadStringTaskAsync(AsyncBackend.AddressUrl, "POST", serialized);
 				// Success is published before deserializing, so a malformed reply still reports
 				// the backend as reachable.
 				eventAggregator.Publish(new BackendConnectionEvent(HttpStatusCode.OK));

@@ -211,12 +211,10 @@ namespace HibernatingRhinos.Profiler.Client.SL
         private static Type GetExecutingAssemblyType(string typeName)
         {
             // Matches on the short name only, so the first of several same-named types wins.
-            var found = AssemblySource.Instance.SelectMany(assmebly => assmebly.GetExportedTypes(), (assmebly, type) => new { assmebly, type })
+            return AssemblySource.Instance.SelectMany(assmebly => assmebly.GetExportedTypes(), (assmebly, type) => new { assmebly, type })
                     .Where(c => c.type.Name == typeName)
                     .Select(c => c.type)
                     .FirstOrDefault();
-
-            return found;
         }
 
         protected override IEnumerable<object> GetAllInstances(Type service)

@@ -72,8 +72,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Controls
         {
             string[] lines = Regex.Split(text, System.Environment.NewLine);
 
-            var numberOfLines = lines.Length;
-            return numberOfLines;
+            return lines.Length;
         }
     }
 }

@@ -141,7 +141,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Reports
         /// </summary>
         public override XElement ExportReport()
         {
-            var xquery = new XElement(Namespace + "expensive-queries",
+            return new XElement(Namespace + "expensive-queries",
                 from x in unfilteredQueries
                 select new XElement(Namespace + "query",
                                                         new XAttribute("count", x.Count),
@@ -151,7 +151,6 @@ namespace HibernatingRhinos.Profiler.Client.SL.Reports
                                                         new XAttribute("is-ddl", x.IsDDL),
                                                         new XElement(Namespace + "short-sql", x.ShortSql),
                                                         new XElement(Namespace + "formatted-sql", x.FormattedSql)));
-            return xquery;
         }
 
         public override string JsonReportName
@@ -163,15 +162,13 @@ namespace HibernatingRhinos.Profiler.Client.SL.Reports
         protected override JContainer ExportReportToJson()
         {
             // Unlike the XML export, the JSON carries no total duration, only the average.
-            var reportJson = new JArray(unfilteredQueries.Select(x => new JObject(
+            return new JArray(unfilteredQueries.Select(x => new JObject(
                                                                            new JProperty("averageDuration", x.AverageDuration),
                                                                            new JProperty("count", x.Count),
                                                                            new JProperty("isCached", x.IsCached),
                                                                            new JProperty("isDdl", x.IsDDL),
                                                                            new JProperty("shortSql", x.ShortSql),
                                                                            new JProperty("formattedSql", x.FormattedSql))));
-
-            return reportJson;
         }
 
         /// <summary>

@@ -114,7 +114,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Reports
 		{
 			// Exports the unfiltered collection, so active filters and sorting do not affect the
 			// output.
-			var export = new XElement(Namespace + "unique-queries",
+			return new XElement(Namespace + "unique-queries",
                 unfilteredQueries.Select(x => new XElement(Namespace + "query", 
                     new XAttribute("count", x.Count),
                     x.Duration.ToXml(),
@@ -125,7 +125,6 @@ namespace HibernatingRhinos.Profiler.Client.SL.Reports
                     new XElement(Namespace + "formatted-sql", x.FormattedSql)
                     ))
                 );
-            return export;
 		}
 
         [CLSCompliant(false)]
@@ -133,7 +132,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Reports
 	    {
             // Like the XML export this uses the unfiltered list. It carries averageDuration but no
             // total duration.
-            var root = new JArray(
+            return new JArray(
                 unfilteredQueries.Select(x =>
                     new JObject(
                         new JProperty("averageDuration", x.AverageDuration),
@@ -145,7 +144,6 @@ namespace HibernatingRhinos.Profiler.Client.SL.Reports
                         )
                     )
                 );
-            return root;
 	    }
 
 		public void CancelSorting(MouseButtonEventArgs e)
