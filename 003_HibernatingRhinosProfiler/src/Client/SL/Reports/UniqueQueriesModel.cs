@@ -91,12 +91,11 @@ namespace HibernatingRhinos.Profiler.Client.SL.Reports
 		{
 			foreach (var snapshot in snapshots)
 			{
-				var snapshot2 = snapshot;
-				var query = unfilteredQueries.Where(q => q.RawSql == snapshot2.RawSql)
+				var query = unfilteredQueries.Where(q => q.RawSql == snapshot.RawSql)
 					.FirstOrDefault();
 				if (query != null)
 				{
-					query.UpdateFrom(snapshot2);
+					query.UpdateFrom(snapshot);
 					continue;
 				}
 				unfilteredQueries.Add(QueryAggregation.CreateFrom(snapshot));
