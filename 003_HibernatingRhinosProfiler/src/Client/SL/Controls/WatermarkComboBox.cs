@@ -92,7 +92,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Controls
         /// </summary>
         public object WatermarkText
         {
-            get { return (object)GetValue(WatermarkTextProperty); }
+            get { return GetValue(WatermarkTextProperty); }
             set { SetValue(WatermarkTextProperty, value); }
         }
 
