@@ -96,7 +96,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Shell
 
 			// The model starts as not connected. IsConnectedToBackend is true only for OK, and OK
 			// is set only by a BackendConnectionEvent.
-			BackendConnectionStatusCode = (HttpStatusCode)404;
+			BackendConnectionStatusCode = HttpStatusCode.NotFound;
 
 			events.Subscribe(this);
 
