@@ -49,11 +49,11 @@ namespace HibernatingRhinos.Profiler.Client.SL.Statements
 
             // A part becomes null only when every statement lacks it. An empty sequence also makes
             // both parts null, since 0 equals 0.
-            var tt1 = self.Where(x => x.Duration.InDatabase == null).Count();
-            if (tt1 == self.Count())
+            var countWithoutDatabaseDuration = self.Where(x => x.Duration.InDatabase == null).Count();
+            if (countWithoutDatabaseDuration == self.Count())
                 result.InDatabase = null;
-            var tt2 = self.Where(x => x.Duration.InNHibernate == null).Count();
-            if (tt2 == self.Count())
+            var countWithoutNHibernateDuration = self.Where(x => x.Duration.InNHibernate == null).Count();
+            if (countWithoutNHibernateDuration == self.Count())
                 result.InNHibernate = null;
 
             return result;
