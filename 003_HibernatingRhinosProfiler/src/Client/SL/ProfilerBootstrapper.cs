@@ -83,12 +83,12 @@ namespace HibernatingRhinos.Profiler.Client.SL
                             };
                         }
 
-                        var parts2 = parts[1].Split(new char[] { '+' });
-                        var modifier = (ModifierKeys)Enum.Parse(typeof(ModifierKeys), parts2[0], true);
-                        var key2 = (Key)Enum.Parse(typeof(Key), parts2[1], true);
+                        var modifierAndKey = parts[1].Split(new char[] { '+' });
+                        var modifier = (ModifierKeys)Enum.Parse(typeof(ModifierKeys), modifierAndKey[0], true);
+                        var modifiedKey = (Key)Enum.Parse(typeof(Key), modifierAndKey[1], true);
                         return new CaliburnInfrastructure.KeyTrigger()
                         {
-                            Key = key2,
+                            Key = modifiedKey,
                             Modifiers = modifier
                         };
                 }
