@@ -23,43 +23,43 @@ namespace HibernatingRhinos.Profiler.Client.SL.Infrastructure
             return duration;
         }
 
-        public static XElement ToXml(this double? y, string element)
+        public static XElement ToXml(this double? value, string element)
         {
             var xElement = new XElement(ReportBase.Namespace + element);
             // A null value gives an empty element rather than no element, so the element is always
             // present.
-            if (y != null)
-                xElement.Add(y.ToString());
+            if (value != null)
+                xElement.Add(value.ToString());
             return xElement;
         }
 
-        public static XElement ToXml(this IStatementModel y)
+        public static XElement ToXml(this IStatementModel statement)
         {
             // NUL characters are removed because XML 1.0 cannot hold them and writing the element
             // would otherwise fail.
             var xElement = new XElement(ReportBase.Namespace + "query",
-                new XAttribute("is-cached", y.IsCached),
-                new XAttribute("is-ddl", y.IsDDL),
-                y.Duration.ToXml(),
-                new XElement(ReportBase.Namespace + "formatted-sql", y.Text.Replace("\0", "")),
-                new XElement(ReportBase.Namespace + "short-sql", y.ShortText.Replace("\0", "")),
+                new XAttribute("is-cached", statement.IsCached),
+                new XAttribute("is-ddl", statement.IsDDL),
+                statement.Duration.ToXml(),
+                new XElement(ReportBase.Namespace + "formatted-sql", statement.Text.Replace("\0", "")),
+                new XElement(ReportBase.Namespace + "short-sql", statement.ShortText.Replace("\0", "")),
                 new XElement(ReportBase.Namespace + "alerts",
-                    from z in y.Alerts
-                    select z.ToXml()));
+                    from alert in statement.Alerts
+                    select alert.ToXml()));
             // The row-counts element is left out entirely when there are no counts.
-            if (y.CountOfRows.Length != 0)
+            if (statement.CountOfRows.Length != 0)
                 xElement.Add(new XElement(ReportBase.Namespace + "row-counts",
-                    from i in y.CountOfRows
+                    from i in statement.CountOfRows
                     select new XElement(ReportBase.Namespace + "row-count", i)));
             return xElement;
         }
 
-        public static XElement ToXml(this StatementAlert z)
+        public static XElement ToXml(this StatementAlert alert)
         {
             return new XElement(ReportBase.Namespace + "alert",
-                new XAttribute("title", z.Title),
-                new XAttribute("severity", z.Severity),
-                new XAttribute("help-topic", z.HelpTopic));
+                new XAttribute("title", alert.Title),
+                new XAttribute("severity", alert.Severity),
+                new XAttribute("help-topic", alert.HelpTopic));
         }
     }
 }
