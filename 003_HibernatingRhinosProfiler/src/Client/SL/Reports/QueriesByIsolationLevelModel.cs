@@ -64,12 +64,12 @@ namespace HibernatingRhinos.Profiler.Client.SL.Reports
 		    {
 		        // Match by isolation level: new levels are appended, and existing ones are updated
 		        // instead of being replaced. Levels missing from a later snapshot are kept.
-		        var obj = StatementsByIsolationLevel.Where(shot => shot.IsolationLevel == snapshot.IsolationLevel).FirstOrDefault();
-		        if (obj == null)
+		        var isolationLevelQuery = StatementsByIsolationLevel.Where(shot => shot.IsolationLevel == snapshot.IsolationLevel).FirstOrDefault();
+		        if (isolationLevelQuery == null)
 		            StatementsByIsolationLevel.Add(IsolationLevelQuery.CreateFrom(snapshot, filterService, trackingService));
 		        else
 		        {
-		            obj.UpdateFrom(snapshot);
+		            isolationLevelQuery.UpdateFrom(snapshot);
 		        }
 		    }
 
