@@ -417,10 +417,10 @@ namespace HibernatingRhinos.Profiler.Client.SL.Shell
 			if (result.ChangedStatements != null && result.ChangedStatements.Any())
 			{
 				Session previousSession = null;
-				var enumerable = result.ChangedStatements.ToArray();
-				for (int index = 0; index < enumerable.Length; index++)
+				var changedStatements = result.ChangedStatements.ToArray();
+				for (int index = 0; index < changedStatements.Length; index++)
 				{
-					var statement = enumerable[index];
+					var statement = changedStatements[index];
 					// Statements of the same session usually arrive together, so the session is
 					// looked up only when the session id changes from the previous statement.
 					if (previousSession == null ||
@@ -444,7 +444,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Shell
 						}
 						// Only the last MaxRecentStatements of a batch feed the recent snapshots.
 						// For a batch of 800, indexes 300 to 799 are recorded.
-						if (index >= enumerable.Length - MaxRecentStatements)
+						if (index >= changedStatements.Length - MaxRecentStatements)
 						{
 							OnRecentStatementsChanged(statement);
 						}
