@@ -299,11 +299,11 @@ namespace HibernatingRhinos.Profiler.Client.SL.Shell
 			PollingService.Start();
 		}
 
-		private void RefreshUpdateInfo(ProfilerUpdateInfo x)
+		private void RefreshUpdateInfo(ProfilerUpdateInfo updateInfo)
 		{
-			ApplyNewBuildInfo = x.ApplyNewBuildInfo;
-			DownloadingNewBuildInfo = x.DownloadingNewBuildInfo;
-			AutoUpdateNotAllowedInfo = x.AutoUpdateNotAllowedInfo;
+			ApplyNewBuildInfo = updateInfo.ApplyNewBuildInfo;
+			DownloadingNewBuildInfo = updateInfo.DownloadingNewBuildInfo;
+			AutoUpdateNotAllowedInfo = updateInfo.AutoUpdateNotAllowedInfo;
 		}
 
 		protected override void OnInitialize()
