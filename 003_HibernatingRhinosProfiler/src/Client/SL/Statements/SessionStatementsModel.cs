@@ -39,7 +39,7 @@ namespace HibernatingRhinos.Profiler.Client.SL.Statements
 		private readonly IDictionary<Guid, IStatementModel> statementsById = new Dictionary<Guid, IStatementModel>();
 		private readonly ObservableCollection<IStatementModel> unfilteredStatements = new ObservableCollection<IStatementModel>();
 
-		public event Action<ObservableCollection<IStatementModel>> StatementsChanged = param0 => { };
+		public event Action<ObservableCollection<IStatementModel>> StatementsChanged = _ => { };
 
 
 		public SessionStatementsModel(FilterServiceModel filter, ITrackingService trackingService, IAsyncBackendBridge asyncBackend, int? maxStatements, bool canJumpToSession, SessionItemBase sessionModel)
