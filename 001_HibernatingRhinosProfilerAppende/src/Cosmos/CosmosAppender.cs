@@ -123,16 +123,16 @@ namespace HibernatingRhinos.Profiler.Appender.Cosmos
         /// </summary>
         private static double Increment(ref double location1, double value)
         {
-            double num1 = location1;
-            double num2;
+            double current = location1;
+            double sum;
             do
             {
-                double num3 = num1;
-                num2 = num3 + value;
-                num1 = Interlocked.CompareExchange(ref location1, num2, num3);
+                double expected = current;
+                sum = expected + value;
+                current = Interlocked.CompareExchange(ref location1, sum, expected);
             }
-            while (num1 != num3);
-            return num2;
+            while (current != expected);
+            return sum;
         }
 
     }

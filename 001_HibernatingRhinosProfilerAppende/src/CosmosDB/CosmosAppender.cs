@@ -124,18 +124,18 @@ namespace HibernatingRhinos.Profiler.Appender.CosmosDB
         /// </summary>
         private static double Increment(ref double location1, double value)
         {
-            double num1 = location1;
-            double num;
-            double num2;
+            double current = location1;
+            double expected;
+            double sum;
             do
             {
-                num = num1;
-                num2 = (num + value);
-                num1 = Interlocked.CompareExchange(ref location1, num2, num);
+                expected = current;
+                sum = expected + value;
+                current = Interlocked.CompareExchange(ref location1, sum, expected);
             }
-            while (num1 != num);
+            while (current != expected);
 
-            return num2;
+            return sum;
         }
     }
 }
