@@ -39,18 +39,18 @@ namespace HibernatingRhinos.Profiler.Appender.ProfiledDataAccess
 
         public override IMessage Invoke(IMessage msg)
         {
-            var mcm = (IMethodCallMessage)msg;
-            switch (mcm.MethodName)
+            var methodCall = (IMethodCallMessage)msg;
+            switch (methodCall.MethodName)
             {
                 // Only Read calls that return true are counted. For example, three rows take four
                 // Read calls and give a count of 3. The count adds up across result sets.
                 case "Read":
-                    var readImple = RemotingServices.ExecuteMessage(dataReader, mcm);
-                    if ((bool)readImple.ReturnValue)
+                    var readReturn = RemotingServices.ExecuteMessage(dataReader, methodCall);
+                    if ((bool)readReturn.ReturnValue)
                     {
                         rowCount++;
                     }
-                    return readImple;
+                    return readReturn;
                 // Reported on both Close and Dispose, so a reader that is closed and then disposed
                 // reports twice with the same count.
                 case "Dispose":
@@ -60,7 +60,7 @@ namespace HibernatingRhinos.Profiler.Appender.ProfiledDataAccess
             }
 
             // After reporting, the call is still forwarded to the real reader.
-            return RemotingServices.ExecuteMessage(dataReader, mcm);
+            return RemotingServices.ExecuteMessage(dataReader, methodCall);
         }
     }
 }
