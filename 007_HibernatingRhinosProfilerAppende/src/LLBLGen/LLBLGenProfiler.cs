@@ -23,7 +23,7 @@ namespace HibernatingRhinos.Profiler.Appender.LLBLGen
 
 		public static void Initialize(LLBLGenAppenderConfiguration configuration)
 		{
-		    SetupEntityFrameworkIntegration();
+		    SetupLLBLGenIntegration();
 
 			ProfilerInfrastructure.Initialize(configuration);
 		}
@@ -33,7 +33,7 @@ namespace HibernatingRhinos.Profiler.Appender.LLBLGen
             ProfilerInfrastructure.Shutdown();
         }
 
-	    private static void SetupEntityFrameworkIntegration()
+	    private static void SetupLLBLGenIntegration()
 	    {
             if (initialized) return;
 
@@ -44,7 +44,7 @@ namespace HibernatingRhinos.Profiler.Appender.LLBLGen
 
 	    public static void InitializeOfflineProfiling(string filename)
 		{
-            SetupEntityFrameworkIntegration();
+            SetupLLBLGenIntegration();
             
 			ProfilerInfrastructure.Initialize(new LLBLGenAppenderConfiguration
 			{

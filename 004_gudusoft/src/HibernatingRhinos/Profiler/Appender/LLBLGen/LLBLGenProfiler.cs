@@ -26,7 +26,7 @@ namespace HibernatingRhinos.Profiler.Appender.LLBLGen
         /// </summary>
         public static void Initialize(LLBLGenAppenderConfiguration configuration)
         {
-            SetupEntityFrameworkIntegration();
+            SetupLLBLGenIntegration();
             ProfilerInfrastructure.Initialize(configuration);
         }
 
@@ -40,7 +40,7 @@ namespace HibernatingRhinos.Profiler.Appender.LLBLGen
 
         private static bool initialized;
 
-        private static void SetupEntityFrameworkIntegration()
+        private static void SetupLLBLGenIntegration()
         {
             if (initialized)
                 return;
@@ -50,7 +50,7 @@ namespace HibernatingRhinos.Profiler.Appender.LLBLGen
 
         public static void InitializeOfflineProfiling(string filename)
         {
-            SetupEntityFrameworkIntegration();
+            SetupLLBLGenIntegration();
             ProfilerInfrastructure.Initialize(new LLBLGenAppenderConfiguration()
             {
                 FileToLogTo = filename
