@@ -85,10 +85,9 @@ namespace HibernatingRhinos.Profiler.Appender.LLBLGen
 				
 				RegisterStatisticsSource(connectionFactoryType);
 
-                var providerName = provider;
 			    // The row is replaced rather than edited, keeping the invariant name so lookups by
 			    // that name now return the profiled factory.
-			    var oldProvider = table.Rows.Cast<DataRow>().First(dt => (string) dt["InvariantName"] == providerName);
+			    var oldProvider = table.Rows.Cast<DataRow>().First(row => (string) row["InvariantName"] == provider);
                 var newProvider = table.NewRow();
 				newProvider["Name"] = oldProvider["Name"];
 				newProvider["Description"] = oldProvider["Description"];

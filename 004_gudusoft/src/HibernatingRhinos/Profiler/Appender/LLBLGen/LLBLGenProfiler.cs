@@ -94,8 +94,7 @@ namespace HibernatingRhinos.Profiler.Appender.LLBLGen
                 var profiledDbProviderFactoryType = typeof(ProfiledDbProviderFactory<>).MakeGenericType(factory.GetType());
                 RegisterStatisticsSource(profiledDbProviderFactoryType);
 
-                var currentInvariant = invariant;
-                var oldRow = providers.Rows.Cast<DataRow>().First(dt => (string)dt["InvariantName"] == currentInvariant);
+                var oldRow = providers.Rows.Cast<DataRow>().First(providerRow => (string)providerRow["InvariantName"] == invariant);
                 var row = providers.NewRow();
                 row["Name"] = oldRow["Name"];
                 row["Description"] = oldRow["Description"];
