@@ -45,13 +45,13 @@ namespace HibernatingRhinos.Profiler.Appender.LinqToSql.SqlProviderProxy
         private const BindingFlags privateFieldFlags = BindingFlags.Instance | BindingFlags.NonPublic;
 
         // Linq2Sql type in the .NET framework
-        private static readonly Type proxy = typeof(SqlProvider).Assembly.GetType("System.Data.Linq.Provider.IProvider");
+        private static readonly Type providerType = typeof(SqlProvider).Assembly.GetType("System.Data.Linq.Provider.IProvider");
         
         /// <summary>
         /// Creates a new instance of the hook initialization with the IProvider mask type.
         /// </summary>
         public ProfilingSqlProviderProxyHookInitializationProxy() 
-            : base(proxy)
+            : base(providerType)
         {
         }
         
@@ -90,7 +90,7 @@ namespace HibernatingRhinos.Profiler.Appender.LinqToSql.SqlProviderProxy
 
                     var profiledProvider = new ProfiledSqlProvider(proxyConnectionId, appenderForThisProvider);
 
-                    MethodInfo initializeMethod = proxy.GetMethod("Initialize");
+                    MethodInfo initializeMethod = providerType.GetMethod("Initialize");
                     // The real initialization must run first, because the connection manager read
                     // below only exists after it.
                     initializeMethod.Invoke(profiledProvider, methodCallMessage.Args);

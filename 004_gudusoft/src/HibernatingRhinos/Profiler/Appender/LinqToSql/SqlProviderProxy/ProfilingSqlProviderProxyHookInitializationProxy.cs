@@ -22,11 +22,11 @@ namespace HibernatingRhinos.Profiler.Appender.LinqToSql.SqlProviderProxy
         /// <summary>
         /// IProvider is internal, so it can only be looked up by name in the assembly.
         /// </summary>
-        private static readonly Type proxy =
+        private static readonly Type providerType =
             typeof(SqlProvider).Assembly.GetType("System.Data.Linq.Provider.IProvider");
 
 
-        public ProfilingSqlProviderProxyHookInitializationProxy() : base(proxy)
+        public ProfilingSqlProviderProxyHookInitializationProxy() : base(providerType)
         {
         }
 
@@ -56,7 +56,7 @@ namespace HibernatingRhinos.Profiler.Appender.LinqToSql.SqlProviderProxy
                 var sqlProvider = new ProfiledSqlProvider(connectionId, appender);
 
                 
-                var getMethod = proxy.GetMethod("Initialize");
+                var getMethod = providerType.GetMethod("Initialize");
                 
                 // Initialize has to run on the real provider first, so that the connection manager
                 // and its fields read below exist.
