@@ -15,7 +15,7 @@ namespace HibernatingRhinos.Profiler.Appender.NHibernate
     {
         private static StatisticsSourceAggregator statisticsSourceAggregator;
         private static IDatabaseDialect databaseDialect;
-        private static Type loggerType;
+        private static Type loggerWrapperType;
 
         private static NHibernateLoggerType _loggerType = NHibernateLoggerType.NeedToBeAnalyzed;
         /// <summary>
@@ -101,13 +101,13 @@ namespace HibernatingRhinos.Profiler.Appender.NHibernate
 
             // Null when no wrapper was compiled, or when it was already shut down. A repeated Stop
             // skips this part.
-            if (loggerType == null)
+            if (loggerWrapperType == null)
                 return;
             // The compiled type must expose a public static Shutdown method. Otherwise GetMethod
             // returns null and Invoke throws.
-            loggerType.GetMethod("Shutdown", BindingFlags.Static | BindingFlags.InvokeMethod | BindingFlags.Public)
+            loggerWrapperType.GetMethod("Shutdown", BindingFlags.Static | BindingFlags.InvokeMethod | BindingFlags.Public)
                 .Invoke(null, null);
-            loggerType = null;
+            loggerWrapperType = null;
         }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace HibernatingRhinos.Profiler.Appender.NHibernate
         {
             // Already wrapped. This stops repeated Initialize calls from compiling and registering
             // a second wrapper.
-            if (loggerType != null)
+            if (loggerWrapperType != null)
                 return;
 
             // Reading LoggerType can throw InvalidOperationException when the NHibernate build is
@@ -154,16 +154,16 @@ namespace HibernatingRhinos.Profiler.Appender.NHibernate
                                                             "HibernatingRhinos.Profiler.Appender.NHibernate3Logger.dll");
             // This name must match the namespace and class in the compiled sources. Otherwise
             // GetType returns null and the next line throws.
-            loggerType = assembly.GetType("HibernatingRhinos.Profiler.Appender.NHibernate3Logger.WrapNHibernateLogger");
-            loggerType.GetMethod("Initialize", BindingFlags.Static | BindingFlags.InvokeMethod | BindingFlags.Public)
+            loggerWrapperType = assembly.GetType("HibernatingRhinos.Profiler.Appender.NHibernate3Logger.WrapNHibernateLogger");
+            loggerWrapperType.GetMethod("Initialize", BindingFlags.Static | BindingFlags.InvokeMethod | BindingFlags.Public)
                 .Invoke(null, null);
         }
 
         private static void RegisterAppenderUsingLog4Net()
         {
             Assembly assembly = GenerateAssemblyForCustomVersionOfLog4Net(null);
-            loggerType = assembly.GetType("HibernatingRhinos.Profiler.Appender.NHibernate.WrapLog4NetLogger");
-            loggerType.GetMethod("Initialize", BindingFlags.Static | BindingFlags.InvokeMethod | BindingFlags.Public)
+            loggerWrapperType = assembly.GetType("HibernatingRhinos.Profiler.Appender.NHibernate.WrapLog4NetLogger");
+            loggerWrapperType.GetMethod("Initialize", BindingFlags.Static | BindingFlags.InvokeMethod | BindingFlags.Public)
                 .Invoke(null, null);
         }
 
