@@ -280,15 +280,15 @@ You might be using an unsupported version of NHibernate, please contact the NHib
             {
                 // Assemblies already loaded are preferred, matched by simple name.
                 var assemblies = AppDomain.CurrentDomain.GetAssemblies();
-                var nh = assemblies.FirstOrDefault(asm => asm.GetName().Name == assemblyName);
-                if (nh != null)
-                    return nh;
+                var loaded = assemblies.FirstOrDefault(asm => asm.GetName().Name == assemblyName);
+                if (loaded != null)
+                    return loaded;
                 // Otherwise the full name comes from this assembly's own references
                 // (GetCallingAssembly is this class's assembly), falling back to the bare simple
                 // name.
                 var referencedAssemblies = Assembly.GetCallingAssembly().GetReferencedAssemblies();
-                var asmName = referencedAssemblies.FirstOrDefault(asmName1 => asmName1.Name == assemblyName);
-                assembly = Assembly.Load(asmName != null ? asmName.FullName : assemblyName);
+                var reference = referencedAssemblies.FirstOrDefault(referencedName => referencedName.Name == assemblyName);
+                assembly = Assembly.Load(reference != null ? reference.FullName : assemblyName);
             }
             catch (Exception ex)
             {
