@@ -46,8 +46,7 @@ namespace HibernatingRhinos.Profiler.Appender
 			{
 				return assembly.GetName().Name;
 			}
-			string friendlyName = Thread.GetDomain().FriendlyName;
-			return friendlyName;
+			return Thread.GetDomain().FriendlyName;
 		}
 	}
 }

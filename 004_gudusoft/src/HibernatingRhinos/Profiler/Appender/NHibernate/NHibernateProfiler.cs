@@ -186,10 +186,9 @@ namespace HibernatingRhinos.Profiler.Appender.NHibernate
                 GetAssemblyLocation ("NHibernate"),
                 GetAssemblyLocation("log4net")
             };
-            Assembly assembly = GenerateAssembly.CompileAssembly(files, references, new HashSet<string>(),
-                                                                 "HibernatingRhinos.Profiler.Appender.CustomNHibernateLog4Net.dll",
-                                                                 outputFolder);
-            return assembly;
+            return GenerateAssembly.CompileAssembly(files, references, new HashSet<string>(),
+                                                    "HibernatingRhinos.Profiler.Appender.CustomNHibernateLog4Net.dll",
+                                                    outputFolder);
         }
 
         /// <summary>
