@@ -9,7 +9,7 @@ namespace HibernatingRhinos.Profiler.Appender.Util
 	public static class AssemblyHelper
 	{
 		public static readonly HashSet<Assembly> CallingAssembly = new();
-		private static readonly Dictionary<int,HashSet<string>> CheckedReferncedAssemblies = new();
+		private static readonly Dictionary<int,HashSet<string>> CheckedReferencedAssemblies = new();
 
 		public static void LoadAssembliesFromStackTrace()
 		{
@@ -39,37 +39,37 @@ namespace HibernatingRhinos.Profiler.Appender.Util
 		public static Assembly? TryLoadAssemblyFromReferencedAssemblies(params string[] assembliesName)
 		{
 			#region By CallingAssembly
-			var tmp = TryLoadAssemblyFromReferencedAssembliesInternal(
+			var found = TryLoadAssemblyFromReferencedAssembliesInternal(
 				CallingAssembly
 					.Where(assembly => assembly != null && assembly != typeof(AssemblyHelper).Assembly)
 					.SelectMany(assembly => assembly.GetReferencedAssemblies())
 					.ToArray(), assembliesName);
 
-			if (tmp != null)
-				return tmp;
+			if (found != null)
+				return found;
 			#endregion
 
 			#region By AppDomain
 			var assemblies = AppDomain.CurrentDomain.GetAssemblies();
-			tmp = assemblies.FirstOrDefault(name => assembliesName.Contains(name.GetName().Name));
-			if (tmp != null)
-				return tmp;
+			found = assemblies.FirstOrDefault(name => assembliesName.Contains(name.GetName().Name));
+			if (found != null)
+				return found;
 
-			tmp = TryLoadAssemblyFromReferencedAssembliesInternal(
+			found = TryLoadAssemblyFromReferencedAssembliesInternal(
 				assemblies
 					.Where(assembly => assembly != null && assembly != typeof(AssemblyHelper).Assembly)
 					.SelectMany(assembly => assembly.GetReferencedAssemblies())
 					.ToArray(), assembliesName);
-			if (tmp != null)
-				return tmp;
+			if (found != null)
+				return found;
 			#endregion
 
 			#region By Name
 			foreach (var name in assembliesName)
 			{
-				tmp = TryLoadAssembly(name);
-				if (tmp != null)
-					return tmp;
+				found = TryLoadAssembly(name);
+				if (found != null)
+					return found;
 			}
 			#endregion
 
@@ -78,32 +78,32 @@ namespace HibernatingRhinos.Profiler.Appender.Util
 
 		private static Assembly? TryLoadAssemblyFromReferencedAssembliesInternal(AssemblyName[] referencedAssemblies, params string[] assemblyName)
 		{
-			var tmp = referencedAssemblies.FirstOrDefault(name => assemblyName.Contains(name.Name));
-			if (tmp != null)
+			var matchingName = referencedAssemblies.FirstOrDefault(name => assemblyName.Contains(name.Name));
+			if (matchingName != null)
 			{
-				var result = TryLoadAssembly(tmp);
+				var result = TryLoadAssembly(matchingName);
 				if (result != null)
 					return result;
 			}
 
 			//Remove duplicate reference assemblies.
-			if (!CheckedReferncedAssemblies.TryGetValue(assemblyName.GetHashCode(), out var checkedAssemblyName))
-				CheckedReferncedAssemblies[assemblyName.GetHashCode()] = checkedAssemblyName = new HashSet<string>();
+			if (!CheckedReferencedAssemblies.TryGetValue(assemblyName.GetHashCode(), out var checkedAssemblyName))
+				CheckedReferencedAssemblies[assemblyName.GetHashCode()] = checkedAssemblyName = new HashSet<string>();
 
 			foreach (var assemblyNameItem in referencedAssemblies)
 			{
 				if (!checkedAssemblyName.Contains(assemblyNameItem.FullName))
 				{
-					var tmpAssembly = TryLoadAssembly(assemblyNameItem);
+					var loadedAssembly = TryLoadAssembly(assemblyNameItem);
 					// Marked visited even when loading fails, so an unloadable reference is never
 					// retried under the same key.
 					checkedAssemblyName.Add(assemblyNameItem.FullName);
 
-					if (tmpAssembly != null)
+					if (loadedAssembly != null)
 					{
 						// Depth-first walk into the loaded assembly's own references; the visited
 						// set stops cycles.
-						var result = TryLoadAssemblyFromReferencedAssembliesInternal(tmpAssembly.GetReferencedAssemblies().ToArray(), assemblyName);
+						var result = TryLoadAssemblyFromReferencedAssembliesInternal(loadedAssembly.GetReferencedAssemblies().ToArray(), assemblyName);
 						if (result != null)
 							return result;
 					}
