@@ -32,7 +32,7 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework
         private static bool isEntityFrameworkCore;
         private static bool isEntityFramework6;
         private static EntityFrameworkCoreAppender appender;
-        private static IDisposable shutdownDisposeable;
+        private static IDisposable shutdownDisposable;
         /// <summary>
         /// The EF6 sources are compiled once per process. A later Initialize (after Shutdown, with more assemblies
         /// loaded) misses the compile cache; its copy's wrapped factories would not be the ones the first copy's
@@ -238,7 +238,7 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework
             try
             {
                 // Names handed to CompileAssembly below, not loaded assemblies.
-                var profiledConnectionFactoryAssembly = new List<string>
+                var profiledConnectionFactorySources = new List<string>
                                         {
                                             "ProfiledConnectionFactory.cs",
                                             "ProfiledDbCommandDefinition.cs",
@@ -277,7 +277,7 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework
                 }
                 EntityFrameworkProfilerInternal.CompiledAssembly = compiledEntityFramework6 ??= GenerateAssembly.CompileAssembly(
                     "HibernatingRhinos.Profiler.Appender.EntityFramework.",
-                    profiledConnectionFactoryAssembly,
+                    profiledConnectionFactorySources,
                     new[] { "NETCOREAPP2_1" },
                     referencedAssemblies,
                     "ProfiledConnectionFactory.dll",
@@ -317,12 +317,12 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework
             // These four names are always tried, even when the table already listed others.
             registeredInDataTable.UnionWith(new[] { "System.Data.SqlClient", "System.Data.OracleClient", "System.Data.Odbc", "System.Data.OleDb" });
 
-            foreach (var providerNames in registeredInDataTable)
+            foreach (var providerName in registeredInDataTable)
             {
                 DbProviderFactory factory;
                 try
                 {
-                    factory = DbProviderFactories.GetFactory(providerNames);
+                    factory = DbProviderFactories.GetFactory(providerName);
                 }
                 catch (Exception)
                 {
@@ -348,7 +348,7 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework
                     if (factoryInstanceField != null)
                     {
                         var factoryInstance = factoryInstanceField.GetValue(null) as DbProviderFactory;
-                        DbProviderFactories.RegisterFactory(providerNames, factoryInstance);
+                        DbProviderFactories.RegisterFactory(providerName, factoryInstance);
                     }
                 }
             }
@@ -387,12 +387,12 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework
                 registeredInDataTable.Add((string)dataRow["InvariantName"]);
             }
 
-            foreach (var providerNames in registeredInDataTable)
+            foreach (var providerName in registeredInDataTable)
             {
                 DbProviderFactory factory;
                 try
                 {
-                    factory = DbProviderFactories.GetFactory(providerNames);
+                    factory = DbProviderFactories.GetFactory(providerName);
                 }
                 catch (Exception)
                 {
@@ -412,13 +412,13 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework
             var profilerDiagnosticObserver = new ProfilerDiagnosticObserver(appender);
             // AllListeners reports both existing and later-created listeners to the observer. This
             // subscription is what ShutdownEntityFrameworkCore disposes.
-            shutdownDisposeable = System.Diagnostics.DiagnosticListener.AllListeners.Subscribe(profilerDiagnosticObserver);
+            shutdownDisposable = System.Diagnostics.DiagnosticListener.AllListeners.Subscribe(profilerDiagnosticObserver);
         }
 
         private static void ShutdownEntityFrameworkCore()
         {
-            shutdownDisposeable?.Dispose();
-            shutdownDisposeable = null;
+            shutdownDisposable?.Dispose();
+            shutdownDisposable = null;
         }
 
         internal class DbConnectionDetails
