@@ -247,10 +247,10 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework.Core
                     }
                 case "Microsoft.EntityFrameworkCore.DataReaderDisposing":
                     {
-                        var command = GetPropertyAccessor<DbConnection>(value, "Connection");
+                        var connection = GetPropertyAccessor<DbConnection>(value, "Connection");
 
                         var connId =
-                                connectionIds.GetOrCreateValue(command);
+                                connectionIds.GetOrCreateValue(connection);
 
                         var stats = GetPropertyAccessor<object>(value, "Statistics");
                         // _selectRows is a running total kept for each connection, so the rows for
