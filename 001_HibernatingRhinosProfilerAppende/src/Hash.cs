@@ -22,9 +22,9 @@ sealed class Hash
 	    	{
 	    		// Iterates UTF-16 chars, not encoded bytes, so each char is mixed in as one 16-bit
 	    		// value.
-	    		foreach (var byteValue in s)
+	    		foreach (var character in s)
 	    		{
-	    			hval = (byteValue ^ hval) * 16777619;
+	    			hval = (character ^ hval) * 16777619;
 	    		}
     		}
     	}
