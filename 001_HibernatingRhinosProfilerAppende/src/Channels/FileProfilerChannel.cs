@@ -11,7 +11,7 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
     /// </summary>
     public class FileProfilerChannel : StreamProfilerChannel
     {
-        private static readonly string nhpofFilesDirectory = "NHProfFiles";
+        private static readonly string nhprofFilesDirectory = "NHProfFiles";
 
         private readonly string filename;
         private readonly bool isRolling;
@@ -32,9 +32,9 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
         protected override Task OpenChannel()
         {
             // A relative folder, so it resolves against the process working directory.
-            if (Directory.Exists(nhpofFilesDirectory) == false)
-                Directory.CreateDirectory(nhpofFilesDirectory);
-            var fileName = Path.Combine(nhpofFilesDirectory, filename);
+            if (Directory.Exists(nhprofFilesDirectory) == false)
+                Directory.CreateDirectory(nhprofFilesDirectory);
+            var fileName = Path.Combine(nhprofFilesDirectory, filename);
 
             if (isRolling)
                 fileName = GenerateFileNameWithDate(fileName);
@@ -63,7 +63,7 @@ namespace HibernatingRhinos.Profiler.Appender.Channels
             // application details.
             using (stream)
             {
-                var fileName = GenerateFileNameWithDate(Path.Combine(nhpofFilesDirectory, filename));
+                var fileName = GenerateFileNameWithDate(Path.Combine(nhprofFilesDirectory, filename));
                 var newFile = OpenFile(fileName);
                 AppenderVersion.WriteVersion(newFile);
                 stream = newFile;
