@@ -44,9 +44,9 @@ namespace HibernatingRhinos.Profiler.Appender.LinqToSql.SqlProviderProxy
             {
                 // The first argument to Initialize exposes the owning DataContext through a
                 // Context property, which is read by reflection.
-                var connection = methodCall.Args[0];
-                var getContext = connection.GetType().GetProperty("Context");
-                var context = (DataContext)getContext.GetValue(connection, null);
+                var dataContextAsObject = methodCall.Args[0];
+                var contextProperty = dataContextAsObject.GetType().GetProperty("Context");
+                var context = (DataContext)contextProperty.GetValue(dataContextAsObject, null);
                 // One appender is used per DataContext type name.
                 var appender = LinqToSqlProfiler.GetAppender(context.GetType().Name);
 
@@ -56,26 +56,26 @@ namespace HibernatingRhinos.Profiler.Appender.LinqToSql.SqlProviderProxy
                 var sqlProvider = new ProfiledSqlProvider(connectionId, appender);
 
                 
-                var getMethod = providerType.GetMethod("Initialize");
+                var initializeMethod = providerType.GetMethod("Initialize");
                 
                 // Initialize has to run on the real provider first, so that the connection manager
                 // and its fields read below exist.
-                getMethod.Invoke(sqlProvider, methodCall.Args);
+                initializeMethod.Invoke(sqlProvider, methodCall.Args);
                 
 
                 // These private field names of SqlProvider and its connection manager are fixed.
                 // If a name is absent, GetField returns null and the calls after it throw.
-                var cmField = typeof(SqlProvider).GetField("conManager", BindingFlags.NonPublic | BindingFlags.Instance);
-                var conManager = cmField.GetValue(sqlProvider);
-                var cField = conManager.GetType().GetField("connection", BindingFlags.NonPublic | BindingFlags.Instance);
-                var dbConnection = (DbConnection)cField.GetValue(conManager);
+                var conManagerField = typeof(SqlProvider).GetField("conManager", BindingFlags.NonPublic | BindingFlags.Instance);
+                var conManager = conManagerField.GetValue(sqlProvider);
+                var connectionField = conManager.GetType().GetField("connection", BindingFlags.NonPublic | BindingFlags.Instance);
+                var dbConnection = (DbConnection)connectionField.GetValue(conManager);
                 // Replacing the connection inside the manager routes every command the provider
                 // runs through ProfiledConnection.
                 var profiledConnection = new ProfiledConnection(dbConnection, appender, DbReaderWrappingMode.ProxiedSqlDataReader, connectionId, null);
-                cField.SetValue(conManager, profiledConnection);
+                connectionField.SetValue(conManager, profiledConnection);
 
-                var tField = conManager.GetType().GetField("transaction", BindingFlags.NonPublic | BindingFlags.Instance);
-                var dbTransaction = (DbTransaction)tField.GetValue(conManager);
+                var transactionField = conManager.GetType().GetField("transaction", BindingFlags.NonPublic | BindingFlags.Instance);
+                var dbTransaction = (DbTransaction)transactionField.GetValue(conManager);
                 // An existing transaction is wrapped around the profiled connection so that its
                 // outcome is reported. When no transaction is set, the field is left as it is.
                 if (dbTransaction != null)
@@ -84,7 +84,7 @@ namespace HibernatingRhinos.Profiler.Appender.LinqToSql.SqlProviderProxy
                                                                       DbReaderWrappingMode.ProxiedSqlDataReader,
                                                                       profiledConnection);
 
-                    tField.SetValue(conManager, profiledTransaction);
+                    transactionField.SetValue(conManager, profiledTransaction);
                 }
 
                 // After this, the DataContext calls the profiled provider directly instead of
