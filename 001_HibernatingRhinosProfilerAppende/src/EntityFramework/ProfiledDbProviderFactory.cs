@@ -162,11 +162,11 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework
 				// The services wrapper is compiled at runtime from an embedded source file,
 				// against the assemblies holding the Entity Framework metadata types, the ADO.NET
 				// base classes and the profiler.
-				var ret = GenerateAssembly.CompileAssembly(new List<string>
+				var assembly = GenerateAssembly.CompileAssembly(new List<string>
 				{
 					@"HibernatingRhinos.Profiler.Appender.EntityFramework.ProfiledDbProviderServices.cs",
 				}, new []{typeof(DataRecordInfo).Assembly.Location, typeof(DbConnection).Assembly.Location, typeof(EntityFrameworkProfiler).Assembly.Location}, "HibernatingRhinos.Profiler.Appender.EntityFramework.ProfiledDbProviderServices.dll");
-				var profilerWrappedDbProviderServicesType = ret.GetType("HibernatingRhinos.Profiler.Appender.EntityFramework.ProfiledDbProviderServices");
+				var profilerWrappedDbProviderServicesType = assembly.GetType("HibernatingRhinos.Profiler.Appender.EntityFramework.ProfiledDbProviderServices");
 				// The compiled type needs a constructor taking the inner provider services and the
 				// appender, in that order.
 				return Activator.CreateInstance(profilerWrappedDbProviderServicesType, new object[] { dbProviderServices, appender});

@@ -79,12 +79,12 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework
 			// Asking for this wrapper's own type yields the unwrapped factory.
 			if (serviceType == GetType())
 				return inner;
-			var outer = (IServiceProvider)inner;
-			var result = outer.GetService(serviceType);
-			var svcs = result as DbProviderServices;
+			var serviceProvider = (IServiceProvider)inner;
+			var result = serviceProvider.GetService(serviceType);
+			var providerServices = result as DbProviderServices;
 			// When the SqlClient factory returns no provider services, they are fetched from the
 			// non-public Instance field of SqlProviderServices, if that type and field exist.
-			if (svcs == null && inner is System.Data.SqlClient.SqlClientFactory)
+			if (providerServices == null && inner is System.Data.SqlClient.SqlClientFactory)
 			{
 				var type = Type.GetType("System.Data.SqlClient.SqlProviderServices, System.Data.Entity");
 				if (type != null)
@@ -92,14 +92,14 @@ namespace HibernatingRhinos.Profiler.Appender.EntityFramework
 					var instanceField = type.GetField("Instance", BindingFlags.Static | BindingFlags.NonPublic);
 					if (instanceField != null)
 					{
-						svcs = instanceField.GetValue(null) as DbProviderServices;
+						providerServices = instanceField.GetValue(null) as DbProviderServices;
 					}
 				}
 			}
 			// Provider services are wrapped for profiling; any other service passes through
 			// unchanged.
-			if (svcs != null)
-				return CreateProfiledDbProviderServices(svcs, Appender);
+			if (providerServices != null)
+				return CreateProfiledDbProviderServices(providerServices, Appender);
 			return result;
 		}
 
