@@ -61,9 +61,9 @@ namespace HibernatingRhinos.Profiler.Appender
 			finally
 			{
 				// Only dispose the enumerator when it is disposable.
-				var disposiable = statisticsEnumerator as IDisposable;
-				if(disposiable!=null)
-					disposiable.Dispose();
+				var disposable = statisticsEnumerator as IDisposable;
+				if(disposable!=null)
+					disposable.Dispose();
 			}
 
 			return result;
