@@ -6,7 +6,7 @@ using Borland.Delphi.SysUtils;
 
 
 [Borland.Delphi.TUnitName("gudusoft.gsqlparser.lzyaccdb2sql")]
-internal class TLzParserdb2Sql : TLzCustomParser
+internal partial class TLzParserdb2Sql : TLzCustomParser
     {
     internal TLz_Node temp_node;
 
