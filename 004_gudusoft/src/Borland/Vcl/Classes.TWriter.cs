@@ -716,7 +716,7 @@ namespace Borland.Vcl
 
     public void WriteChar(char Value)
     {
-      this.WriteString(Borland.Delphi.Units.System.fej(Value));
+      this.WriteString(Borland.Delphi.Units.System.CharToString(Value));
     }
 
     /// <summary>

@@ -31,18 +31,18 @@ if (_labelnamenode != null) {
  Result = Result + " " + _labelnamenode.AsText;
 }
 if (_stBulk != null) {
- Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stBulk.AsText;
+ Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stBulk.AsText;
  // _stCollect is read without a check; the parser is expected to set it whenever _stBulk is set.
- Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stCollect.AsText;
+ Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stCollect.AsText;
 }
 if (_name_list != null) {
  // INTO and the targets print only when a list exists, yet Iterate visits RawTokens[1] without
  // that check.
- Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + RawTokens[1].AsText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + NameListExpr.AsText;
+ Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + RawTokens[1].AsText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + NameListExpr.AsText;
 }
 if (_stLimit != null) {
- Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLimit.AsText;
- Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRows.AsText;
+ Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLimit.AsText;
+ Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRows.AsText;
 }
 if (_semicolon != null) {
  Result += _semicolon.AsText;

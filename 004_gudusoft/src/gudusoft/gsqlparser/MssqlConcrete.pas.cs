@@ -23,14 +23,14 @@ namespace gudusoft.gsqlparser
 			// both are present, that semicolon follows each of them.
 			if (node._stTry1 != null)
 				if (node._stSemiColon2 != null)
-					desc = desc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stTry1.AsText + ";" + gudusoft.gsqlparser.Units.lzbasetype.return_code;
+					desc = desc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stTry1.AsText + ";" + gudusoft.gsqlparser.Units.lzbasetype.return_code;
 				else
-					desc = desc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stTry1.AsText + gudusoft.gsqlparser.Units.lzbasetype.return_code;
+					desc = desc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stTry1.AsText + gudusoft.gsqlparser.Units.lzbasetype.return_code;
 			if (node._stCatch1 != null)
 				if (node._stSemiColon2 != null)
-					desc = desc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stCatch1.AsText + ";" + gudusoft.gsqlparser.Units.lzbasetype.return_code;
+					desc = desc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stCatch1.AsText + ";" + gudusoft.gsqlparser.Units.lzbasetype.return_code;
 				else
-					desc = desc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stCatch1.AsText + gudusoft.gsqlparser.Units.lzbasetype.return_code;
+					desc = desc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stCatch1.AsText + gudusoft.gsqlparser.Units.lzbasetype.return_code;
 			// Statements come out in parse order, one per line. Each is followed by its semicolon
 			// unless that semicolon was already tagged as emitted.
 			if (FSqlStatements.Count() > 0)
@@ -60,9 +60,9 @@ namespace gudusoft.gsqlparser
 			// statements the text is "begin", then two line breaks, then "end".
 			desc = desc + gudusoft.gsqlparser.Units.lzbasetype.return_code + "end";
 			if (node._stTry2 != null)
-				desc = desc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stTry2.AsText;
+				desc = desc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stTry2.AsText;
 			if (node._stCatch2 != null)
-				desc = desc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stCatch2.AsText;
+				desc = desc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stCatch2.AsText;
 			if (SemiColonEnded != null)
 			{
 				desc += SemiColonEnded.AsText;
@@ -494,17 +494,17 @@ namespace gudusoft.gsqlparser
 						string text = "";
 						result = node._stBegin.AsPrettyText;
 						if (node._stSemiColon != null)
-							result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stSemiColon.AsPrettyText;
+							result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stSemiColon.AsPrettyText;
 						if (node._stTry1 != null)
 							if (node._stSemiColon2 != null)
-								result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stTry1.AsPrettyText + node._stSemiColon2.AsPrettyText;
+								result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stTry1.AsPrettyText + node._stSemiColon2.AsPrettyText;
 							else
-								result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stTry1.AsPrettyText;
+								result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stTry1.AsPrettyText;
 						if (node._stCatch1 != null)
 							if (node._stSemiColon2 != null)
-								result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stCatch1.AsPrettyText + node._stSemiColon2.AsPrettyText;
+								result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stCatch1.AsPrettyText + node._stSemiColon2.AsPrettyText;
 							else
-								result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stCatch1.AsPrettyText;
+								result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stCatch1.AsPrettyText;
 						if (sstmt.SqlStatements.Count() > 0)
 						{
 							int stv51 = 0;
@@ -545,9 +545,9 @@ namespace gudusoft.gsqlparser
 						result = (gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + Borland.Delphi.Units.System.StringOfChar(' ', gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(text, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen));
 						result = (gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + node._stEnd.AsPrettyText);
 						if (node._stTry2 != null)
-							result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stTry2.AsPrettyText;
+							result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stTry2.AsPrettyText;
 						if (node._stCatch2 != null)
-							result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stCatch2.AsPrettyText;
+							result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stCatch2.AsPrettyText;
 						if (sstmt.SemiColonEnded != null)
 							result += sstmt.SemiColonEnded.AsPrettyText;
 					}
@@ -629,7 +629,7 @@ namespace gudusoft.gsqlparser
 							FSqlDesc += node.RawTokens[j].AsText;
 						}
 						if (j != node.RawTokens.Count() - 1)
-							FSqlDesc += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
+							FSqlDesc += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
 						j++;
 					} while (j != tmp52);
 				}
@@ -637,36 +637,36 @@ namespace gudusoft.gsqlparser
 			else if (node._ndFunc != null)
 			{
 				FSqlDesc = node._kwset.AsText;
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndFunc.AsText;
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndFunc.AsText;
 			}
 			else
 			{
 				FSqlDesc = node._kwset.AsText;
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndVar.AsText;
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._kwEqual.AsText;
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndVar.AsText;
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._kwEqual.AsText;
 			}
 			// The expression is placed one column after the text built so far. For example, "set
 			// @x =" is 8 characters, so continuation lines of the expression are aligned to column
 			// 9.
 			if (node._ndExpr != null)
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(node._ndExpr.AsText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(FSqlDesc) + 1);
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(node._ndExpr.AsText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(FSqlDesc) + 1);
 			if (node._ndSubquery != null)
 			{
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._kwCursor.AsText;
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._kwCursor.AsText;
 				if (node._stLocalGlobal != null)
-					FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stLocalGlobal.AsText;
+					FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stLocalGlobal.AsText;
 				if (node._ndOpt1 != null)
-					FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndOpt1.AsText;
+					FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndOpt1.AsText;
 				if (node._ndOpt2 != null)
-					FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndOpt2.AsText;
+					FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndOpt2.AsText;
 				if (node._ndOpt3 != null)
-					FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndOpt3.AsText;
+					FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndOpt3.AsText;
 				if (node._ndOpt4 != null)
-					FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndOpt4.AsText;
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._kwfor.AsText;
+					FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndOpt4.AsText;
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._kwfor.AsText;
 				// The cursor's select is aligned the same way, one past the current text length.
 				// Its own line break before "for" is set in p3_linebreak.
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(subquery.AsText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(FSqlDesc) + 1);
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(subquery.AsText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(FSqlDesc) + 1);
 			}
 
 		}

@@ -33,11 +33,11 @@ Result = Result + " " + RawTokens[1].AsText;
 if (_expr != null) {
  // The expression is aligned to the column just after the text so far; for "OPEN c FOR" with a
  // length of 10, continuation lines start at column 11.
- Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(_expr.AsText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(Result) + 1);
+ Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(_expr.AsText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(Result) + 1);
 }
 if (_expr_list != null) {
  // The USING list is aligned to a fixed column 7, whatever the length of the text before it.
- Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + RawTokens[2].AsText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(ExprListExpr.AsText, 7);
+ Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + RawTokens[2].AsText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(ExprListExpr.AsText, 7);
 }
 if (_selectstmt != null) {
  // The query starts on a fresh line with a two-space indent, and AdjustPos shifts its inner lines

@@ -28,10 +28,10 @@ Result = Result + " " + lOwner.RawTokens[1].AsPrettyText;
 if (lOwner._expr != null) {
  // Pretty form uses the same column rules as GetAsText: the expression at the current length plus
  // 1, the USING list at column 7, and the query at indent 2.
- Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(lOwner._expr.AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(Result) + 1);
+ Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(lOwner._expr.AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(Result) + 1);
 }
 if (lOwner._expr_list != null) {
- Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lOwner.RawTokens[2].AsPrettyText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(lOwner.ExprListExpr.AsPrettyText, 7);
+ Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lOwner.RawTokens[2].AsPrettyText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(lOwner.ExprListExpr.AsPrettyText, 7);
 }
 if (lOwner._selectstmt != null) {
  Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + "  " + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(lOwner._selectstmt.AsPrettyText, 2);

@@ -20,23 +20,23 @@ namespace gudusoft.gsqlparser
 		{
 			TLz_CreateDatabaseStmt stmt = fcRoot as TLz_CreateDatabaseStmt;
 			FSqlDesc = stmt._stCreate.AsText;
-			FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stDatabase.AsText;
+			FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stDatabase.AsText;
 			// The IF, NOT and EXISTS tokens are treated as a group: when _stIf is present, _stNot
 			// and _stExists are expected to be present too.
 			if (stmt._stIf != null)
 			{
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stIf.AsText;
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stNot.AsText;
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stExists.AsText;
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stIf.AsText;
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stNot.AsText;
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stExists.AsText;
 			}
-			FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stDbname.AsText;
+			FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stDbname.AsText;
 			string options = "";
 			// The character-set option always has three tokens, and all three are read.
 			if (stmt._ndCharacterSet != null)
 			{
 				options = stmt._ndCharacterSet.token1.AsText;
-				options = options + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._ndCharacterSet.token2.AsText;
-				options = options + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._ndCharacterSet.token3.AsText;
+				options = options + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._ndCharacterSet.token2.AsText;
+				options = options + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._ndCharacterSet.token3.AsText;
 			}
 			if (stmt._ndCollate != null)
 			{
@@ -44,10 +44,10 @@ namespace gudusoft.gsqlparser
 				// option has no leading space.
 				if ((options != null ? options.Length : 0) > 0)
 				{
-					options += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
+					options += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
 				}
 				options += stmt._ndCollate.token1.AsText;
-				options = options + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._ndCollate.token2.AsText;
+				options = options + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._ndCollate.token2.AsText;
 			}
 			if ((options != null ? options.Length : 0) > 0)
 			{

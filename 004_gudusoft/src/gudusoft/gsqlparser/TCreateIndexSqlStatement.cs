@@ -129,11 +129,11 @@ namespace gudusoft.gsqlparser
             FSqlDesc = "create";
             if (lThisNode._TokenIndex != null)
             {
-                FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lThisNode._TokenIndex.AsText;
+                FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lThisNode._TokenIndex.AsText;
             }
             if (lThisNode._stCluster != null)
             {
-                FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lThisNode._stCluster.AsText;
+                FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lThisNode._stCluster.AsText;
             }
             if (lThisNode._stJoin != null)
             {
@@ -142,7 +142,7 @@ namespace gudusoft.gsqlparser
             FSqlDesc = FSqlDesc + " index" + " " + this.IndexName;
             if (lThisNode._ndMySQLUsingName != null)
             {
-                FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lThisNode._ndMySQLUsingName.token1.AsText;
+                FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lThisNode._ndMySQLUsingName.token1.AsText;
                 FSqlDesc = FSqlDesc + lThisNode._ndMySQLUsingName.token2.AsText;
                 FSqlDesc = FSqlDesc + lThisNode._ndMySQLUsingName.token3.AsText;
             }
@@ -168,7 +168,7 @@ namespace gudusoft.gsqlparser
                     // separator.
                     if (lColNode.token1 != null)
                     {
-                        lFieldDesc = lFieldDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lColNode.token1.AsText;
+                        lFieldDesc = lFieldDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lColNode.token1.AsText;
                     }
                     // Each separator is a comma plus a line break, so three columns give
                     // "a,\r\nb,\r\nc" with no separator after the last one.
@@ -191,7 +191,7 @@ namespace gudusoft.gsqlparser
             // source, or with "," when there was none.
             if (lThisNode._ndJoinClause != null)
             {
-                FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
+                FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
                 for (int i = 0; i <= (JoinTables.Count() - 1); i += 1)
                 {
                     FSqlDesc = FSqlDesc + JoinTables[i].AsText;

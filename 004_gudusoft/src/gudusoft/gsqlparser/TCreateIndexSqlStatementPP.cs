@@ -71,25 +71,25 @@ namespace gudusoft.gsqlparser
                     result = lNode.RawTokens[0].AsPrettyText;
                     if (lNode._TokenIndex != null)
                     {
-                        result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lNode._TokenIndex.AsPrettyText;
+                        result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lNode._TokenIndex.AsPrettyText;
                     }
                     if (lNode._stCluster != null)
                     {
-                        result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lNode._stCluster.AsPrettyText;
+                        result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lNode._stCluster.AsPrettyText;
                     }
-                    result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lNode.RawTokens[1].AsPrettyText;
-                    result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lNode.qi_name.AsPrettyText;
+                    result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lNode.RawTokens[1].AsPrettyText;
+                    result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lNode.qi_name.AsPrettyText;
                     if (lNode._ndMySQLUsingName != null)
                     {
-                        result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lNode._ndMySQLUsingName.token1.AsPrettyText;
+                        result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lNode._ndMySQLUsingName.token1.AsPrettyText;
                         result = result + lNode._ndMySQLUsingName.token2.AsPrettyText;
                         result = result + lNode._ndMySQLUsingName.token3.AsPrettyText;
                     }
-                    result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lNode.RawTokens[2].AsPrettyText;
-                    result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lNode.qt_name.AsPrettyText;
+                    result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lNode.RawTokens[2].AsPrettyText;
+                    result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lNode.qt_name.AsPrettyText;
                     // A line break is added after the left parenthesis so the column list starts
                     // on its own line.
-                    result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lNode.RawTokens[3].AsPrettyText);
+                    result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lNode.RawTokens[3].AsPrettyText);
                     string lcolumns = "";
                     for (int i = 0; i <= (lNode.column_list.Count() - 1); i += 1)
                     {
@@ -97,7 +97,7 @@ namespace gudusoft.gsqlparser
                         lcolumns = lcolumns + dn.node1.AsPrettyText;
                         if (dn.token1 != null)
                         {
-                            lcolumns = lcolumns + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + dn.token1.AsPrettyText;
+                            lcolumns = lcolumns + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + dn.token1.AsPrettyText;
                         }
                         if (i != (lNode.column_list.Count() - 1))
                         {

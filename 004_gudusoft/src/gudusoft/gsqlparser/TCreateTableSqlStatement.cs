@@ -157,10 +157,10 @@ namespace gudusoft.gsqlparser
 				{
 					if (createStmt._if_not_exists != null)
 					{
-						this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._if_not_exists.token1.AsText;
-						this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._if_not_exists.token2.AsText;
-						this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._if_not_exists.token3.AsText;
-                        this.FSqlDesc += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
+						this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._if_not_exists.token1.AsText;
+						this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._if_not_exists.token2.AsText;
+						this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._if_not_exists.token3.AsText;
+                        this.FSqlDesc += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
 					}
 				}
 				
@@ -277,20 +277,20 @@ namespace gudusoft.gsqlparser
 			{
 				if (createStmt._withLike != null)
 				{
-                    FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._withLike.AsText;
+                    FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._withLike.AsText;
 				}
 				if (createStmt._withlikename != null)
 				{
-					FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._withlikename.AsText;
+					FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._withlikename.AsText;
 				}
 				if (createStmt._ndStagingTable != null)
 				{
 					// When a staging table is present, the FOR, PROPAGATE and IMMEDIATE tokens are
 					// taken to be present too, and they are not null-checked.
-					this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._stFor.AsText;
-					this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._ndStagingTable.AsText;
-					this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._stPropgate.AsText;
-					this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._stImmediate.AsText;
+					this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._stFor.AsText;
+					this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._ndStagingTable.AsText;
+					this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._stPropgate.AsText;
+					this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._stImmediate.AsText;
 				}
 			}
 			if (createStmt != null)
@@ -306,8 +306,8 @@ namespace gudusoft.gsqlparser
 				if (createStmt._ndLogsqlchange != null)
 				{
                     FSqlDesc = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(FSqlDesc) + createStmt._ndLogsqlchange.token1.AsText;
-					this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._ndLogsqlchange.token2.AsText;
-					this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._ndLogsqlchange.token3.AsText;
+					this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._ndLogsqlchange.token2.AsText;
+					this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + createStmt._ndLogsqlchange.token3.AsText;
 				}
 				if (createStmt._ndDb2InTablespace != null)
 				{
@@ -320,10 +320,10 @@ namespace gudusoft.gsqlparser
 			}
 			if (this.opt_oncommitclause != null)
 			{
-				this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.opt_oncommitclause.token1.AsText;
-				this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.opt_oncommitclause.token2.AsText;
-				this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.opt_oncommitclause.token3.AsText;
-				this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.opt_oncommitclause.token4.AsText;
+				this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.opt_oncommitclause.token1.AsText;
+				this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.opt_oncommitclause.token2.AsText;
+				this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.opt_oncommitclause.token3.AsText;
+				this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.opt_oncommitclause.token4.AsText;
 			}
 			if (createStmt != null)
 			{
@@ -387,13 +387,13 @@ namespace gudusoft.gsqlparser
 				// swap them for the parsed tokens.
 				if (this._stMySQLReplaceIgnore != null)
 				{
-					listText = this._stMySQLReplaceIgnore.AsText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
+					listText = this._stMySQLReplaceIgnore.AsText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
 				}
 				if (this._stAs != null)
 				{
 					listText += this._stAs.AsText;
 				}
-                FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + listText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.SelectStmt.AsText;
+                FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + listText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.SelectStmt.AsText;
 			}
 			if (createStmt != null && createStmt._ndDb2MaterializedQueryTableOptions != null)
 			{

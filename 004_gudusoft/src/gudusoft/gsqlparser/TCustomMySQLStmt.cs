@@ -369,7 +369,7 @@ namespace gudusoft.gsqlparser
 			FSqlDesc = aTMySQLReturn._stReturn.AsText;
 			// Text is the keyword, the separator, the expression and then the optional semicolon,
 			// e.g. "RETURN" + separator + "x + 1" + ";".
-			FSqlDesc = FSqlDesc + global::Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + aTMySQLReturn._expr.AsText;
+			FSqlDesc = FSqlDesc + global::Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + aTMySQLReturn._expr.AsText;
 
 			if (_semicolon != null)
 			{

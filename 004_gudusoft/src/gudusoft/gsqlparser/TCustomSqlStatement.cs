@@ -262,7 +262,7 @@ namespace gudusoft.gsqlparser
 				result = FWhereClause.AsPrettyText;
 				if (_stCurrent != null)
 				{
-					result = _stCurrent.AsPrettyText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stOf.AsPrettyText + result;
+					result = _stCurrent.AsPrettyText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stOf.AsPrettyText + result;
 				}
 			}
 			else

@@ -50,7 +50,7 @@ namespace gudusoft.gsqlparser
 					result = nodeCase._stCase.AsPrettyText;
 					if (nodeCase._ndExpr != null)
 					{
-						result = (result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + nodeCase._ndExpr.AsPrettyText);
+						result = (result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + nodeCase._ndExpr.AsPrettyText);
 					}
 					// The simple and searched parts are checked separately, so if both are set,
 					// both are written.
@@ -65,7 +65,7 @@ namespace gudusoft.gsqlparser
 						result = ((((lzbasetype.PPAddLinebreak(result) + Borland.Delphi.Units.System.StringOfChar(lzbasetype.DmChars, lzbasetype.gFmtOpt.IndentLen)) + lzbasetype.AdjustPos((nodeCase._ndSearchedWhenClause as _TDb2SearchedCaseStatementWhenClause).AsPrettyText, lzbasetype.gFmtOpt.IndentLen))));
 					}
 					result = (lzbasetype.PPAddLinebreak(result) + nodeCase._stEnd.AsPrettyText);
-					result = (result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + nodeCase._stEndCase.AsPrettyText);
+					result = (result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + nodeCase._stEndCase.AsPrettyText);
 					if (ndb2tree._semicolon != null)
 					{
 						result += ndb2tree._semicolon.AsPrettyText;

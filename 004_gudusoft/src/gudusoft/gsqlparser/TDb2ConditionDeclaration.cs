@@ -19,24 +19,24 @@ namespace gudusoft.gsqlparser
 		{
 			_TDb2ConditionDeclaration ANode = Root as _TDb2ConditionDeclaration;
 			FSqlDesc = ANode._stDeclare.AsText;
-			FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+			FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 			FSqlDesc = string.Concat(FSqlDesc, ANode._stConditionName.AsText);
-			FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+			FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 			FSqlDesc = string.Concat(FSqlDesc, ANode._stCondition.AsText);
-			FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+			FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 			FSqlDesc = string.Concat(FSqlDesc, ANode._stFor.AsText);
-			FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+			FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 			FSqlDesc = string.Concat(FSqlDesc, ANode._ndNamedCondition.token1.AsText);
 			// token2 and token3 are optional. Each adds its separator only when present, so no
 			// trailing separator is left behind.
 			if (ANode._ndNamedCondition.token2 != null)
 			{
-				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 				FSqlDesc = string.Concat(FSqlDesc, ANode._ndNamedCondition.token2.AsText);
 			}
 			if (ANode._ndNamedCondition.token3 != null)
 			{
-				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 				FSqlDesc = string.Concat(FSqlDesc, ANode._ndNamedCondition.token3.AsText);
 			}
 			if (_semicolon != null)
@@ -254,22 +254,22 @@ namespace gudusoft.gsqlparser
 				ANode = AFmlBody.Root as _TDb2ConditionDeclaration;
 				AFmlBody.InPrettyPrint = true;
 				result = ANode._stDeclare.AsPrettyText;
-				result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+				result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 				result = string.Concat(result, ANode._stConditionName.AsPrettyText);
-				result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+				result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 				result = string.Concat(result, ANode._stCondition.AsPrettyText);
-				result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+				result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 				result = string.Concat(result, ANode._stFor.AsPrettyText);
-				result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+				result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 				result = string.Concat(result, ANode._ndNamedCondition.token1.AsPrettyText);
 				if (ANode._ndNamedCondition.token2 != null)
 				{
-					result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+					result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 					result = string.Concat(result, ANode._ndNamedCondition.token2.AsPrettyText);
 				}
 				if (ANode._ndNamedCondition.token3 != null)
 				{
-					result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+					result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 					result = string.Concat(result, ANode._ndNamedCondition.token3.AsPrettyText);
 				}
 				if (AFmlBody._semicolon != null)

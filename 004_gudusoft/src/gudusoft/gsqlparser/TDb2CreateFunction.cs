@@ -47,9 +47,9 @@ namespace gudusoft.gsqlparser
         {
             _TDb2CreateFunction root = this.@Root as _TDb2CreateFunction;
             this.FSqlDesc = root.@_stCreate.@AsText;
-            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + root.@_stFunction.@AsText;
-            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + root.@_ndFunctionName.AsText;
-            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + root.@_stLparen.@AsText;
+            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + root.@_stFunction.@AsText;
+            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + root.@_ndFunctionName.AsText;
+            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + root.@_stLparen.@AsText;
             if (root.@_lstParameters != null)
             {
                 string paramsText = "";
@@ -80,7 +80,7 @@ namespace gudusoft.gsqlparser
             }
             // The closing parenthesis stays on the line of the last parameter, one separator after
             // it.
-            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + root.@_stRparen.@AsText;
+            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + root.@_stRparen.@AsText;
             // The RETURNS clause always gets its own indented line. _ndFunctionReturns is read
             // without a null check, so the tree must contain it.
             this.FSqlDesc = lzbasetype.PPAddLinebreak(this.FSqlDesc) + Borland.Delphi.Units.System.StringOfChar(lzbasetype.DmChars, lzbasetype.gFmtOpt.@IndentLen) + lzbasetype.AdjustPos(root.@_ndFunctionReturns.@AsText, lzbasetype.gFmtOpt.@IndentLen);

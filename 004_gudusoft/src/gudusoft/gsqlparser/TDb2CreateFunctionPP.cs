@@ -63,9 +63,9 @@ namespace gudusoft.gsqlparser
                     _TDb2CreateFunction root = stmt.@Root as _TDb2CreateFunction;
                     stmt.@InPrettyPrint = true;
                     result = root.@_stCreate.@AsPrettyText;
-                    result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + root.@_stFunction.@AsPrettyText;
-                    result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + root.@_ndFunctionName.AsPrettyText;
-                    result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + root.@_stLparen.@AsPrettyText;
+                    result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + root.@_stFunction.@AsPrettyText;
+                    result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + root.@_ndFunctionName.AsPrettyText;
+                    result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + root.@_stLparen.@AsPrettyText;
                     if (root.@_lstParameters != null)
                     {
                         string paramsText = "";
@@ -94,7 +94,7 @@ namespace gudusoft.gsqlparser
                         // AdjustPos gets the same IndentLen.
                         result = lzbasetype.PPAddLinebreak(result) + Borland.Delphi.Units.System.StringOfChar(lzbasetype.DmChars, lzbasetype.gFmtOpt.@IndentLen) + lzbasetype.AdjustPos(paramsText, lzbasetype.gFmtOpt.@IndentLen);
                     }
-                    result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + root.@_stRparen.@AsPrettyText;
+                    result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + root.@_stRparen.@AsPrettyText;
                     result = lzbasetype.PPAddLinebreak(result) + Borland.Delphi.Units.System.StringOfChar(lzbasetype.DmChars, lzbasetype.gFmtOpt.@IndentLen) + lzbasetype.AdjustPos(root.@_ndFunctionReturns.@AsPrettyText, lzbasetype.gFmtOpt.@IndentLen);
                     string optionsText = "";
                     int firstOption = 0;

@@ -52,9 +52,9 @@ namespace gudusoft.gsqlparser {
 				_TDb2CreateProcedure nd = ((_TDb2CreateProcedure) InnerOwner.Root) as _TDb2CreateProcedure;
 				InnerOwner.InPrettyPrint = true;
 				result = nd._stCreate.AsPrettyText;
-				result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stProcedure.AsPrettyText;
-				result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._ndProcedureName.AsPrettyText;
-				result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stLparen.AsPrettyText;
+				result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stProcedure.AsPrettyText;
+				result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._ndProcedureName.AsPrettyText;
+				result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stLparen.AsPrettyText;
 				string s;
 				if (nd._lstParameters != null) {
 					s = "";
@@ -73,7 +73,7 @@ namespace gudusoft.gsqlparser {
 					// With IndentLen 2, the first parameter line starts after two DmChars.
 					result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + Borland.Delphi.Units.System.StringOfChar(gudusoft.gsqlparser.Units.lzbasetype.DmChars, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(s, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen);
 				}
-				result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stRparen.AsPrettyText;
+				result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stRparen.AsPrettyText;
 				s = "";
 				if (nd._lstCreateProcedureOptions != null) {
 					for (int i = 0, ilast = (nd._lstCreateProcedureOptions.Count()) - ( 1), ibreak = i - 1; (i <= ilast) && (i != ibreak); i += 1) {
@@ -89,11 +89,11 @@ namespace gudusoft.gsqlparser {
 				if (nd._ndCompoundSQL != null) {
 					s = "";
 					_TDb2ProcedureCompoundStatement Compound = (_TDb2ProcedureCompoundStatement)nd._ndCompoundSQL;
-					if (Compound._stdb2label != null) s = Compound._stdb2label.AsPrettyText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
+					if (Compound._stdb2label != null) s = Compound._stdb2label.AsPrettyText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
 					s += Compound._stBegin.AsPrettyText;
 					if (Compound._ndAtomic != null) {
-						s += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + Compound._ndAtomic.token1.AsPrettyText;
-						if (Compound._ndAtomic.token2 != null) s += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + Compound._ndAtomic.token2.AsPrettyText;
+						s += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + Compound._ndAtomic.token1.AsPrettyText;
+						if (Compound._ndAtomic.token2 != null) s += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + Compound._ndAtomic.token2.AsPrettyText;
 					}
 					string sqls = "";
 					// Body statements come from InnerOwner.SqlStatements, not from the compound
@@ -110,7 +110,7 @@ namespace gudusoft.gsqlparser {
 						s = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(s) + Borland.Delphi.Units.System.StringOfChar(gudusoft.gsqlparser.Units.lzbasetype.DmChars, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(sqls, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen);
 					}
 					s = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(s) + Compound._stEnd.AsPrettyText;
-					if (Compound._stlabelname != null) s += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + Compound._stlabelname.AsPrettyText;
+					if (Compound._stlabelname != null) s += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + Compound._stlabelname.AsPrettyText;
 					// The whole compound block is indented once more, so its statements sit two
 					// levels deep. With IndentLen 2, that is four columns.
 					result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + Borland.Delphi.Units.System.StringOfChar(gudusoft.gsqlparser.Units.lzbasetype.DmChars, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(s, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen);

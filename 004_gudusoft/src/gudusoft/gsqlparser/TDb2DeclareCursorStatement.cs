@@ -23,24 +23,24 @@ namespace gudusoft.gsqlparser
 		{
 			_TDb2DeclareCursorStatement root = this.Root as _TDb2DeclareCursorStatement;
 			this.FSqlDesc = root._stDeclare.AsText;
-			this.FSqlDesc = this.FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + root._stCursorName.AsText;
-			this.FSqlDesc = this.FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + root._stCursor.AsText;
+			this.FSqlDesc = this.FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + root._stCursorName.AsText;
+			this.FSqlDesc = this.FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + root._stCursor.AsText;
 			// _stHold is read whenever _stWith is set, so the tree has to fill both together.
 			if (root._stWith != null)
 			{
-				this.FSqlDesc = this.FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + root._stWith.AsText;
-				this.FSqlDesc = this.FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + root._stHold.AsText;
+				this.FSqlDesc = this.FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + root._stWith.AsText;
+				this.FSqlDesc = this.FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + root._stHold.AsText;
             }
 
 			if (root._ndWithReturn != null)
 			{
 				this.FSqlDesc = lzbasetype.PPAddLinebreak(this.FSqlDesc) + root._ndWithReturn.token1.AsText;
-				this.FSqlDesc = this.FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + root._ndWithReturn.token2.AsText;
+				this.FSqlDesc = this.FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + root._ndWithReturn.token2.AsText;
 				// token3 and token4 form a pair: both are written or neither.
 				if (root._ndWithReturn.token3 != null)
 				{
-					this.FSqlDesc = this.FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + root._ndWithReturn.token3.AsText;
-					this.FSqlDesc = this.FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + root._ndWithReturn.token4.AsText;
+					this.FSqlDesc = this.FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + root._ndWithReturn.token3.AsText;
+					this.FSqlDesc = this.FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + root._ndWithReturn.token4.AsText;
                 }
 
             }
@@ -49,7 +49,7 @@ namespace gudusoft.gsqlparser
 
 			// The query is aligned one column past the FOR line. If GetPPLength reports 12, the
 			// query starts at 13.
-			this.FSqlDesc = this.FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(this.SelectStmt.AsText, lzbasetype.GetPPLength(this.FSqlDesc) + 1);
+			this.FSqlDesc = this.FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(this.SelectStmt.AsText, lzbasetype.GetPPLength(this.FSqlDesc) + 1);
 			if (this._semicolon != null)
 			{
 				this.FSqlDesc = this.FSqlDesc + this._semicolon.AsText;

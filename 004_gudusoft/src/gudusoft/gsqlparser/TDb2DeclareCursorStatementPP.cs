@@ -49,23 +49,23 @@ namespace gudusoft.gsqlparser
 			owner.InPrettyPrint = true;
 
 			GetAsPrettyText_resutl = root._stDeclare.AsPrettyText;
-			GetAsPrettyText_resutl = GetAsPrettyText_resutl + DelphiSystem.fej(lzbasetype.DmChars) + root._stCursorName.AsPrettyText;
-			GetAsPrettyText_resutl = GetAsPrettyText_resutl + DelphiSystem.fej(lzbasetype.DmChars) + root._stCursor.AsPrettyText;
+			GetAsPrettyText_resutl = GetAsPrettyText_resutl + DelphiSystem.CharToString(lzbasetype.DmChars) + root._stCursorName.AsPrettyText;
+			GetAsPrettyText_resutl = GetAsPrettyText_resutl + DelphiSystem.CharToString(lzbasetype.DmChars) + root._stCursor.AsPrettyText;
 			if (root._stWith != null)
 			{
-				GetAsPrettyText_resutl = GetAsPrettyText_resutl + DelphiSystem.fej(lzbasetype.DmChars) + root._stWith.AsPrettyText;
-				GetAsPrettyText_resutl = GetAsPrettyText_resutl + DelphiSystem.fej(lzbasetype.DmChars) + root._stHold.AsPrettyText;
+				GetAsPrettyText_resutl = GetAsPrettyText_resutl + DelphiSystem.CharToString(lzbasetype.DmChars) + root._stWith.AsPrettyText;
+				GetAsPrettyText_resutl = GetAsPrettyText_resutl + DelphiSystem.CharToString(lzbasetype.DmChars) + root._stHold.AsPrettyText;
             }
 
 			// token3 and token4 are written only as a pair, as in BuildSql.
 			if (root._ndWithReturn != null)
 			{
 				GetAsPrettyText_resutl = lzbasetype.PPAddLinebreak(GetAsPrettyText_resutl) + root._ndWithReturn.token1.AsPrettyText;
-				GetAsPrettyText_resutl = GetAsPrettyText_resutl + DelphiSystem.fej(lzbasetype.DmChars) + root._ndWithReturn.token2.AsPrettyText;
+				GetAsPrettyText_resutl = GetAsPrettyText_resutl + DelphiSystem.CharToString(lzbasetype.DmChars) + root._ndWithReturn.token2.AsPrettyText;
 				if (root._ndWithReturn.token3 != null)
 				{
-					GetAsPrettyText_resutl = GetAsPrettyText_resutl + DelphiSystem.fej(lzbasetype.DmChars) + root._ndWithReturn.token3.AsPrettyText;
-					GetAsPrettyText_resutl = GetAsPrettyText_resutl + DelphiSystem.fej(lzbasetype.DmChars) + root._ndWithReturn.token4.AsPrettyText;
+					GetAsPrettyText_resutl = GetAsPrettyText_resutl + DelphiSystem.CharToString(lzbasetype.DmChars) + root._ndWithReturn.token3.AsPrettyText;
+					GetAsPrettyText_resutl = GetAsPrettyText_resutl + DelphiSystem.CharToString(lzbasetype.DmChars) + root._ndWithReturn.token4.AsPrettyText;
                 }
 
             }
@@ -74,7 +74,7 @@ namespace gudusoft.gsqlparser
 			GetAsPrettyText_resutl = lzbasetype.PPAddLinebreak(GetAsPrettyText_resutl) + root._stFor.AsPrettyText;
 			// The query is aligned one column past the FOR line. If GetPPLength reports 12, the
 			// query starts at 13.
-			GetAsPrettyText_resutl = GetAsPrettyText_resutl + DelphiSystem.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(owner.SelectStmt.AsPrettyText, lzbasetype.GetPPLength(GetAsPrettyText_resutl) + 1);
+			GetAsPrettyText_resutl = GetAsPrettyText_resutl + DelphiSystem.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(owner.SelectStmt.AsPrettyText, lzbasetype.GetPPLength(GetAsPrettyText_resutl) + 1);
 			if (owner._semicolon != null)
 			{
 				GetAsPrettyText_resutl = GetAsPrettyText_resutl + owner._semicolon.AsPrettyText;

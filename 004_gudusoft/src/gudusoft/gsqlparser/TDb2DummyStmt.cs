@@ -43,7 +43,7 @@ namespace gudusoft.gsqlparser
 				FSqlDesc += lnode.RawTokens[i].AsText;
 				if (i != (lnode.RawTokens.Count() - 1))
 				{
-					FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+					FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 				}
 			}
 

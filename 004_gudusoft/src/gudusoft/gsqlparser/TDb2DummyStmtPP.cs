@@ -77,7 +77,7 @@ namespace gudusoft.gsqlparser
                             // directly, as in "a b c;".
                             if (i != root.@RawTokens.Count() - 1)
                             {
-                                result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                                result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                             }
                             i++;
                         }

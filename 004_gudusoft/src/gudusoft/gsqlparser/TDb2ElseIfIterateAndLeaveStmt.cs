@@ -25,8 +25,8 @@ namespace gudusoft.gsqlparser
         {
             string text1;
             text1 = this._stElseIf.AsPrettyText;
-            text1 = text1 + System.fej(lzbasetype.DmChars) + this._ndCondition.AsPrettyText;
-            text1 = text1 + System.fej(lzbasetype.DmChars) + this._stThen.AsPrettyText;
+            text1 = text1 + System.CharToString(lzbasetype.DmChars) + this._ndCondition.AsPrettyText;
+            text1 = text1 + System.CharToString(lzbasetype.DmChars) + this._stThen.AsPrettyText;
             string text2 = "";
             int num1 = 0;
             int num2 = this.SqlStatements.Count() - 1;
@@ -230,8 +230,8 @@ namespace gudusoft.gsqlparser
                 // The IF header and THEN body follow the same layout as an ELSEIF branch: the
                 // header on one line and the indented body below it.
                 text1 = stmt2._stIf.AsPrettyText;
-                text1 = text1 + System.fej(lzbasetype.DmChars) + stmt2._ndSearchCondition.AsPrettyText;
-                text1 = text1 + System.fej(lzbasetype.DmChars) + stmt2._stThen.AsPrettyText;
+                text1 = text1 + System.CharToString(lzbasetype.DmChars) + stmt2._ndSearchCondition.AsPrettyText;
+                text1 = text1 + System.CharToString(lzbasetype.DmChars) + stmt2._stThen.AsPrettyText;
                 string text2 = "";
                 int num1 = 0;
                 int num2 = stmt1.ThenSqlStatements.Count() - 1;
@@ -302,7 +302,7 @@ namespace gudusoft.gsqlparser
                 // END and END IF always close the statement on a new line. The semicolon is added
                 // only when one was parsed.
                 text1 = lzbasetype.PPAddLinebreak(text1) + stmt2._stEnd.AsPrettyText;
-                text1 = text1 + System.fej(lzbasetype.DmChars) + stmt2._stEndIf.AsPrettyText;
+                text1 = text1 + System.CharToString(lzbasetype.DmChars) + stmt2._stEndIf.AsPrettyText;
                 if (stmt1._semicolon != null)
                 {
                     text1 = text1 + stmt1._semicolon.AsPrettyText;
@@ -358,7 +358,7 @@ namespace gudusoft.gsqlparser
         {
             _TDb2IterateStmt stmt1 = this.Root as _TDb2IterateStmt;
             this.FSqlDesc = stmt1._stIterate.AsText;
-            this.FSqlDesc = this.FSqlDesc + System.fej(lzbasetype.DmChars) + stmt1._stName.AsText;
+            this.FSqlDesc = this.FSqlDesc + System.CharToString(lzbasetype.DmChars) + stmt1._stName.AsText;
             if (this._semicolon != null)
             {
                 this.FSqlDesc = this.FSqlDesc + this._semicolon.AsText;
@@ -549,7 +549,7 @@ namespace gudusoft.gsqlparser
                 // The formatted text is the keyword and the name on one line, with the semicolon
                 // only if one was parsed.
                 text1 = stmt2._stIterate.AsPrettyText;
-                text1 = text1 + System.fej(lzbasetype.DmChars) + stmt2._stName.AsPrettyText;
+                text1 = text1 + System.CharToString(lzbasetype.DmChars) + stmt2._stName.AsPrettyText;
                 if (stmt1._semicolon != null)
                 {
                     text1 = text1 + stmt1._semicolon.AsPrettyText;
@@ -605,7 +605,7 @@ namespace gudusoft.gsqlparser
         {
             _TDb2LeaveStmt stmt1 = this.Root as _TDb2LeaveStmt;
             this.FSqlDesc = stmt1._stLeave.AsText;
-            this.FSqlDesc = this.FSqlDesc + System.fej(lzbasetype.DmChars) + stmt1._stName.AsText;
+            this.FSqlDesc = this.FSqlDesc + System.CharToString(lzbasetype.DmChars) + stmt1._stName.AsText;
             if (this._semicolon != null)
             {
                 this.FSqlDesc = this.FSqlDesc + this._semicolon.AsText;
@@ -797,7 +797,7 @@ namespace gudusoft.gsqlparser
                 // The formatted text is the keyword and the name on one line, with the semicolon
                 // only if one was parsed.
                 text1 = stmt2._stLeave.AsPrettyText;
-                text1 = text1 + System.fej(lzbasetype.DmChars) + stmt2._stName.AsPrettyText;
+                text1 = text1 + System.CharToString(lzbasetype.DmChars) + stmt2._stName.AsPrettyText;
                 if (stmt1._semicolon != null)
                 {
                     text1 = text1 + stmt1._semicolon.AsPrettyText;

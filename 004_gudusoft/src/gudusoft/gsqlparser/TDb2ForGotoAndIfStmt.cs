@@ -177,14 +177,14 @@ namespace gudusoft.gsqlparser
             // The optional leading label is printed before FOR, followed by one separator.
             if ( n._stdb2label  != null )
             {
-                Result = n._stdb2label.AsPrettyText + DelphiSystem.fej(lzbasetype.DmChars);
+                Result = n._stdb2label.AsPrettyText + DelphiSystem.CharToString(lzbasetype.DmChars);
             }
 
             // _stFor, _stLoopname, _stAs, _stDo, _stEnd and _stEndFor are used without null
             // checks, so a parsed FOR node must have them all.
             Result += n._stFor.AsPrettyText;
-            Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + n._stLoopname.AsPrettyText;
-            Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + n._stAs.AsPrettyText;
+            Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + n._stLoopname.AsPrettyText;
+            Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + n._stAs.AsPrettyText;
             string s;
             // The cursor clause is optional. When _stCursorName is null, _stCursor, _stWith,
             // _stHold and _stCursorFor are all skipped.
@@ -192,15 +192,15 @@ namespace gudusoft.gsqlparser
             {
                 s = "";
                 s = n._stCursorName.AsPrettyText;
-                s = s + DelphiSystem.fej(lzbasetype.DmChars) + n._stCursor.AsPrettyText;
+                s = s + DelphiSystem.CharToString(lzbasetype.DmChars) + n._stCursor.AsPrettyText;
                 // _stHold is read only inside this branch, so it must be set whenever _stWith is.
                 if ( n._stWith  != null )
                 {
-                    s = s + DelphiSystem.fej(lzbasetype.DmChars) + n._stWith.AsPrettyText;
-                    s = s + DelphiSystem.fej(lzbasetype.DmChars) + n._stHold.AsPrettyText;
+                    s = s + DelphiSystem.CharToString(lzbasetype.DmChars) + n._stWith.AsPrettyText;
+                    s = s + DelphiSystem.CharToString(lzbasetype.DmChars) + n._stHold.AsPrettyText;
                 }
 
-                s = s + DelphiSystem.fej(lzbasetype.DmChars) + n._stCursorFor.AsPrettyText;
+                s = s + DelphiSystem.CharToString(lzbasetype.DmChars) + n._stCursorFor.AsPrettyText;
                 // The cursor clause goes on its own line after FOR ... AS, padded by IndentLen,
                 // and AdjustPos gets the same width.
                 Result = lzbasetype.PPAddLinebreak(Result) + DelphiSystem.StringOfChar(lzbasetype.DmChars, lzbasetype.gFmtOpt.IndentLen) + lzbasetype.AdjustPos(s, lzbasetype.gFmtOpt.IndentLen);
@@ -242,11 +242,11 @@ namespace gudusoft.gsqlparser
             // DO sits two levels in from FOR.
             Result = lzbasetype.PPAddLinebreak(Result) + DelphiSystem.StringOfChar(lzbasetype.DmChars, lzbasetype.gFmtOpt.IndentLen) + lzbasetype.AdjustPos(s, lzbasetype.gFmtOpt.IndentLen);
             Result = lzbasetype.PPAddLinebreak(Result) + n._stEnd.AsPrettyText;
-            Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + n._stEndFor.AsPrettyText;
+            Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + n._stEndFor.AsPrettyText;
             // The optional label after END FOR is printed only when _stlabelname is set.
             if ( n._stlabelname  != null )
             {
-                Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + n._stlabelname.AsPrettyText;
+                Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + n._stlabelname.AsPrettyText;
             }
 
             // The semicolon is appended directly, with no separator before it.
@@ -300,7 +300,7 @@ namespace gudusoft.gsqlparser
         {
             _TDb2GotoStmt n = (_TDb2GotoStmt)(Root) as _TDb2GotoStmt;
             FSqlDesc = n._stGoto.AsText;
-            FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + n._stName.AsText;
+            FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + n._stName.AsText;
             if ( _semicolon  != null )
             {
                 FSqlDesc += _semicolon.AsText;
@@ -525,7 +525,7 @@ namespace gudusoft.gsqlparser
             _TDb2GotoStmt n = (_TDb2GotoStmt)(oSql.Root) as _TDb2GotoStmt;
             oSql.InPrettyPrint = true;
             Result = n._stGoto.AsPrettyText;
-            Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + n._stName.AsPrettyText;
+            Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + n._stName.AsPrettyText;
             if ( oSql._semicolon  != null )
             {
                 Result += oSql._semicolon.AsPrettyText;
@@ -581,8 +581,8 @@ namespace gudusoft.gsqlparser
         {
             _TDb2IfStmt n = (_TDb2IfStmt)(Root) as _TDb2IfStmt;
             FSqlDesc = n._stIf.AsText;
-            FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + n._ndSearchCondition.AsText;
-            FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + n._stThen.AsText;
+            FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + n._ndSearchCondition.AsText;
+            FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + n._stThen.AsText;
             string s = "";
             int i = Convert.ToInt32(0);
             int stop__ = Convert.ToInt32(ThenSqlStatements.Count() - 1);
@@ -660,7 +660,7 @@ namespace gudusoft.gsqlparser
             // END and END IF close the block on a fresh line; the semicolon follows END IF with no
             // separator.
             FSqlDesc = lzbasetype.PPAddLinebreak(FSqlDesc) + n._stEnd.AsText;
-            FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + n._stEndIf.AsText;
+            FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + n._stEndIf.AsText;
             if ( _semicolon  != null )
             {
                 FSqlDesc += _semicolon.AsText;

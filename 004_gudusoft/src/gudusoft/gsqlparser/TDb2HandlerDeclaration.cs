@@ -24,9 +24,9 @@ namespace gudusoft.gsqlparser
 		{
 			_TDb2HandlerDeclaration root = this.Root as _TDb2HandlerDeclaration;
 			this.FSqlDesc = root._stDeclare.AsText;
-			this.FSqlDesc = this.FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + root._stContinue.AsText;
-			this.FSqlDesc = this.FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + root._stHandler.AsText;
-			this.FSqlDesc = this.FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + root._stFor.AsText;
+			this.FSqlDesc = this.FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + root._stContinue.AsText;
+			this.FSqlDesc = this.FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + root._stHandler.AsText;
+			this.FSqlDesc = this.FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + root._stFor.AsText;
 			if (root._lstSpecificConditionValue != null)
 			{
 				string conds = "";
@@ -43,12 +43,12 @@ namespace gudusoft.gsqlparser
 						conds = conds + cond.token1.AsText;
 						if (cond.token2 != null)
 						{
-							conds = conds + DelphiSystem.fej(lzbasetype.DmChars) + cond.token2.AsText;
+							conds = conds + DelphiSystem.CharToString(lzbasetype.DmChars) + cond.token2.AsText;
                         }
 
 						if (cond.token3 != null)
 						{
-							conds = conds + DelphiSystem.fej(lzbasetype.DmChars) + cond.token3.AsText;
+							conds = conds + DelphiSystem.CharToString(lzbasetype.DmChars) + cond.token3.AsText;
                         }
 
 						// The separator before entry i+1 is stored as that entry's TokenBefore and
@@ -56,7 +56,7 @@ namespace gudusoft.gsqlparser
 						// only.
 						if (i != root._lstSpecificConditionValue.Count() - 1)
 						{
-							conds = conds + DelphiSystem.fej(lzbasetype.DmChars) + (root._lstSpecificConditionValue[i + 1] as TLz_DummyNode).TokenBefore.AsText;
+							conds = conds + DelphiSystem.CharToString(lzbasetype.DmChars) + (root._lstSpecificConditionValue[i + 1] as TLz_DummyNode).TokenBefore.AsText;
                         }
 
                     }
@@ -74,7 +74,7 @@ namespace gudusoft.gsqlparser
 				conds = cond.token1.AsText;
 				if (cond.token2 != null)
 				{
-					conds = conds + DelphiSystem.fej(lzbasetype.DmChars) + cond.token2.AsText;
+					conds = conds + DelphiSystem.CharToString(lzbasetype.DmChars) + cond.token2.AsText;
                 }
 
 				this.FSqlDesc = lzbasetype.PPAddLinebreak(this.FSqlDesc) + conds;

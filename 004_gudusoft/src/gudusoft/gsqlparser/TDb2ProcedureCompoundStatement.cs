@@ -31,17 +31,17 @@ namespace gudusoft.gsqlparser
 			lvRoot = ((_TDb2ProcedureCompoundStatement)(Root));
 			if (lvRoot._stdb2label != null)
 			{
-				FSqlDesc = lvRoot._stdb2label.AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+				FSqlDesc = lvRoot._stdb2label.AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 			}
 			FSqlDesc += lvRoot._stBegin.AsText;
 			// _ndAtomic is optional. When present, token1 is always written and token2 only if
 			// set.
 			if (lvRoot._ndAtomic != null)
 			{
-				FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lvRoot._ndAtomic.token1.AsText;
+				FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lvRoot._ndAtomic.token1.AsText;
 				if (lvRoot._ndAtomic.token2 != null)
 				{
-					FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lvRoot._ndAtomic.token2.AsText;
+					FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lvRoot._ndAtomic.token2.AsText;
 				}
 			}
 			string lcRet = "";
@@ -70,7 +70,7 @@ namespace gudusoft.gsqlparser
 			FSqlDesc = lzbasetype.PPAddLinebreak(FSqlDesc) + lvRoot._stEnd.AsText;
 			if (lvRoot._stlabelname != null)
 			{
-				FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lvRoot._stlabelname.AsText;
+				FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lvRoot._stlabelname.AsText;
 			}
 			if (_semicolon != null)
 			{

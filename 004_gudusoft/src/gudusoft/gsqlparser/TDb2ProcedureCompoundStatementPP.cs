@@ -39,16 +39,16 @@ namespace gudusoft.gsqlparser
 			stmt.InPrettyPrint = true;
 			if (lvRoot._stdb2label != null)
 			{
-				result = lvRoot._stdb2label.AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+				result = lvRoot._stdb2label.AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 			}
 			result += lvRoot._stBegin.AsPrettyText;
 			// Atomic tokens are written only when _ndAtomic exists. The second is optional.
 			if (lvRoot._ndAtomic != null)
 			{
-				result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lvRoot._ndAtomic.token1.AsPrettyText;
+				result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lvRoot._ndAtomic.token1.AsPrettyText;
 				if (lvRoot._ndAtomic.token2 != null)
 				{
-					result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lvRoot._ndAtomic.token2.AsPrettyText;
+					result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lvRoot._ndAtomic.token2.AsPrettyText;
 				}
 			}
 			string lcRet = "";
@@ -76,7 +76,7 @@ namespace gudusoft.gsqlparser
 			result = lzbasetype.PPAddLinebreak(result) + lvRoot._stEnd.AsPrettyText;
 			if (lvRoot._stlabelname != null)
 			{
-				result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lvRoot._stlabelname.AsPrettyText;
+				result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lvRoot._stlabelname.AsPrettyText;
 			}
 			if (stmt._semicolon != null)
 			{

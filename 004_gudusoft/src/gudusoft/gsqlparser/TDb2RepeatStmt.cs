@@ -29,7 +29,7 @@ namespace gudusoft.gsqlparser
 			lvRoot = ((_TDb2RepeatStmt)(Root));
 			if (lvRoot._stdb2label != null)
 			{
-				FSqlDesc = lvRoot._stdb2label.AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+				FSqlDesc = lvRoot._stdb2label.AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 			}
 			FSqlDesc += lvRoot._stRepeat.AsText;
 			string lcRet = "";
@@ -61,12 +61,12 @@ namespace gudusoft.gsqlparser
 			FSqlDesc = lzbasetype.PPAddLinebreak(FSqlDesc) + lvRoot._stUntil.AsText;
 			// GetPPLength is measured after UNTIL is appended, so the condition is placed one
 			// column past the current line. If that line is "UNTIL" (5), it is placed at 6.
-			FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(lvRoot._ndSearchCondition.AsText, lzbasetype.GetPPLength(FSqlDesc) + 1);
+			FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(lvRoot._ndSearchCondition.AsText, lzbasetype.GetPPLength(FSqlDesc) + 1);
 			FSqlDesc = lzbasetype.PPAddLinebreak(FSqlDesc) + lvRoot._stEnd.AsText;
-			FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lvRoot._stEndRepeat.AsText;
+			FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lvRoot._stEndRepeat.AsText;
 			if (lvRoot._stlabelname != null)
 			{
-				FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lvRoot._stlabelname.AsText;
+				FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lvRoot._stlabelname.AsText;
 			}
 			if (_semicolon != null)
 			{

@@ -39,7 +39,7 @@ namespace gudusoft.gsqlparser
 			stmt.InPrettyPrint = true;
 			if (lvRoot._stdb2label != null)
 			{
-				result += lvRoot._stdb2label.AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+				result += lvRoot._stdb2label.AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 			}
 			result += lvRoot._stRepeat.AsPrettyText;
 			string lcRet = "";
@@ -67,12 +67,12 @@ namespace gudusoft.gsqlparser
 			result = lzbasetype.PPAddLinebreak(result) + Borland.Delphi.Units.System.StringOfChar(lzbasetype.DmChars, lzbasetype.gFmtOpt.IndentLen) + lzbasetype.AdjustPos(lcRet, lzbasetype.gFmtOpt.IndentLen);
 			result = lzbasetype.PPAddLinebreak(result) + lvRoot._stUntil.AsPrettyText;
 			// The condition starts one column past the UNTIL line as measured at this point.
-			result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(lvRoot._ndSearchCondition.AsPrettyText, lzbasetype.GetPPLength(result) + 1);
+			result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(lvRoot._ndSearchCondition.AsPrettyText, lzbasetype.GetPPLength(result) + 1);
 			result = lzbasetype.PPAddLinebreak(result) + lvRoot._stEnd.AsPrettyText;
-			result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lvRoot._stEndRepeat.AsPrettyText;
+			result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lvRoot._stEndRepeat.AsPrettyText;
 			if (lvRoot._stlabelname != null)
 			{
-				result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lvRoot._stlabelname.AsPrettyText;
+				result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lvRoot._stlabelname.AsPrettyText;
 			}
 			if (stmt._semicolon != null)
 			{

@@ -23,33 +23,33 @@ namespace gudusoft.gsqlparser
 			// _stLparen, _stLen and _stRparen are read without null checks.
 			if (ANode._stSqlState != null)
 			{
-				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 				FSqlDesc = string.Concat(FSqlDesc, ANode._stSqlState.AsText);
-				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 				FSqlDesc = string.Concat(FSqlDesc, ANode._stCharacter.AsText);
-				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 				FSqlDesc = string.Concat(FSqlDesc, ANode._stLparen.AsText);
-				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 				FSqlDesc = string.Concat(FSqlDesc, ANode._stLen.AsText);
-				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 				FSqlDesc = string.Concat(FSqlDesc, ANode._stRparen.AsText);
 			}
 			// _stSqlCode gates _stInteger, which is read without its own null check.
 			if (ANode._stSqlCode != null)
 			{
-				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 				FSqlDesc = string.Concat(FSqlDesc, ANode._stSqlCode.AsText);
-				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 				FSqlDesc = string.Concat(FSqlDesc, ANode._stInteger.AsText);
 			}
 			if (ANode._ndDefaultValue != null)
 			{
-				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 				FSqlDesc = string.Concat(FSqlDesc, ANode._ndDefaultValue.token1.AsText);
 				// Arguments are evaluated before Concat, so GetPPLength sees the text only through
 				// token1. If it reports 20, AdjustPos receives 21, the column just after that
 				// text, for the default value.
-				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(ANode._ndDefaultValue.node1.AsText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(FSqlDesc) + 1));
+				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(ANode._ndDefaultValue.node1.AsText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(FSqlDesc) + 1));
 			}
 			if (_semicolon != null)
 			{
@@ -280,31 +280,31 @@ namespace gudusoft.gsqlparser
 				result = ANode._stDeclare.AsPrettyText;
 				if (ANode._stSqlState != null)
 				{
-					result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+					result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 					result = string.Concat(result, ANode._stSqlState.AsPrettyText);
-					result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+					result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 					result = string.Concat(result, ANode._stCharacter.AsPrettyText);
-					result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+					result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 					result = string.Concat(result, ANode._stLparen.AsPrettyText);
-					result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+					result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 					result = string.Concat(result, ANode._stLen.AsPrettyText);
-					result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+					result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 					result = string.Concat(result, ANode._stRparen.AsPrettyText);
 				}
 				if (ANode._stSqlCode != null)
 				{
-					result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+					result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 					result = string.Concat(result, ANode._stSqlCode.AsPrettyText);
-					result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+					result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 					result = string.Concat(result, ANode._stInteger.AsPrettyText);
 				}
 				if (ANode._ndDefaultValue != null)
 				{
-					result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+					result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 					result = string.Concat(result, ANode._ndDefaultValue.token1.AsPrettyText);
 					// The column for AdjustPos comes from result before the separator and value
 					// are added. For example, a length of 20 gives position 21.
-					result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(ANode._ndDefaultValue.node1.AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(result) + 1));
+					result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(ANode._ndDefaultValue.node1.AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(result) + 1));
 				}
 				if (AFmlBody._semicolon != null)
 				{

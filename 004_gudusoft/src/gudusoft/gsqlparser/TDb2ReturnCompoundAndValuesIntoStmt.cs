@@ -57,9 +57,9 @@ namespace gudusoft.gsqlparser
             node = (_TDb2ReturnStmt)( Root );
             FSqlDesc = node._stReturn.AsText;
             if ( node._ndExpr != null )
-                FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + lzbasetype.AdjustPos( node._ndExpr.AsText, lzbasetype.GetPPLength( FSqlDesc ) + 1 );
+                FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + lzbasetype.AdjustPos( node._ndExpr.AsText, lzbasetype.GetPPLength( FSqlDesc ) + 1 );
             if ( SelectStmt != null )
-                FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + lzbasetype.AdjustPos( SelectStmt.AsText, lzbasetype.GetPPLength( FSqlDesc ) + 1 );
+                FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + lzbasetype.AdjustPos( SelectStmt.AsText, lzbasetype.GetPPLength( FSqlDesc ) + 1 );
             // The semicolon is appended directly, with no separator.
             if ( _semicolon != null )
                 FSqlDesc = FSqlDesc + _semicolon.AsText;
@@ -300,9 +300,9 @@ namespace gudusoft.gsqlparser
                     stmt.InPrettyPrint = true;
                     Result = node._stReturn.AsPrettyText;
                     if ( node._ndExpr != null )
-                        Result = Result + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + lzbasetype.AdjustPos( node._ndExpr.AsPrettyText, lzbasetype.GetPPLength( Result ) + 1 );
+                        Result = Result + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + lzbasetype.AdjustPos( node._ndExpr.AsPrettyText, lzbasetype.GetPPLength( Result ) + 1 );
                     if ( stmt.SelectStmt != null )
-                        Result = Result + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + lzbasetype.AdjustPos( stmt.SelectStmt.AsPrettyText, lzbasetype.GetPPLength( Result ) + 1 );
+                        Result = Result + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + lzbasetype.AdjustPos( stmt.SelectStmt.AsPrettyText, lzbasetype.GetPPLength( Result ) + 1 );
                     if ( stmt._semicolon != null )
                         Result = Result + stmt._semicolon.AsPrettyText;
                     stmt.InPrettyPrint = false;
@@ -399,9 +399,9 @@ _TDb2DynamicCompoundStatement node;
             FSqlDesc = "";
             node = (_TDb2DynamicCompoundStatement)( Root );
             if ( node._stdb2label != null )
-                FSqlDesc = node._stdb2label.AsText + Borland.Delphi.Units.System.fej( lzbasetype.DmChars );
+                FSqlDesc = node._stdb2label.AsText + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars );
             FSqlDesc = FSqlDesc + node._stBegin.AsText;
-            FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + node._stAtomic.AsText;
+            FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + node._stAtomic.AsText;
             body = "";
             first = 0;
             // This is a counted loop: last starts at Count-1 and is raised by one so the do-while
@@ -433,7 +433,7 @@ _TDb2DynamicCompoundStatement node;
             // semicolon is appended without a separator.
             FSqlDesc = lzbasetype.PPAddLinebreak( FSqlDesc ) + node._stEnd.AsText;
             if ( node._stlabelname != null )
-                FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + node._stlabelname.AsText;
+                FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + node._stlabelname.AsText;
             if ( _semicolon != null )
                 FSqlDesc = FSqlDesc + _semicolon.AsText;
         }
@@ -759,9 +759,9 @@ _TDb2DynamicCompoundStatement node;
                     node = (_TDb2DynamicCompoundStatement)( stmt.Root );
                     stmt.InPrettyPrint = true;
                     if ( node._stdb2label != null )
-                        Result = node._stdb2label.AsPrettyText + Borland.Delphi.Units.System.fej( lzbasetype.DmChars );
+                        Result = node._stdb2label.AsPrettyText + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars );
                     Result = Result + node._stBegin.AsPrettyText;
-                    Result = Result + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + node._stAtomic.AsPrettyText;
+                    Result = Result + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + node._stAtomic.AsPrettyText;
                     body = "";
                     first = 0;
                     last = stmt.SqlStatements.Count() - 1;
@@ -784,7 +784,7 @@ _TDb2DynamicCompoundStatement node;
                         Result = lzbasetype.PPAddLinebreak( Result ) + Borland.Delphi.Units.System.StringOfChar( lzbasetype.DmChars, lzbasetype.gFmtOpt.IndentLen ) + lzbasetype.AdjustPos( body, lzbasetype.gFmtOpt.IndentLen );
                     Result = lzbasetype.PPAddLinebreak( Result ) + node._stEnd.AsPrettyText;
                     if ( node._stlabelname != null )
-                        Result = Result + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + node._stlabelname.AsPrettyText;
+                        Result = Result + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + node._stlabelname.AsPrettyText;
                     if ( stmt._semicolon != null )
                         Result = Result + stmt._semicolon.AsPrettyText;
                     stmt.InPrettyPrint = false;

@@ -87,7 +87,7 @@ namespace gudusoft.gsqlparser {
 					{
 						case 1:
 						{
-							result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), gudusoft.gsqlparser.Units.sqlstatement.ExprlistAsPrettyText(root._lstExprList, TLzOwnerLocation.elUnknown));
+							result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), gudusoft.gsqlparser.Units.sqlstatement.ExprlistAsPrettyText(root._lstExprList, TLzOwnerLocation.elUnknown));
 						}
 						break;
 						case 2:
@@ -103,7 +103,7 @@ namespace gudusoft.gsqlparser {
 								end++;
 								do
 								{
-									result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root.RawTokens[index].AsPrettyText);
+									result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root.RawTokens[index].AsPrettyText);
 									index++;
 								} while (index != end);
 							}

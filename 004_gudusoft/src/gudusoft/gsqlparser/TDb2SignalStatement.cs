@@ -61,27 +61,27 @@ namespace gudusoft.gsqlparser {
 			// with no null check, so it must be present whenever _stSqlState is.
 			if (root._stSqlState != null)
 			{
-				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stSqlState.AsText);
+				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stSqlState.AsText);
 				if (root._stValue != null)
 				{
-					FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stValue.AsText);
+					FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stValue.AsText);
 				}
-				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stSqlStateValue.AsText);
+				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stSqlStateValue.AsText);
 			}
 			// Checked independently of _stSqlState here. _TDb2SignalStatement.Iterate instead
 			// reaches the condition name only when _stSqlState is null.
 			if (root._stConditionName != null)
 			{
-				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stConditionName.AsText);
+				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stConditionName.AsText);
 			}
 			// Once _ndSignalInformation exists, token1, token2, token3 and node1 are all
 			// dereferenced, so each must be set.
 			if (root._ndSignalInformation != null)
 			{
-				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._ndSignalInformation.token1.AsText);
-				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._ndSignalInformation.token2.AsText);
-				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._ndSignalInformation.token3.AsText);
-				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._ndSignalInformation.node1.AsText);
+				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._ndSignalInformation.token1.AsText);
+				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._ndSignalInformation.token2.AsText);
+				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._ndSignalInformation.token3.AsText);
+				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._ndSignalInformation.node1.AsText);
 			}
 			if (_semicolon != null)
 			{

@@ -76,24 +76,24 @@ namespace gudusoft.gsqlparser {
 					// text and pretty text carry the same tokens.
 					if (root._stSqlState != null)
 					{
-						result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stSqlState.AsPrettyText);
+						result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stSqlState.AsPrettyText);
 						if (root._stValue != null)
 						{
-							result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stValue.AsPrettyText);
+							result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stValue.AsPrettyText);
 						}
 						// Read with no null check whenever _stSqlState is set.
-						result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stSqlStateValue.AsPrettyText);
+						result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stSqlStateValue.AsPrettyText);
 					}
 					if (root._stConditionName != null)
 					{
-						result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stConditionName.AsPrettyText);
+						result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stConditionName.AsPrettyText);
 					}
 					if (root._ndSignalInformation != null)
 					{
-						result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._ndSignalInformation.token1.AsPrettyText);
-						result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._ndSignalInformation.token2.AsPrettyText);
-						result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._ndSignalInformation.token3.AsPrettyText);
-						result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._ndSignalInformation.node1.AsPrettyText);
+						result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._ndSignalInformation.token1.AsPrettyText);
+						result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._ndSignalInformation.token2.AsPrettyText);
+						result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._ndSignalInformation.token3.AsPrettyText);
+						result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._ndSignalInformation.node1.AsPrettyText);
 					}
 					if (statement._semicolon != null)
 					{

@@ -43,14 +43,14 @@ namespace gudusoft.gsqlparser
 			FSqlDesc = lnode._stDeclare.AsText;
 			// The names are rendered by NamelistAsPrettyText; with two names the text reads as a
 			// single list, not as two declarations.
-			FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + sqlstatement.NamelistAsPrettyText(lnode._lstNames, false);
-			FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lnode._ndTypename.AsText;
+			FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + sqlstatement.NamelistAsPrettyText(lnode._lstNames, false);
+			FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lnode._ndTypename.AsText;
 			// A default value contributes two parts, its keyword token1 and its expression node1,
 			// and both are added only when the default exists.
 			if (lnode._ndDefaultValue != null)
 			{
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lnode._ndDefaultValue.token1.AsText;
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lnode._ndDefaultValue.node1.AsText;
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lnode._ndDefaultValue.token1.AsText;
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lnode._ndDefaultValue.node1.AsText;
 			}
 
 			if (_semicolon != null)

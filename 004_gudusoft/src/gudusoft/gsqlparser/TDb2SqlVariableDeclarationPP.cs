@@ -9,7 +9,7 @@ namespace gudusoft.gsqlparser
 		/// <summary>
 		/// Builds the pretty text in this order: declare token, name list, type name, an optional
 		/// default clause (keyword, then value), and the semicolon if there is one. The
-		/// fej(DmChars) separator goes between parts but not before the semicolon.
+		/// CharToString(DmChars) separator goes between parts but not before the semicolon.
 		/// </summary>
 		protected internal override String GetAsPrettyText()
 		{
@@ -42,17 +42,17 @@ namespace gudusoft.gsqlparser
 				ANode = AFmlBody.Root as _TDb2SqlVariableDeclaration;
 				AFmlBody.InPrettyPrint = true;
 				result = ANode._stDeclare.AsPrettyText;
-				result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+				result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 				result = string.Concat(result, gudusoft.gsqlparser.Units.sqlstatement.NamelistAsPrettyText(ANode._lstNames, false));
-				result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+				result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 				result = string.Concat(result, ANode._ndTypename.AsPrettyText);
 				// The default clause is optional, but when the node is present both token1 and
 				// node1 are read.
 				if (ANode._ndDefaultValue != null)
 				{
-					result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+					result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 					result = string.Concat(result, ANode._ndDefaultValue.token1.AsPrettyText);
-					result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+					result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 					result = string.Concat(result, ANode._ndDefaultValue.node1.AsPrettyText);
 				}
 				if (AFmlBody._semicolon != null)

@@ -18,13 +18,13 @@ namespace gudusoft.gsqlparser
 		{
 			_TDb2StatementDeclaration ANode = Root as _TDb2StatementDeclaration;
 			FSqlDesc = ANode._stDeclare.AsText;
-			FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+			FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 			// The names are rendered with NamelistAsPrettyText(…, false), the same call the
 			// variable declaration printer uses for its name list.
 			FSqlDesc = string.Concat(FSqlDesc, gudusoft.gsqlparser.Units.sqlstatement.NamelistAsPrettyText(ANode._lstStmt, false));
 			// GetPPLength runs on FSqlDesc before this Concat, so AdjustPos gets the column after
 			// the name list. A length of 15 gives 16.
-			FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(ANode._stStatement.AsText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(FSqlDesc) + 1));
+			FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(ANode._stStatement.AsText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(FSqlDesc) + 1));
 			if (_semicolon != null)
 			{
 				FSqlDesc += _semicolon.AsText;

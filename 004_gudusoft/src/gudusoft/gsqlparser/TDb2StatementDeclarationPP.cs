@@ -49,10 +49,10 @@ namespace gudusoft.gsqlparser
 			owner.InPrettyPrint = true;
 
 			GetAsPrettyText_resutl = root._stDeclare.AsPrettyText;
-			GetAsPrettyText_resutl = GetAsPrettyText_resutl + DelphiSystem.fej(lzbasetype.DmChars) + sqlstatement.NamelistAsPrettyText(root._lstStmt, false);
+			GetAsPrettyText_resutl = GetAsPrettyText_resutl + DelphiSystem.CharToString(lzbasetype.DmChars) + sqlstatement.NamelistAsPrettyText(root._lstStmt, false);
 			// The nested statement is aligned one column past the text so far. If GetPPLength
 			// reports 30, it starts at 31.
-			GetAsPrettyText_resutl = GetAsPrettyText_resutl + DelphiSystem.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(root._stStatement.AsPrettyText, lzbasetype.GetPPLength(GetAsPrettyText_resutl) + 1);
+			GetAsPrettyText_resutl = GetAsPrettyText_resutl + DelphiSystem.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(root._stStatement.AsPrettyText, lzbasetype.GetPPLength(GetAsPrettyText_resutl) + 1);
 			if (owner._semicolon != null)
 			{
 				GetAsPrettyText_resutl = GetAsPrettyText_resutl + owner._semicolon.AsPrettyText;

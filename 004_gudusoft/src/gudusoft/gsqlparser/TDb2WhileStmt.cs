@@ -64,14 +64,14 @@ namespace gudusoft.gsqlparser {
 
 			if (root._stdb2label != null)
 			{
-				FSqlDesc = string.Concat(root._stdb2label.AsText, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+				FSqlDesc = string.Concat(root._stdb2label.AsText, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 			}
 			FSqlDesc += root._stWhile.AsText;
 			// AdjustPos shifts the condition's later lines to one column past the current width.
 			// For example, if GetPPLength gives 5 for "WHILE", the offset is 6, aligning
 			// continuation lines under the condition's first line.
-			FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(root._ndSearchCondition.AsText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(FSqlDesc) + 1));
-			FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stDo.AsText);
+			FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(root._ndSearchCondition.AsText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(FSqlDesc) + 1));
+			FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stDo.AsText);
 			string body = "";
 			int start = 0;
 			int end = SqlStatements.Count() - 1;
@@ -96,10 +96,10 @@ namespace gudusoft.gsqlparser {
 			// in. An empty body still leaves a line holding only the indent.
 			FSqlDesc = string.Concat(gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(FSqlDesc), Borland.Delphi.Units.System.StringOfChar(gudusoft.gsqlparser.Units.lzbasetype.DmChars, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen), gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(body, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen));
 			FSqlDesc = string.Concat(gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(FSqlDesc), root._stEnd.AsText);
-			FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stEndWhile.AsText);
+			FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stEndWhile.AsText);
 			if (root._stlabelname != null)
 			{
-				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stlabelname.AsText);
+				FSqlDesc = string.Concat(FSqlDesc, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stlabelname.AsText);
 			}
 			if (_semicolon != null)
 			{

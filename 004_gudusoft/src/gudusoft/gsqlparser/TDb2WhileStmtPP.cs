@@ -73,13 +73,13 @@ namespace gudusoft.gsqlparser {
 					statement.InPrettyPrint = true;
 					if (root._stdb2label != null)
 					{
-						result = string.Concat(root._stdb2label.AsPrettyText, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
+						result = string.Concat(root._stdb2label.AsPrettyText, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars));
 					}
 					result += root._stWhile.AsPrettyText;
 					// Condition lines after the first start one column past the current width, as
 					// GetPPLength measures it. For example, a width of 5 gives 6.
-					result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(root._ndSearchCondition.AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(result) + 1));
-					result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stDo.AsPrettyText);
+					result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(root._ndSearchCondition.AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(result) + 1));
+					result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stDo.AsPrettyText);
 					string body = "";
 					int start = 0;
 					int end = statement.SqlStatements.Count() - 1;
@@ -103,10 +103,10 @@ namespace gudusoft.gsqlparser {
 					// through AdjustPos, so every body line sits at the same indent.
 					result = string.Concat(gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result), Borland.Delphi.Units.System.StringOfChar(gudusoft.gsqlparser.Units.lzbasetype.DmChars, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen), gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(body, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen));
 					result = string.Concat(gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result), root._stEnd.AsPrettyText);
-					result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stEndWhile.AsPrettyText);
+					result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stEndWhile.AsPrettyText);
 					if (root._stlabelname != null)
 					{
-						result = string.Concat(result, Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stlabelname.AsPrettyText);
+						result = string.Concat(result, Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars), root._stlabelname.AsPrettyText);
 					}
 					if (statement._semicolon != null)
 					{

@@ -43,7 +43,7 @@ namespace gudusoft.gsqlparser
 			Stmt = delStmtNode._stDelete.AsPrettyText;
 			if (deleteStmt.TopClause != null)
 			{
-				Stmt = Stmt + Borland.Delphi.Units.System.fej(DmChars) + deleteStmt.TopClause.AsPrettyText;
+				Stmt = Stmt + Borland.Delphi.Units.System.CharToString(DmChars) + deleteStmt.TopClause.AsPrettyText;
 			}
 			// 6 fits "DELETE" alone; when FROM is part of the keyword run the width becomes 11, as
 			// in "DELETE FROM".
@@ -53,34 +53,34 @@ namespace gudusoft.gsqlparser
 				// For MySQL with no join tables the deleted table follows "DELETE FROM" directly.
 				if (deleteStmt.JoinTables.Count() == 0)
 				{
-					Stmt = Stmt + Borland.Delphi.Units.System.fej(DmChars) + delStmtNode._stFrom.AsPrettyText;
+					Stmt = Stmt + Borland.Delphi.Units.System.CharToString(DmChars) + delStmtNode._stFrom.AsPrettyText;
 					alignlen = 11;
-					result = LzFormat(alignlen, Stmt, gFmtOpt.Delete_keywords_alignOption==TAlignOption.aloLeft) + Borland.Delphi.Units.System.fej(DmChars) + AdjustPos(deleteStmt.DeletedTableText, alignlen+1);
+					result = LzFormat(alignlen, Stmt, gFmtOpt.Delete_keywords_alignOption==TAlignOption.aloLeft) + Borland.Delphi.Units.System.CharToString(DmChars) + AdjustPos(deleteStmt.DeletedTableText, alignlen+1);
 				}
 				else if (deleteStmt._IsUsing)
 				{
-					Stmt = Stmt + Borland.Delphi.Units.System.fej(DmChars) + delStmtNode._stFrom.AsPrettyText;
+					Stmt = Stmt + Borland.Delphi.Units.System.CharToString(DmChars) + delStmtNode._stFrom.AsPrettyText;
 					alignlen = 11;
-					result = LzFormat(alignlen, Stmt, gFmtOpt.Delete_keywords_alignOption==TAlignOption.aloLeft) + Borland.Delphi.Units.System.fej(DmChars) + AdjustPos(deleteStmt.DeletedTableText, alignlen+1);
+					result = LzFormat(alignlen, Stmt, gFmtOpt.Delete_keywords_alignOption==TAlignOption.aloLeft) + Borland.Delphi.Units.System.CharToString(DmChars) + AdjustPos(deleteStmt.DeletedTableText, alignlen+1);
 					// The USING form puts the reference tables on their own line under the same
 					// alignment.
 					result = PPAddLinebreak(result) + LzFormat(alignlen, delStmtNode._stUsing.AsPrettyText, gFmtOpt.Delete_keywords_alignOption==TAlignOption.aloLeft);
-					result = LzFormat(alignlen, result, gFmtOpt.Delete_keywords_alignOption==TAlignOption.aloLeft) + Borland.Delphi.Units.System.fej(DmChars) + AdjustPos(deleteStmt.RefTableText, alignlen+1);
+					result = LzFormat(alignlen, result, gFmtOpt.Delete_keywords_alignOption==TAlignOption.aloLeft) + Borland.Delphi.Units.System.CharToString(DmChars) + AdjustPos(deleteStmt.RefTableText, alignlen+1);
 				}else
 				{
 					// The multi-table MySQL form lists the deleted tables after DELETE and the
 					// referenced tables after FROM on the next line.
-					result = LzFormat(alignlen, Stmt, gFmtOpt.Delete_keywords_alignOption==TAlignOption.aloLeft) + Borland.Delphi.Units.System.fej(DmChars) + AdjustPos(deleteStmt.DeletedTableText, alignlen+1);
+					result = LzFormat(alignlen, Stmt, gFmtOpt.Delete_keywords_alignOption==TAlignOption.aloLeft) + Borland.Delphi.Units.System.CharToString(DmChars) + AdjustPos(deleteStmt.DeletedTableText, alignlen+1);
 					result = PPAddLinebreak(result) + LzFormat(alignlen, delStmtNode._stFrom.AsPrettyText, gFmtOpt.Delete_keywords_alignOption==TAlignOption.aloLeft);
-					result = LzFormat(alignlen, result, gFmtOpt.Delete_keywords_alignOption==TAlignOption.aloLeft) + Borland.Delphi.Units.System.fej(DmChars) + AdjustPos(deleteStmt.RefTableText, alignlen+1);
+					result = LzFormat(alignlen, result, gFmtOpt.Delete_keywords_alignOption==TAlignOption.aloLeft) + Borland.Delphi.Units.System.CharToString(DmChars) + AdjustPos(deleteStmt.RefTableText, alignlen+1);
 				}
 			}else
 			{
 				if (delStmtNode._stFrom != null)
-					Stmt = Stmt + Borland.Delphi.Units.System.fej(DmChars) + delStmtNode._stFrom.AsPrettyText;
+					Stmt = Stmt + Borland.Delphi.Units.System.CharToString(DmChars) + delStmtNode._stFrom.AsPrettyText;
 				if (deleteStmt.IsHasFrom)
 					alignlen = 11;
-				result = LzFormat(alignlen, Stmt, gFmtOpt.Delete_keywords_alignOption==TAlignOption.aloLeft) + Borland.Delphi.Units.System.fej(DmChars) + AdjustPos(deleteStmt.Table.AsPrettyText, alignlen+1);
+				result = LzFormat(alignlen, Stmt, gFmtOpt.Delete_keywords_alignOption==TAlignOption.aloLeft) + Borland.Delphi.Units.System.CharToString(DmChars) + AdjustPos(deleteStmt.Table.AsPrettyText, alignlen+1);
 				if (deleteStmt.OutputClause != null)
 					result = PPAddLinebreak(result) + deleteStmt.OutputClause.AsPrettyText;
 				if (deleteStmt.JoinTables.Count() > 0)
@@ -89,7 +89,7 @@ namespace gudusoft.gsqlparser
 					// the join tables.
 					Stmt =  delStmtNode._fromlistnode.RawTokens[0].AsPrettyText;
 					result = PPAddLinebreak(result) + LzFormat(alignlen, Stmt, gFmtOpt.Delete_keywords_alignOption==TAlignOption.aloLeft);
-					result = result + Borland.Delphi.Units.System.fej(DmChars) + AdjustPos(deleteStmt.FromClauseAsPrettyText, alignlen + 1);
+					result = result + Borland.Delphi.Units.System.CharToString(DmChars) + AdjustPos(deleteStmt.FromClauseAsPrettyText, alignlen + 1);
 				}
 			}
 			int i;
@@ -119,13 +119,13 @@ namespace gudusoft.gsqlparser
 						// last.
 						if (i != delStmtNode._whereClauseNode.RawTokens.Count() - 1)
 						{
-							Stmt += Borland.Delphi.Units.System.fej(DmChars);
+							Stmt += Borland.Delphi.Units.System.CharToString(DmChars);
 						}
 						i = i + 1;
 					}
 					while (!(i > stop));
 				}
-				result = PPAddLinebreak(result) + LzFormat(alignlen, Stmt, gFmtOpt.Delete_keywords_alignOption==TAlignOption.aloLeft) + Borland.Delphi.Units.System.fej(DmChars);
+				result = PPAddLinebreak(result) + LzFormat(alignlen, Stmt, gFmtOpt.Delete_keywords_alignOption==TAlignOption.aloLeft) + Borland.Delphi.Units.System.CharToString(DmChars);
 				blankcount1 = 0;
 				if (gFmtOpt.AndOrUnderWhere)
 				{
@@ -156,21 +156,21 @@ namespace gudusoft.gsqlparser
 
 			if (deleteStmt.IsolationClauseText != null && ((string)deleteStmt.IsolationClauseText).Length > 0 && Borland.Delphi.Units.System.fdl(deleteStmt.IsolationClauseText, " ") != 0)
 			{
-				result = PPAddLinebreak(result) + deleteStmt.IsolationClause.token1.AsPrettyText + Borland.Delphi.Units.System.fej(DmChars);
+				result = PPAddLinebreak(result) + deleteStmt.IsolationClause.token1.AsPrettyText + Borland.Delphi.Units.System.CharToString(DmChars);
 				result += deleteStmt.IsolationClause.token2.AsPrettyText;
 			}
 			if (deleteStmt.SortClauseText != null && ((string)deleteStmt.SortClauseText).Length > 0 && Borland.Delphi.Units.System.fdl(deleteStmt.SortClauseText, " ") != 0)
 			{
 				// Sort keywords are taken as two raw tokens, such as ORDER BY, so the node must
 				// hold at least two.
-				Stmt = delStmtNode._sortclausenode.RawTokens[0].AsPrettyText + Borland.Delphi.Units.System.fej(DmChars);
+				Stmt = delStmtNode._sortclausenode.RawTokens[0].AsPrettyText + Borland.Delphi.Units.System.CharToString(DmChars);
 				Stmt += delStmtNode._sortclausenode.RawTokens[1].AsPrettyText;
-				result = PPAddLinebreak(result) + LzFormat(alignlen, Stmt, gFmtOpt.Select_keywords_alignOption==TAlignOption.aloLeft) + Borland.Delphi.Units.System.fej(DmChars) + AdjustPos(deleteStmt.SortClauseAsPrettyText, alignlen+1);
+				result = PPAddLinebreak(result) + LzFormat(alignlen, Stmt, gFmtOpt.Select_keywords_alignOption==TAlignOption.aloLeft) + Borland.Delphi.Units.System.CharToString(DmChars) + AdjustPos(deleteStmt.SortClauseAsPrettyText, alignlen+1);
 			}
 			if (deleteStmt.limitclauseText != null && ((string)deleteStmt.limitclauseText).Length > 0 && Borland.Delphi.Units.System.fdl(deleteStmt.limitclauseText, " ") != 0)
 			{
 				Stmt = delStmtNode._limitClause._limitToken.AsPrettyText;
-				result = PPAddLinebreak(result) + LzFormat(alignlen, Stmt, gFmtOpt.Select_keywords_alignOption==TAlignOption.aloLeft) + Borland.Delphi.Units.System.fej(DmChars) + AdjustPos(deleteStmt.limitclauseText, alignlen+1);
+				result = PPAddLinebreak(result) + LzFormat(alignlen, Stmt, gFmtOpt.Select_keywords_alignOption==TAlignOption.aloLeft) + Borland.Delphi.Units.System.CharToString(DmChars) + AdjustPos(deleteStmt.limitclauseText, alignlen+1);
 			}
 			if (deleteStmt.MssqlOptionClauseText != null && ((string)deleteStmt.MssqlOptionClauseText).Length > 0 && Borland.Delphi.Units.System.fdl(deleteStmt.MssqlOptionClauseText, " ") != 0)
 			{

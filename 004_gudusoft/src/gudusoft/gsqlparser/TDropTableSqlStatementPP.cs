@@ -45,17 +45,17 @@ namespace gudusoft.gsqlparser
 						// the MySQL branch assumes the tree always holds one.
 						if (stmt._TempTable.token1 != null)
 						{
-							result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._TempTable.token1.AsPrettyText;
+							result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._TempTable.token1.AsPrettyText;
 						}
 						if (stmt._TempTable.token2 != null)
 						{
-							result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._TempTable.token2.AsPrettyText;
+							result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._TempTable.token2.AsPrettyText;
 						}
-						result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt.RawTokens[1].AsPrettyText;
+						result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt.RawTokens[1].AsPrettyText;
 						if (stmt._if_exists != null)
 						{
-							result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._if_exists.RawTokens[0].AsPrettyText;
-							result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._if_exists.RawTokens[1].AsPrettyText;
+							result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._if_exists.RawTokens[0].AsPrettyText;
+							result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._if_exists.RawTokens[1].AsPrettyText;
 						}
 						int first = 0;
 						last = statement.Tables.Count() - 1;
@@ -65,7 +65,7 @@ namespace gudusoft.gsqlparser
 							last++;
 							do
 							{
-								result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + statement.Tables[index].AsPrettyText;
+								result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + statement.Tables[index].AsPrettyText;
 								// The comma goes right after each table name except the last, and
 								// the next name gets a DmChars before it, giving "a, b".
 								if (index != statement.Tables.Count() - 1)
@@ -78,12 +78,12 @@ namespace gudusoft.gsqlparser
 						}
 						if (stmt._restrict_cascade != null)
 						{
-							result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._restrict_cascade.AsPrettyText;
+							result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._restrict_cascade.AsPrettyText;
 						}
 					}
 					else
 					{
-						result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt.RawTokens[1].AsPrettyText;
+						result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt.RawTokens[1].AsPrettyText;
 						int firstTable = 0;
 						int lastTable = statement.Tables.Count() - 1;
 						index = firstTable;
@@ -92,7 +92,7 @@ namespace gudusoft.gsqlparser
 							lastTable++;
 							do
 							{
-								result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + statement.Tables[index].AsPrettyText;
+								result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + statement.Tables[index].AsPrettyText;
 								if (index != statement.Tables.Count() - 1)
 								{
 									result += ",";
@@ -105,12 +105,12 @@ namespace gudusoft.gsqlparser
 						{
 							// CASCADE is always printed together with CONSTRAINTS, so
 							// _stConstraints is assumed to be present whenever _stCascade is.
-							result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stCascade.AsPrettyText;
-							result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stConstraints.AsPrettyText;
+							result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stCascade.AsPrettyText;
+							result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stConstraints.AsPrettyText;
 						}
 						if (stmt._stPurge != null)
 						{
-							result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stPurge.AsPrettyText;
+							result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stPurge.AsPrettyText;
 						}
 					}
 				}

@@ -272,7 +272,7 @@ namespace gudusoft.gsqlparser
 									{
 										if (TLinefeedsCommaOption.lfbeforeCommaWithSpace == Units.lzbasetype.gFmtOpt.LinefeedsComma_option)
 										{
-											Result = Units.lzbasetype.PPAddLinebreak(Result) + s3 + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars);
+											Result = Units.lzbasetype.PPAddLinebreak(Result) + s3 + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars);
 										} else
 										{
 											Result += s3;
@@ -345,7 +345,7 @@ namespace gudusoft.gsqlparser
 								{
 									if (TLinefeedsCommaOption.lfbeforeCommaWithSpace == Units.lzbasetype.gFmtOpt.LinefeedsComma_option)
 									{
-										Result = Units.lzbasetype.PPAddLinebreak(Result) + s4 + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars);
+										Result = Units.lzbasetype.PPAddLinebreak(Result) + s4 + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars);
 									} else
 									{
 										Result += s4;
@@ -471,7 +471,7 @@ namespace gudusoft.gsqlparser
 			string s = FIsolationClauseText;
 			if (((s?.Length ?? 0) == 0) && (this.IsolationClause != null))
 			{
-				Result = this.IsolationClause.token1.AsText + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) + this.IsolationClause.token2.AsText;
+				Result = this.IsolationClause.token1.AsText + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) + this.IsolationClause.token2.AsText;
 			} else
 			{
 				Result = FIsolationClauseText;
@@ -509,7 +509,7 @@ namespace gudusoft.gsqlparser
 				string s = this.OracleHint;
 				if (((s?.Length ?? 0) > 0))
 				{
-					FSqlDesc += Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) + this.OracleHint + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars);
+					FSqlDesc += Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) + this.OracleHint + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars);
 					// A "--+" hint runs to the end of the line, so a line break must follow it or
 					// the rest of the statement would become part of the comment.
 					if (Borland.Delphi.Units.System.Pos("--+", this.OracleHint) == 1)
@@ -523,7 +523,7 @@ namespace gudusoft.gsqlparser
 			
 			if ((this.TopClause != null))
 			{
-				FSqlDesc += Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) + this.TopClause.AsText;
+				FSqlDesc += Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) + this.TopClause.AsText;
 			}
 			
 			if ((this.WithInto))
@@ -577,24 +577,24 @@ namespace gudusoft.gsqlparser
 				{
 					if ((this.ValueType == TInsertValueType.ivtMssqlExec))
 					{
-						FSqlDesc += Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) + (this.fcRoot as TLz_InsertStmt).execStmt.AsPrettyText;
+						FSqlDesc += Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) + (this.fcRoot as TLz_InsertStmt).execStmt.AsPrettyText;
 					} else
 					{
 						if ((this.ValueType == TInsertValueType.ivtOracleFuncTable))
 						{
-							FSqlDesc += Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) + (this.fcRoot as TLz_InsertStmt)._stValues.AsPrettyText;
-							FSqlDesc += Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) + (this.fcRoot as TLz_InsertStmt)._ndFuncTable.AsPrettyText;
+							FSqlDesc += Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) + (this.fcRoot as TLz_InsertStmt)._stValues.AsPrettyText;
+							FSqlDesc += Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) + (this.fcRoot as TLz_InsertStmt)._ndFuncTable.AsPrettyText;
 						} else
 						{
 							if ((this.ValueType == TInsertValueType.ivtOracleRecord))
 							{
-								FSqlDesc += Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) + (this.fcRoot as TLz_InsertStmt)._stValues.AsPrettyText;
-								FSqlDesc += Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) + (this.fcRoot as TLz_InsertStmt)._ndRecordName.AsPrettyText;
+								FSqlDesc += Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) + (this.fcRoot as TLz_InsertStmt)._stValues.AsPrettyText;
+								FSqlDesc += Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) + (this.fcRoot as TLz_InsertStmt)._ndRecordName.AsPrettyText;
 							} else
 							{
 								if ((this.ValueType == TInsertValueType.ivtMySQLSetColumns))
 								{
-									FSqlDesc += Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) + " set " + this.SetColumns.AsPrettyText;
+									FSqlDesc += Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) + " set " + this.SetColumns.AsPrettyText;
 								} else
 								{
 									// For MSSQL, MySQL and DB2 the values come from MultiValues.

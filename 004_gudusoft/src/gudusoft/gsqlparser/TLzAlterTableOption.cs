@@ -210,7 +210,7 @@ namespace gudusoft.gsqlparser
         {
             get
             {
-                return Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                return Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
             }
         }
 

@@ -169,15 +169,15 @@ namespace gudusoft.gsqlparser
 				// table, field or select statement is wrapped in separators on both sides.
 				if ((pVisited is TLzTable) && AcceptedUnderThisNode)
 				{
-					Sqltext = Sqltext + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + ((TLzTable)pVisited).AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+					Sqltext = Sqltext + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + ((TLzTable)pVisited).AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 				}
 				else if ((pVisited is TLzField) && AcceptedUnderThisNode)
 				{
-					Sqltext = Sqltext + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + ((TLzField)pVisited).AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+					Sqltext = Sqltext + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + ((TLzField)pVisited).AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 				}
 				else if ((pVisited is TSelectSqlStatement) && AcceptedUnderThisNode)
 				{
-					Sqltext = Sqltext + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + ((TSelectSqlStatement)pVisited).AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+					Sqltext = Sqltext + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + ((TSelectSqlStatement)pVisited).AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 				}
 				else
 				{
@@ -189,7 +189,7 @@ namespace gudusoft.gsqlparser
 						// non-empty, so the output does not start with one.
 						if ((sss?.Length ?? 0) > 0)
 						{
-							Sqltext = Sqltext + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + ((TLz_Node)pVisited).FAsText;
+							Sqltext = Sqltext + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + ((TLz_Node)pVisited).FAsText;
 						}
 						else
 						{

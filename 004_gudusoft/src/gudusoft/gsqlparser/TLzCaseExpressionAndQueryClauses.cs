@@ -51,32 +51,32 @@ namespace gudusoft.gsqlparser
 			if (_beginstartwith)
 			{
 				text = _stStart.AsText;
-				text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), _stWith.AsText);
-				text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), startwith.AsText);
-				text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), _stConnect.AsText);
-				text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), _stBy.AsText);
+				text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), _stWith.AsText);
+				text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), startwith.AsText);
+				text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), _stConnect.AsText);
+				text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), _stBy.AsText);
 				if (_stNoCycle != null)
 				{
-					text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), _stNoCycle.AsText);
+					text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), _stNoCycle.AsText);
 				}
-				text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), connectby.AsText);
+				text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), connectby.AsText);
 			}
 			else
 			{
 				text = _stConnect.AsText;
-				text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), _stBy.AsText);
+				text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), _stBy.AsText);
 				if (_stNoCycle != null)
 				{
-					text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), _stNoCycle.AsText);
+					text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), _stNoCycle.AsText);
 				}
-				text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), connectby.AsText);
+				text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), connectby.AsText);
 				// In this order START WITH is optional. Its keyword tokens are read only when the
 				// condition is present.
 				if (startwith != null)
 				{
-					text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), _stStart.AsText);
-					text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), _stWith.AsText);
-					text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), startwith.AsText);
+					text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), _stStart.AsText);
+					text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), _stWith.AsText);
+					text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), startwith.AsText);
 				}
 			}
 			return text;
@@ -93,30 +93,30 @@ namespace gudusoft.gsqlparser
 			if (_beginstartwith)
 			{
 				text = _stStart.AsPrettyText;
-				text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), _stWith.AsPrettyText);
-				text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), lzbasetype.AdjustPos(startwith.AsPrettyText, lzbasetype.GetPPLength(string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars)))));
-				text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), _stConnect.AsPrettyText);
-				text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), _stBy.AsPrettyText);
+				text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), _stWith.AsPrettyText);
+				text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), lzbasetype.AdjustPos(startwith.AsPrettyText, lzbasetype.GetPPLength(string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars)))));
+				text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), _stConnect.AsPrettyText);
+				text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), _stBy.AsPrettyText);
 				if (_stNoCycle != null)
 				{
-					text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), _stNoCycle.AsPrettyText);
+					text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), _stNoCycle.AsPrettyText);
 				}
-				text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), lzbasetype.AdjustPos(connectby.AsPrettyText, lzbasetype.GetPPLength(string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars)))));
+				text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), lzbasetype.AdjustPos(connectby.AsPrettyText, lzbasetype.GetPPLength(string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars)))));
 			}
 			else
 			{
 				text = _stConnect.AsPrettyText;
-				text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), _stBy.AsPrettyText);
+				text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), _stBy.AsPrettyText);
 				if (_stNoCycle != null)
 				{
-					text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), _stNoCycle.AsPrettyText);
+					text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), _stNoCycle.AsPrettyText);
 				}
-				text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), lzbasetype.AdjustPos(connectby.AsPrettyText, lzbasetype.GetPPLength(string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars)))));
+				text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), lzbasetype.AdjustPos(connectby.AsPrettyText, lzbasetype.GetPPLength(string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars)))));
 				if (startwith != null)
 				{
-					text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), _stStart.AsPrettyText);
-					text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), _stWith.AsPrettyText);
-					text = string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars), lzbasetype.AdjustPos(startwith.AsPrettyText, lzbasetype.GetPPLength(string.Concat(text, DelphiSystem.fej(lzbasetype.DmChars)))));
+					text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), _stStart.AsPrettyText);
+					text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), _stWith.AsPrettyText);
+					text = string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars), lzbasetype.AdjustPos(startwith.AsPrettyText, lzbasetype.GetPPLength(string.Concat(text, DelphiSystem.CharToString(lzbasetype.DmChars)))));
 				}
 			}
 			return text;
@@ -500,11 +500,11 @@ namespace gudusoft.gsqlparser
 				{
 					// The selector is followed by a space before the line break that comes after
 					// it.
-					text = string.Concat(RawTokens[0].AsText, DelphiSystem.fej(lzbasetype.DmChars), lzbasetype.AdjustPos(ConditionExpr.AsText, 5), " ");
+					text = string.Concat(RawTokens[0].AsText, DelphiSystem.CharToString(lzbasetype.DmChars), lzbasetype.AdjustPos(ConditionExpr.AsText, 5), " ");
 				}
 				else
 				{
-					text = string.Concat(RawTokens[0].AsText, DelphiSystem.fej(lzbasetype.DmChars));
+					text = string.Concat(RawTokens[0].AsText, DelphiSystem.CharToString(lzbasetype.DmChars));
 				}
 				string whenText = "";
 				int lastIndex = WhenThenList.Count() - 1;
@@ -525,7 +525,7 @@ namespace gudusoft.gsqlparser
 				}
 				if (ElseExpr != null)
 				{
-					text = string.Concat(lzbasetype.PPAddLinebreak(text), DelphiSystem.StringOfChar(' ', 2), ElseExpr.token1.AsText, DelphiSystem.fej(lzbasetype.DmChars), lzbasetype.AdjustPos(ElseExpr.node1.AsText, 7));
+					text = string.Concat(lzbasetype.PPAddLinebreak(text), DelphiSystem.StringOfChar(' ', 2), ElseExpr.token1.AsText, DelphiSystem.CharToString(lzbasetype.DmChars), lzbasetype.AdjustPos(ElseExpr.node1.AsText, 7));
 				}
 				// The last raw token always goes on its own line.
 				text = string.Concat(lzbasetype.PPAddLinebreak(text), RawTokens[1].AsText);
@@ -547,11 +547,11 @@ namespace gudusoft.gsqlparser
 			{
 				if (ConditionExpr != null)
 				{
-					text = string.Concat(RawTokens[0].AsPrettyText, DelphiSystem.fej(lzbasetype.DmChars), lzbasetype.AdjustPos(ConditionExpr.AsPrettyText, 5), " ");
+					text = string.Concat(RawTokens[0].AsPrettyText, DelphiSystem.CharToString(lzbasetype.DmChars), lzbasetype.AdjustPos(ConditionExpr.AsPrettyText, 5), " ");
 				}
 				else
 				{
-					text = string.Concat(RawTokens[0].AsPrettyText, DelphiSystem.fej(lzbasetype.DmChars));
+					text = string.Concat(RawTokens[0].AsPrettyText, DelphiSystem.CharToString(lzbasetype.DmChars));
 				}
 				string whenText = "";
 				int lastIndex = WhenThenList.Count() - 1;
@@ -569,7 +569,7 @@ namespace gudusoft.gsqlparser
 				}
 				if (ElseExpr != null)
 				{
-					text = string.Concat(lzbasetype.PPAddLinebreak(text), DelphiSystem.StringOfChar(' ', 2), ElseExpr.token1.AsPrettyText, DelphiSystem.fej(lzbasetype.DmChars), lzbasetype.AdjustPos(ElseExpr.node1.AsPrettyText, 7));
+					text = string.Concat(lzbasetype.PPAddLinebreak(text), DelphiSystem.StringOfChar(' ', 2), ElseExpr.token1.AsPrettyText, DelphiSystem.CharToString(lzbasetype.DmChars), lzbasetype.AdjustPos(ElseExpr.node1.AsPrettyText, 7));
 				}
 				text = string.Concat(lzbasetype.PPAddLinebreak(text), RawTokens[1].AsPrettyText);
 			}

@@ -250,7 +250,7 @@ namespace gudusoft.gsqlparser
         /// <summary>
         /// Builds formatted SQL from the stored tokens in a fixed order: keyword, name, then the
         /// type-specific parts, then the Oracle state. Every piece after the first in each branch
-        /// is preceded by fej(DmChars). Reordering the appends changes the emitted SQL.
+        /// is preceded by CharToString(DmChars). Reordering the appends changes the emitted SQL.
         /// </summary>
         protected internal override string GetAsPrettyText( )
         {
@@ -258,20 +258,20 @@ namespace gudusoft.gsqlparser
 
             if ( _keyword != null )
             {
-                Result = _keyword.AsPrettyText + DelphiSystem.fej( lzbasetype.DmChars );
+                Result = _keyword.AsPrettyText + DelphiSystem.CharToString( lzbasetype.DmChars );
             }
 
             if ( _name != null )
             {
 
-                Result = Result + _name.AsPrettyText + DelphiSystem.fej( lzbasetype.DmChars );
+                Result = Result + _name.AsPrettyText + DelphiSystem.CharToString( lzbasetype.DmChars );
             }
 
             switch ( ConstraintType )
             {
                 case TLzConstraintType.ctNotnull:
                     Result += _stNot.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stNull.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stNull.AsPrettyText;
                     break;
                 case TLzConstraintType.ctNull:
                     Result += _stNull.AsPrettyText;
@@ -280,11 +280,11 @@ namespace gudusoft.gsqlparser
                     Result += _stUnique.AsPrettyText;
                     if ( _stMySQLUniqueKey != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stMySQLUniqueKey.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stMySQLUniqueKey.AsPrettyText;
                     }
                     if ( _stCluster != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stCluster.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stCluster.AsPrettyText;
                     }
 
                     // The column list is written only for table-level UNIQUE. Column-level UNIQUE
@@ -293,36 +293,36 @@ namespace gudusoft.gsqlparser
                     {
                         if ( _stMySQLIndexName != null )
                         {
-                            Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stMySQLIndexName.AsPrettyText;
+                            Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stMySQLIndexName.AsPrettyText;
                         }
                         if ( _ndMySQLUsingName != null )
                         {
-                            Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token1.AsPrettyText;
-                            Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token2.AsPrettyText;
-                            Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token3.AsPrettyText;
+                            Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token1.AsPrettyText;
+                            Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token2.AsPrettyText;
+                            Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token3.AsPrettyText;
                         }
 
                         // Unlike the primary-key branch, the column list here is appended without
-                        // a preceding fej(DmChars).
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stLparen.AsPrettyText;
+                        // a preceding CharToString(DmChars).
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stLparen.AsPrettyText;
                         Result += ColumnNameList.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stRparen.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stRparen.AsPrettyText;
                     }
 
                     if ( _ndWithIndexOptions != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token1.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token1.AsPrettyText;
                         switch ( _ndWithIndexOptions.int1 )
                         {
                             case 1:
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token2.AsPrettyText;
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token3.AsPrettyText;
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token4.AsPrettyText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token2.AsPrettyText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token3.AsPrettyText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token4.AsPrettyText;
                                 break;
                             case 2:
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token2.AsPrettyText;
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + u_nodes.ExprlistAsPrettytext( _ndWithIndexOptions.list1 );
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token3.AsPrettyText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token2.AsPrettyText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + u_nodes.ExprlistAsPrettytext( _ndWithIndexOptions.list1 );
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token3.AsPrettyText;
 
                                 break;
                         }
@@ -330,7 +330,7 @@ namespace gudusoft.gsqlparser
                     }
                     if ( _opt_onfilegroup != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _opt_onfilegroup.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _opt_onfilegroup.AsPrettyText;
                     }
                     break;
                 // The parenthesised part is written only when a seed exists. With a seed set,
@@ -339,11 +339,11 @@ namespace gudusoft.gsqlparser
                     Result += _stIdentity.AsPrettyText;
                     if ( _ndIdentitySeed != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stLparen.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndIdentitySeed.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( _stIdentityComma != null ? _stIdentityComma.AsPrettyText : "," );
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndIdentityIncrement.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stRparen.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stLparen.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndIdentitySeed.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( _stIdentityComma != null ? _stIdentityComma.AsPrettyText : "," );
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndIdentityIncrement.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stRparen.AsPrettyText;
                     }
 
                     break;
@@ -354,56 +354,56 @@ namespace gudusoft.gsqlparser
                     Result += _stCollate.AsPrettyText;
                     if ( _collatename != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _collatename.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _collatename.AsPrettyText;
                     }
                     break;
                 case TLzConstraintType.ctPrimarykey:
                     Result += _stPrimary.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stKey.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stKey.AsPrettyText;
                     if ( _stMySQLIndexName != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stMySQLIndexName.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stMySQLIndexName.AsPrettyText;
                     }
                     if ( _ndMySQLUsingName != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token1.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token2.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token3.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token1.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token2.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token3.AsPrettyText;
                     }
                     if ( _stCluster != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stCluster.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stCluster.AsPrettyText;
                     }
 
                     // As with UNIQUE, the key column list appears only at table level.
                     if ( ConstraintLevel == TLzConstraintLevel.clTable )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stLparen.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ColumnNameList.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stRparen.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stLparen.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ColumnNameList.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stRparen.AsPrettyText;
                     }
 
                     if ( _ndWithIndexOptions != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token1.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token1.AsPrettyText;
                         switch ( _ndWithIndexOptions.int1 )
                         {
                             case 1:
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token2.AsPrettyText;
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token3.AsPrettyText;
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token4.AsPrettyText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token2.AsPrettyText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token3.AsPrettyText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token4.AsPrettyText;
                                 break;
                             case 2:
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token2.AsPrettyText;
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + u_nodes.ExprlistAsPrettytext( _ndWithIndexOptions.list1 );
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token3.AsPrettyText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token2.AsPrettyText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + u_nodes.ExprlistAsPrettytext( _ndWithIndexOptions.list1 );
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token3.AsPrettyText;
                                 break;
                         }
                     }
 
                     if ( _opt_onfilegroup != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _opt_onfilegroup.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _opt_onfilegroup.AsPrettyText;
                     }
                     break;
                 // MySQL KEY, INDEX, FULLTEXT and SPATIAL always emit the parentheses, even when
@@ -412,33 +412,33 @@ namespace gudusoft.gsqlparser
                     Result += _stKey.AsPrettyText;
                     if ( _stMySQLIndexName != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stMySQLIndexName.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stMySQLIndexName.AsPrettyText;
                     }
                     if ( _ndMySQLUsingName != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token1.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token2.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token3.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token1.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token2.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token3.AsPrettyText;
                     }
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stLparen.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ColumnNameList.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stRparen.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stLparen.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ColumnNameList.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stRparen.AsPrettyText;
                     break;
                 case TLzConstraintType.ctMySQLIndex:
                     Result += _stIndex.AsPrettyText;
                     if ( _stMySQLIndexName != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stMySQLIndexName.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stMySQLIndexName.AsPrettyText;
                     }
                     if ( _ndMySQLUsingName != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token1.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token2.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token3.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token1.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token2.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token3.AsPrettyText;
                     }
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stLparen.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ColumnNameList.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stRparen.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stLparen.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ColumnNameList.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stRparen.AsPrettyText;
                     break;
                 case TLzConstraintType.ctMySQLFullText:
                     Result += _stFullText.AsPrettyText;
@@ -446,65 +446,65 @@ namespace gudusoft.gsqlparser
                     // null, KEY is always written after FULLTEXT or SPATIAL.
                     if ( _stKey != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stKey.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stKey.AsPrettyText;
                     }
                     if ( _stMySQLIndexName != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stMySQLIndexName.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stMySQLIndexName.AsPrettyText;
                     }
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stLparen.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ColumnNameList.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stRparen.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stLparen.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ColumnNameList.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stRparen.AsPrettyText;
                     break;
                 case TLzConstraintType.ctMySQLSpatial:
                     Result += _stSpatial.AsPrettyText;
                     if ( _stKey != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stKey.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stKey.AsPrettyText;
                     }
                     if ( _stMySQLIndexName != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stMySQLIndexName.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stMySQLIndexName.AsPrettyText;
                     }
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stLparen.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ColumnNameList.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stRparen.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stLparen.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ColumnNameList.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stRparen.AsPrettyText;
                     break;
                 case TLzConstraintType.ctMySQLAutoIncrement:
                     Result += _stAutoIncrement.AsPrettyText;
                     break;
                 case TLzConstraintType.ctMySQLComment:
                     Result += _stMySQLCommentKeyWord.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stMySQLComment.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stMySQLComment.AsPrettyText;
                     break;
                 // ColExpr must be a TLzCustomExpression. The "as" cast yields null for any other
                 // node, and the call then fails.
                 case TLzConstraintType.ctCheck:
                     Result += _stCheck.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stLparen.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ColExpr as TLzCustomExpression ).AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stRparen.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stLparen.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ColExpr as TLzCustomExpression ).AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stRparen.AsPrettyText;
                     if ( _ndDb2CheckConstraintAttributes != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2CheckConstraintAttributes.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2CheckConstraintAttributes.AsPrettyText;
                     }
                     break;
                 case TLzConstraintType.ctDefault:
                     Result += _stDefault.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ColExpr as TLzCustomExpression ).AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ColExpr as TLzCustomExpression ).AsPrettyText;
                     // FOR is written only when the target column token is present. _stFor must be
                     // set whenever _stDefaultForColumn is.
                     if ( _stDefaultForColumn != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stFor.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stDefaultForColumn.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stFor.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stDefaultForColumn.AsPrettyText;
                     }
                     // _stValues must be non-null whenever _stWith is set, because it is used
                     // unchecked.
                     if ( _stWith != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stWith.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stValues.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stWith.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stValues.AsPrettyText;
                     }
                     break;
                 case TLzConstraintType.ctReference:
@@ -513,54 +513,54 @@ namespace gudusoft.gsqlparser
                     // is normally true.
                     if ( ( Result?.Length ?? 0 ) > 0 )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars );
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars );
                     }
                     Result += RefClause.AsPrettyText;
                     break;
                 case TLzConstraintType.ctForeignkey:
                     Result += _stForeign.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stKey.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stKey.AsPrettyText;
                     if ( _stMySQLIndexName != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stMySQLIndexName.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stMySQLIndexName.AsPrettyText;
                     }
                     // The parentheses and column list are emitted only for a non-empty list, so
                     // FOREIGN KEY without columns goes straight to the REFERENCES clause.
                     if ( ColumnNameList.Count() > 0 )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stLparen.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stLparen.AsPrettyText;
                     }
                     if ( ColumnNameList.Count() > 0 )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ColumnNameList.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ColumnNameList.AsPrettyText;
                     }
                     if ( ColumnNameList.Count() > 0 )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stRparen.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stRparen.AsPrettyText;
                     }
                     if ( RefClause != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + RefClause.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + RefClause.AsPrettyText;
                     }
                     break;
                 // Each LOB or COMPACT option is independent and written only if present. Every one
-                // is preceded by fej(DmChars), including the first.
+                // is preceded by CharToString(DmChars), including the first.
                 case TLzConstraintType.ctDb2LobOption:
                     if ( _stNotLob != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stNotLob.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stNotLob.AsPrettyText;
                     }
                     if ( _stLob != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stLob.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stLob.AsPrettyText;
                     }
                     if ( _stNotCompact != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stNotCompact.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stNotCompact.AsPrettyText;
                     }
                     if ( _stCompact != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stCompact.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stCompact.AsPrettyText;
                     }
                     break;
                 // Tokens 1 to 5 are required. Token7 must be present whenever token6 is. When
@@ -568,46 +568,46 @@ namespace gudusoft.gsqlparser
                 // and node1's token1 to token7 are all required.
                 case TLzConstraintType.ctDb2DatalinkOption:
                     Result += _ndDb2DatalinkOption.token1.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token2.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token3.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token4.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token5.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token2.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token3.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token4.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token5.AsPrettyText;
                     if ( _ndDb2DatalinkOption.token6 != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token6.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token7.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token6.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token7.AsPrettyText;
                     }
 
                     if ( _ndDb2DatalinkOption.node1 != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token1.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token2.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token3.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token4.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token5.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token6.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token7.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token1.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token2.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token3.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token4.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token5.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token6.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token7.AsPrettyText;
 
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token1.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token1.AsPrettyText;
                         // The inner token2 gates token2 to token5 together, and token6 is optional
                         // within that group.
                         if ( ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token2 != null )
                         {
-                            Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token2.AsPrettyText;
-                            Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token3.AsPrettyText;
-                            Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token4.AsPrettyText;
-                            Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token5.AsPrettyText;
+                            Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token2.AsPrettyText;
+                            Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token3.AsPrettyText;
+                            Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token4.AsPrettyText;
+                            Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token5.AsPrettyText;
                             if ( ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token6 != null )
                             {
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token6.AsPrettyText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token6.AsPrettyText;
                             }
                         }
 
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node2 as TLz_DummyNode ).token1.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node2 as TLz_DummyNode ).token2.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node2 as TLz_DummyNode ).token3.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node2 as TLz_DummyNode ).token4.AsPrettyText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node2 as TLz_DummyNode ).token5.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node2 as TLz_DummyNode ).token1.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node2 as TLz_DummyNode ).token2.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node2 as TLz_DummyNode ).token3.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node2 as TLz_DummyNode ).token4.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node2 as TLz_DummyNode ).token5.AsPrettyText;
                     }
                     break;
                 case TLzConstraintType.ctDb2GeneratedColumnSpec:
@@ -615,18 +615,18 @@ namespace gudusoft.gsqlparser
                     break;
                 case TLzConstraintType.ctDb2InlineLength:
                     Result += _ndDb2InlineLength.token1.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2InlineLength.token2.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2InlineLength.token3.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2InlineLength.token2.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2InlineLength.token3.AsPrettyText;
                     break;
                 case TLzConstraintType.ctDb2CompressSystemDefault:
                     Result += _ndDb2CompressSystemDefault.token1.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2CompressSystemDefault.token2.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2CompressSystemDefault.token3.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2CompressSystemDefault.token2.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2CompressSystemDefault.token3.AsPrettyText;
                     break;
                 case TLzConstraintType.ctmssqlNotForReplication:
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndNotForReplication.token1.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndNotForReplication.token2.AsPrettyText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndNotForReplication.token3.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndNotForReplication.token1.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndNotForReplication.token2.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndNotForReplication.token3.AsPrettyText;
                     break;
                 case TLzConstraintType.ctUnknown:
                     break;
@@ -659,20 +659,20 @@ namespace gudusoft.gsqlparser
             Result = "";
             if ( _keyword != null )
             {
-                Result = _keyword.AsText + DelphiSystem.fej( lzbasetype.DmChars );
+                Result = _keyword.AsText + DelphiSystem.CharToString( lzbasetype.DmChars );
             }
 
             if ( _name != null )
             {
 
-                Result = Result + _name.AsText + DelphiSystem.fej( lzbasetype.DmChars );
+                Result = Result + _name.AsText + DelphiSystem.CharToString( lzbasetype.DmChars );
             }
 
             switch ( ConstraintType )
             {
                 case TLzConstraintType.ctNotnull:
                     Result += _stNot.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stNull.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stNull.AsText;
                     break;
                 case TLzConstraintType.ctNull:
                     Result += _stNull.AsText;
@@ -681,46 +681,46 @@ namespace gudusoft.gsqlparser
                     Result += _stUnique.AsText;
                     if ( _stMySQLUniqueKey != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stMySQLUniqueKey.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stMySQLUniqueKey.AsText;
                     }
                     if ( _stCluster != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stCluster.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stCluster.AsText;
                     }
 
                     if ( ConstraintLevel == TLzConstraintLevel.clTable )
                     {
                         if ( _stMySQLIndexName != null )
                         {
-                            Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stMySQLIndexName.AsText;
+                            Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stMySQLIndexName.AsText;
                         }
                         if ( _ndMySQLUsingName != null )
                         {
-                            Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token1.AsText;
-                            Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token2.AsText;
-                            Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token3.AsText;
+                            Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token1.AsText;
+                            Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token2.AsText;
+                            Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token3.AsText;
                         }
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stLparen.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stLparen.AsText;
                         Result += ColumnNameList.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stRparen.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stRparen.AsText;
                     }
 
                     if ( _ndWithIndexOptions != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token1.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token1.AsText;
                         switch ( _ndWithIndexOptions.int1 )
                         {
                             case 1:
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token2.AsText;
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token3.AsText;
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token4.AsText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token2.AsText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token3.AsText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token4.AsText;
                                 break;
                             case 2:
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token2.AsText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token2.AsText;
                                 // The index option expression list is rendered through
                                 // ExprlistAsPrettytext even in this plain-text builder.
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + u_nodes.ExprlistAsPrettytext( _ndWithIndexOptions.list1 );
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token3.AsText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + u_nodes.ExprlistAsPrettytext( _ndWithIndexOptions.list1 );
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token3.AsText;
 
                                 break;
                         }
@@ -728,36 +728,36 @@ namespace gudusoft.gsqlparser
                     }
                     if ( _opt_onfilegroup != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _opt_onfilegroup.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _opt_onfilegroup.AsText;
                     }
                     break;
                 case TLzConstraintType.ctmssqlIdentity://[ IDENTITY [ (seed , increment) ] ]
                     Result += _stIdentity.AsText;
                     if ( _ndIdentitySeed != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stLparen.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndIdentitySeed.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stLparen.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndIdentitySeed.AsText;
                         // When the comma token is missing, a literal comma is written so that the
                         // seed and increment stay separated.
                         if ( _stIdentityComma != null )
                         {
-                            Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stIdentityComma.AsText;
+                            Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stIdentityComma.AsText;
                         }
                         else
                         {
-                            Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ",";
+                            Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ",";
                         }
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndIdentityIncrement.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stRparen.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndIdentityIncrement.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stRparen.AsText;
                     }
 
                     break;
                 // This kind has no keyword of its own. Its three tokens all come from
                 // _ndNotForReplication, which must be non-null.
                 case TLzConstraintType.ctmssqlNotForReplication:
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndNotForReplication.token1.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndNotForReplication.token2.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndNotForReplication.token3.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndNotForReplication.token1.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndNotForReplication.token2.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndNotForReplication.token3.AsText;
                     break;
                 case TLzConstraintType.ctmssqlrowguidcol:
                     Result += _stRowGuidCol.AsText;
@@ -766,247 +766,247 @@ namespace gudusoft.gsqlparser
                     Result += _stCollate.AsText;
                     if ( _collatename != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _collatename.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _collatename.AsText;
                     }
                     break;
                 case TLzConstraintType.ctPrimarykey:
                     Result += _stPrimary.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stKey.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stKey.AsText;
                     if ( _stMySQLIndexName != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stMySQLIndexName.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stMySQLIndexName.AsText;
                     }
                     if ( _ndMySQLUsingName != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token1.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token2.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token3.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token1.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token2.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token3.AsText;
                     }
                     if ( _stCluster != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stCluster.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stCluster.AsText;
                     }
 
                     if ( ConstraintLevel == TLzConstraintLevel.clTable )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stLparen.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ColumnNameList.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stRparen.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stLparen.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ColumnNameList.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stRparen.AsText;
                     }
 
                     if ( _ndWithIndexOptions != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token1.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token1.AsText;
                         switch ( _ndWithIndexOptions.int1 )
                         {
                             case 1:
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token2.AsText;
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token3.AsText;
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token4.AsText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token2.AsText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token3.AsText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token4.AsText;
                                 break;
                             case 2:
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token2.AsText;
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + u_nodes.ExprlistAsPrettytext( _ndWithIndexOptions.list1 );
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndWithIndexOptions.token3.AsText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token2.AsText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + u_nodes.ExprlistAsPrettytext( _ndWithIndexOptions.list1 );
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndWithIndexOptions.token3.AsText;
                                 break;
                         }
                     }
 
                     if ( _opt_onfilegroup != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _opt_onfilegroup.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _opt_onfilegroup.AsText;
                     }
                     break;
                 case TLzConstraintType.ctMySQLKey:
                     Result += _stKey.AsText;
                     if ( _stMySQLIndexName != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stMySQLIndexName.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stMySQLIndexName.AsText;
                     }
                     if ( _ndMySQLUsingName != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token1.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token2.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token3.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token1.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token2.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token3.AsText;
                     }
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stLparen.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ColumnNameList.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stRparen.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stLparen.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ColumnNameList.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stRparen.AsText;
                     break;
                 case TLzConstraintType.ctMySQLIndex:
                     Result += _stIndex.AsText;
                     if ( _stMySQLIndexName != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stMySQLIndexName.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stMySQLIndexName.AsText;
                     }
                     if ( _ndMySQLUsingName != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token1.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token2.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndMySQLUsingName.token3.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token1.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token2.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndMySQLUsingName.token3.AsText;
                     }
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stLparen.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ColumnNameList.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stRparen.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stLparen.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ColumnNameList.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stRparen.AsText;
                     break;
                 case TLzConstraintType.ctMySQLFullText:
                     Result += _stFullText.AsText;
                     if ( _stKey != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stKey.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stKey.AsText;
                     }
                     if ( _stMySQLIndexName != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stMySQLIndexName.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stMySQLIndexName.AsText;
                     }
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stLparen.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ColumnNameList.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stRparen.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stLparen.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ColumnNameList.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stRparen.AsText;
                     break;
                 case TLzConstraintType.ctMySQLSpatial:
                     Result += _stSpatial.AsText;
                     if ( _stKey != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stKey.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stKey.AsText;
                     }
                     if ( _stMySQLIndexName != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stMySQLIndexName.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stMySQLIndexName.AsText;
                     }
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stLparen.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ColumnNameList.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stRparen.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stLparen.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ColumnNameList.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stRparen.AsText;
                     break;
                 case TLzConstraintType.ctMySQLAutoIncrement:
                     Result += _stAutoIncrement.AsText;
                     break;
                 case TLzConstraintType.ctMySQLComment:
                     Result += _stMySQLCommentKeyWord.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stMySQLComment.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stMySQLComment.AsText;
                     break;
                 case TLzConstraintType.ctCheck:
                     Result += _stCheck.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stLparen.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ColExpr as TLzCustomExpression ).AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stRparen.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stLparen.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ColExpr as TLzCustomExpression ).AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stRparen.AsText;
                     if ( _ndDb2CheckConstraintAttributes != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2CheckConstraintAttributes.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2CheckConstraintAttributes.AsText;
                     }
                     break;
                 case TLzConstraintType.ctDefault:
                     Result += _stDefault.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ColExpr as TLzCustomExpression ).AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ColExpr as TLzCustomExpression ).AsText;
                     if ( _stDefaultForColumn != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stFor.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stDefaultForColumn.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stFor.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stDefaultForColumn.AsText;
                     }
                     if ( _stWith != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stWith.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stValues.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stWith.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stValues.AsText;
                     }
                     break;
                 case TLzConstraintType.ctReference:
                     if ( ( Result?.Length ?? 0 ) > 0 )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars );
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars );
                     }
 
                     Result += RefClause.AsText;
                     break;
                 case TLzConstraintType.ctForeignkey:
                     Result += _stForeign.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stKey.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stKey.AsText;
                     if ( _stMySQLIndexName != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stMySQLIndexName.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stMySQLIndexName.AsText;
                     }
 
                     // Parentheses are also written when the list has no items but its text is
                     // non-empty. This keeps column text that was set without list entries.
                     if ( ColumnNameList.Count() > 0 || ( ColumnNameList.AsText?.Length ?? 0 ) > 0 )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stLparen.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stLparen.AsText;
                     }
 
                     if ( ColumnNameList.Count() > 0 || ( ColumnNameList.AsText?.Length ?? 0 ) > 0 )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ColumnNameList.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ColumnNameList.AsText;
                     }
 
                     if ( ColumnNameList.Count() > 0 || ( ColumnNameList.AsText?.Length ?? 0 ) > 0 )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stRparen.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stRparen.AsText;
                     }
 
                     if ( RefClause != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + RefClause.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + RefClause.AsText;
                     }
                     break;
                 case TLzConstraintType.ctDb2LobOption:
                     if ( _stNotLob != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stNotLob.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stNotLob.AsText;
                     }
 
                     if ( _stLob != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stLob.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stLob.AsText;
                     }
 
                     if ( _stNotCompact != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stNotCompact.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stNotCompact.AsText;
                     }
 
                     if ( _stCompact != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _stCompact.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _stCompact.AsText;
                     }
                     break;
                 case TLzConstraintType.ctDb2DatalinkOption:
                     Result += _ndDb2DatalinkOption.token1.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token2.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token3.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token4.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token5.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token2.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token3.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token4.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token5.AsText;
                     if ( _ndDb2DatalinkOption.token6 != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token6.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token7.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token6.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2DatalinkOption.token7.AsText;
                     }
 
                     if ( _ndDb2DatalinkOption.node1 != null )
                     {
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token1.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token2.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token3.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token4.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token5.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token6.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token7.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token1.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token2.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token3.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token4.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token5.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token6.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).token7.AsText;
 
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token1.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token1.AsText;
                         if ( ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token2 != null )
                         {
-                            Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token2.AsText;
-                            Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token3.AsText;
-                            Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token4.AsText;
-                            Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token5.AsText;
+                            Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token2.AsText;
+                            Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token3.AsText;
+                            Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token4.AsText;
+                            Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token5.AsText;
                             if ( ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token6 != null )
                             {
-                                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token6.AsText;
+                                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node1 as TLz_DummyNode ).token6.AsText;
                             }
                         }
 
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node2 as TLz_DummyNode ).token1.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node2 as TLz_DummyNode ).token2.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node2 as TLz_DummyNode ).token3.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node2 as TLz_DummyNode ).token4.AsText;
-                        Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node2 as TLz_DummyNode ).token5.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node2 as TLz_DummyNode ).token1.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node2 as TLz_DummyNode ).token2.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node2 as TLz_DummyNode ).token3.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node2 as TLz_DummyNode ).token4.AsText;
+                        Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + ( ( _ndDb2DatalinkOption.node1 as TLz_DummyNode ).node2 as TLz_DummyNode ).token5.AsText;
                     }
                     break;
                 case TLzConstraintType.ctDb2GeneratedColumnSpec:
@@ -1014,23 +1014,23 @@ namespace gudusoft.gsqlparser
                     break;
                 case TLzConstraintType.ctDb2InlineLength:
                     Result += _ndDb2InlineLength.token1.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2InlineLength.token2.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2InlineLength.token3.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2InlineLength.token2.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2InlineLength.token3.AsText;
                     break;
                 case TLzConstraintType.ctDb2CompressSystemDefault:
                     Result += _ndDb2CompressSystemDefault.token1.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2CompressSystemDefault.token2.AsText;
-                    Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndDb2CompressSystemDefault.token3.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2CompressSystemDefault.token2.AsText;
+                    Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndDb2CompressSystemDefault.token3.AsText;
                     break;
                 case TLzConstraintType.ctUnknown:
                     break;
             }
 
-            // In plain text the Oracle state stays on the same line, joined only by fej(DmChars),
+            // In plain text the Oracle state stays on the same line, joined only by CharToString(DmChars),
             // with no line break or indent.
             if ( _ndOracleConstraintState != null )
             {
-                Result = Result + DelphiSystem.fej( lzbasetype.DmChars ) + _ndOracleConstraintState.AsText;
+                Result = Result + DelphiSystem.CharToString( lzbasetype.DmChars ) + _ndOracleConstraintState.AsText;
             }
             return Result;
         }

@@ -46,7 +46,7 @@ namespace gudusoft.gsqlparser
 			string text = this.ColumnName.AsPrettyText;
 			if (this._stSortOrder != null)
 			{
-				text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stSortOrder.AsPrettyText;
+				text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stSortOrder.AsPrettyText;
 			}
 			return text;
 		}
@@ -56,7 +56,7 @@ namespace gudusoft.gsqlparser
 			string text = this.ColumnName.AsText;
 			if (this._stSortOrder != null)
 			{
-				text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stSortOrder.AsText;
+				text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stSortOrder.AsText;
 			}
 			return text;
 		}

@@ -102,7 +102,7 @@ namespace gudusoft.gsqlparser
 				// _stReferences is created in the constructor, but q_name must be set before this
 				// runs, because it is read without a null check.
 				result = this._stReferences.AsText;
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this.q_name.AsText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this.q_name.AsText;
 				// The parentheses are written only when doParse has filled ConstraintColumnList,
 				// so an empty list prints just the table name.
 				if (this.ConstraintColumnList.Count() > 0)
@@ -114,41 +114,41 @@ namespace gudusoft.gsqlparser
 				// NULL print without a gap.
 				if (this.KeyAction == TCRKeyActionType.catDelete)
 				{
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._keyactionnode.token1.AsText;
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._keyactionnode.token2.AsText;
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._keyactionnode.token3.AsText;
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._keyactionnode.token1.AsText;
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._keyactionnode.token2.AsText;
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._keyactionnode.token3.AsText;
 					if (this._keyactionnode.token4 != null)
 					{
-						result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._keyactionnode.token4.AsText;
+						result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._keyactionnode.token4.AsText;
 					}
 				}
 				if (this.KeyAction == TCRKeyActionType.catUpdate)
 				{
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._keyactionnode.token1.AsText;
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._keyactionnode.token2.AsText;
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._keyactionnode.token3.AsText;
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._keyactionnode.token1.AsText;
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._keyactionnode.token2.AsText;
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._keyactionnode.token3.AsText;
 					if (this._keyactionnode.token4 != null)
 					{
-						result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._keyactionnode.token4.AsText;
+						result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._keyactionnode.token4.AsText;
 					}
 				}
 				// The combined form writes two action phrases: token1 to token4, then token5 to
 				// token8.
 				if (this.KeyAction == TCRKeyActionType.catDeleteUpdate)
 				{
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._keyactionnode.token1.AsText;
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._keyactionnode.token2.AsText;
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._keyactionnode.token3.AsText;
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._keyactionnode.token1.AsText;
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._keyactionnode.token2.AsText;
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._keyactionnode.token3.AsText;
 					if (this._keyactionnode.token4 != null)
 					{
-						result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._keyactionnode.token4.AsText;
+						result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._keyactionnode.token4.AsText;
 					}
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._keyactionnode.token5.AsText;
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._keyactionnode.token6.AsText;
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._keyactionnode.token7.AsText;
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._keyactionnode.token5.AsText;
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._keyactionnode.token6.AsText;
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._keyactionnode.token7.AsText;
 					if (this._keyactionnode.token8 != null)
 					{
-						result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._keyactionnode.token8.AsText;
+						result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._keyactionnode.token8.AsText;
 					}
 				}
 				TCRKeyMatchType keyMatch = this.KeyMatch;
@@ -156,12 +156,12 @@ namespace gudusoft.gsqlparser
 				// tokens. ckmNone, the value set by the constructor, prints nothing.
 				if (keyMatch >= TCRKeyMatchType.ckmFull && keyMatch < TCRKeyMatchType.ckmInvalid)
 				{
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._keymatchnode.token1.AsText;
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._keymatchnode.token2.AsText;
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._keymatchnode.token1.AsText;
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._keymatchnode.token2.AsText;
 				}
 				if (this._ndDb2CheckConstraintAttributes != null)
 				{
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._ndDb2CheckConstraintAttributes.AsText;
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._ndDb2CheckConstraintAttributes.AsText;
 				}
 			}
 			return result;

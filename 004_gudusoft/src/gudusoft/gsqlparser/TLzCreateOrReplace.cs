@@ -19,8 +19,8 @@ namespace gudusoft.gsqlparser
             string text = this._stCreate.AsText;
             if (this._stOr != null)
             {
-                text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stOr.AsText;
-                text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stReplace.AsText;
+                text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stOr.AsText;
+                text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stReplace.AsText;
             }
             return text;
         }
@@ -30,8 +30,8 @@ namespace gudusoft.gsqlparser
             string text = this._stCreate.AsPrettyText;
             if (this._stOr != null)
             {
-                text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stOr.AsPrettyText;
-                text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stReplace.AsPrettyText;
+                text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stOr.AsPrettyText;
+                text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stReplace.AsPrettyText;
             }
             return text;
         }

@@ -80,7 +80,7 @@ namespace gudusoft.gsqlparser
                 {
                     // With a break before the comma, one DmChars character follows the comma. With
                     // pStr "a" and pComma ",", the break comes after "a" and ", " follows it.
-                    result = lzbasetype.PPAddLinebreak(pStr) + pComma + DelphiSystem.fej(lzbasetype.DmChars);
+                    result = lzbasetype.PPAddLinebreak(pStr) + pComma + DelphiSystem.CharToString(lzbasetype.DmChars);
                 }
                 else if (TLinefeedsCommaOption.lfNolinebreakComma == this.lf_comma)
                 {
@@ -136,7 +136,7 @@ namespace gudusoft.gsqlparser
                         result = sExpression.opname.AsPrettyText + lzbasetype.AdjustPos(sExpression.lexpr.AsPrettyText, lzbasetype.GetPPLength(sExpression.opname.AsText));
                         return result;
                     case TLzOpType.Expr_GroupingSets:
-                        result = sExpression.opname.AsPrettyText + DelphiSystem.fej(lzbasetype.DmChars) + sExpression.opname2.AsPrettyText + lzbasetype.AdjustPos(sExpression.lexpr.AsPrettyText, lzbasetype.GetPPLength(sExpression.opname.AsText + DelphiSystem.fej(lzbasetype.DmChars) + sExpression.opname2.AsText));
+                        result = sExpression.opname.AsPrettyText + DelphiSystem.CharToString(lzbasetype.DmChars) + sExpression.opname2.AsPrettyText + lzbasetype.AdjustPos(sExpression.lexpr.AsPrettyText, lzbasetype.GetPPLength(sExpression.opname.AsText + DelphiSystem.CharToString(lzbasetype.DmChars) + sExpression.opname2.AsText));
                         return result;
                     case TLzOpType.Expr_func_exprs:
                         {
@@ -264,7 +264,7 @@ namespace gudusoft.gsqlparser
                             {
                                 // An empty pair of parentheses prints as "( )", with a single
                                 // DmChars character inside.
-                                result = pStr + DelphiSystem.fej(lzbasetype.DmChars) + pComma;
+                                result = pStr + DelphiSystem.CharToString(lzbasetype.DmChars) + pComma;
                             }
                         }
                         return result;
@@ -285,7 +285,7 @@ namespace gudusoft.gsqlparser
                         // space goes before the third one.
                         result += sExpression.RawTokens[0].AsPrettyText;
                         result += sExpression.RawTokens[1].AsPrettyText;
-                        result = result + DelphiSystem.fej(lzbasetype.DmChars) + sExpression.RawTokens[2].AsPrettyText;
+                        result = result + DelphiSystem.CharToString(lzbasetype.DmChars) + sExpression.RawTokens[2].AsPrettyText;
                         result += sExpression.RawTokens[3].AsPrettyText;
                         return result;
                     case TLzOpType.Expr_isoftype:
@@ -295,7 +295,7 @@ namespace gudusoft.gsqlparser
                             int last = sExpression.RawTokens.Count() - 1;
                             for (int i = first; i <= last; i++)
                             {
-                                result = result + DelphiSystem.fej(lzbasetype.DmChars) + sExpression.RawTokens[i].AsPrettyText;
+                                result = result + DelphiSystem.CharToString(lzbasetype.DmChars) + sExpression.RawTokens[i].AsPrettyText;
                             }
                         }
                         result += sExpression.rexpr.AsPrettyText;
@@ -305,7 +305,7 @@ namespace gudusoft.gsqlparser
                             TLz_DummyNode dummy = (TLz_DummyNode)sExpression.lexpr;
                             // result is still empty at this point, so the text starts with a
                             // DmChars character before token1.
-                            result = result + DelphiSystem.fej(lzbasetype.DmChars) + dummy.token1.AsPrettyText;
+                            result = result + DelphiSystem.CharToString(lzbasetype.DmChars) + dummy.token1.AsPrettyText;
                             string items = "";
                             int first = 0;
                             int last = dummy.list1.Count() - 1;
@@ -314,7 +314,7 @@ namespace gudusoft.gsqlparser
                                 TLz_DummyNode item = (TLz_DummyNode)dummy.list1[i];
                                 if (item.token1 != null)
                                 {
-                                    items = items + item.token1.AsPrettyText + DelphiSystem.fej(lzbasetype.DmChars);
+                                    items = items + item.token1.AsPrettyText + DelphiSystem.CharToString(lzbasetype.DmChars);
                                 }
                                 items += item.node1.AsPrettyText;
                                 if (i != dummy.list1.Count() - 1)
@@ -329,9 +329,9 @@ namespace gudusoft.gsqlparser
                         return result;
                     case TLzOpType.Expr_DeterminedBy:
                         result = sExpression.lexpr.AsPrettyText;
-                        result = result + DelphiSystem.fej(lzbasetype.DmChars) + sExpression.opname.AsPrettyText;
-                        result = result + DelphiSystem.fej(lzbasetype.DmChars) + sExpression.opname2.AsPrettyText;
-                        result = result + DelphiSystem.fej(lzbasetype.DmChars) + sExpression.rexpr.AsPrettyText;
+                        result = result + DelphiSystem.CharToString(lzbasetype.DmChars) + sExpression.opname.AsPrettyText;
+                        result = result + DelphiSystem.CharToString(lzbasetype.DmChars) + sExpression.opname2.AsPrettyText;
+                        result = result + DelphiSystem.CharToString(lzbasetype.DmChars) + sExpression.rexpr.AsPrettyText;
                         return result;
                     case TLzOpType.Expr_NotSupported:
                         result = "Not supported expression!";

@@ -219,9 +219,9 @@ namespace gudusoft.gsqlparser
 					value = "false";
 				}
 				configfilehandler.WriteString("main", "trimquotedcharofeachLine", value);
-				// The quote character goes through fej before being written as a string, not
+				// The quote character goes through CharToString before being written as a string, not
 				// stored raw. The loader must reverse the same conversion.
-				configfilehandler.WriteString("main", "quotedcharofeachLine", Borland.Delphi.Units.System.fej(gFmtOpt.QuotedCharOfEachLine));
+				configfilehandler.WriteString("main", "quotedcharofeachLine", Borland.Delphi.Units.System.CharToString(gFmtOpt.QuotedCharOfEachLine));
 				configfilehandler.WriteInteger("main", "LineWidth", gFmtOpt.LineWidth);
 				// Any compact mode other than cpmugly or cpmpp, including new ones, is stored as
 				// "cpmnone".

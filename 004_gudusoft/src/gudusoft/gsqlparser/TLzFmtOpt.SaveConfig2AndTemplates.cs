@@ -314,7 +314,7 @@ namespace gudusoft.gsqlparser
                         str2 = "false";
                     }
                     file.WriteString("main", "trimquotedcharofeachLine", str2);
-                    file.WriteString("main", "quotedcharofeachLine", Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.QuotedCharOfEachLine));
+                    file.WriteString("main", "quotedcharofeachLine", Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.QuotedCharOfEachLine));
                     file.WriteInteger("main", "indentlen", gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen);
                     file.WriteBool("main", "usetab", gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.UseTab);
                     file.WriteInteger("main", "tabsize", gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.TabSize);

@@ -293,7 +293,7 @@ namespace gudusoft.gsqlparser
 						break;
 					}
 					// Each join item and the alias are prefixed with the DmChars separator.
-					result = System.String.Concat(result, System.Convert.ToString(Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars)), JoinItems[index].AsText);
+					result = System.String.Concat(result, System.Convert.ToString(Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars)), JoinItems[index].AsText);
 					index++;
 				}
 				if (NestedLevel > 0)
@@ -319,7 +319,7 @@ namespace gudusoft.gsqlparser
 				}
 				if (newalias != null)
 				{
-					result = System.String.Concat(result, System.Convert.ToString(Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars)), newalias.AsText);
+					result = System.String.Concat(result, System.Convert.ToString(Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars)), newalias.AsText);
 				}
 			}
 			return result;

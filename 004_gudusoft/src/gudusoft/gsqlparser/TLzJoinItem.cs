@@ -103,7 +103,7 @@ namespace gudusoft.gsqlparser
 
         /// <summary>
         /// Rebuilds the item as join keyword, then the table or nested join, then the optional ON
-        /// or USING clause. Parts are separated by the character from fej(DmChars).
+        /// or USING clause. Parts are separated by the character from CharToString(DmChars).
         /// </summary>
         protected internal override string GetAsText()
         {
@@ -122,7 +122,7 @@ namespace gudusoft.gsqlparser
                     if ((this.JoinItemTable != null))
                     {
                         _result_GetAsText = gudusoft.gsqlparser.TLzJoinItem.cls(this);
-                        _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.JoinItemTable.AsText;
+                        _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.JoinItemTable.AsText;
                     }
                 }
                 else
@@ -132,7 +132,7 @@ namespace gudusoft.gsqlparser
                         if ((this.JoinItemJoin != null))
                         {
                             _result_GetAsText = gudusoft.gsqlparser.TLzJoinItem.cls(this);
-                            _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.JoinItemJoin.AsText;
+                            _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.JoinItemJoin.AsText;
                         }
                     }
                 }
@@ -151,13 +151,13 @@ namespace gudusoft.gsqlparser
                             // the default tokens created in the constructor.
                             if ((this.JoinQual.orignode != null))
                             {
-                                _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.JoinQual.orignode.RawTokens[0].AsText;
-                                _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.JoinQual.orignode.RawTokens[1].AsText;
+                                _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.JoinQual.orignode.RawTokens[0].AsText;
+                                _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.JoinQual.orignode.RawTokens[1].AsText;
                             }
                             else
                             {
-                                _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this._stUsing.AsText;
-                                _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this._stLparen.AsText;
+                                _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this._stUsing.AsText;
+                                _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this._stLparen.AsText;
                             }
                         }
                         if (this.JoinQualType == TSelectJoinQual.sjqOn)
@@ -166,25 +166,25 @@ namespace gudusoft.gsqlparser
                             // it holds the ON keyword. Otherwise the default "on" token is used.
                             if ((this.JoinQual.orignode != null))
                             {
-                                _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.JoinQual.orignode.RawTokens[0].AsText;
+                                _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.JoinQual.orignode.RawTokens[0].AsText;
                             }
                             else
                             {
-                                _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this._stOn.AsText;
+                                _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this._stOn.AsText;
                             }
                         }
-                        _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.JoinQual.AsText;
+                        _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.JoinQual.AsText;
                         // The closing parenthesis of USING must be added after the condition text,
                         // so this test is repeated after the condition has been appended.
                         if (this.JoinQualType == TSelectJoinQual.sjqUsing)
                         {
                             if ((this.JoinQual.orignode != null))
                             {
-                                _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.JoinQual.orignode.RawTokens[2].AsText;
+                                _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this.JoinQual.orignode.RawTokens[2].AsText;
                             }
                             else
                             {
-                                _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this._stRparen.AsText;
+                                _result_GetAsText = _result_GetAsText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + this._stRparen.AsText;
                             }
                         }
                     }
@@ -220,7 +220,7 @@ namespace gudusoft.gsqlparser
                             sTemp = sTemp + this.RawTokens[I].AsText;
                             if (I != this.RawTokens.Count() - 1)
                             {
-                                sTemp = sTemp + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
+                                sTemp = sTemp + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
                             }
                         I++; } while (I != ITO__1); }
                     }
@@ -243,7 +243,7 @@ namespace gudusoft.gsqlparser
                                 sTemp = sTemp + this.RawTokens[I].AsText;
                                 if (I != this.RawTokens.Count() - 1)
                                 {
-                                    sTemp = sTemp + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
+                                    sTemp = sTemp + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
                                 }
                             I++; } while (I != ITO__1); }
                         }

@@ -44,18 +44,18 @@ namespace gudusoft.gsqlparser
                         tokensText=tokensText + joinItem.RawTokens[i].AsPrettyText;
                         if(i!=joinItem.RawTokens.Count()-1)
                         {
-                            tokensText=tokensText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                            tokensText=tokensText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                         }
                     }
                     if(joinItem.JoinItemTableType==TJoinTableType.jttTable)
                     {
                         // The table text is shifted by the printed token width plus the separator,
                         // so its wrapped lines line up under the first line.
-                        result=tokensText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(joinItem.JoinItemTable.AsPrettyText, lzbasetype.GetPPLength(tokensText)+1);
+                        result=tokensText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(joinItem.JoinItemTable.AsPrettyText, lzbasetype.GetPPLength(tokensText)+1);
                     }
                     else
                     {
-                        result=tokensText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(joinItem.JoinItemJoin.AsPrettyText, lzbasetype.GetPPLength(tokensText)+1);
+                        result=tokensText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(joinItem.JoinItemJoin.AsPrettyText, lzbasetype.GetPPLength(tokensText)+1);
                     }
                     if(joinItem.JoinQual!=null)
                     {
@@ -75,7 +75,7 @@ namespace gudusoft.gsqlparser
                             result=lzbasetype.PPAddLinebreak(result) + Borland.Delphi.Units.System.StringOfChar(' ', 2) + joinItem.JoinQual.orignode.RawTokens[0].AsPrettyText;
                             // ON gets a separator after the keyword, so the indent is the printed
                             // width plus one.
-                            result=result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(joinItem.JoinQual.AsPrettyText, lzbasetype.GetPPLength(result)+1);
+                            result=result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(joinItem.JoinQual.AsPrettyText, lzbasetype.GetPPLength(result)+1);
                         }
                         // This is kept after the ON branch so the closing token is appended only
                         // once the qualifier text is in place.

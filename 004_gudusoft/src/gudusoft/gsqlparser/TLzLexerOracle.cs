@@ -370,7 +370,7 @@ namespace gudusoft.gsqlparser
                 }
                 else if (Result < 255)
                 {
-                    psourcetoken.SourceCode = Borland.Delphi.Units.System.fej(yylvalStr[0]);
+                    psourcetoken.SourceCode = Borland.Delphi.Units.System.CharToString(yylvalStr[0]);
                     psourcetoken.TokenType = TTokenType.ttSingleCharOperator;
                     psourcetoken.WordType = TWordType.wtOperator;
                     switch ((char)Result)
@@ -768,7 +768,7 @@ namespace gudusoft.gsqlparser
                             else
                             {
                                 dummych1 = get_char();
-                                addlit(yylvalStr + Borland.Delphi.Units.System.fej(dummych1), yyTextLen + 1);
+                                addlit(yylvalStr + Borland.Delphi.Units.System.CharToString(dummych1), yyTextLen + 1);
                             }
                         }
                         else
@@ -875,7 +875,7 @@ namespace gudusoft.gsqlparser
                             else
                             {
                                 dummych1 = get_char();
-                                addlit(yylvalStr + Borland.Delphi.Units.System.fej(dummych1), yyTextLen + 1);
+                                addlit(yylvalStr + Borland.Delphi.Units.System.CharToString(dummych1), yyTextLen + 1);
                             }
                         }
                         else

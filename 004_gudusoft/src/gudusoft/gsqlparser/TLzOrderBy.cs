@@ -131,27 +131,27 @@ namespace gudusoft.gsqlparser
                                 {
                                     if (SortType == TLzSortType.srtAsc || SortType == TLzSortType.srtDesc)
                                     {
-                                        Result = Result +  DelphiSystem.fej(lzbasetype.DmChars) + ((orignode as TLz_SortGroupBy).useOp.AsText);
+                                        Result = Result +  DelphiSystem.CharToString(lzbasetype.DmChars) + ((orignode as TLz_SortGroupBy).useOp.AsText);
                                     }
                                     // A positive usenulls means _usenulls holds at least two raw
                                     // tokens. Only indices 0 and 1 are emitted, and any further
                                     // tokens are left out.
                                     if ((orignode as TLz_SortGroupBy).usenulls > 0)
                                     {
-                                        Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + ((orignode as TLz_SortGroupBy)._usenulls.RawTokens[0].AsText);
-                                        Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + ((orignode as TLz_SortGroupBy)._usenulls.RawTokens[1].AsText);
+                                        Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + ((orignode as TLz_SortGroupBy)._usenulls.RawTokens[0].AsText);
+                                        Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + ((orignode as TLz_SortGroupBy)._usenulls.RawTokens[1].AsText);
                                     }
                                 }
                                 else
                                 {
                                     if (SortType == TLzSortType.srtAsc)
                                     {
-                                        Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + "asc";
+                                        Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + "asc";
                                     }
                                     else
                                         if (SortType == TLzSortType.srtDesc)
                                         {
-                                            Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + "desc";
+                                            Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + "desc";
                                         }
                                     // Emits every token, each preceded by the separator. For 3
                                     // tokens iv3 becomes 3 and iv2 runs 0, 1, 2. The Count guard
@@ -166,7 +166,7 @@ namespace gudusoft.gsqlparser
                                             iv3++;
                                             do
                                             {
-                                                Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + (_dnNulls.RawTokens[iv2].AsText);
+                                                Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + (_dnNulls.RawTokens[iv2].AsText);
                                                 iv2++;
                                             }
                                             while (iv2 != iv3);
@@ -180,12 +180,12 @@ namespace gudusoft.gsqlparser
                             // the _stOrder and _stof tokens. Changing those tokens therefore only
                             // affects pretty and XML output.
                             Result = "order";
-                            Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + "of";
-                            Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + (_ndTablename.AsText);
+                            Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + "of";
+                            Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + (_ndTablename.AsText);
                         break;
                         case 3:
                             Result = "input";
-                            Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + (_stSequence.AsText);
+                            Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + (_stSequence.AsText);
                         break;
                     }
                 return Result;
@@ -215,12 +215,12 @@ namespace gudusoft.gsqlparser
                             {
                                 if (SortType == TLzSortType.srtAsc || SortType == TLzSortType.srtDesc)
                                 {
-                                    Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + ((orignode as TLz_SortGroupBy).useOp.AsPrettyText);
+                                    Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + ((orignode as TLz_SortGroupBy).useOp.AsPrettyText);
                                 }
                                 if ((orignode as TLz_SortGroupBy).usenulls > 0)
                                 {
-                                    Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + ((orignode as TLz_SortGroupBy)._usenulls.RawTokens[0].AsPrettyText);
-                                    Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + ((orignode as TLz_SortGroupBy)._usenulls.RawTokens[1].AsPrettyText);
+                                    Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + ((orignode as TLz_SortGroupBy)._usenulls.RawTokens[0].AsPrettyText);
+                                    Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + ((orignode as TLz_SortGroupBy)._usenulls.RawTokens[1].AsPrettyText);
                                 }
                             }
                             else
@@ -230,12 +230,12 @@ namespace gudusoft.gsqlparser
                                     // Uses the _stAsc token rather than a literal, so its text,
                                     // "asc" from the constructor, can be changed for pretty
                                     // output.
-                                    Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + (_stAsc.AsPrettyText);
+                                    Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + (_stAsc.AsPrettyText);
                                 }
                                 else
                                     if (SortType == TLzSortType.srtDesc)
                                     {
-                                        Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + (_stDesc.AsPrettyText);
+                                        Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + (_stDesc.AsPrettyText);
                                     }
                                 if (_dnNulls.RawTokens.Count() > 0)
                                 {
@@ -247,7 +247,7 @@ namespace gudusoft.gsqlparser
                                         iv2++;
                                         do
                                         {
-                                            Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + (_dnNulls.RawTokens[iv3].AsPrettyText);
+                                            Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + (_dnNulls.RawTokens[iv3].AsPrettyText);
                                             iv3++;
                                         }
                                         while (iv3 != iv2);
@@ -258,12 +258,12 @@ namespace gudusoft.gsqlparser
                     break;
                     case 2:
                         Result = _stOrder.AsPrettyText;
-                        Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + (_stof.AsPrettyText);
-                        Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + (_ndTablename.AsPrettyText);
+                        Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + (_stof.AsPrettyText);
+                        Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + (_ndTablename.AsPrettyText);
                     break;
                     case 3:
                         Result = _stInput.AsPrettyText;
-                        Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + (_stSequence.AsPrettyText);
+                        Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + (_stSequence.AsPrettyText);
                     break;
                 }
                 return Result;
@@ -313,12 +313,12 @@ namespace gudusoft.gsqlparser
                         break;
                     case 2:
                         Content = _stOrder.AsText;
-                        Content = Content + DelphiSystem.fej(lzbasetype.DmChars) + (_stof.AsText);
-                        Content = Content + DelphiSystem.fej(lzbasetype.DmChars) + (_ndTablename.AsText);
+                        Content = Content + DelphiSystem.CharToString(lzbasetype.DmChars) + (_stof.AsText);
+                        Content = Content + DelphiSystem.CharToString(lzbasetype.DmChars) + (_ndTablename.AsText);
                         break;
                     case 3:
                         Content = _stInput.AsText;
-                        Content = Content + DelphiSystem.fej(lzbasetype.DmChars) + (_stSequence.AsText);
+                        Content = Content + DelphiSystem.CharToString(lzbasetype.DmChars) + (_stSequence.AsText);
                         break;
                 }
                 // Only the opening tag goes through PPAddLinebreak; the closing tag is appended

@@ -51,8 +51,8 @@ namespace gudusoft.gsqlparser
 		{
 			string result;
 			result = (_stIndex.AsText);
-			result += (sys.fej(lzbasetype.DmChars) + _stBy.AsText);
-			result += (sys.fej(lzbasetype.DmChars) + _ndType.AsText);
+			result += (sys.CharToString(lzbasetype.DmChars) + _stBy.AsText);
+			result += (sys.CharToString(lzbasetype.DmChars) + _ndType.AsText);
 			return result;
 		}
 
@@ -81,8 +81,8 @@ namespace gudusoft.gsqlparser
 		{
 			string result;
 			result = (_stIndex.AsPrettyText);
-			result += (sys.fej(lzbasetype.DmChars) + _stBy.AsPrettyText);
-			result += (sys.fej(lzbasetype.DmChars) + _ndType.AsPrettyText);
+			result += (sys.CharToString(lzbasetype.DmChars) + _stBy.AsPrettyText);
+			result += (sys.CharToString(lzbasetype.DmChars) + _ndType.AsPrettyText);
 			return result;
 		}
 

@@ -28,16 +28,16 @@ namespace gudusoft.gsqlparser
             if (this._stIndices != null)
             {
                 text = this._stIndices.AsText;
-                text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stOf.AsText;
-                text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stCollection.AsText;
+                text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stOf.AsText;
+                text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stCollection.AsText;
                 // _stBetween guards the whole between part. _stAnd and both bound nodes are read
                 // unchecked once it is set.
                 if (this._stBetween != null)
                 {
-                    text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stBetween.AsText;
-                    text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._ndLowerBound.AsText;
-                    text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stAnd.AsText;
-                    text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._ndHigherBound.AsText;
+                    text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stBetween.AsText;
+                    text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._ndLowerBound.AsText;
+                    text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stAnd.AsText;
+                    text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._ndHigherBound.AsText;
                 }
                 return text;
             }
@@ -46,8 +46,8 @@ namespace gudusoft.gsqlparser
             if (this._stValues != null)
             {
                 text = this._stValues.AsText;
-                text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stOf.AsText;
-                text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stCollection.AsText;
+                text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stOf.AsText;
+                text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stCollection.AsText;
                 return text;
             }
             // The range form joins its parts with no separator: "1", ".." and "n" give "1..n".
@@ -83,22 +83,22 @@ namespace gudusoft.gsqlparser
             if (this._stIndices != null)
             {
                 text = this._stIndices.AsPrettyText;
-                text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stOf.AsPrettyText;
-                text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stCollection.AsPrettyText;
+                text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stOf.AsPrettyText;
+                text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stCollection.AsPrettyText;
                 if (this._stBetween != null)
                 {
-                    text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stBetween.AsPrettyText;
-                    text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._ndLowerBound.AsPrettyText;
-                    text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stAnd.AsPrettyText;
-                    text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._ndHigherBound.AsPrettyText;
+                    text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stBetween.AsPrettyText;
+                    text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._ndLowerBound.AsPrettyText;
+                    text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stAnd.AsPrettyText;
+                    text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._ndHigherBound.AsPrettyText;
                 }
                 return text;
             }
             if (this._stValues != null)
             {
                 text = this._stValues.AsPrettyText;
-                text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stOf.AsPrettyText;
-                text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stCollection.AsPrettyText;
+                text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stOf.AsPrettyText;
+                text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stCollection.AsPrettyText;
                 return text;
             }
             text = this._ndLowerBound.AsPrettyText;

@@ -49,7 +49,7 @@ namespace gudusoft.gsqlparser
 			result = RawTokens[0].AsText;
 			if (_case_arg != null)
 			{
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(_case_arg.AsText, lzbasetype.GetPPLength(result) + 1);
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(_case_arg.AsText, lzbasetype.GetPPLength(result) + 1);
 			}
 			string ptext = "";
 			// _when_clause_list must not be null here; with an empty list the loop is skipped but
@@ -72,11 +72,11 @@ namespace gudusoft.gsqlparser
 				// A statement list in the ELSE branch takes precedence over an ELSE expression.
 				if (_case_default != null)
 				{
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(casedefaultprocsect.AsText, lzbasetype.GetPPLength(result) + 1);
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(casedefaultprocsect.AsText, lzbasetype.GetPPLength(result) + 1);
 				}
 				else if (_elseexpr != null)
 				{
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(_elseexpr.AsText, lzbasetype.GetPPLength(result) + 1);
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(_elseexpr.AsText, lzbasetype.GetPPLength(result) + 1);
 				}
 			}
 			result = lzbasetype.PPAddLinebreak(result) + RawTokens[1].AsText;

@@ -46,7 +46,7 @@ namespace gudusoft.gsqlparser
 			string result = "";
 			// Offset 5 is the length of "WHEN" plus one separator, so a multi-line condition lines
 			// up after the keyword.
-			result = RawTokens[0].AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) +lzbasetype.AdjustPos(_expr.AsText, 5) + " " + RawTokens[1].AsText;
+			result = RawTokens[0].AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) +lzbasetype.AdjustPos(_expr.AsText, 5) + " " + RawTokens[1].AsText;
 			// Tests procsect._stmt_list, which is set only by DoParse, so before parsing a
 			// statement list is not rendered.
 			if (procsect._stmt_list != null)

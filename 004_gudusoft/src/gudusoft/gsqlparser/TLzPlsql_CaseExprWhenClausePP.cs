@@ -50,7 +50,7 @@ namespace gudusoft.gsqlparser
 			TLzPlsql_CaseExprWhenClause tvar = (TLzPlsql_CaseExprWhenClause)(Owner);
 			// Offset 5 is the length of "WHEN" plus one, so later lines of the condition line up
 			// after the keyword.
-			result = tvar.RawTokens[0].AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(tvar._expr.AsPrettyText, 5);
+			result = tvar.RawTokens[0].AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(tvar._expr.AsPrettyText, 5);
 			if (lzbasetype.gFmtOpt.CaseWhenThenInSameLine)
 			{
 				result = result + " " + tvar.RawTokens[1].AsPrettyText;

@@ -44,7 +44,7 @@ namespace gudusoft.gsqlparser
             {
                 // AdjustPos places the label one column past the pretty length of the text built
                 // so far. It must therefore run after the preceding parts have been appended.
-                text = text + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) + Units.lzbasetype.AdjustPos(this._caselabelnamenode.AsText, Units.lzbasetype.GetPPLength(text) + 1);
+                text = text + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) + Units.lzbasetype.AdjustPos(this._caselabelnamenode.AsText, Units.lzbasetype.GetPPLength(text) + 1);
             }
             if (this._semicolon != null)
             {

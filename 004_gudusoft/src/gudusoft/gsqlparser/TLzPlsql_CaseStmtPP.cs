@@ -46,7 +46,7 @@ namespace gudusoft.gsqlparser
                 {
                     // The label is aligned to the column after the pretty text built so far,
                     // measured with GetPPLength plus one.
-                    text = text + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) + Units.lzbasetype.AdjustPos(stmt._caselabelnamenode.AsPrettyText, Units.lzbasetype.GetPPLength(text) + 1);
+                    text = text + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) + Units.lzbasetype.AdjustPos(stmt._caselabelnamenode.AsPrettyText, Units.lzbasetype.GetPPLength(text) + 1);
                 }
                 if (stmt._semicolon != null)
                 {

@@ -45,13 +45,13 @@ namespace gudusoft.gsqlparser
 						S = S + ((TLz_DummyNode) _lstInheritance_clauses[i]).token1.AsText;
 						if (((TLz_DummyNode) _lstInheritance_clauses[i]).token2 != null)
 						{
-							S = S + DelphiSystem.fej(BaseType.DmChars) + ((TLz_DummyNode) _lstInheritance_clauses[i]).token2.AsText;
+							S = S + DelphiSystem.CharToString(BaseType.DmChars) + ((TLz_DummyNode) _lstInheritance_clauses[i]).token2.AsText;
 						}
 						// A separator goes between clauses but not after the last one. With three
 						// clauses, separators follow index 0 and index 1 only.
 						if (i != _lstInheritance_clauses.Count() - 1)
 						{
-							S = S + DelphiSystem.fej(BaseType.DmChars);
+							S = S + DelphiSystem.CharToString(BaseType.DmChars);
 						}
 						i++;
 					}
@@ -60,11 +60,11 @@ namespace gudusoft.gsqlparser
 			}
 			if (_ndSubprogram_spec != null)
 			{
-				S = S + DelphiSystem.fej(BaseType.DmChars) + _ndSubprogram_spec.AsText;
+				S = S + DelphiSystem.CharToString(BaseType.DmChars) + _ndSubprogram_spec.AsText;
 			}
 			if (_ndMap_order_function_spec != null)
 			{
-				S = S + DelphiSystem.fej(BaseType.DmChars) + _ndMap_order_function_spec.AsText;
+				S = S + DelphiSystem.CharToString(BaseType.DmChars) + _ndMap_order_function_spec.AsText;
 			}
 			return S;
 		}
@@ -93,11 +93,11 @@ namespace gudusoft.gsqlparser
 						S = S + ((TLz_DummyNode) _lstInheritance_clauses[i]).token1.AsPrettyText;
 						if (((TLz_DummyNode) _lstInheritance_clauses[i]).token2 != null)
 						{
-							S = S + DelphiSystem.fej(BaseType.DmChars) + ((TLz_DummyNode) _lstInheritance_clauses[i]).token2.AsPrettyText;
+							S = S + DelphiSystem.CharToString(BaseType.DmChars) + ((TLz_DummyNode) _lstInheritance_clauses[i]).token2.AsPrettyText;
 						}
 						if (i != _lstInheritance_clauses.Count() - 1)
 						{
-							S = S + DelphiSystem.fej(BaseType.DmChars);
+							S = S + DelphiSystem.CharToString(BaseType.DmChars);
 						}
 						i++;
 					}
@@ -105,7 +105,7 @@ namespace gudusoft.gsqlparser
 				}
 				// This sits outside the loop, so the separator is added even when the clause list
 				// is empty.
-				S = S + DelphiSystem.fej(BaseType.DmChars);
+				S = S + DelphiSystem.CharToString(BaseType.DmChars);
 			}
 			if (_ndSubprogram_spec != null)
 			{

@@ -22,7 +22,7 @@ namespace gudusoft.gsqlparser
         protected internal override string GetAsText()
         {
             String result = "";
-            result = this.RawTokens[0].AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) +
+            result = this.RawTokens[0].AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) +
                      lzbasetype.AdjustPos(this._condition.AsText, 6);
 
 
@@ -192,7 +192,7 @@ namespace gudusoft.gsqlparser
             }
             TLzPlsql_ElsifStmt elsifStmt = (TLzPlsql_ElsifStmt) this.Owner;
             result = elsifStmt.RawTokens[0].AsPrettyText +
-                     Borland.Delphi.Units.System.fej(global::gudusoft.gsqlparser.Units.lzbasetype.DmChars) +
+                     Borland.Delphi.Units.System.CharToString(global::gudusoft.gsqlparser.Units.lzbasetype.DmChars) +
                      global::gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(
                          elsifStmt._condition.AsPrettyText, 6);
             result = result + " " + elsifStmt.RawTokens[1].AsPrettyText +
@@ -266,7 +266,7 @@ namespace gudusoft.gsqlparser
                 result = global::gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result);
             }
             result += plsqlIfStmt.RawTokens[0].AsPrettyText +
-                      Borland.Delphi.Units.System.fej(global::gudusoft.gsqlparser.Units.lzbasetype.DmChars) +
+                      Borland.Delphi.Units.System.CharToString(global::gudusoft.gsqlparser.Units.lzbasetype.DmChars) +
                       global::gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(
                           plsqlIfStmt._condition.AsPrettyText, 3);
             result = result + " " + plsqlIfStmt.RawTokens[1].AsPrettyText +
@@ -317,14 +317,14 @@ namespace gudusoft.gsqlparser
                              global::gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen);
                 result = global::gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) +
                          plsqlIfStmt.RawTokens[3].AsPrettyText +
-                         Borland.Delphi.Units.System.fej(global::gudusoft.gsqlparser.Units.lzbasetype.DmChars) +
+                         Borland.Delphi.Units.System.CharToString(global::gudusoft.gsqlparser.Units.lzbasetype.DmChars) +
                          plsqlIfStmt.RawTokens[4].AsPrettyText;
             }
             else
             {
                 result = global::gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) +
                          plsqlIfStmt.RawTokens[2].AsPrettyText +
-                         Borland.Delphi.Units.System.fej(global::gudusoft.gsqlparser.Units.lzbasetype.DmChars) +
+                         Borland.Delphi.Units.System.CharToString(global::gudusoft.gsqlparser.Units.lzbasetype.DmChars) +
                          plsqlIfStmt.RawTokens[3].AsPrettyText;
             }
             // The semicolon is optional and is appended with no separator.

@@ -52,7 +52,7 @@ namespace gudusoft.gsqlparser
 			result = RawTokens[0].AsText;
 			if (_exceptionnametype == 1)
 			{
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + RawTokens[1].AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + 
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + RawTokens[1].AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + 
 					RawTokens[2].AsText;
 			}
 			if (_exceptionnametype == 2)

@@ -66,7 +66,7 @@ internal class TLzPlsql_ExitStmt : TLzPlsql_Stmt
     // The condition is positioned at the printed length so far plus 2 plus 4. If GetPPLength
     // returns 10, AdjustPos gets 16.
     if ( _expr != null )
-      Result = Result + Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + this.RawTokens[1].AsText + Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(_expr.AsText,gudusoft.gsqlparser.Units.lzbasetype.GetPPLength( Result ) + 2 + 4 );
+      Result = Result + Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + this.RawTokens[1].AsText + Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(_expr.AsText,gudusoft.gsqlparser.Units.lzbasetype.GetPPLength( Result ) + 2 + 4 );
     if ( _semicolon != null )
       Result = Result + _semicolon.AsText;
     return Result;

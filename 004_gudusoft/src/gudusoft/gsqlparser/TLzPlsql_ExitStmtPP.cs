@@ -67,7 +67,7 @@ internal class TLzPlsql_ExitStmtPP : gudusoft.gsqlparser.TCustomPP
         Result = Result + " " + x._labelnamenode.AsPrettyText;
       // Same offset rule as GetAsText: pretty length so far plus 6. A length of 12 gives 18.
       if ( x._expr != null )
-        Result = Result + Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + x.RawTokens[1].AsPrettyText + Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(x._expr.AsPrettyText,gudusoft.gsqlparser.Units.lzbasetype.GetPPLength( Result ) + 2 + 4 );
+        Result = Result + Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + x.RawTokens[1].AsPrettyText + Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(x._expr.AsPrettyText,gudusoft.gsqlparser.Units.lzbasetype.GetPPLength( Result ) + 2 + 4 );
       if ( x._semicolon != null )
         Result = Result + x._semicolon.AsPrettyText;
     }

@@ -50,21 +50,21 @@ namespace gudusoft.gsqlparser
                 // Only _stBulk is tested here, so _stCollect must be set whenever _stBulk is.
                 if (stmt._stBulk != null)
                 {
-                    text = (text + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars)) + stmt._stBulk.AsPrettyText;
-                    text = (text + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars)) + stmt._stCollect.AsPrettyText;
+                    text = (text + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars)) + stmt._stBulk.AsPrettyText;
+                    text = (text + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars)) + stmt._stCollect.AsPrettyText;
                 }
                 if (stmt._name_list != null)
                 {
-                    text = text + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars);
+                    text = text + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars);
                     // The second raw token is emitted only together with the name list.
-                    text = (text + stmt.RawTokens[1].AsPrettyText) + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars);
+                    text = (text + stmt.RawTokens[1].AsPrettyText) + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars);
                     text = text + stmt.NameListExpr.AsPrettyText;
                 }
                 // Only _stLimit is tested here, so _stRows must be set whenever _stLimit is.
                 if (stmt._stLimit != null)
                 {
-                    text = (text + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars)) + stmt._stLimit.AsPrettyText;
-                    text = (text + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars)) + stmt._stRows.AsPrettyText;
+                    text = (text + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars)) + stmt._stLimit.AsPrettyText;
+                    text = (text + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars)) + stmt._stRows.AsPrettyText;
                 }
                 if (stmt._semicolon != null)
                 {

@@ -60,11 +60,11 @@ namespace gudusoft.gsqlparser
 			result = _field_name.AsText + " " + _plsql_datatype.AsText;
 			if (_isnotnull)
 			{
-				result += " " + _isnotnullnode.RawTokens[0].AsText + sys.fej(lzbasetype.DmChars) + _isnotnullnode.RawTokens[1].AsText;
+				result += " " + _isnotnullnode.RawTokens[0].AsText + sys.CharToString(lzbasetype.DmChars) + _isnotnullnode.RawTokens[1].AsText;
 			}
 			if (_opt_declaration_expr != null)
 			{
-				result += (sys.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(_opt_declaration_expr.AsText, lzbasetype.GetPPLength(result) + 1));
+				result += (sys.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(_opt_declaration_expr.AsText, lzbasetype.GetPPLength(result) + 1));
 			}
 			return result;
 		}

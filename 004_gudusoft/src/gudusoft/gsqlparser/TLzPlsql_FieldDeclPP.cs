@@ -52,13 +52,13 @@ namespace gudusoft.gsqlparser
 			result = temp1._field_name.AsPrettyText + " " + temp1._plsql_datatype.AsPrettyText;
 			if (temp1._isnotnull)
 			{
-				result += " " + temp1._isnotnullnode.RawTokens[0].AsPrettyText + sys.fej(lzbasetype.DmChars) + temp1._isnotnullnode.RawTokens[1].AsPrettyText;
+				result += " " + temp1._isnotnullnode.RawTokens[0].AsPrettyText + sys.CharToString(lzbasetype.DmChars) + temp1._isnotnullnode.RawTokens[1].AsPrettyText;
 			}
 			if (temp1._opt_declaration_expr != null)
 			{
 				// The default expression is aligned to one past the printed length of the text so
 				// far.
-				result += (sys.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(temp1._opt_declaration_expr.AsPrettyText, lzbasetype.GetPPLength(result) + 1));
+				result += (sys.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(temp1._opt_declaration_expr.AsPrettyText, lzbasetype.GetPPLength(result) + 1));
 			}
 			return result;
 		}

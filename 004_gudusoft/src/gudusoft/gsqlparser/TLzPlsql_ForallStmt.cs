@@ -24,13 +24,13 @@ namespace gudusoft.gsqlparser
         {
             string text = "";
             text = this.RawTokens[0].AsText + " " + this._for_ColIdnodename.AsText + " " + this.RawTokens[1].AsText;
-            text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this.bounds_clause.AsText;
+            text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this.bounds_clause.AsText;
             // _stSave and _stExceptions form a pair. Only _stSave is tested, and _stExceptions is
             // then read unchecked.
             if (this._stSave != null)
             {
-                text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stSave.AsText;
-                text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stExceptions.AsText;
+                text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stSave.AsText;
+                text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stExceptions.AsText;
             }
             // The body starts on a new line, prefixed by gFmtOpt.IndentLen spaces, and AdjustPos
             // gets the same indent for its later lines. With IndentLen 2 the body starts with two

@@ -25,13 +25,13 @@ namespace gudusoft.gsqlparser
             {
                 TLzPlsql_ForallStmt owner = (TLzPlsql_ForallStmt)(object)this.Owner;
                 text = owner.RawTokens[0].AsPrettyText + " " + owner._for_ColIdnodename.AsPrettyText + " " + owner.RawTokens[1].AsPrettyText;
-                text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + owner.bounds_clause.AsPrettyText;
+                text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + owner.bounds_clause.AsPrettyText;
                 // Same pair rule as the plain text: only _stSave is tested before _stExceptions is
                 // read.
                 if (owner._stSave != null)
                 {
-                    text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + owner._stSave.AsPrettyText;
-                    text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + owner._stExceptions.AsPrettyText;
+                    text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + owner._stSave.AsPrettyText;
+                    text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + owner._stExceptions.AsPrettyText;
                 }
                 // The body goes on a new line indented by gFmtOpt.IndentLen spaces. _selectstmt
                 // must not be null here.

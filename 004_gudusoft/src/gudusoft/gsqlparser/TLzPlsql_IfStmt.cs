@@ -68,7 +68,7 @@ internal class TLzPlsql_IfStmt : TLzPlsql_Stmt
     }		
     
     // The condition is passed to AdjustPos with 3.
-    Result = Result + this.RawTokens[0].AsText + Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(_condition.AsText,3);
+    Result = Result + this.RawTokens[0].AsText + Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(_condition.AsText,3);
     // The then body starts on a new line after IndentLen spaces, and AdjustPos gets the same
     // width. With IndentLen 4, the first body line begins four spaces in.
     Result = Result + " " + this.RawTokens[1].AsText + gudusoft.gsqlparser.Units.lzbasetype.return_code + Borland.Delphi.Units.System.StringOfChar( ' ', gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen ) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(thenprocsect.AsText,gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen );
@@ -93,10 +93,10 @@ internal class TLzPlsql_IfStmt : TLzPlsql_Stmt
     if ( _else_stmt_list != null )
     {
       Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + this.RawTokens[2].AsText + gudusoft.gsqlparser.Units.lzbasetype.return_code + Borland.Delphi.Units.System.StringOfChar( ' ', gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen ) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(elseprocsect.AsText,gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen );
-      Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + this.RawTokens[3].AsText + Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + this.RawTokens[4].AsText;
+      Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + this.RawTokens[3].AsText + Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + this.RawTokens[4].AsText;
     }
     else
-      Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + this.RawTokens[2].AsText + Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + this.RawTokens[3].AsText;
+      Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + this.RawTokens[2].AsText + Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + this.RawTokens[3].AsText;
     if ( _semicolon != null )
       Result = Result + _semicolon.AsText;
     return Result;

@@ -93,75 +93,75 @@ namespace gudusoft.gsqlparser {
 
 					// The body's first line is indented by IndentLen spaces, and AdjustPos shifts
 					// its remaining lines by the same amount so the whole block stays aligned.
-					s = s + lzbasetype.PPAddLinebreak( this.RawTokens[0].AsText ) + Borland.Delphi.Units.System.StringOfChar( ' ', lzbasetype.gFmtOpt.IndentLen ) + lzbasetype.AdjustPos( loopprocsect.AsText, lzbasetype.gFmtOpt.IndentLen ) + lzbasetype.return_code + (this.RawTokens[1].AsText) + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this.RawTokens[2].AsText);  break;
+					s = s + lzbasetype.PPAddLinebreak( this.RawTokens[0].AsText ) + Borland.Delphi.Units.System.StringOfChar( ' ', lzbasetype.gFmtOpt.IndentLen ) + lzbasetype.AdjustPos( loopprocsect.AsText, lzbasetype.gFmtOpt.IndentLen ) + lzbasetype.return_code + (this.RawTokens[1].AsText) + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this.RawTokens[2].AsText);  break;
 				case pltLoopStmt_WHILE:
 
 					s = s + (this.RawTokens[0].AsText) + " " + this._while_condition.AsText + " " + (this.RawTokens[1].AsText);
-					s = lzbasetype.PPAddLinebreak( s ) + Borland.Delphi.Units.System.StringOfChar( ' ', lzbasetype.gFmtOpt.IndentLen ) + lzbasetype.AdjustPos( loopprocsect.AsText, lzbasetype.gFmtOpt.IndentLen ) + lzbasetype.return_code + (this.RawTokens[2].AsText) + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this.RawTokens[3].AsText);											;  break;
+					s = lzbasetype.PPAddLinebreak( s ) + Borland.Delphi.Units.System.StringOfChar( ' ', lzbasetype.gFmtOpt.IndentLen ) + lzbasetype.AdjustPos( loopprocsect.AsText, lzbasetype.gFmtOpt.IndentLen ) + lzbasetype.return_code + (this.RawTokens[2].AsText) + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this.RawTokens[3].AsText);											;  break;
 				case pltLoopStmt_FOR_VAR_NUM_TO:
 
 					s = s + (this.RawTokens[0].AsText);
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + this._for_ColIdnodename.AsText;
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this.RawTokens[1].AsText);
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + this._lowerbound.AsText;
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + this._for_ColIdnodename.AsText;
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this.RawTokens[1].AsText);
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + this._lowerbound.AsText;
 
 					s = s + (this.RawTokens[2].AsText);
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + this._higherbound.AsText;
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this.RawTokens[3].AsText);
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + this._higherbound.AsText;
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this.RawTokens[3].AsText);
 
 					s = lzbasetype.PPAddLinebreak( s ) + Borland.Delphi.Units.System.StringOfChar( ' ', lzbasetype.gFmtOpt.IndentLen ) + lzbasetype.AdjustPos( loopprocsect.AsText, lzbasetype.gFmtOpt.IndentLen );
 
 					s = lzbasetype.PPAddLinebreak( s ) + (this.RawTokens[4].AsText);
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this.RawTokens[5].AsText);
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this.RawTokens[5].AsText);
 					;  break;
 				case pltLoopStmt_FOR_VAR_NUM_DOUBLEDOT:
 
 					s = s + (this.RawTokens[0].AsText);
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + this._for_ColIdnodename.AsText;
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this.RawTokens[1].AsText);
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this.RawTokens[2].AsText);
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + this._lowerbound.AsText;
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + this._for_ColIdnodename.AsText;
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this.RawTokens[1].AsText);
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this.RawTokens[2].AsText);
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + this._lowerbound.AsText;
 
 					// In the double-dot form the lower bound, RawTokens[3] and the higher bound
 					// are joined without separators, so they come out as one run of text.
 					s = s + (this.RawTokens[3].AsText);
 					s = s + this._higherbound.AsText;
 
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this.RawTokens[4].AsText);
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this.RawTokens[4].AsText);
 
 					s = lzbasetype.PPAddLinebreak( s ) + Borland.Delphi.Units.System.StringOfChar( ' ', lzbasetype.gFmtOpt.IndentLen ) + lzbasetype.AdjustPos( loopprocsect.AsText, lzbasetype.gFmtOpt.IndentLen );
 					s = lzbasetype.PPAddLinebreak( s ) + (this.RawTokens[5].AsText);
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this.RawTokens[6].AsText);
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this.RawTokens[6].AsText);
 					;  break;
 				case pltLoopStmt_FOR_IN_SUBQUERY:
 
 					s = s + (this.RawTokens[0].AsText);
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + this._for_ColIdnodename.AsText;
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this.RawTokens[1].AsText);
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + this._for_ColIdnodename.AsText;
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this.RawTokens[1].AsText);
 
 					// Continuation lines of the subquery are shifted by one more than the current
 					// pretty-print length, so they line up after the separator. With a length of
 					// 20 they move right by 21.
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + lzbasetype.AdjustPos( ( this._subquery as TSelectSqlStatement ).AsText, lzbasetype.GetPPLength( s ) + 1 );
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + lzbasetype.AdjustPos( ( this._subquery as TSelectSqlStatement ).AsText, lzbasetype.GetPPLength( s ) + 1 );
 					s = lzbasetype.PPAddLinebreak( s ) + (this.RawTokens[2].AsText);
 
 					s = lzbasetype.PPAddLinebreak( s ) + Borland.Delphi.Units.System.StringOfChar( ' ', lzbasetype.gFmtOpt.IndentLen ) + lzbasetype.AdjustPos( loopprocsect.AsText, lzbasetype.gFmtOpt.IndentLen );
 
 					s = lzbasetype.PPAddLinebreak( s ) + (this.RawTokens[3].AsText);
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this.RawTokens[4].AsText);
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this.RawTokens[4].AsText);
 					;  break;
 				case pltLoopStmt_FOR_IN_CURSORNAME:
 
 					s = s + (this.RawTokens[0].AsText);
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + this._for_ColIdnodename.AsText;
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this.RawTokens[1].AsText);
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + this._for_ColIdnodename.AsText;
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this.RawTokens[1].AsText);
 
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this._ndCursorname.AsText);
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this.RawTokens[2].AsText);
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this._ndCursorname.AsText);
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this.RawTokens[2].AsText);
 					s = lzbasetype.PPAddLinebreak( s ) + Borland.Delphi.Units.System.StringOfChar( ' ', lzbasetype.gFmtOpt.IndentLen ) + lzbasetype.AdjustPos( loopprocsect.AsText, lzbasetype.gFmtOpt.IndentLen );
 
 					s = lzbasetype.PPAddLinebreak( s ) + (this.RawTokens[3].AsText);
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this.RawTokens[4].AsText);
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this.RawTokens[4].AsText);
 
 					;  break;
 				case pltLoopStmt_FOR_IN_CURSORNAME_EXPRLIST:
@@ -169,9 +169,9 @@ namespace gudusoft.gsqlparser {
 
 
 					s = s + (this.RawTokens[0].AsText);
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + this._for_ColIdnodename.AsText;
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this.RawTokens[1].AsText);
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this._ndCursorname.AsText);
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + this._for_ColIdnodename.AsText;
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this.RawTokens[1].AsText);
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this._ndCursorname.AsText);
 
 
 					// RawTokens[2] and RawTokens[3] are written even when _expr_list is null, so
@@ -181,26 +181,26 @@ namespace gudusoft.gsqlparser {
 					if ( this._expr_list != null ) s = s + u_nodes.ExprlistAstext( this._expr_list );
 
 					s = s + (this.RawTokens[3].AsText);
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this.RawTokens[4].AsText);
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this.RawTokens[4].AsText);
 
 					s = lzbasetype.PPAddLinebreak( s ) + Borland.Delphi.Units.System.StringOfChar( ' ', lzbasetype.gFmtOpt.IndentLen ) + lzbasetype.AdjustPos( loopprocsect.AsText, lzbasetype.gFmtOpt.IndentLen );
 
 					s = lzbasetype.PPAddLinebreak( s ) + (this.RawTokens[5].AsText);
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this.RawTokens[6].AsText);
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this.RawTokens[6].AsText);
 
 					;  break;
 				case pltLoopStmt_FOR_IN_CURSOR:
 
 
 					s = s + (this.RawTokens[0].AsText);
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + this._for_ColIdnodename.AsText;
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this.RawTokens[1].AsText);
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this._ndCursorname.AsText);
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this.RawTokens[2].AsText);
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + this._for_ColIdnodename.AsText;
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this.RawTokens[1].AsText);
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this._ndCursorname.AsText);
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this.RawTokens[2].AsText);
 					s = lzbasetype.PPAddLinebreak( s ) + Borland.Delphi.Units.System.StringOfChar( ' ', lzbasetype.gFmtOpt.IndentLen ) + lzbasetype.AdjustPos( loopprocsect.AsText, lzbasetype.gFmtOpt.IndentLen );
 
 					s = lzbasetype.PPAddLinebreak( s ) + (this.RawTokens[3].AsText);
-					s = s + Borland.Delphi.Units.System.fej( lzbasetype.DmChars ) + (this.RawTokens[4].AsText);
+					s = s + Borland.Delphi.Units.System.CharToString( lzbasetype.DmChars ) + (this.RawTokens[4].AsText);
 
 					;  break;
 

@@ -85,7 +85,7 @@ namespace gudusoft.gsqlparser
                             // two leading spaces.
                             Result = Result + Borland.Delphi.Units.System.StringOfChar(' ', gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(tmp.loopprocsect.AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen);
                             Result = Result + gudusoft.gsqlparser.Units.lzbasetype.return_code + tmp.RawTokens[1].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[2].AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[2].AsPrettyText;
                             break;
                         }
 
@@ -97,81 +97,81 @@ namespace gudusoft.gsqlparser
                             Result = Result + tmp._while_condition.AsPrettyText + " ";
                             Result = Result + tmp.RawTokens[1].AsPrettyText;
                             Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + Borland.Delphi.Units.System.StringOfChar(' ', gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(tmp.loopprocsect.AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen) + gudusoft.gsqlparser.Units.lzbasetype.return_code + tmp.RawTokens[2].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[3].AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[3].AsPrettyText;
                             break;
                         }
 
                     case global::gudusoft.gsqlparser.TPlsqlLoopStmtType.lsk_ForLoop:
                         {
                             Result = Result + tmp.RawTokens[0].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._for_ColIdnodename.AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[1].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._lowerbound.AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._for_ColIdnodename.AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[1].AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._lowerbound.AsPrettyText;
                             // Token 2 follows the lower bound with no separator, while the upper
-                            // bound is preceded by fej(DmChars).
+                            // bound is preceded by CharToString(DmChars).
                             Result = Result + tmp.RawTokens[2].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._higherbound.AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[3].AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._higherbound.AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[3].AsPrettyText;
                             Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + Borland.Delphi.Units.System.StringOfChar(' ', gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(tmp.loopprocsect.AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen);
                             Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + tmp.RawTokens[4].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[5].AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[5].AsPrettyText;
                             break;
                         }
 
                     case global::gudusoft.gsqlparser.TPlsqlLoopStmtType.lsk_ReverseForLoop:
                         {
                             Result = Result + tmp.RawTokens[0].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._for_ColIdnodename.AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[1].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[2].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._lowerbound.AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._for_ColIdnodename.AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[1].AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[2].AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._lowerbound.AsPrettyText;
                             // In the reverse form token 3 sits between both bounds with no
                             // separator on either side. In ForLoop there is one before the upper
                             // bound.
                             Result = Result + tmp.RawTokens[3].AsPrettyText;
                             Result = Result + tmp._higherbound.AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[4].AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[4].AsPrettyText;
                             Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + Borland.Delphi.Units.System.StringOfChar(' ', gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(tmp.loopprocsect.AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen);
                             Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + tmp.RawTokens[5].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[6].AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[6].AsPrettyText;
                             break;
                         }
 
                     case global::gudusoft.gsqlparser.TPlsqlLoopStmtType.lsk_CursorForLoop:
                         {
                             Result = Result + tmp.RawTokens[0].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._for_ColIdnodename.AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[1].AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._for_ColIdnodename.AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[1].AsPrettyText;
                             // _subquery must be a TSelectSqlStatement, or the cast gives null. Its
                             // text is aligned one column past the current line. If the line so far
                             // is 20 characters, AdjustPos gets 21.
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos((tmp._subquery as gudusoft.gsqlparser.TSelectSqlStatement).AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(Result) + 1);
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos((tmp._subquery as gudusoft.gsqlparser.TSelectSqlStatement).AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(Result) + 1);
                             Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + tmp.RawTokens[2].AsPrettyText;
                             Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + Borland.Delphi.Units.System.StringOfChar(' ', gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(tmp.loopprocsect.AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen);
                             Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + tmp.RawTokens[3].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[4].AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[4].AsPrettyText;
                             break;
                         }
 
                     case global::gudusoft.gsqlparser.TPlsqlLoopStmtType.lsk_CursorForLoopExpr:
                         {
                             Result = Result + tmp.RawTokens[0].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._for_ColIdnodename.AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[1].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._ndCursorname.AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[2].AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._for_ColIdnodename.AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[1].AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._ndCursorname.AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[2].AsPrettyText;
                             Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + Borland.Delphi.Units.System.StringOfChar(' ', gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(tmp.loopprocsect.AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen);
                             Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + tmp.RawTokens[3].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[4].AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[4].AsPrettyText;
                             break;
                         }
 
                     case global::gudusoft.gsqlparser.TPlsqlLoopStmtType.lsk_CursorForLoopParam:
                         {
                             Result = Result + tmp.RawTokens[0].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._for_ColIdnodename.AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[1].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._ndCursorname.AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._for_ColIdnodename.AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[1].AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._ndCursorname.AsPrettyText;
                             // Tokens 2 and 3 wrap the optional expression list with no separators.
                             // When _expr_list is null they are printed side by side.
                             Result = Result + tmp.RawTokens[2].AsPrettyText;
@@ -181,23 +181,23 @@ namespace gudusoft.gsqlparser
                             }
 
                             Result = Result + tmp.RawTokens[3].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[4].AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[4].AsPrettyText;
                             Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + Borland.Delphi.Units.System.StringOfChar(' ', gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(tmp.loopprocsect.AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen);
                             Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + tmp.RawTokens[5].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[6].AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[6].AsPrettyText;
                             break;
                         }
 
                     case global::gudusoft.gsqlparser.TPlsqlLoopStmtType.lsk_CursorForLoopParams:
                         {
                             Result = Result + tmp.RawTokens[0].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._for_ColIdnodename.AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[1].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._ndCursorname.AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[2].AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._for_ColIdnodename.AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[1].AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._ndCursorname.AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[2].AsPrettyText;
                             Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + Borland.Delphi.Units.System.StringOfChar(' ', gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(tmp.loopprocsect.AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen);
                             Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + tmp.RawTokens[3].AsPrettyText;
-                            Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[4].AsPrettyText;
+                            Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp.RawTokens[4].AsPrettyText;
                             break;
                         }
 

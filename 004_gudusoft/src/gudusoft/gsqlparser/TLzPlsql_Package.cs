@@ -56,14 +56,14 @@ namespace gudusoft.gsqlparser {
 				result = _CreateNode.AsText;
 			}
 			
-			result = @"" + result + @"" + Borland.Delphi.Units.System.fej(gsqlparser.Units.lzbasetype.DmChars) + @"" + RawTokens[0].AsText;
+			result = @"" + result + @"" + Borland.Delphi.Units.System.CharToString(gsqlparser.Units.lzbasetype.DmChars) + @"" + RawTokens[0].AsText;
 			if (_isBody) {
 				result = @"" + result + @"" + " " + @"" + RawTokens[2].AsText;
 			}
 			
 			result = @"" + result + @"" + " " + @"" + _package_name.AsText;
 			if (_opt_authid != null) {
-				result = gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + @"" + (_opt_authid as gsqlparser.TLz_DummyNode).token1.AsText + @"" + Borland.Delphi.Units.System.fej(gsqlparser.Units.lzbasetype.DmChars) + @"" + (_opt_authid as gsqlparser.TLz_DummyNode).token2.AsText;
+				result = gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + @"" + (_opt_authid as gsqlparser.TLz_DummyNode).token1.AsText + @"" + Borland.Delphi.Units.System.CharToString(gsqlparser.Units.lzbasetype.DmChars) + @"" + (_opt_authid as gsqlparser.TLz_DummyNode).token2.AsText;
 			}
 			
 			result = gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + @"" + _isas.AsText;

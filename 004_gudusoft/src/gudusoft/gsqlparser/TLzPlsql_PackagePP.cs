@@ -33,7 +33,7 @@ namespace gudusoft.gsqlparser
 				}
 				// RawTokens is read by fixed position: index 0 here, 1 for the closing keyword, 2
 				// only when this is a body, and 3 only when a begin section exists.
-				getAsPrettyText = getAsPrettyText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _package.RawTokens[0].AsPrettyText;
+				getAsPrettyText = getAsPrettyText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _package.RawTokens[0].AsPrettyText;
 				if (_package._isBody)
 				{
 					getAsPrettyText = getAsPrettyText + " " + _package.RawTokens[2].AsPrettyText;
@@ -44,7 +44,7 @@ namespace gudusoft.gsqlparser
 					// The authid clause is taken as a dummy node whose first two tokens are joined
 					// by the separator.
 					getAsPrettyText = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(getAsPrettyText) + ((gudusoft.gsqlparser.TLz_DummyNode) _package._opt_authid).token1.AsPrettyText;
-					getAsPrettyText = getAsPrettyText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + ((gudusoft.gsqlparser.TLz_DummyNode) _package._opt_authid).token2.AsPrettyText;
+					getAsPrettyText = getAsPrettyText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + ((gudusoft.gsqlparser.TLz_DummyNode) _package._opt_authid).token2.AsPrettyText;
 				}
 				getAsPrettyText = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(getAsPrettyText) + _package._isas.AsPrettyText;
 				string sAs_part = "";

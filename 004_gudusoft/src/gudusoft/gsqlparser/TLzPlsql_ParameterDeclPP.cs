@@ -22,7 +22,7 @@ namespace gudusoft.gsqlparser {
 				// type or default parts are added.
 				result = " ";
 				if (!(string.IsNullOrEmpty(FOwner._parameter_name.SourceCode))) {
-					result = @"" + gsqlparser.Units.lzbasetype.LzFormat(dummyint1, FOwner._parameter_name.AsPrettyText, gsqlparser.Units.lzbasetype.gFmtOpt.Parameters_align_option == gsqlparser.TAlignOption.aloLeft) + @"" + Borland.Delphi.Units.System.fej(gsqlparser.Units.lzbasetype.DmChars);
+					result = @"" + gsqlparser.Units.lzbasetype.LzFormat(dummyint1, FOwner._parameter_name.AsPrettyText, gsqlparser.Units.lzbasetype.gFmtOpt.Parameters_align_option == gsqlparser.TAlignOption.aloLeft) + @"" + Borland.Delphi.Units.System.CharToString(gsqlparser.Units.lzbasetype.DmChars);
 					// Modes 2 and 3 print one keyword taken from RawTokens[0]; mode 4 prints two,
 					// RawTokens[0] and RawTokens[1]. Other values print no mode keyword.
 					if (FOwner._inouttype == 2) {
@@ -34,7 +34,7 @@ namespace gudusoft.gsqlparser {
 					}
 					
 					if (FOwner._inouttype == 4) {
-						result = @"" + result + @"" + " " + @"" + FOwner.RawTokens[0].AsPrettyText + @"" + Borland.Delphi.Units.System.fej(gsqlparser.Units.lzbasetype.DmChars) + @"" + FOwner.RawTokens[1].AsPrettyText;
+						result = @"" + result + @"" + " " + @"" + FOwner.RawTokens[0].AsPrettyText + @"" + Borland.Delphi.Units.System.CharToString(gsqlparser.Units.lzbasetype.DmChars) + @"" + FOwner.RawTokens[1].AsPrettyText;
 					}
 					
 					if (FOwner._stNoCopy != null) {
@@ -45,7 +45,7 @@ namespace gudusoft.gsqlparser {
 					if (FOwner._opt_declaration_expr != null) {
 						// The default expression is shifted to start one column past the current
 						// line length, so a wrapped default stays under its first character.
-						result = @"" + result + @"" + Borland.Delphi.Units.System.fej(gsqlparser.Units.lzbasetype.DmChars) + @"" + gsqlparser.Units.lzbasetype.AdjustPos(FOwner._opt_declaration_expr.AsPrettyText, gsqlparser.Units.lzbasetype.GetPPLength(result) + 1);
+						result = @"" + result + @"" + Borland.Delphi.Units.System.CharToString(gsqlparser.Units.lzbasetype.DmChars) + @"" + gsqlparser.Units.lzbasetype.AdjustPos(FOwner._opt_declaration_expr.AsPrettyText, gsqlparser.Units.lzbasetype.GetPPLength(result) + 1);
 					}
 					
 				}

@@ -38,7 +38,7 @@ namespace gudusoft.gsqlparser
             }
             // The pipe and row keywords are separated by a DmChars character. The row keyword,
             // parentheses and expression are joined with nothing in between.
-            text = (((text + this._stPipe.AsText + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) + this._stRow.AsText + this._stLparen.AsText) + this._ndExpr.AsText) + this._stRparen.AsText);
+            text = (((text + this._stPipe.AsText + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) + this._stRow.AsText + this._stLparen.AsText) + this._ndExpr.AsText) + this._stRparen.AsText);
             if (this._semicolon != null)
             {
                 text = text + this._semicolon.AsText;

@@ -364,7 +364,7 @@ namespace gudusoft.gsqlparser
                 // it. For any other kind, only token 0 is printed before the body.
                 if (exceptionHandler._exceptionnametype == 1)
                 {
-                    result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + exceptionHandler.RawTokens[1].AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + exceptionHandler.RawTokens[2].AsPrettyText;
+                    result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + exceptionHandler.RawTokens[1].AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + exceptionHandler.RawTokens[2].AsPrettyText;
                 }
                 if (exceptionHandler._exceptionnametype == 2)
                 {
@@ -587,7 +587,7 @@ namespace gudusoft.gsqlparser
                         {
                             s2 = (_stmt_list[i + 1] as TLzPlsql_Stmt).TokenBefore.AsText;
                         }
-                        s1 = lzbasetype.PPAddLinebreak(s1) + s2 + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                        s1 = lzbasetype.PPAddLinebreak(s1) + s2 + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                     }
                 }
                 if ((s1 != null ? s1.Length : 0) > 0)

@@ -49,7 +49,7 @@ namespace gudusoft.gsqlparser
 		protected internal override string GetAsText()
 		{
 			string result = "";
-			result = RawTokens[0].AsText + " " + _qualified_name.AsText + " " + RawTokens[1].AsText + sys.fej(lzbasetype.DmChars) + RawTokens[2].AsText;
+			result = RawTokens[0].AsText + " " + _qualified_name.AsText + " " + RawTokens[1].AsText + sys.CharToString(lzbasetype.DmChars) + RawTokens[2].AsText;
 			result += RawTokens[3].AsText;
 			string temp1 = "";
 			for (int i = 0; i <= _field_declartions.Count() - 1; i++)

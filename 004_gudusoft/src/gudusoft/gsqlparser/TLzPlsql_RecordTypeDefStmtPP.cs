@@ -27,7 +27,7 @@ namespace gudusoft.gsqlparser
                 TLzPlsql_RecordTypeDefStmt owner = (TLzPlsql_RecordTypeDefStmt)(object)this.Owner;
                 // The owner must hold at least five raw tokens. Indices 0 to 4 are read here and
                 // below in this fixed order.
-                text = owner.RawTokens[0].AsPrettyText + " " + owner._qualified_name.AsPrettyText + " " + owner.RawTokens[1].AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + owner.RawTokens[2].AsPrettyText;
+                text = owner.RawTokens[0].AsPrettyText + " " + owner._qualified_name.AsPrettyText + " " + owner.RawTokens[1].AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + owner.RawTokens[2].AsPrettyText;
                 text += owner.RawTokens[3].AsPrettyText;
                 string str = "";
                 // For an empty field list lastIndex is -1, so the loop does not run and str stays

@@ -61,7 +61,7 @@ namespace gudusoft.gsqlparser
             {
                 // The expression is aligned one column past the current line. With the text so far
                 // ending on a 6-character line, AdjustPos gets 7.
-                Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(_expr.AsText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(Result) + 1);
+                Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(_expr.AsText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(Result) + 1);
             }
 
             if (_semicolon != null)

@@ -61,7 +61,7 @@ namespace gudusoft.gsqlparser
                     // GetPPLength is measured after token 0 is appended, so the expression lines
                     // up one column past the keyword line. A 6-character line gives an offset of
                     // 7.
-                    Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(tmp._expr.AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(Result) + 1);
+                    Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(tmp._expr.AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(Result) + 1);
                 }
 
                 // The semicolon is appended directly. It is left out when the parser did not store

@@ -80,19 +80,19 @@ namespace gudusoft.gsqlparser {
 				s = "";
 			}
 			if ( (s?.Length ?? 0) > 0 ) {
-				s = s + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+				s = s + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 			}
 			if ( _stMap_or_order != null ) {
-				s = s + _stMap_or_order.AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+				s = s + _stMap_or_order.AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 			}
 			if ( _stMember_or_static != null ) {
-				s = s + _stMember_or_static.AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+				s = s + _stMember_or_static.AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 			}
 
 			// RawTokens[0] is the PROCEDURE or FUNCTION keyword, RawTokens[1] the BEGIN keyword
 			// and RawTokens[2] the END keyword; all three are read unconditionally here.
 			s = s + RawTokens[0].AsText;
-			s = s + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _procedure_name.AsText;
+			s = s + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _procedure_name.AsText;
 			string ss = "";
 			int i = 0;
 			if ( _parameters != null && _parameters.Count() >0 ) {
@@ -128,7 +128,7 @@ namespace gudusoft.gsqlparser {
 				// read without a null check.
 				s = lzbasetype.PPAddLinebreak( s ) + _tokenreturn.AsText + " " + _plsql_datatype.AsText;
 				if ( _stPipelined != null ) {
-					s = s + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _stPipelined.AsText;
+					s = s + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _stPipelined.AsText;
 				}
 				if ( _opt_funchint != null ) {
 					int tmp258 = 0;
@@ -137,7 +137,7 @@ namespace gudusoft.gsqlparser {
 					if ( tmp259 >= i ) {
 						tmp259 ++;
 						do {
-						  s =  s + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _opt_funchint.RawTokens[( i )].AsText;
+						  s =  s + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _opt_funchint.RawTokens[( i )].AsText;
 						i++;
 						} while ( i != tmp259);
 					}
@@ -145,7 +145,7 @@ namespace gudusoft.gsqlparser {
 			}
 			if ( _opt_authid != null ) {
 				s = lzbasetype.PPAddLinebreak( s) + (_opt_authid as TLz_DummyNode).token1.AsText;
-				s = s + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + (_opt_authid as TLz_DummyNode).token2.AsText;
+				s = s + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + (_opt_authid as TLz_DummyNode).token2.AsText;
 			}
 			// is,as
 			s = lzbasetype.PPAddLinebreak( s) + _isas.AsText;
@@ -615,7 +615,7 @@ namespace gudusoft.gsqlparser {
 			// A parameter whose name is empty produces empty text; DoParse gives such parameters
 			// an empty placeholder name token.
 			if ( ((name)?.Length ?? 0) != 0 ) {
-				s = _parameter_name.AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+				s = _parameter_name.AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 				if ( _inouttype == 2 ) {
 					s =  s + " " + RawTokens[0].AsText;
 				}
@@ -623,7 +623,7 @@ namespace gudusoft.gsqlparser {
 					s =  s + " " + RawTokens[0].AsText;
 				}
 				if ( _inouttype == 4 ) {
-					s =  s + " " + RawTokens[0].AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + RawTokens[1].AsText;
+					s =  s + " " + RawTokens[0].AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + RawTokens[1].AsText;
 				}
 				if ( _stNoCopy != null ) {
 					s = s + " " + _stNoCopy.AsText;
@@ -632,7 +632,7 @@ namespace gudusoft.gsqlparser {
 				if ( _opt_declaration_expr != null ) {
 					// The default expression is aligned one column past the current printed width
 					// of the declaration, so its continuation lines sit beyond the text before it.
-					s = s + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos( _opt_declaration_expr.AsText, lzbasetype.GetPPLength(s) + 1 );
+					s = s + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos( _opt_declaration_expr.AsText, lzbasetype.GetPPLength(s) + 1 );
 				}
 			};
 			result = s;

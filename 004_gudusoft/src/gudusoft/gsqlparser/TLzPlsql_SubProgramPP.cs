@@ -29,19 +29,19 @@ namespace gudusoft.gsqlparser {
 				// A separator is added only after a non-empty CREATE part, so a nested subprogram
 				// does not start with a stray separator.
 				if ((!(string.IsNullOrEmpty(result))) && (result.Length > 0)) {
-					result = result + @"" + Borland.Delphi.Units.System.fej(gsqlparser.Units.lzbasetype.DmChars);
+					result = result + @"" + Borland.Delphi.Units.System.CharToString(gsqlparser.Units.lzbasetype.DmChars);
 				}
 				
 				if (FOwner._stMap_or_order != null) {
-					result = @"" + result + @"" + FOwner._stMap_or_order.AsPrettyText + @"" + Borland.Delphi.Units.System.fej(gsqlparser.Units.lzbasetype.DmChars);
+					result = @"" + result + @"" + FOwner._stMap_or_order.AsPrettyText + @"" + Borland.Delphi.Units.System.CharToString(gsqlparser.Units.lzbasetype.DmChars);
 				}
 				
 				if (FOwner._stMember_or_static != null) {
-					result = @"" + result + @"" + FOwner._stMember_or_static.AsPrettyText + @"" + Borland.Delphi.Units.System.fej(gsqlparser.Units.lzbasetype.DmChars);
+					result = @"" + result + @"" + FOwner._stMember_or_static.AsPrettyText + @"" + Borland.Delphi.Units.System.CharToString(gsqlparser.Units.lzbasetype.DmChars);
 				}
 				
 				result = @"" + result + @"" + FOwner.RawTokens[0].AsPrettyText;
-				result = @"" + result + @"" + Borland.Delphi.Units.System.fej(gsqlparser.Units.lzbasetype.DmChars) + @"" + FOwner._procedure_name.AsPrettyText;
+				result = @"" + result + @"" + Borland.Delphi.Units.System.CharToString(gsqlparser.Units.lzbasetype.DmChars) + @"" + FOwner._procedure_name.AsPrettyText;
 				string parajoin = "";
 				// if param is linefeed joined.
 				int linejoin = 0;
@@ -116,7 +116,7 @@ namespace gudusoft.gsqlparser {
 										parajoin = @"" + gsqlparser.Units.lzbasetype.PPAddLinebreak(parajoin) + @"" + t1;
 									}
 									else if (gsqlparser.Units.lzbasetype.gFmtOpt.Parameters_Comma == TLinefeedsCommaOption.lfbeforeCommaWithSpace) {
-										parajoin = @"" + gsqlparser.Units.lzbasetype.PPAddLinebreak(parajoin) + @"" + t1 + @"" + Borland.Delphi.Units.System.fej(gsqlparser.Units.lzbasetype.DmChars);
+										parajoin = @"" + gsqlparser.Units.lzbasetype.PPAddLinebreak(parajoin) + @"" + t1 + @"" + Borland.Delphi.Units.System.CharToString(gsqlparser.Units.lzbasetype.DmChars);
 									}
 									else {
 										parajoin += t1;
@@ -137,7 +137,7 @@ namespace gudusoft.gsqlparser {
 				if (FOwner._isFunction) {
 					result = @"" + gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + @"" + FOwner._tokenreturn.AsPrettyText + @"" + " " + @"" + FOwner._plsql_datatype.AsPrettyText;
 					if (FOwner._stPipelined != null) {
-						result = @"" + result + @"" + Borland.Delphi.Units.System.fej(gsqlparser.Units.lzbasetype.DmChars) + @"" + FOwner._stPipelined.AsPrettyText;
+						result = @"" + result + @"" + Borland.Delphi.Units.System.CharToString(gsqlparser.Units.lzbasetype.DmChars) + @"" + FOwner._stPipelined.AsPrettyText;
 					}
 					
 					if (FOwner._opt_funchint != null) {
@@ -145,7 +145,7 @@ namespace gudusoft.gsqlparser {
 							int i_stop = FOwner._opt_funchint.RawTokens.Count() - 1;
 							int i_step = 1;
 							for (int i_ = 0; i_ <= i_stop; i_ += i_step) {
-								result = @"" + result + @"" + Borland.Delphi.Units.System.fej(gsqlparser.Units.lzbasetype.DmChars) + @"" + FOwner._opt_funchint.RawTokens[i_].AsPrettyText;
+								result = @"" + result + @"" + Borland.Delphi.Units.System.CharToString(gsqlparser.Units.lzbasetype.DmChars) + @"" + FOwner._opt_funchint.RawTokens[i_].AsPrettyText;
 							}
 						}
 					}
@@ -153,7 +153,7 @@ namespace gudusoft.gsqlparser {
 				}
 				
 				if (FOwner._opt_authid != null) {
-					result = gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + @"" + (FOwner._opt_authid as gsqlparser.TLz_DummyNode).token1.AsPrettyText + @"" + Borland.Delphi.Units.System.fej(gsqlparser.Units.lzbasetype.DmChars) + @"" + (FOwner._opt_authid as gsqlparser.TLz_DummyNode).token2.AsPrettyText;
+					result = gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + @"" + (FOwner._opt_authid as gsqlparser.TLz_DummyNode).token1.AsPrettyText + @"" + Borland.Delphi.Units.System.CharToString(gsqlparser.Units.lzbasetype.DmChars) + @"" + (FOwner._opt_authid as gsqlparser.TLz_DummyNode).token2.AsPrettyText;
 				}
 				
 				// IS/AS always starts a new line. RawTokens[0], [1] and [2] are used as the header

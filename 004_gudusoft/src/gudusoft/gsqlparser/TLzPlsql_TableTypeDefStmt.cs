@@ -40,7 +40,7 @@ namespace gudusoft.gsqlparser
 			S = "";
 			if (_ndCreateOrReplace != null)
 			{
-				S = _ndCreateOrReplace.AsText + DelphiSystem.fej(BaseType.DmChars);
+				S = _ndCreateOrReplace.AsText + DelphiSystem.CharToString(BaseType.DmChars);
 			}
 			S = S + RawTokens[0].AsText + " " + _qualified_name.AsText;
 			if (_stOid != null)
@@ -49,7 +49,7 @@ namespace gudusoft.gsqlparser
 				S = S + " " + _stObjectIdentifier.AsText;
 			}
 			S = S + " " + _isas.AsText;
-			S = S + " " + RawTokens[1].AsText + " " + RawTokens[2].AsText + DelphiSystem.fej(BaseType.DmChars) + _element_type.AsText;
+			S = S + " " + RawTokens[1].AsText + " " + RawTokens[2].AsText + DelphiSystem.CharToString(BaseType.DmChars) + _element_type.AsText;
 			if (_notnull)
 			{
 				// When _notnull is true, _notnullnode must hold at least two raw tokens.

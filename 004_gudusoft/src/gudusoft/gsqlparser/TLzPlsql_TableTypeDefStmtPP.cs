@@ -33,7 +33,7 @@ namespace gudusoft.gsqlparser
 				// still empty at this point.
 				if (M._ndCreateOrReplace != null)
 				{
-					S = M._ndCreateOrReplace.AsPrettyText + DelphiSystem.fej(BaseType.DmChars);
+					S = M._ndCreateOrReplace.AsPrettyText + DelphiSystem.CharToString(BaseType.DmChars);
 				}
 				S = S + M.RawTokens[0].AsPrettyText + " " + M._qualified_name.AsPrettyText;
 				if (M._stOid != null)
@@ -44,7 +44,7 @@ namespace gudusoft.gsqlparser
 				S = S + " " + M._isas.AsPrettyText;
 				// The owner's RawTokens layout must match the one GetAsText assumes. Otherwise the
 				// wrong tokens print here.
-				S = S + " " + M.RawTokens[1].AsPrettyText + " " + M.RawTokens[2].AsPrettyText + DelphiSystem.fej(BaseType.DmChars) + M._element_type.AsPrettyText;
+				S = S + " " + M.RawTokens[1].AsPrettyText + " " + M.RawTokens[2].AsPrettyText + DelphiSystem.CharToString(BaseType.DmChars) + M._element_type.AsPrettyText;
 				if (M._notnull)
 				{
 					S = S + " " + M._notnullnode.RawTokens[0].AsPrettyText + " " + M._notnullnode.RawTokens[1].AsPrettyText;

@@ -60,10 +60,10 @@ namespace gudusoft.gsqlparser
 			// starts with it.
 			if (!string.IsNullOrEmpty(result))
 			{
-				result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
+				result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
 			}
 			result = result + _kwTrigger.AsText;
-			result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndTriggername.AsText;
+			result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndTriggername.AsText;
 			string sDmlOrDDL;
 			// The timing clause is assumed to be a dummy node with a required token1 and an
 			// optional token2.
@@ -71,7 +71,7 @@ namespace gudusoft.gsqlparser
 			sDmlOrDDL = _dummynode.token1.AsText;
 			if (_dummynode.token2 != null)
 			{
-				sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token2.AsText;
+				sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token2.AsText;
 			}
 			result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + Borland.Delphi.Units.System.StringOfChar(gudusoft.gsqlparser.Units.lzbasetype.DmChars, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen) + sDmlOrDDL;
 			sDmlOrDDL = "";
@@ -91,15 +91,15 @@ namespace gudusoft.gsqlparser
 					for (int i = firstIndex;i <= lastDmlIndex; i++)
 					{
 						_dmlevent = (gudusoft.gsqlparser.TLz_DummyNode) _dummynode.list1[i];
-						sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dmlevent.token1.AsText;
+						sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dmlevent.token1.AsText;
 						if (_dmlevent.token2 != null)
 						{
-							sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dmlevent.token2.AsText;
+							sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dmlevent.token2.AsText;
 						}
 						// An event's name list is written only when it is present.
 						if (_dmlevent.list1 != null)
 						{
-							sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.sqlstatement.NamelistAsPrettyText(_dmlevent.list1, false);
+							sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.sqlstatement.NamelistAsPrettyText(_dmlevent.list1, false);
 						}
 						if (i != _dummynode.list1.Count() - 1)
 						{
@@ -107,22 +107,22 @@ namespace gudusoft.gsqlparser
 							// as TokenBefore, so it is read one index ahead.
 							if ((((gudusoft.gsqlparser.TLz_DummyNode) _dummynode.list1[i + 1]).TokenBefore != null))
 							{
-								sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + ((gudusoft.gsqlparser.TLz_DummyNode) _dummynode.list1[i + 1]).TokenBefore.AsText;
+								sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + ((gudusoft.gsqlparser.TLz_DummyNode) _dummynode.list1[i + 1]).TokenBefore.AsText;
 							}
 						}
 					}
 					// After the list come the clause's own tokens. When token2 is set, token2 to
 					// token5 are all expected to be present.
-					sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token1.AsText;
+					sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token1.AsText;
 					if (_dummynode.token2 != null)
 					{
-						sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token2.AsText;
-						sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token3.AsText;
-						sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token4.AsText;
-						sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token5.AsText;
+						sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token2.AsText;
+						sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token3.AsText;
+						sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token4.AsText;
+						sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token5.AsText;
 					}
 					// node1 is the table name; node2 and node3 each start their own indented line.
-					sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.node1.AsText;
+					sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.node1.AsText;
 					if (_dummynode.node2 != null)
 					{
 						sDmlOrDDL = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(sDmlOrDDL) + Borland.Delphi.Units.System.StringOfChar(gudusoft.gsqlparser.Units.lzbasetype.DmChars, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen) + _dummynode.node2.AsText;
@@ -131,8 +131,8 @@ namespace gudusoft.gsqlparser
 					{
 						gudusoft.gsqlparser.TLz_DummyNode sub2 = (gudusoft.gsqlparser.TLz_DummyNode) _dummynode.node3;
 						sDmlOrDDL = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(sDmlOrDDL) + Borland.Delphi.Units.System.StringOfChar(gudusoft.gsqlparser.Units.lzbasetype.DmChars, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen) + sub2.token1.AsText;
-						sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + sub2.token2.AsText;
-						sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + sub2.token3.AsText;
+						sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + sub2.token2.AsText;
+						sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + sub2.token3.AsText;
 					}
 					break;
 				case 2:
@@ -142,23 +142,23 @@ namespace gudusoft.gsqlparser
 					for (int i = firstIndex;i <= lastDdlIndex; i++)
 					{
 						_dmlevent = (gudusoft.gsqlparser.TLz_DummyNode) _dummynode.list1[i];
-						sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dmlevent.token1.AsText;
+						sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dmlevent.token1.AsText;
 						if (_dmlevent.token2 != null)
 						{
-							sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dmlevent.token2.AsText;
+							sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dmlevent.token2.AsText;
 						}
 						if (i != _dummynode.list1.Count() - 1)
 						{
 							if ((((gudusoft.gsqlparser.TLz_DummyNode) _dummynode.list1[i + 1]).TokenBefore != null))
 							{
-								sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + ((gudusoft.gsqlparser.TLz_DummyNode) _dummynode.list1[i + 1]).TokenBefore.AsText;
+								sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + ((gudusoft.gsqlparser.TLz_DummyNode) _dummynode.list1[i + 1]).TokenBefore.AsText;
 							}
 						}
 					}
 					// For DDL and database events, token1 and token2 are required. token3 and
 					// token4 are optional and are written together with no separator.
-					sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token1.AsText;
-					sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token2.AsText;
+					sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token1.AsText;
+					sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token2.AsText;
 					if (_dummynode.token3 != null)
 					{
 						sDmlOrDDL = sDmlOrDDL + _dummynode.token3.AsText;
@@ -173,17 +173,17 @@ namespace gudusoft.gsqlparser
 					for (int i = firstIndex;i <= lastDatabaseIndex; i++)
 					{
 						_dmlevent = (gudusoft.gsqlparser.TLz_DummyNode) _dummynode.list1[i];
-						sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dmlevent.token1.AsText;
+						sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dmlevent.token1.AsText;
 						if (i != _dummynode.list1.Count() - 1)
 						{
 							if ((((gudusoft.gsqlparser.TLz_DummyNode) _dummynode.list1[i + 1]).TokenBefore != null))
 							{
-								sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + ((gudusoft.gsqlparser.TLz_DummyNode) _dummynode.list1[i + 1]).TokenBefore.AsText;
+								sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + ((gudusoft.gsqlparser.TLz_DummyNode) _dummynode.list1[i + 1]).TokenBefore.AsText;
 							}
 						}
 					}
-					sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token1.AsText;
-					sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token2.AsText;
+					sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token1.AsText;
+					sDmlOrDDL = sDmlOrDDL + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token2.AsText;
 					if (_dummynode.token3 != null)
 					{
 						sDmlOrDDL = sDmlOrDDL + _dummynode.token3.AsText;
@@ -193,18 +193,18 @@ namespace gudusoft.gsqlparser
 				}
 			}
 			// Trimming removes the leading separator added before the first event.
-			result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + Borland.Vcl.Units.SysUtils.Trim(sDmlOrDDL);
+			result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + Borland.Vcl.Units.SysUtils.Trim(sDmlOrDDL);
 			if (_ndOpt_whenCondition != null)
 			{
 				string sWhen;
 				_dummynode = (gudusoft.gsqlparser.TLz_DummyNode) _ndOpt_whenCondition;
 				sWhen = _dummynode.token1.AsText;
-				sWhen = sWhen + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token2.AsText;
+				sWhen = sWhen + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token2.AsText;
 				// The condition is shifted to the column just after the text already written, so
 				// its continuation lines line up under it; if sWhen is six characters wide, the
 				// shift is 7.
-				sWhen = sWhen + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(_dummynode.node1.AsText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(sWhen) + 1);
-				sWhen = sWhen + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token3.AsText;
+				sWhen = sWhen + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(_dummynode.node1.AsText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(sWhen) + 1);
+				sWhen = sWhen + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _dummynode.token3.AsText;
 				result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + Borland.Delphi.Units.System.StringOfChar(gudusoft.gsqlparser.Units.lzbasetype.DmChars, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen) + sWhen;
 			}
 			// Only one of the block and the call statement is expected; each starts on a new line.

@@ -133,7 +133,7 @@ namespace gudusoft.gsqlparser
 			{
 				// Exception init text is built only from raw tokens, the name and the expression;
 				// type, NOT NULL and the usual initializer branch are skipped by the early return.
-				result = RawTokens[0].AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + RawTokens[1].AsText + RawTokens[2].AsText + this.VarNameAsPrettyText + RawTokens[3].AsText + _declaration_expr.AsText + RawTokens[4].AsText;
+				result = RawTokens[0].AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + RawTokens[1].AsText + RawTokens[2].AsText + this.VarNameAsPrettyText + RawTokens[3].AsText + _declaration_expr.AsText + RawTokens[4].AsText;
 				if (_semicolon != null)
 				{
 					result += _semicolon.AsText;
@@ -148,7 +148,7 @@ namespace gudusoft.gsqlparser
 			{
 				// Plain variables use the raw name text, while subtype and exception init use the
 				// pretty name even in plain text.
-				result = this.VarNameAsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+				result = this.VarNameAsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 			}
 			if (_declType == TDeclStmtType.dstException)
 			{
@@ -166,7 +166,7 @@ namespace gudusoft.gsqlparser
 			// null node throws here.
 			if (IsNotNull)
 			{
-				result = result + " " + _notnullnode.RawTokens[0].AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _notnullnode.RawTokens[1].AsText;
+				result = result + " " + _notnullnode.RawTokens[0].AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _notnullnode.RawTokens[1].AsText;
 			}
 			if (_declaration_expr != null)
 			{

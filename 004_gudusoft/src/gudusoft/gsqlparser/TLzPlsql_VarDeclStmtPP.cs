@@ -50,7 +50,7 @@ namespace gudusoft.gsqlparser
 			TLzPlsql_VarDeclStmt tvar = (TLzPlsql_VarDeclStmt)(Owner);
 			if (tvar._declType == TDeclStmtType.dstExcepInit)
 			{
-				result = tvar.RawTokens[0].AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + tvar.RawTokens[1].AsPrettyText + tvar.RawTokens[2].AsPrettyText + tvar.VarNameAsPrettyText + tvar.RawTokens[3].AsPrettyText + tvar._declaration_expr.AsPrettyText + tvar.RawTokens[4].AsPrettyText;
+				result = tvar.RawTokens[0].AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + tvar.RawTokens[1].AsPrettyText + tvar.RawTokens[2].AsPrettyText + tvar.VarNameAsPrettyText + tvar.RawTokens[3].AsPrettyText + tvar._declaration_expr.AsPrettyText + tvar.RawTokens[4].AsPrettyText;
 				if (tvar._semicolon != null)
 				{
 					result += tvar._semicolon.AsPrettyText;
@@ -65,7 +65,7 @@ namespace gudusoft.gsqlparser
 			{
 				// The variable name is padded by LzFormat so names line up in a column; left
 				// alignment follows the VarAlign option.
-				result = lzbasetype.LzFormat(dummyint1, tvar.VarNameAsPrettyText, lzbasetype.gFmtOpt.VarAlign_option == TAlignOption.aloLeft) + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+				result = lzbasetype.LzFormat(dummyint1, tvar.VarNameAsPrettyText, lzbasetype.gFmtOpt.VarAlign_option == TAlignOption.aloLeft) + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 			}
 			if (tvar._declType == TDeclStmtType.dstException)
 			{
@@ -81,7 +81,7 @@ namespace gudusoft.gsqlparser
 			}
 			if (tvar.IsNotNull)
 			{
-				result = result + " " + tvar._notnullnode.RawTokens[0].AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + tvar._notnullnode.RawTokens[1].AsPrettyText;
+				result = result + " " + tvar._notnullnode.RawTokens[0].AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + tvar._notnullnode.RawTokens[1].AsPrettyText;
 			}
 			if (tvar._declaration_expr != null)
 			{

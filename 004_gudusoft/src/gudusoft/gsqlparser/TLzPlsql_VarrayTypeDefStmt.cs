@@ -37,7 +37,7 @@ namespace gudusoft.gsqlparser
 			S = "";
 			if (_ndCreateOrReplace != null)
 			{
-				S = _ndCreateOrReplace.AsText + DelphiSystem.fej(BaseType.DmChars);
+				S = _ndCreateOrReplace.AsText + DelphiSystem.CharToString(BaseType.DmChars);
 			}
 			S = S + RawTokens[0].AsText + " " + _qualified_name.AsText;
 			if (_stOid != null)
@@ -50,21 +50,21 @@ namespace gudusoft.gsqlparser
 			// [4].
 			if (_subtype == 1)
 			{
-				S = S + DelphiSystem.fej(BaseType.DmChars) + RawTokens[1].AsText;
+				S = S + DelphiSystem.CharToString(BaseType.DmChars) + RawTokens[1].AsText;
 				S = S + RawTokens[2].AsText;
 				S = S + _arraylength.AsText;
 				S = S + RawTokens[3].AsText;
-				S = S + DelphiSystem.fej(BaseType.DmChars) + RawTokens[4].AsText;
+				S = S + DelphiSystem.CharToString(BaseType.DmChars) + RawTokens[4].AsText;
 			}
 			// Layout 2: separators before [1], [2] and [5]. The length sits between [3] and [4].
 			if (_subtype == 2)
 			{
-				S = S + DelphiSystem.fej(BaseType.DmChars) + RawTokens[1].AsText;
-				S = S + DelphiSystem.fej(BaseType.DmChars) + RawTokens[2].AsText;
+				S = S + DelphiSystem.CharToString(BaseType.DmChars) + RawTokens[1].AsText;
+				S = S + DelphiSystem.CharToString(BaseType.DmChars) + RawTokens[2].AsText;
 				S = S + RawTokens[3].AsText;
 				S = S + _arraylength.AsText;
 				S = S + RawTokens[4].AsText;
-				S = S + DelphiSystem.fej(BaseType.DmChars) + RawTokens[5].AsText;
+				S = S + DelphiSystem.CharToString(BaseType.DmChars) + RawTokens[5].AsText;
 			}
 			// Any _subtype other than 1 or 2 prints no array keywords or length here. Iterate,
 			// however, still walks the layout 2 tokens.
@@ -73,7 +73,7 @@ namespace gudusoft.gsqlparser
 			{
 				// Unlike the nested-table form, a DmChars separator, not a space, joins the two
 				// NOT NULL tokens.
-				S = S + " " + _notnullnode.RawTokens[0].AsText + DelphiSystem.fej(BaseType.DmChars) + _notnullnode.RawTokens[1].AsText;
+				S = S + " " + _notnullnode.RawTokens[0].AsText + DelphiSystem.CharToString(BaseType.DmChars) + _notnullnode.RawTokens[1].AsText;
 			}
 			if (_semicolon != null)
 			{

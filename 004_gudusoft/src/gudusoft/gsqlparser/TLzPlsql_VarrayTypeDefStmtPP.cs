@@ -30,7 +30,7 @@ namespace gudusoft.gsqlparser
 				M = (TLzPlsql_VarrayTypeDefStmt) Owner;
 				if (M._ndCreateOrReplace != null)
 				{
-					S = M._ndCreateOrReplace.AsPrettyText + DelphiSystem.fej(BaseType.DmChars);
+					S = M._ndCreateOrReplace.AsPrettyText + DelphiSystem.CharToString(BaseType.DmChars);
 				}
 				S = S + M.RawTokens[0].AsPrettyText + " " + M._qualified_name.AsPrettyText;
 				if (M._stOid != null)
@@ -43,29 +43,29 @@ namespace gudusoft.gsqlparser
 				// and pretty text will disagree.
 				if (M._subtype == 1)
 				{
-					S = S + DelphiSystem.fej(BaseType.DmChars) + M.RawTokens[1].AsPrettyText;
+					S = S + DelphiSystem.CharToString(BaseType.DmChars) + M.RawTokens[1].AsPrettyText;
 					S = S + M.RawTokens[2].AsPrettyText;
 					S = S + M._arraylength.AsPrettyText;
 					S = S + M.RawTokens[3].AsPrettyText;
-					S = S + DelphiSystem.fej(BaseType.DmChars) + M.RawTokens[4].AsPrettyText;
+					S = S + DelphiSystem.CharToString(BaseType.DmChars) + M.RawTokens[4].AsPrettyText;
 				}
 				// Layout 2 reads RawTokens[5], so the owner must hold at least six raw tokens
 				// whenever _subtype is 2.
 				if (M._subtype == 2)
 				{
-					S = S + DelphiSystem.fej(BaseType.DmChars) + M.RawTokens[1].AsPrettyText;
-					S = S + DelphiSystem.fej(BaseType.DmChars) + M.RawTokens[2].AsPrettyText;
+					S = S + DelphiSystem.CharToString(BaseType.DmChars) + M.RawTokens[1].AsPrettyText;
+					S = S + DelphiSystem.CharToString(BaseType.DmChars) + M.RawTokens[2].AsPrettyText;
 					S = S + M.RawTokens[3].AsPrettyText;
 					S = S + M._arraylength.AsPrettyText;
 					S = S + M.RawTokens[4].AsPrettyText;
-					S = S + DelphiSystem.fej(BaseType.DmChars) + M.RawTokens[5].AsPrettyText;
+					S = S + DelphiSystem.CharToString(BaseType.DmChars) + M.RawTokens[5].AsPrettyText;
 				}
 				S = S + " " + M._element_type.AsPrettyText;
 				if (M._notnull)
 				{
 					// With _notnull true, _notnullnode must have two raw tokens, joined here by
 					// DmChars as in the plain text.
-					S = S + " " + M._notnullnode.RawTokens[0].AsPrettyText + DelphiSystem.fej(BaseType.DmChars) + M._notnullnode.RawTokens[1].AsPrettyText;
+					S = S + " " + M._notnullnode.RawTokens[0].AsPrettyText + DelphiSystem.CharToString(BaseType.DmChars) + M._notnullnode.RawTokens[1].AsPrettyText;
 				}
 				if (M._semicolon != null)
 				{

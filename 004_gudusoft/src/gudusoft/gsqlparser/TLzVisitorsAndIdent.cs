@@ -926,7 +926,7 @@ namespace gudusoft.gsqlparser
           {
             if (vars[j - 1] != ',')
             {
-              LStr = LStr + Borland.Delphi.Units.System.fej(vars[j - 1]);
+              LStr = LStr + Borland.Delphi.Units.System.CharToString(vars[j - 1]);
             } else
             {
               Fvars.Add(LStr);

@@ -896,7 +896,7 @@ namespace gudusoft.gsqlparser
 				if (sortToken != null)
 				{
 					
-					Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + sortToken.AsText;
+					Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + sortToken.AsText;
 				}
 			}
 			return Result;
@@ -965,7 +965,7 @@ namespace gudusoft.gsqlparser
 			if (sortToken != null)
 			{
 				
-				Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + sortToken.AsPrettyText;
+				Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + sortToken.AsPrettyText;
 			}
 			return Result;
 		}

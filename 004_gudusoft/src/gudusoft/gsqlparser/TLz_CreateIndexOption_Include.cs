@@ -55,7 +55,7 @@ namespace gudusoft.gsqlparser
 		protected internal override string GetAsPrettyText()
 		{
 			string text = this._stInclude.AsPrettyText;
-			text = text + System.fej(lzbasetype.DmChars) + this._stLparen.AsPrettyText;
+			text = text + System.CharToString(lzbasetype.DmChars) + this._stLparen.AsPrettyText;
 			text += u_nodes.ColumnlistAsPrettytext(this._lstNamelist);
 			return text + this._stRparen.AsPrettyText;
 		}
@@ -63,7 +63,7 @@ namespace gudusoft.gsqlparser
 		protected internal override string GetAsText()
 		{
 			string text = this._stInclude.AsText;
-			text = text + System.fej(lzbasetype.DmChars) + this._stLparen.AsText;
+			text = text + System.CharToString(lzbasetype.DmChars) + this._stLparen.AsText;
 			text += u_nodes.ColumnlistAsText(this._lstNamelist);
 			return text + this._stRparen.AsText;
 		}
@@ -75,7 +75,7 @@ namespace gudusoft.gsqlparser
 		protected internal override string GetAsXmlText()
 		{
 			string text = this._stInclude.AsXmlText;
-			text = text + System.fej(lzbasetype.DmChars) + this._stLparen.AsXmlText;
+			text = text + System.CharToString(lzbasetype.DmChars) + this._stLparen.AsXmlText;
 			text += sqlstatement.NamelistAsXmlText(this._lstNamelist);
 			return text + this._stRparen.AsXmlText;
 		}

@@ -64,7 +64,7 @@ namespace gudusoft.gsqlparser
 			// Each list element must be a TLz_DummyNode with token1 set; token2 and token3 are
 			// optional. A non-dummy element makes the cast yield null and the access throw.
 			string text = _stWith.AsPrettyText;
-			text += DelphiSystem.fej(lzbasetype.DmChars);
+			text += DelphiSystem.CharToString(lzbasetype.DmChars);
 			if (_stLparen != null)
 			{
 				text += _stLparen.AsPrettyText;
@@ -76,11 +76,11 @@ namespace gudusoft.gsqlparser
 				itemText += item.token1.AsPrettyText;
 				if (item.token2 != null)
 				{
-					itemText = itemText + DelphiSystem.fej(lzbasetype.DmChars) + item.token2.AsPrettyText;
+					itemText = itemText + DelphiSystem.CharToString(lzbasetype.DmChars) + item.token2.AsPrettyText;
 				}
 				if (item.token3 != null)
 				{
-					itemText = itemText + DelphiSystem.fej(lzbasetype.DmChars) + item.token3.AsPrettyText;
+					itemText = itemText + DelphiSystem.CharToString(lzbasetype.DmChars) + item.token3.AsPrettyText;
 				}
 				// The separator is taken from the next item's TokenBefore, so a separator is
 				// emitted only between items and never after the last one.
@@ -103,7 +103,7 @@ namespace gudusoft.gsqlparser
 		protected internal override string GetAsText()
 		{
 			string text = _stWith.AsText;
-			text += DelphiSystem.fej(lzbasetype.DmChars);
+			text += DelphiSystem.CharToString(lzbasetype.DmChars);
 			if (_stLparen != null)
 			{
 				text += _stLparen.AsText;
@@ -130,7 +130,7 @@ namespace gudusoft.gsqlparser
 			}
 			if (_stRparen != null)
 			{
-				text = text + DelphiSystem.fej(lzbasetype.DmChars) + _stRparen.AsText;
+				text = text + DelphiSystem.CharToString(lzbasetype.DmChars) + _stRparen.AsText;
 			}
 			return text;
 		}
@@ -138,7 +138,7 @@ namespace gudusoft.gsqlparser
 		protected internal override string GetAsXmlText()
 		{
 			string text = _stWith.AsXmlText;
-			text += DelphiSystem.fej(lzbasetype.DmChars);
+			text += DelphiSystem.CharToString(lzbasetype.DmChars);
 			if (_stLparen != null)
 			{
 				text += _stLparen.AsXmlText;
@@ -164,7 +164,7 @@ namespace gudusoft.gsqlparser
 			}
 			if (_stRparen != null)
 			{
-				text = text + DelphiSystem.fej(lzbasetype.DmChars) + _stRparen.AsXmlText;
+				text = text + DelphiSystem.CharToString(lzbasetype.DmChars) + _stRparen.AsXmlText;
 			}
 			return text;
 		}
@@ -287,15 +287,15 @@ namespace gudusoft.gsqlparser
 			string text = _stOn.AsPrettyText;
 			if (_stDefault != null)
 			{
-				text = text + DelphiSystem.fej(lzbasetype.DmChars) + _stDefault.AsPrettyText;
+				text = text + DelphiSystem.CharToString(lzbasetype.DmChars) + _stDefault.AsPrettyText;
 			}
 			else if (_stFilegroup_name != null)
 			{
-				text = text + DelphiSystem.fej(lzbasetype.DmChars) + _stFilegroup_name.AsPrettyText;
+				text = text + DelphiSystem.CharToString(lzbasetype.DmChars) + _stFilegroup_name.AsPrettyText;
 			}
 			else if (_stPartition_scheme_name != null)
 			{
-				text = text + DelphiSystem.fej(lzbasetype.DmChars) + _stPartition_scheme_name.AsPrettyText;
+				text = text + DelphiSystem.CharToString(lzbasetype.DmChars) + _stPartition_scheme_name.AsPrettyText;
 				// The partition-scheme form needs _stLparen, _stRparen and _lstColumnList all set;
 				// no null check is made here.
 				text = text + _stLparen.AsPrettyText + u_nodes.ColumnlistAsPrettytext(_lstColumnList) + _stRparen.AsPrettyText;
@@ -308,15 +308,15 @@ namespace gudusoft.gsqlparser
 			string text = _stOn.AsText;
 			if (_stDefault != null)
 			{
-				text = text + DelphiSystem.fej(lzbasetype.DmChars) + _stDefault.AsText;
+				text = text + DelphiSystem.CharToString(lzbasetype.DmChars) + _stDefault.AsText;
 			}
 			else if (_stFilegroup_name != null)
 			{
-				text = text + DelphiSystem.fej(lzbasetype.DmChars) + _stFilegroup_name.AsText;
+				text = text + DelphiSystem.CharToString(lzbasetype.DmChars) + _stFilegroup_name.AsText;
 			}
 			else if (_stPartition_scheme_name != null)
 			{
-				text = text + DelphiSystem.fej(lzbasetype.DmChars) + _stPartition_scheme_name.AsText;
+				text = text + DelphiSystem.CharToString(lzbasetype.DmChars) + _stPartition_scheme_name.AsText;
 				text = text + _stLparen.AsText + u_nodes.GetColumnListStr(_lstColumnList) + _stRparen.AsText;
 			}
 			return text;
@@ -327,15 +327,15 @@ namespace gudusoft.gsqlparser
 			string text = _stOn.AsXmlText;
 			if (_stDefault != null)
 			{
-				text = text + DelphiSystem.fej(lzbasetype.DmChars) + _stDefault.AsXmlText;
+				text = text + DelphiSystem.CharToString(lzbasetype.DmChars) + _stDefault.AsXmlText;
 			}
 			else if (_stFilegroup_name != null)
 			{
-				text = text + DelphiSystem.fej(lzbasetype.DmChars) + _stFilegroup_name.AsXmlText;
+				text = text + DelphiSystem.CharToString(lzbasetype.DmChars) + _stFilegroup_name.AsXmlText;
 			}
 			else if (_stPartition_scheme_name != null)
 			{
-				text = text + DelphiSystem.fej(lzbasetype.DmChars) + _stPartition_scheme_name.AsXmlText;
+				text = text + DelphiSystem.CharToString(lzbasetype.DmChars) + _stPartition_scheme_name.AsXmlText;
 				text = text + _stLparen.AsXmlText + sqlstatement.NamelistAsXmlText(_lstColumnList) + _stRparen.AsXmlText;
 			}
 			return text;

@@ -21,7 +21,7 @@ namespace gudusoft.gsqlparser
 
     protected internal override string GetAsText()
     {
-      string str1 = this._stOptions.AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stLparen.AsText;
+      string str1 = this._stOptions.AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stLparen.AsText;
       string str2 = "";
       // With an empty list num is -1, so the loop body never runs and only the keyword and the
       // parentheses are written.
@@ -35,7 +35,7 @@ namespace gudusoft.gsqlparser
         // text adds that separator only after a present token1.
         if (lstOption.token1 != null)
           str2 = str2 + lstOption.token1.AsText;
-        str2 = str2 + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lstOption.token2.AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lstOption.token3.AsText;
+        str2 = str2 + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lstOption.token2.AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lstOption.token3.AsText;
         // The text between items is the TokenBefore of the next item. The first item's TokenBefore
         // is therefore never written, and no line break follows the last item.
         if (index != this._lstOptions.Count() - 1)
@@ -46,28 +46,28 @@ namespace gudusoft.gsqlparser
       }
       // AdjustPos indents the option block to the printed width of the opening plus one. For
       // example, an opening 9 characters wide places continuation lines at column 10.
-      string asText = str1 + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(str2, lzbasetype.GetPPLength(str1) + 1) + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stRparen.AsText;
+      string asText = str1 + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(str2, lzbasetype.GetPPLength(str1) + 1) + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stRparen.AsText;
       return asText;
     }
 
     protected internal override string GetAsPrettyText()
     {
-      string str1 = this._stOptions.AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stLparen.AsPrettyText;
+      string str1 = this._stOptions.AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stLparen.AsPrettyText;
       string str2 = "";
       int num = this._lstOptions.Count() - 1;
       for (int index = 0; index <= num; ++index)
       {
         TLz_DummyNode lstOption = (TLz_DummyNode) this._lstOptions[index];
         if (lstOption.token1 != null)
-          str2 = str2 + lstOption.token1.AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
-        str2 = str2 + lstOption.token2.AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lstOption.token3.AsPrettyText;
+          str2 = str2 + lstOption.token1.AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
+        str2 = str2 + lstOption.token2.AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lstOption.token3.AsPrettyText;
         if (index != this._lstOptions.Count() - 1)
         {
           str2 = str2 + (this._lstOptions[index + 1] as TLz_DummyNode).TokenBefore.AsPrettyText;
           str2 = lzbasetype.PPAddLinebreak(str2);
         }
       }
-      string asPrettyText = str1 + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(str2, lzbasetype.GetPPLength(str1) + 1) + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stRparen.AsPrettyText;
+      string asPrettyText = str1 + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(str2, lzbasetype.GetPPLength(str1) + 1) + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stRparen.AsPrettyText;
       return asPrettyText;
     }
 

@@ -34,11 +34,11 @@ namespace gudusoft.gsqlparser
       {
         // Every piece is joined with the same DmChars separator, so the name list also gets a
         // separator on each side inside the parentheses.
-        result = this._stPartitioning.AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stKey.AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stLparen.AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + sqlstatement.NamelistAsPrettyText(this._lstNameList, false) + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stRparen.AsText;
+        result = this._stPartitioning.AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stKey.AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stLparen.AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + sqlstatement.NamelistAsPrettyText(this._lstNameList, false) + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stRparen.AsText;
         // _stHashing is read only when _stUsing is set, and it is read without a check, so the two
         // must be set together.
         if (this._stUsing != null)
-          result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stUsing.AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stHashing.AsText;
+          result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stUsing.AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stHashing.AsText;
       }
       else
         result = this._stReplicated.AsText;
@@ -52,9 +52,9 @@ namespace gudusoft.gsqlparser
       {
         // Same layout as GetAsText, built from each token's pretty text. Keep the two methods in
         // step.
-        result = this._stPartitioning.AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stKey.AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stLparen.AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + sqlstatement.NamelistAsPrettyText(this._lstNameList, false) + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stRparen.AsPrettyText;
+        result = this._stPartitioning.AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stKey.AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stLparen.AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + sqlstatement.NamelistAsPrettyText(this._lstNameList, false) + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stRparen.AsPrettyText;
         if (this._stUsing != null)
-          result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stUsing.AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stHashing.AsPrettyText;
+          result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stUsing.AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stHashing.AsPrettyText;
       }
       else
         result = this._stReplicated.AsPrettyText;

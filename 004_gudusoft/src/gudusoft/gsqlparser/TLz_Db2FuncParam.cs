@@ -21,22 +21,22 @@ namespace gudusoft.gsqlparser
 			// with a separator.
 			if (_stInOut != null)
 			{
-				result = _stInOut.AsText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
+				result = _stInOut.AsText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
 			}
 			if (_stparameter_name != null)
 			{
-				result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stparameter_name.AsText;
+				result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stparameter_name.AsText;
 			}
 			// _ndTypename is read without a null check, so it must be set before text is built.
 			// The direction, name, AS and LOCATOR parts are optional.
-			result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndTypename.AsText;
+			result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndTypename.AsText;
 			if (_stAs != null)
 			{
-				result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stAs.AsText;
+				result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stAs.AsText;
 			}
 			if (_stLocator != null)
 			{
-				result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLocator.AsText;
+				result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLocator.AsText;
 			}
 			return result;
 		}
@@ -47,20 +47,20 @@ namespace gudusoft.gsqlparser
 			result = "";
 			if (_stInOut != null)
 			{
-				result = _stInOut.AsPrettyText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
+				result = _stInOut.AsPrettyText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
 			}
 			if (_stparameter_name != null)
 			{
-				result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stparameter_name.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stparameter_name.AsPrettyText;
 			}
-			result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndTypename.AsPrettyText;
+			result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndTypename.AsPrettyText;
 			if (_stAs != null)
 			{
-				result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stAs.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stAs.AsPrettyText;
 			}
 			if (_stLocator != null)
 			{
-				result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLocator.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLocator.AsPrettyText;
 			}
 			return result;
 		}

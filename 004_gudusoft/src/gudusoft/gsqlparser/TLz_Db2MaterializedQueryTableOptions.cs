@@ -37,26 +37,26 @@ namespace gudusoft.gsqlparser
       switch (this._kind)
       {
         case 1:
-          str = this._stWith.AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stNo.AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stData.AsText;
+          str = this._stWith.AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stNo.AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stData.AsText;
           break;
         case 2:
           // Kind 2 reads all five tokens without null checks.
-          str = this._stData.AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stInitially.AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stDeferred.AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stRefresh.AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stRefreshStyle.AsText;
+          str = this._stData.AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stInitially.AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stDeferred.AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stRefresh.AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stRefreshStyle.AsText;
           // These optional parts are cast with "as". They must be TLz_DummyNode with all three
           // tokens set, or the token read fails.
           if (this._ndEnableQueryOptimization != null)
           {
-            str = str + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + (this._ndEnableQueryOptimization as TLz_DummyNode).token1.AsText;
-            str = str + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + (this._ndEnableQueryOptimization as TLz_DummyNode).token2.AsText;
-            str = str + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + (this._ndEnableQueryOptimization as TLz_DummyNode).token3.AsText;
+            str = str + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + (this._ndEnableQueryOptimization as TLz_DummyNode).token1.AsText;
+            str = str + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + (this._ndEnableQueryOptimization as TLz_DummyNode).token2.AsText;
+            str = str + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + (this._ndEnableQueryOptimization as TLz_DummyNode).token3.AsText;
           }
           // The maintained-by part always follows the optimization part, in text and in Iterate
           // alike.
           if (this._ndMaintaindeBy != null)
           {
-            str = str + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + (this._ndMaintaindeBy as TLz_DummyNode).token1.AsText;
-            str = str + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + (this._ndMaintaindeBy as TLz_DummyNode).token2.AsText;
-            str = str + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + (this._ndMaintaindeBy as TLz_DummyNode).token3.AsText;
+            str = str + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + (this._ndMaintaindeBy as TLz_DummyNode).token1.AsText;
+            str = str + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + (this._ndMaintaindeBy as TLz_DummyNode).token2.AsText;
+            str = str + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + (this._ndMaintaindeBy as TLz_DummyNode).token3.AsText;
           }
           break;
       }
@@ -69,23 +69,23 @@ namespace gudusoft.gsqlparser
       switch (this._kind)
       {
         case 1:
-          str = this._stWith.AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stNo.AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stData.AsPrettyText;
+          str = this._stWith.AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stNo.AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stData.AsPrettyText;
           break;
         case 2:
           // Pretty form of the same two layouts. Any change here must be mirrored in GetAsText and
           // Iterate.
-          str = this._stData.AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stInitially.AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stDeferred.AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stRefresh.AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stRefreshStyle.AsPrettyText;
+          str = this._stData.AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stInitially.AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stDeferred.AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stRefresh.AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stRefreshStyle.AsPrettyText;
           if (this._ndEnableQueryOptimization != null)
           {
-            str = str + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + (this._ndEnableQueryOptimization as TLz_DummyNode).token1.AsPrettyText;
-            str = str + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + (this._ndEnableQueryOptimization as TLz_DummyNode).token2.AsPrettyText;
-            str = str + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + (this._ndEnableQueryOptimization as TLz_DummyNode).token3.AsPrettyText;
+            str = str + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + (this._ndEnableQueryOptimization as TLz_DummyNode).token1.AsPrettyText;
+            str = str + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + (this._ndEnableQueryOptimization as TLz_DummyNode).token2.AsPrettyText;
+            str = str + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + (this._ndEnableQueryOptimization as TLz_DummyNode).token3.AsPrettyText;
           }
           if (this._ndMaintaindeBy != null)
           {
-            str = str + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + (this._ndMaintaindeBy as TLz_DummyNode).token1.AsPrettyText;
-            str = str + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + (this._ndMaintaindeBy as TLz_DummyNode).token2.AsPrettyText;
-            str = str + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + (this._ndMaintaindeBy as TLz_DummyNode).token3.AsPrettyText;
+            str = str + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + (this._ndMaintaindeBy as TLz_DummyNode).token1.AsPrettyText;
+            str = str + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + (this._ndMaintaindeBy as TLz_DummyNode).token2.AsPrettyText;
+            str = str + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + (this._ndMaintaindeBy as TLz_DummyNode).token3.AsPrettyText;
           }
           break;
       }

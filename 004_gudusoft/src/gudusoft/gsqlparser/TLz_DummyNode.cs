@@ -247,31 +247,31 @@ namespace gudusoft.gsqlparser
 			}
 			if (token2 != null)
 			{
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + token2.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + token2.AsPrettyText;
 			}
 			if (token3 != null)
 			{
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + token3.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + token3.AsPrettyText;
 			}
 			if (token4 != null)
 			{
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + token4.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + token4.AsPrettyText;
 			}
 			if (token5 != null)
 			{
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + token5.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + token5.AsPrettyText;
 			}
 			if (token6 != null)
 			{
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + token6.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + token6.AsPrettyText;
 			}
 			if (token7 != null)
 			{
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + token7.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + token7.AsPrettyText;
 			}
 			if (token8 != null)
 			{
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + token8.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + token8.AsPrettyText;
 			}
 			return result;
 		}

@@ -109,7 +109,7 @@ namespace gudusoft.gsqlparser
 						s = ((TLz_Node)this[i]).AsText;
 						// Each item is preceded by the DmChars separator, including the first, so
 						// a non-empty result always starts with that separator.
-						result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + s;
+						result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + s;
 						// The text between item i and item i+1 comes from item i+1's TokenBefore
 						// when it has one, otherwise a comma. For three items A, B, C with no
 						// TokenBefore, the result is sep A , sep B , sep C.

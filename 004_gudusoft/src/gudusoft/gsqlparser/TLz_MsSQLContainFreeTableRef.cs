@@ -75,28 +75,28 @@ namespace gudusoft.gsqlparser
 		protected internal override string GetAsText()
 		{string result;
 			result =  _stTable.AsText;
-			result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stLparen.AsText;
-			result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _ndTableName.AsText;
-			result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stComa1.AsText;
-			result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _ndColumns.AsText;
-			result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stComa2.AsText;
-			result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _ndSearchConditoin.AsText;
+			result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stLparen.AsText;
+			result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _ndTableName.AsText;
+			result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stComa1.AsText;
+			result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _ndColumns.AsText;
+			result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stComa2.AsText;
+			result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _ndSearchConditoin.AsText;
 			// The language part is present only when _ndLang is set; it must then be a
 			// TLz_DummyNode holding the language keyword and its value in token1 and token2, and
 			// _stComa3 must be set.
 			if ( _ndLang!=null )
 			{
-				result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stComa3.AsText;
-				result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + ( _ndLang as TLz_DummyNode ).token1.AsText;
-				result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + ( _ndLang as TLz_DummyNode ).token2.AsText;
+				result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stComa3.AsText;
+				result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + ( _ndLang as TLz_DummyNode ).token1.AsText;
+				result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + ( _ndLang as TLz_DummyNode ).token2.AsText;
 			}
 			// The rank part depends on _stRank alone, so _stComa4 must be set whenever _stRank is.
 			if ( _stRank!=null )
 			{
-				result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stComa4.AsText;
-				result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stRank.AsText;
+				result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stComa4.AsText;
+				result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stRank.AsText;
 			}
-			result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stRparen.AsText;
+			result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stRparen.AsText;
  return result; }
 
 		/// <summary>
@@ -105,24 +105,24 @@ namespace gudusoft.gsqlparser
 		protected internal override string GetAsPrettyText()
 		{string result;
 			result =  _stTable.AsPrettyText;
-			result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stLparen.AsPrettyText;
-			result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _ndTableName.AsPrettyText;
-			result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stComa1.AsPrettyText;
-			result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _ndColumns.AsPrettyText;
-			result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stComa2.AsPrettyText;
-			result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _ndSearchConditoin.AsPrettyText;
+			result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stLparen.AsPrettyText;
+			result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _ndTableName.AsPrettyText;
+			result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stComa1.AsPrettyText;
+			result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _ndColumns.AsPrettyText;
+			result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stComa2.AsPrettyText;
+			result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _ndSearchConditoin.AsPrettyText;
 			if ( _ndLang!=null )
 			{
-				result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stComa3.AsPrettyText;
-				result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + ( _ndLang as TLz_DummyNode ).token1.AsPrettyText;
-				result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + ( _ndLang as TLz_DummyNode ).token2.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stComa3.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + ( _ndLang as TLz_DummyNode ).token1.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + ( _ndLang as TLz_DummyNode ).token2.AsPrettyText;
 			}
 			if ( _stRank!=null )
 			{
-				result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stComa4.AsPrettyText;
-				result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stRank.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stComa4.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stRank.AsPrettyText;
 			}
-			result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stRparen.AsPrettyText;
+			result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + _stRparen.AsPrettyText;
  return result; }
 
 		public TLz_MsSQLContainFreeTableRef(TLzComponent AOwner):

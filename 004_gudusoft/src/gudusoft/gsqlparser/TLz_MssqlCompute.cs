@@ -225,7 +225,7 @@ namespace gudusoft.gsqlparser
 
             // The keyword is followed by the formatter's separator characters, and the body is
             // shifted by the keyword length plus one.
-            result = RawTokens[0].AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) 
+            result = RawTokens[0].AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) 
                         +lzbasetype.AdjustPos(result, lzbasetype.GetPPLength(RawTokens[0].AsPrettyText) + 1);
             return result;
         }

@@ -77,21 +77,21 @@ namespace gudusoft.gsqlparser
 				case 1:
 				{
 					string text = this._stOn.AsText;
-					text = text + System.fej(lzbasetype.DmChars) + this._stFileGroup.AsText;
+					text = text + System.CharToString(lzbasetype.DmChars) + this._stFileGroup.AsText;
 					result = text;
 					return result;
 				}
 				case 2:
 				{
 					string text = this._stOn.AsText;
-					text = text + System.fej(lzbasetype.DmChars) + this._stDefault.AsText;
+					text = text + System.CharToString(lzbasetype.DmChars) + this._stDefault.AsText;
 					result = text;
 					return result;
 				}
 				case 3:
 				{
 					string text = this._stOn.AsText;
-					text = text + System.fej(lzbasetype.DmChars) + this._ndPartitionSchemeName.AsText;
+					text = text + System.CharToString(lzbasetype.DmChars) + this._ndPartitionSchemeName.AsText;
 					text += this._stLparen.AsText;
 					text += this._ndpartitionColumnName.AsText;
 					text += this._stRparen.AsText;
@@ -101,7 +101,7 @@ namespace gudusoft.gsqlparser
 				case 4:
 				{
 					string text = this._stLock.AsText;
-					text = text + System.fej(lzbasetype.DmChars) + this._stLockIdent.AsText;
+					text = text + System.CharToString(lzbasetype.DmChars) + this._stLockIdent.AsText;
 					result = text;
 					return result;
 				}
@@ -123,21 +123,21 @@ namespace gudusoft.gsqlparser
 			case 1:
 			{
 				string text = this._stOn.AsPrettyText;
-				text = text + System.fej(lzbasetype.DmChars) + this._stFileGroup.AsPrettyText;
+				text = text + System.CharToString(lzbasetype.DmChars) + this._stFileGroup.AsPrettyText;
 				result = text;
 				break;
 			}
 			case 2:
 			{
 				string text = this._stOn.AsPrettyText;
-				text = text + System.fej(lzbasetype.DmChars) + this._stDefault.AsPrettyText;
+				text = text + System.CharToString(lzbasetype.DmChars) + this._stDefault.AsPrettyText;
 				result = text;
 				break;
 			}
 			case 3:
 			{
 				string text = this._stOn.AsPrettyText;
-				text = text + System.fej(lzbasetype.DmChars) + this._ndPartitionSchemeName.AsPrettyText;
+				text = text + System.CharToString(lzbasetype.DmChars) + this._ndPartitionSchemeName.AsPrettyText;
 				text += this._stLparen.AsPrettyText;
 				text += this._ndpartitionColumnName.AsPrettyText;
 				text += this._stRparen.AsPrettyText;
@@ -147,7 +147,7 @@ namespace gudusoft.gsqlparser
 			case 4:
 			{
 				string text = this._stLock.AsPrettyText;
-				text = text + System.fej(lzbasetype.DmChars) + this._stLockIdent.AsPrettyText;
+				text = text + System.CharToString(lzbasetype.DmChars) + this._stLockIdent.AsPrettyText;
 				result = text;
 				break;
 			}

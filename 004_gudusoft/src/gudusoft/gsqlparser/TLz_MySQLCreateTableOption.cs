@@ -28,25 +28,25 @@ namespace gudusoft.gsqlparser
         // A separator goes before token2 only when something precedes it, so a name that starts at
         // token2 has no leading separator.
         if ((str != null ? str.Length : 0) > 0)
-          str += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+          str += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
         str += this._ndName.token2.AsText;
       }
       // token3 always gets a separator in front, even when nothing precedes it, so the text can
       // then start with a separator.
       if (this._ndName.token3 != null)
-        str = str + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._ndName.token3.AsText;
+        str = str + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._ndName.token3.AsText;
       if (this._stEqual != null)
-        str = str + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stEqual.AsText;
+        str = str + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stEqual.AsText;
       // With list1 set, the value is token1, the list and token2 joined with no separators between
       // them. Otherwise token1 alone is written. token1 is read in both cases without a check.
       if (this._ndValue.list1 != null)
       {
-        str = str + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._ndValue.token1.AsText;
+        str = str + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._ndValue.token1.AsText;
         str += sqlstatement.NamelistAsPrettyText(this._ndValue.list1, false);
         str += this._ndValue.token2.AsText;
       }
       else
-        str = str + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._ndValue.token1.AsText;
+        str = str + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._ndValue.token1.AsText;
       return str;
     }
 
@@ -58,21 +58,21 @@ namespace gudusoft.gsqlparser
       if (this._ndName.token2 != null)
       {
         if ((str != null ? str.Length : 0) > 0)
-          str += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+          str += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
         str += this._ndName.token2.AsPrettyText;
       }
       if (this._ndName.token3 != null)
-        str = str + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._ndName.token3.AsPrettyText;
+        str = str + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._ndName.token3.AsPrettyText;
       if (this._stEqual != null)
-        str = str + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._stEqual.AsPrettyText;
+        str = str + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._stEqual.AsPrettyText;
       if (this._ndValue.list1 != null)
       {
-        str = str + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._ndValue.token1.AsPrettyText;
+        str = str + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._ndValue.token1.AsPrettyText;
         str += sqlstatement.NamelistAsPrettyText(this._ndValue.list1, false);
         str += this._ndValue.token2.AsPrettyText;
       }
       else
-        str = str + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this._ndValue.token1.AsPrettyText;
+        str = str + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this._ndValue.token1.AsPrettyText;
       return str;
     }
 

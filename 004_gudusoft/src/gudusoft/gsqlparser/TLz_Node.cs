@@ -1907,7 +1907,7 @@ namespace gudusoft.gsqlparser
                 }
                 else if (plfcomma == TLinefeedsCommaOption.lfbeforeCommaWithSpace)
                 {
-                    text = (lzbasetype.PPAddLinebreak(text) + pcomma) + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                    text = (lzbasetype.PPAddLinebreak(text) + pcomma) + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                 }
                 else
                 {
@@ -2288,7 +2288,7 @@ namespace gudusoft.gsqlparser
         {
             if (pToken.Container == null)
             {
-                pSqltext = pSqltext + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + pToken.AsText;
+                pSqltext = pSqltext + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + pToken.AsText;
             }
             else
             {
@@ -2312,7 +2312,7 @@ namespace gudusoft.gsqlparser
                             TTokenType tokenType = token.TokenType;
                             if ((tokenType == TTokenType.ttDoublehyphenComment) || (tokenType == TTokenType.ttSlashStarComment))
                             {
-                                pSqltext = pSqltext + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                                pSqltext = pSqltext + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                             }
                             else
                             {

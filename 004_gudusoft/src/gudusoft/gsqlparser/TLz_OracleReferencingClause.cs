@@ -21,14 +21,14 @@ namespace gudusoft.gsqlparser
             for (int index = 0; index <= lastIndex; index++)
             {
                 TLz_DummyNode node = this._lstReferenceList[index] as TLz_DummyNode;
-                text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + node.token1.AsText;
+                text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + node.token1.AsText;
                 // token2 is left out when null. An entry with token1, token2 and node1 yields
                 // three items, each preceded by the separator.
                 if (node.token2 != null)
                 {
-                    text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + node.token2.AsText;
+                    text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + node.token2.AsText;
                 }
-                text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + node.node1.AsText;
+                text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + node.node1.AsText;
             }
             return text;
         }
@@ -43,12 +43,12 @@ namespace gudusoft.gsqlparser
             for (int index = 0; index <= lastIndex; index++)
             {
                 TLz_DummyNode node = this._lstReferenceList[index] as TLz_DummyNode;
-                text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + node.token1.AsPrettyText;
+                text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + node.token1.AsPrettyText;
                 if (node.token2 != null)
                 {
-                    text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + node.token2.AsPrettyText;
+                    text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + node.token2.AsPrettyText;
                 }
-                text = text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + node.node1.AsPrettyText;
+                text = text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + node.node1.AsPrettyText;
             }
             return text;
         }

@@ -70,24 +70,24 @@ namespace gudusoft.gsqlparser
                         }
                         if (useOp != null)
                         {
-                            Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + (useOp.AsText);
+                            Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + (useOp.AsText);
                         }
                         if (_usenulls.int1 != 0)
                         {
-                            Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + (_usenulls.RawTokens[0].AsText);
-                            Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + (_usenulls.RawTokens[1].AsText);
+                            Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + (_usenulls.RawTokens[0].AsText);
+                            Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + (_usenulls.RawTokens[1].AsText);
                         }
                     break;
                     case 2:
                         Result = _stOrder.AsText;
-                        Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + (_stof.AsText);
-                        Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + (_ndTablename.AsText);
+                        Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + (_stof.AsText);
+                        Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + (_ndTablename.AsText);
                     break;
                     case 3:
                         // Result is still empty here, so appending equals assigning the _stInput
                         // text.
                         Result = Result + (_stInput.AsText);
-                        Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + (_stSequence.AsText);
+                        Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + (_stSequence.AsText);
                     break;
                 }
                 return Result;
@@ -106,22 +106,22 @@ namespace gudusoft.gsqlparser
                         }
                         if (useOp != null)
                         {
-                            Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + (useOp.AsPrettyText);
+                            Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + (useOp.AsPrettyText);
                         }
                         if (_usenulls.int1 != 0)
                         {
-                            Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + (_usenulls.RawTokens[0].AsPrettyText);
-                            Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + (_usenulls.RawTokens[1].AsPrettyText);
+                            Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + (_usenulls.RawTokens[0].AsPrettyText);
+                            Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + (_usenulls.RawTokens[1].AsPrettyText);
                         }
                     break;
                     case 2:
                         Result = _stOrder.AsPrettyText;
-                        Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + (_stof.AsPrettyText);
-                        Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + (_ndTablename.AsPrettyText);
+                        Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + (_stof.AsPrettyText);
+                        Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + (_ndTablename.AsPrettyText);
                     break;
                     case 3:
                         Result = Result + (_stInput.AsPrettyText);
-                        Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + (_stSequence.AsPrettyText);
+                        Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + (_stSequence.AsPrettyText);
                     break;
                 }
                 return Result;

@@ -163,28 +163,28 @@ namespace gudusoft.gsqlparser
 		if (_stPartition != null)
 		{
 			Result = _stPartition.AsText;
-			if (_stBy!=null) Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stBy.AsText;
-			Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLparen1.AsText;
-			Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndExpr1.AsText;
-			Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRparen1.AsText;
+			if (_stBy!=null) Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stBy.AsText;
+			Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLparen1.AsText;
+			Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndExpr1.AsText;
+			Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRparen1.AsText;
 		}
 		if (_stSample!=null)
 		{
 			// A separator goes in only if the partition part already wrote text, so a sample
 			// clause alone does not start with a separator.
-			if ((Result!=null?Result.Length:0)> 0) Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
+			if ((Result!=null?Result.Length:0)> 0) Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
 			Result = Result + _stSample.AsText;
-			if (_stBlock!=null) Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stBlock.AsText;
-			Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLparen2.AsText;
-			Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndExpr2.AsText;
-			Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRparen2.AsText;
+			if (_stBlock!=null) Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stBlock.AsText;
+			Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLparen2.AsText;
+			Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndExpr2.AsText;
+			Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRparen2.AsText;
 			// When _stSeed is set, _stLparen3, _ndExpr3 and _stRparen3 must be set as well.
 			if (_stSeed!=null)
 			{
-				Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stSeed.AsText;
-				Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLparen3.AsText;
-				Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndExpr3.AsText;
-				Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRparen3.AsText;
+				Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stSeed.AsText;
+				Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLparen3.AsText;
+				Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndExpr3.AsText;
+				Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRparen3.AsText;
 			}
 		}
 				break;
@@ -195,16 +195,16 @@ namespace gudusoft.gsqlparser
                 // PERCENT)", counting the separator as one space.
                 case gudusoft.gsqlparser.TDbVendor.DbVMssql:
 		Result = _stTableSample.AsText;
-		if (_stSystem!=null) Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stSystem.AsText;
+		if (_stSystem!=null) Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stSystem.AsText;
 		Result = Result + _stLparen1.AsText;
 		Result = Result + _stSampleNumber.AsText;
-		Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stPercentOrRows.AsText;
+		Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stPercentOrRows.AsText;
 		Result = Result + _stRparen1.AsText;
 		// The repeat part is keyed on _stRepeatable. Once it is set, _stLparen2, _stRepeatSeed and
 		// _stRparen2 are read without null checks.
 		if (_stRepeatable!=null)
 		{
-		    Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRepeatable.AsText;
+		    Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRepeatable.AsText;
 		    Result = Result + _stLparen2.AsText;
 		    Result = Result + _stRepeatSeed.AsText;
 		    Result = Result + _stRparen2.AsText;
@@ -215,19 +215,19 @@ namespace gudusoft.gsqlparser
                 // SYSTEM are each optional and are checked separately.
                 case gudusoft.gsqlparser.TDbVendor.DbVDB2:
 		Result = _stTableSample.AsText;
-		if (_stBernoulli!=null) Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stBernoulli.AsText;
-		if (_stSystem!=null) Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stSystem.AsText;
-		Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLparen1.AsText;
-		Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndExpr1.AsText;
-		Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRparen1.AsText;
+		if (_stBernoulli!=null) Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stBernoulli.AsText;
+		if (_stSystem!=null) Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stSystem.AsText;
+		Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLparen1.AsText;
+		Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndExpr1.AsText;
+		Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRparen1.AsText;
 		// The repeat part here is keyed on _ndExpr2, not on _stRepeatable. Whenever _ndExpr2 is
 		// set, _stRepeatable, _stLparen2 and _stRparen2 must be set too.
 		if (_ndExpr2!=null)
 		{
-		    Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRepeatable.AsText;
-		    Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLparen2.AsText;
-		    Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndExpr2.AsText;
-		    Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRparen2.AsText;
+		    Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRepeatable.AsText;
+		    Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLparen2.AsText;
+		    Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndExpr2.AsText;
+		    Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRparen2.AsText;
 		}
                 break;
             }
@@ -247,38 +247,38 @@ namespace gudusoft.gsqlparser
 		if (_stPartition != null)
 		{
 			Result = _stPartition.AsPrettyText;
-			if (_stBy!=null) Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stBy.AsPrettyText;
-			Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLparen1.AsPrettyText;
-			Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndExpr1.AsPrettyText;
-			Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRparen1.AsPrettyText;
+			if (_stBy!=null) Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stBy.AsPrettyText;
+			Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLparen1.AsPrettyText;
+			Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndExpr1.AsPrettyText;
+			Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRparen1.AsPrettyText;
 		}
 		if (_stSample!=null)
 		{
-			if ((Result!=null?Result.Length:0)> 0) Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
+			if ((Result!=null?Result.Length:0)> 0) Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
 			Result = Result + _stSample.AsPrettyText;
-			if (_stBlock!=null) Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stBlock.AsPrettyText;
-			Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLparen2.AsPrettyText;
-			Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndExpr2.AsPrettyText;
-			Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRparen2.AsPrettyText;
+			if (_stBlock!=null) Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stBlock.AsPrettyText;
+			Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLparen2.AsPrettyText;
+			Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndExpr2.AsPrettyText;
+			Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRparen2.AsPrettyText;
 			if (_stSeed!=null)
 			{
-				Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stSeed.AsPrettyText;
-				Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLparen3.AsPrettyText;
-				Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndExpr3.AsPrettyText;
-				Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRparen3.AsPrettyText;
+				Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stSeed.AsPrettyText;
+				Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLparen3.AsPrettyText;
+				Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndExpr3.AsPrettyText;
+				Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRparen3.AsPrettyText;
 			}
 		}
                 break;
                 case gudusoft.gsqlparser.TDbVendor.DbVMssql:
 		Result = _stTableSample.AsPrettyText;
-		if (_stSystem!=null) Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stSystem.AsPrettyText;
+		if (_stSystem!=null) Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stSystem.AsPrettyText;
 		Result = Result + _stLparen1.AsPrettyText;
 		Result = Result + _stSampleNumber.AsPrettyText;
-		Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stPercentOrRows.AsPrettyText;
+		Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stPercentOrRows.AsPrettyText;
 		Result = Result + _stRparen1.AsPrettyText;
 		if (_stRepeatable!=null)
 		{
-		    Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRepeatable.AsPrettyText;
+		    Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRepeatable.AsPrettyText;
 		    Result = Result + _stLparen2.AsPrettyText;
 		    Result = Result + _stRepeatSeed.AsPrettyText;
 		    Result = Result + _stRparen2.AsPrettyText;
@@ -286,17 +286,17 @@ namespace gudusoft.gsqlparser
                 break;
                 case gudusoft.gsqlparser.TDbVendor.DbVDB2:
 		Result = _stTableSample.AsPrettyText;
-		if (_stBernoulli!=null) Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stBernoulli.AsPrettyText;
-		if (_stSystem!=null) Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stSystem.AsPrettyText;
-		Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLparen1.AsPrettyText;
-		Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndExpr1.AsPrettyText;
-		Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRparen1.AsPrettyText;
+		if (_stBernoulli!=null) Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stBernoulli.AsPrettyText;
+		if (_stSystem!=null) Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stSystem.AsPrettyText;
+		Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLparen1.AsPrettyText;
+		Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndExpr1.AsPrettyText;
+		Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRparen1.AsPrettyText;
 		if (_ndExpr2!=null)
 		{
-		    Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRepeatable.AsPrettyText;
-		    Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLparen2.AsPrettyText;
-		    Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndExpr2.AsPrettyText;
-		    Result = Result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRparen2.AsPrettyText;
+		    Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRepeatable.AsPrettyText;
+		    Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stLparen2.AsPrettyText;
+		    Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndExpr2.AsPrettyText;
+		    Result = Result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRparen2.AsPrettyText;
 		}
                 break;
             }

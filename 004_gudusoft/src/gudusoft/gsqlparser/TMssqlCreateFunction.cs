@@ -46,7 +46,7 @@ namespace gudusoft.gsqlparser
             // parenthesis, 2 for the closing parenthesis and 3 for RETURNS, and BuildSql,
             // p3_linebreak and Iterate all depend on this layout.
             parameters = functionint._col.AsText + " " + functionint.RawTokens[0].AsText;
-            parameters = parameters + fej(lzbasetype.DmChars) + functionint._functionname.AsText;
+            parameters = parameters + CharToString(lzbasetype.DmChars) + functionint._functionname.AsText;
             string wrapparameters = "";
             if ((this.procedure_parameters_declaration != null) && (this.procedure_parameters_declaration.Count() > 0))
             {
@@ -73,7 +73,7 @@ namespace gudusoft.gsqlparser
             }
             else
             {
-                parameters = parameters + functionint.RawTokens[1].AsText + fej(lzbasetype.DmChars) + functionint.RawTokens[2].AsText;
+                parameters = parameters + functionint.RawTokens[1].AsText + CharToString(lzbasetype.DmChars) + functionint.RawTokens[2].AsText;
             }
 
             parameters = lzbasetype.PPAddLinebreak(parameters) + functionint.RawTokens[3].AsText;
@@ -83,13 +83,13 @@ namespace gudusoft.gsqlparser
             // table tokens are used instead, and nothing is written when tablevar is null.
             if (this.functiontype == TLzUDFType.uftScalar)
             {
-                parameters = parameters + fej(lzbasetype.DmChars) + returntype.AsText;
+                parameters = parameters + CharToString(lzbasetype.DmChars) + returntype.AsText;
             }
             else if (this.tablevar != null)
             {
                 if (this.functiontype == TLzUDFType.uftInlineTableValued)
                 {
-                    parameters = parameters + fej(lzbasetype.DmChars) + tablevar.RawTokens[0].AsText;
+                    parameters = parameters + CharToString(lzbasetype.DmChars) + tablevar.RawTokens[0].AsText;
                 }
                 else if (this.functiontype == TLzUDFType.uftMultiStatementTableValued)
                 {
@@ -97,8 +97,8 @@ namespace gudusoft.gsqlparser
                     // variable, TABLE, the opening parenthesis and the closing parenthesis. The
                     // column list is rebuilt from Table.Fields, which analyzeElementList filled
                     // during parsing.
-                    parameters = parameters + fej(lzbasetype.DmChars) + tablevar.RawTokens[0].AsText;
-                    parameters = parameters + fej(lzbasetype.DmChars) + tablevar.RawTokens[1].AsText;
+                    parameters = parameters + CharToString(lzbasetype.DmChars) + tablevar.RawTokens[0].AsText;
+                    parameters = parameters + CharToString(lzbasetype.DmChars) + tablevar.RawTokens[1].AsText;
                     parameters = parameters + tablevar.RawTokens[2].AsText;
                     wrapparameters = "";
                     {

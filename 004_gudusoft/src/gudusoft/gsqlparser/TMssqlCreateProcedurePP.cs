@@ -157,7 +157,7 @@ namespace gudusoft.gsqlparser
                                         }
                                         else if (TLinefeedsCommaOption.lfbeforeCommaWithSpace == lzbasetype.gFmtOpt.Parameters_Comma)
                                         {
-                                            wrapparameters = lzbasetype.PPAddLinebreak(wrapparameters) + tokenbetetween + fej(lzbasetype.DmChars);
+                                            wrapparameters = lzbasetype.PPAddLinebreak(wrapparameters) + tokenbetetween + CharToString(lzbasetype.DmChars);
                                         }
                                         else
                                         {
@@ -181,7 +181,7 @@ namespace gudusoft.gsqlparser
                         }
                         else
                         {
-                            headerline = headerline + fej(lzbasetype.DmChars) + procedureint.RawTokens[nindex + 1].AsPrettyText;
+                            headerline = headerline + CharToString(lzbasetype.DmChars) + procedureint.RawTokens[nindex + 1].AsPrettyText;
                         }
                     }
                     else if ((wrapparameters?.Length ?? 0) > 0)
@@ -208,7 +208,7 @@ namespace gudusoft.gsqlparser
                                 headerline = headerline + procedureint._opt_createprocedure_forrep_node.RawTokens[i].AsPrettyText;
                                 if (i != procedureint._opt_createprocedure_forrep_node.RawTokens.Count() - 1)
                                 {
-                                    headerline = headerline + fej(lzbasetype.DmChars);
+                                    headerline = headerline + CharToString(lzbasetype.DmChars);
                                 }
                             }
                         }
@@ -220,8 +220,8 @@ namespace gudusoft.gsqlparser
                     if (procedureint._stExternal != null)
                     {
                         headerline = lzbasetype.PPAddLinebreak(headerline) + procedureint._stExternal.AsPrettyText;
-                        headerline = headerline + fej(lzbasetype.DmChars) + procedureint._stName.AsPrettyText;
-                        headerline = headerline + fej(lzbasetype.DmChars) + procedureint._ndMethodName.AsPrettyText;
+                        headerline = headerline + CharToString(lzbasetype.DmChars) + procedureint._stName.AsPrettyText;
+                        headerline = headerline + CharToString(lzbasetype.DmChars) + procedureint._ndMethodName.AsPrettyText;
                     }
 
                     parameters = "";

@@ -188,10 +188,10 @@ namespace gudusoft.gsqlparser
 		{
 			// The separator after the name is always added, so WITH AS adds a second one before
 			// its token.
-			string text = _var_name.AsText + DelphiSystem.fej(lzbasetype.DmChars);
+			string text = _var_name.AsText + DelphiSystem.CharToString(lzbasetype.DmChars);
 			if (_withas != null)
 			{
-				text = text + DelphiSystem.fej(lzbasetype.DmChars) + _withas.AsText + DelphiSystem.fej(lzbasetype.DmChars);
+				text = text + DelphiSystem.CharToString(lzbasetype.DmChars) + _withas.AsText + DelphiSystem.CharToString(lzbasetype.DmChars);
 			}
 			TLzDeclareVarType vartype = _vartype;
 			if (vartype == TLzDeclareVarType.dvtGeneric || vartype == TLzDeclareVarType.dvtTableVariable)
@@ -201,8 +201,8 @@ namespace gudusoft.gsqlparser
 				text += lzbasetype.AdjustPos(_datatype.AsText, lzbasetype.GetPPLength(text));
 				if (_ndValue != null)
 				{
-					text = text + DelphiSystem.fej(lzbasetype.DmChars) + _stEqual.AsText;
-					text = text + DelphiSystem.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(_ndValue.AsText, lzbasetype.GetPPLength(text));
+					text = text + DelphiSystem.CharToString(lzbasetype.DmChars) + _stEqual.AsText;
+					text = text + DelphiSystem.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(_ndValue.AsText, lzbasetype.GetPPLength(text));
 				}
 			}
 			if (_vartype == TLzDeclareVarType.dvtTable)
@@ -437,7 +437,7 @@ namespace gudusoft.gsqlparser
 				// RawTokens[1] sits between the cursor name (and optional ANSI option) and the
 				// cursor options; RawTokens[2] comes before the SELECT. Both indices assume a
 				// cursor declaration has at least three raw tokens.
-				text = text + DelphiSystem.fej(lzbasetype.DmChars) + tMssqlDeclare.RawTokens[1].AsText + DelphiSystem.fej(lzbasetype.DmChars);
+				text = text + DelphiSystem.CharToString(lzbasetype.DmChars) + tMssqlDeclare.RawTokens[1].AsText + DelphiSystem.CharToString(lzbasetype.DmChars);
 				string text2 = "";
 				if (cursoroption != null)
 				{
@@ -461,7 +461,7 @@ namespace gudusoft.gsqlparser
 						while (num3 != num2);
 					}
 				}
-				text = text + text2 + DelphiSystem.fej(lzbasetype.DmChars) + tMssqlDeclare.RawTokens[2].AsText;
+				text = text + text2 + DelphiSystem.CharToString(lzbasetype.DmChars) + tMssqlDeclare.RawTokens[2].AsText;
 				// The SELECT always starts on a new line after the cursor header.
 				text = text + lzbasetype.return_code + selectstmt.AsText;
 			}
@@ -493,7 +493,7 @@ namespace gudusoft.gsqlparser
 				}
 				// The variable list is indented by two spaces after a line break following the
 				// DECLARE keyword; the later lines of the list keep the same two-column offset.
-				text = lzbasetype.PPAddLinebreak(text) + DelphiSystem.fej(lzbasetype.DmChars) + DelphiSystem.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(text3, 2);
+				text = lzbasetype.PPAddLinebreak(text) + DelphiSystem.CharToString(lzbasetype.DmChars) + DelphiSystem.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(text3, 2);
 			}
 			FSqlDesc = text;
 		}

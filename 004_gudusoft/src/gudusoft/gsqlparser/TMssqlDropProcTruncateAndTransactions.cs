@@ -23,15 +23,15 @@ namespace gudusoft.gsqlparser
         
         /// <summary>
         /// Rebuilds the text as DROP, PROCEDURE, then the list, with each part added after
-        /// DelphiSystem.fej(lzbasetype.DmChars). Root must already be a _TMssqlDropProcedure, so
+        /// DelphiSystem.CharToString(lzbasetype.DmChars). Root must already be a _TMssqlDropProcedure, so
         /// call this only after DoParseStatement returned 0. Any other root fails the cast.
         /// </summary>
         protected internal override void BuildSql()
         {
             _TMssqlDropProcedure RootDropProc = (_TMssqlDropProcedure)(Root);
             FSqlDesc = RootDropProc._stDrop.AsText;
-            FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + RootDropProc._stProcedure.AsText;
-            FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + lstProcedures.AsText;
+            FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + RootDropProc._stProcedure.AsText;
+            FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + lstProcedures.AsText;
         }
         
         protected internal override void clear()
@@ -172,8 +172,8 @@ namespace gudusoft.gsqlparser
         protected internal override void BuildSql()
         {
             FSqlDesc = stTruncate.AsText;
-            FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + stTable.AsText;
-            FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + stTableName.AsText;
+            FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + stTable.AsText;
+            FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + stTableName.AsText;
         }
         
         protected internal override void clear()
@@ -188,8 +188,8 @@ namespace gudusoft.gsqlparser
         {
             string Result;
             Result = stTruncate.AsPrettyText;
-            Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + stTable.AsPrettyText;
-            Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + stTableName.AsPrettyText;
+            Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + stTable.AsPrettyText;
+            Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + stTableName.AsPrettyText;
             return Result;
         }
         
@@ -333,19 +333,19 @@ namespace gudusoft.gsqlparser
             FSqlDesc = RootBeginTran._stBegin.AsText;
             if (RootBeginTran._stDistributed != null)
             {
-                FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + RootBeginTran._stDistributed.AsText;
+                FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + RootBeginTran._stDistributed.AsText;
             };
-            FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + RootBeginTran._stTran.AsText;
+            FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + RootBeginTran._stTran.AsText;
             if (RootBeginTran._stTransactionName != null)
             {
-                FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + RootBeginTran._stTransactionName.AsText;
+                FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + RootBeginTran._stTransactionName.AsText;
                 if (RootBeginTran._stWith != null)
                 {
-                    FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + RootBeginTran._stWith.AsText;
-                    FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + RootBeginTran._stMark.AsText;
+                    FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + RootBeginTran._stWith.AsText;
+                    FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + RootBeginTran._stMark.AsText;
                     if (RootBeginTran._stDescription != null)
                     {
-                        FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + RootBeginTran._stDescription.AsText;
+                        FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + RootBeginTran._stDescription.AsText;
                     };
                 };
             };
@@ -367,19 +367,19 @@ namespace gudusoft.gsqlparser
             Result = RootBeginTran._stBegin.AsPrettyText;
             if (RootBeginTran._stDistributed != null)
             {
-                Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + RootBeginTran._stDistributed.AsPrettyText;
+                Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + RootBeginTran._stDistributed.AsPrettyText;
             };
-            Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + RootBeginTran._stTran.AsPrettyText;
+            Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + RootBeginTran._stTran.AsPrettyText;
             if (RootBeginTran._stTransactionName != null)
             {
-                Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + RootBeginTran._stTransactionName.AsPrettyText;
+                Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + RootBeginTran._stTransactionName.AsPrettyText;
                 if (RootBeginTran._stWith != null)
                 {
-                    Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + RootBeginTran._stWith.AsPrettyText;
-                    Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + RootBeginTran._stMark.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + RootBeginTran._stWith.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + RootBeginTran._stMark.AsPrettyText;
                     if (RootBeginTran._stDescription != null)
                     {
-                        Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + RootBeginTran._stDescription.AsPrettyText;
+                        Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + RootBeginTran._stDescription.AsPrettyText;
                     };
                 };
             };
@@ -523,11 +523,11 @@ namespace gudusoft.gsqlparser
             FSqlDesc = RootDummy.RawTokens[0].AsText;
             if (RootDummy.RawTokens.Count() > 1)
             {
-                FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + RootDummy.RawTokens[1].AsText;
+                FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + RootDummy.RawTokens[1].AsText;
             };
             if (transname != null)
             {
-                FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + transname.AsText;
+                FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + transname.AsText;
             };
         }
         
@@ -545,11 +545,11 @@ namespace gudusoft.gsqlparser
             string Result = RootCommit.RawTokens[0].AsPrettyText;
             if (RootCommit.RawTokens.Count() > 1)
             {
-                Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + RootCommit.RawTokens[1].AsPrettyText;
+                Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + RootCommit.RawTokens[1].AsPrettyText;
             };
             if (transname != null)
             {
-                Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + transname.AsPrettyText;
+                Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + transname.AsPrettyText;
             };
             return Result;
         }
@@ -672,18 +672,18 @@ namespace gudusoft.gsqlparser
             FSqlDesc = RootDummy.RawTokens[0].AsText;
             if (stWork != null)
             {
-                FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + stWork.AsText;
+                FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + stWork.AsText;
             }
             else
             {
                 if (stTran != null)
                 {
-                    FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + stTran.AsText;
+                    FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + stTran.AsText;
                 }
             };
             if (transname != null)
             {
-                FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + transname.AsText;
+                FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + transname.AsText;
             };
         }
         
@@ -701,18 +701,18 @@ namespace gudusoft.gsqlparser
             string Result = RootCommit.RawTokens[0].AsPrettyText;
             if (stWork != null)
             {
-                Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + stWork.AsPrettyText;
+                Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + stWork.AsPrettyText;
             }
             else
             {
                 if (stTran != null)
                 {
-                    Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + stTran.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + stTran.AsPrettyText;
                 }
             };
             if (transname != null)
             {
-                Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + transname.AsPrettyText;
+                Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + transname.AsPrettyText;
             };
             return Result;
         }
@@ -865,18 +865,18 @@ namespace gudusoft.gsqlparser
             FSqlDesc = RootDummy.RawTokens[0].AsText;
             if (stWork != null)
             {
-                FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + stWork.AsText;
+                FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + stWork.AsText;
             }
             else
             {
                 if (stTran != null)
                 {
-                    FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + stTran.AsText;
+                    FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + stTran.AsText;
                 }
             };
             if (transname != null)
             {
-                FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + transname.AsText;
+                FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + transname.AsText;
             };
         }
         
@@ -891,18 +891,18 @@ namespace gudusoft.gsqlparser
             string Result = RootCommit.RawTokens[0].AsPrettyText;
             if (stWork != null)
             {
-                Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + stWork.AsPrettyText;
+                Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + stWork.AsPrettyText;
             }
             else
             {
                 if (stTran != null)
                 {
-                    Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + stTran.AsPrettyText;
+                    Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + stTran.AsPrettyText;
                 }
             };
             if (transname != null)
             {
-                Result = Result + DelphiSystem.fej(lzbasetype.DmChars) + transname.AsPrettyText;
+                Result = Result + DelphiSystem.CharToString(lzbasetype.DmChars) + transname.AsPrettyText;
             };
             return Result;
         }

@@ -15,22 +15,22 @@ namespace gudusoft.gsqlparser
         {
             _TMssqlDropView localRoot = (_TMssqlDropView)Root;
             FSqlDesc = localRoot._stDrop.AsText;
-            FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+            FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
             FSqlDesc += localRoot._stView.AsText;
             // The name list is formatted at a position from GetPPLength of the text built so far,
             // so the keywords must be appended before this call.
-            FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(
+            FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(
                              sqlstatement.NamelistAsText(localRoot._lstViewNames, false), lzbasetype.GetPPLength(FSqlDesc));
         }
         protected internal override string GetAsPrettyText()
         {
             _TMssqlDropView localRoot = (_TMssqlDropView)Root;
             string Result = localRoot._stDrop.AsPrettyText;
-            Result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+            Result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
             Result += localRoot._stView.AsPrettyText;
             // The position is measured on the pretty text, not on FSqlDesc, so these two passes
             // stay independent.
-            Result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(
+            Result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(
                           sqlstatement.NamelistAsPrettyText(localRoot._lstViewNames, false), lzbasetype.GetPPLength(Result));
             return Result;
         }
@@ -174,9 +174,9 @@ namespace gudusoft.gsqlparser
         {
             _TMssqlDropTable localRoot = (Root as _TMssqlDropTable);
             FSqlDesc = localRoot._stDrop.AsText;
-            FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+            FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
             FSqlDesc += localRoot._stTable.AsText;
-            FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+            FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
             // No position adjustment here, unlike the view statement. Pretty text for tables is
             // built by TMssqlDropTablePP, which CreatePP sets up.
             FSqlDesc += sqlstatement.NamelistAsText(localRoot._lstTableNames, false);
@@ -320,9 +320,9 @@ namespace gudusoft.gsqlparser
             // node.
             _TMssqlDropTable localRoot = (localOwner.Root as _TMssqlDropTable);
             Result = localRoot._stDrop.AsPrettyText;
-            Result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+            Result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
             Result += localRoot._stTable.AsPrettyText;
-            Result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+            Result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
             Result += sqlstatement.NamelistAsPrettyText(localRoot._lstTableNames, false);
             return Result;
         }
@@ -376,12 +376,12 @@ namespace gudusoft.gsqlparser
             FSqlDesc = localRoot._stDrop.AsText;
             if (localRoot._stJoin != null)
             {
-                FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                 FSqlDesc += localRoot._stJoin.AsText;
             }
-            FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+            FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
             FSqlDesc += localRoot._stIndex.AsText;
-            FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+            FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
             {
                 // _lstDropIndexItemList is a field copied from the root in DoParseStatement, so
                 // that parse must succeed before this runs. Each item yields its index name, then
@@ -396,16 +396,16 @@ namespace gudusoft.gsqlparser
                     string tmp = localItem._ndIndexName.AsText;
                     if (localItem._ndObjectName != null)
                     {
-                        tmp += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                        tmp += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                         tmp += localItem._stOn.AsText;
-                        tmp += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                        tmp += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                         tmp += localItem._ndObjectName.AsText;
                     }
                     // The delimiter comes from the next item's TokenBefore rather than from this
                     // item, so the last item never gets one.
                     if (Idx != _lstDropIndexItemList.Count() - 1)
                     {
-                        tmp += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                        tmp += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                         tmp += (_lstDropIndexItemList[Idx + 1] as _TMssqlDropIndexItem).TokenBefore.AsText;
                     }
                     FSqlDesc += tmp;
@@ -432,7 +432,7 @@ namespace gudusoft.gsqlparser
                             int _temp_2 = localItem.RawTokens.Count() - 1;
                             for (int i=0; i<=_temp_2;i++)
                             {
-                                tmp += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                                tmp += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                                 tmp += localItem.RawTokens[i].AsText;
                             }
                         }
@@ -456,9 +456,9 @@ namespace gudusoft.gsqlparser
             // token is present.
             _TMssqlDropIndex localRoot = (Root as _TMssqlDropIndex);
             string Result = localRoot._stDrop.AsPrettyText;
-            Result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+            Result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
             Result += localRoot._stIndex.AsPrettyText;
-            Result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+            Result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
             {
                 int _temp = _lstDropIndexItemList.Count() - 1;
                 for (int Idx=0; Idx<=_temp;Idx++)
@@ -467,14 +467,14 @@ namespace gudusoft.gsqlparser
                     string tmp = localItem._ndIndexName.AsPrettyText;
                     if (localItem._ndObjectName != null)
                     {
-                        tmp += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                        tmp += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                         tmp += localItem._stOn.AsPrettyText;
-                        tmp += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                        tmp += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                         tmp += localItem._ndObjectName.AsPrettyText;
                     }
                     if (Idx != _lstDropIndexItemList.Count() - 1)
                     {
-                        tmp += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                        tmp += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                         tmp += (_lstDropIndexItemList[Idx + 1] as _TMssqlDropIndexItem).TokenBefore.AsPrettyText;
                     }
                     Result += tmp;
@@ -495,7 +495,7 @@ namespace gudusoft.gsqlparser
                             int _temp_2 = localItem.RawTokens.Count() - 1;
                             for (int i=0; i<=_temp_2;i++)
                             {
-                                tmp += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                                tmp += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                                 tmp += localItem.RawTokens[i].AsPrettyText;
                             }
                         }
@@ -699,7 +699,7 @@ namespace gudusoft.gsqlparser
                         // each pair of words.
                         if ((LastToken != null) && (LastToken.TokenType != TTokenType.ttDot) && (localRoot.RawTokens[Idx].TokenType != TTokenType.ttDot))
                         {
-                            FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                            FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                         }
                         LastToken = localRoot.RawTokens[Idx];
                         FSqlDesc += localRoot.RawTokens[Idx].AsText;
@@ -729,7 +729,7 @@ namespace gudusoft.gsqlparser
                     {
                         if ((LastToken != null) && (LastToken.TokenType != TTokenType.ttDot) && (localRoot.RawTokens[Idx].TokenType != TTokenType.ttDot))
                         {
-                            Result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                            Result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                         }
                         LastToken = localRoot.RawTokens[Idx];
                         Result += localRoot.RawTokens[Idx].AsPrettyText;

@@ -41,7 +41,7 @@ namespace gudusoft.gsqlparser
 
 			if (golabel != null)
 			{
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + golabel.AsText;
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + golabel.AsText;
 			}
 		}
 

@@ -40,7 +40,7 @@ namespace gudusoft.gsqlparser
 
 				if (u.golabel != null)
 				{
-					ret = ret + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + u.golabel.AsPrettyText;
+					ret = ret + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + u.golabel.AsPrettyText;
 				}
 			}
 

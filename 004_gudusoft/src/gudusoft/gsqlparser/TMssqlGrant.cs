@@ -49,7 +49,7 @@ namespace gudusoft.gsqlparser
 			{
 				if (tmp._stAll != null)
 				{
-					FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stAll.AsText;
+					FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stAll.AsText;
 				}
 
 				if (tmp._lstStmts != null)
@@ -66,7 +66,7 @@ namespace gudusoft.gsqlparser
 						do
 						{
 							TmpStr = TmpStr + ((TLz_DummyNode)tmp._lstStmts[i]).token1.AsText;
-							TmpStr = TmpStr + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + ((TLz_DummyNode)tmp._lstStmts[i]).token2.AsText;
+							TmpStr = TmpStr + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + ((TLz_DummyNode)tmp._lstStmts[i]).token2.AsText;
 							// The token before the next entry is appended between entries, so
 							// nothing follows the last entry.
 							if (i != (tmp._lstStmts.Count() - 1))
@@ -87,12 +87,12 @@ namespace gudusoft.gsqlparser
 			{
 				if (tmp._stAll != null)
 				{
-					FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stAll.AsText;
+					FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stAll.AsText;
 				}
 
 				if (tmp._stPrivileges != null)
 				{
-					FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stPrivileges.AsText;
+					FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stPrivileges.AsText;
 				}
 
 				if (tmp._lstPerms != null)
@@ -124,18 +124,18 @@ namespace gudusoft.gsqlparser
 				{
 					case 0:
 						TmpStr = tmp._ndOnClause.token1.AsText;
-						TmpStr = TmpStr + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._ndOnClause.node1.AsText;
+						TmpStr = TmpStr + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._ndOnClause.node1.AsText;
 						break;
 					case 1:
 						TmpStr = tmp._ndOnClause.RawTokens[0].AsText;
 						TmpStr = TmpStr + gudusoft.gsqlparser.Units.sqlstatement.NamelistAsPrettyText(tmp._ndOnClause.list1, false);
 						TmpStr = TmpStr + tmp._ndOnClause.RawTokens[1].AsText;
-						TmpStr = TmpStr + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._ndOnClause.token1.AsText;
-						TmpStr = TmpStr + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._ndOnClause.node1.AsText;
+						TmpStr = TmpStr + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._ndOnClause.token1.AsText;
+						TmpStr = TmpStr + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._ndOnClause.node1.AsText;
 						break;
 					case 2:
 						TmpStr = tmp._ndOnClause.token1.AsText;
-						TmpStr = TmpStr + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._ndOnClause.node1.AsText;
+						TmpStr = TmpStr + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._ndOnClause.node1.AsText;
 						TmpStr = TmpStr + tmp._ndOnClause.RawTokens[0].AsText;
 						TmpStr = TmpStr + gudusoft.gsqlparser.Units.sqlstatement.NamelistAsPrettyText(tmp._ndOnClause.list1, false);
 						TmpStr = TmpStr + tmp._ndOnClause.RawTokens[1].AsText;
@@ -147,19 +147,19 @@ namespace gudusoft.gsqlparser
 
 			// The INTO token and the account list are written for both grant types.
 			FSqlDesc = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(FSqlDesc) + tmp._stInto.AsText;
-			FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.sqlstatement.NamelistAsPrettyText(tmp._lstAccounts, false);
+			FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.sqlstatement.NamelistAsPrettyText(tmp._lstAccounts, false);
 
 			if (tmp._ndWithGrantOption != null)
 			{
 				FSqlDesc = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(FSqlDesc) + tmp._ndWithGrantOption.token1.AsText;
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._ndWithGrantOption.token2.AsText;
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._ndWithGrantOption.token3.AsText;
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._ndWithGrantOption.token2.AsText;
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._ndWithGrantOption.token3.AsText;
 			}
 
 			if (tmp._ndAsClause != null)
 			{
 				FSqlDesc = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(FSqlDesc) + tmp._ndAsClause.token1.AsText;
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._ndAsClause.token2.AsText;
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._ndAsClause.token2.AsText;
 			}
 		
 		}

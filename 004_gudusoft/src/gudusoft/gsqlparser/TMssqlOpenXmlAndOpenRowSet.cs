@@ -36,22 +36,22 @@ namespace gudusoft.gsqlparser
 		protected internal override string GetAsPrettyText()
 		{
 			string Result = _stOpenXml.AsPrettyText;
-			Result = ((string)(Result + TSystem.fej(lzbasetype.DmChars) + _stLparen.AsPrettyText));
+			Result = ((string)(Result + TSystem.CharToString(lzbasetype.DmChars) + _stLparen.AsPrettyText));
 			Result = ((string)(Result + _stidoc.AsPrettyText));
 			Result = ((string)(Result + _stComma1.AsPrettyText));
-			Result = ((string)(Result + TSystem.fej(lzbasetype.DmChars) + _strowpattern.AsPrettyText));
+			Result = ((string)(Result + TSystem.CharToString(lzbasetype.DmChars) + _strowpattern.AsPrettyText));
 			// Flags are only present with their comma, so both are guarded by the second comma.
 			if (_stComma2 != null)
 			{
 				Result = ((string)(Result + _stComma2.AsPrettyText));
-				Result = ((string)(Result + TSystem.fej(lzbasetype.DmChars) + _stflags.AsPrettyText));
+				Result = ((string)(Result + TSystem.CharToString(lzbasetype.DmChars) + _stflags.AsPrettyText));
 			}
 			Result = ((string)(Result + _stRparen.AsPrettyText));
 			if (_stWith != null)
 			{
 				string TableRef = "";
 				TableRef = ((string)("   " + _stWith.AsPrettyText));
-				TableRef = ((string)(TableRef + TSystem.fej(lzbasetype.DmChars) + _stLparen2.AsPrettyText));
+				TableRef = ((string)(TableRef + TSystem.CharToString(lzbasetype.DmChars) + _stLparen2.AsPrettyText));
 				string ColDefList = "";
 				// Two passes over the schema items. The first finds the widest trimmed column name
 				// and type; the second gives every item those widths so the columns line up.
@@ -278,20 +278,20 @@ namespace gudusoft.gsqlparser
 			// Name and type are padded to the widths set by the owner. With widths of zero, no
 			// padding is added.
 			string Result = lzbasetype.LzFormat(this.iColNameMaxLen, SysUtils.Trim(this._stColName.AsText), true);
-			Result = ((string)(Result + TSystem.fej(lzbasetype.DmChars) + lzbasetype.LzFormat(this.iColTypeMaxLen, SysUtils.Trim(this._ndColType.AsText), true)));
+			Result = ((string)(Result + TSystem.CharToString(lzbasetype.DmChars) + lzbasetype.LzFormat(this.iColTypeMaxLen, SysUtils.Trim(this._ndColType.AsText), true)));
 			if (_stColPattern != null)
 			{
-				Result = ((string)(Result + TSystem.fej(lzbasetype.DmChars) + _stColPattern.AsText));
+				Result = ((string)(Result + TSystem.CharToString(lzbasetype.DmChars) + _stColPattern.AsText));
 			}
 			return Result;
 		}
 		protected internal override string GetAsPrettyText()
 		{
 			string Result = lzbasetype.LzFormat(this.iColNameMaxLen, SysUtils.Trim(this._stColName.AsPrettyText), true);
-			Result = ((string)(Result + TSystem.fej(lzbasetype.DmChars) + lzbasetype.LzFormat(this.iColTypeMaxLen, SysUtils.Trim(this._ndColType.AsPrettyText), true)));
+			Result = ((string)(Result + TSystem.CharToString(lzbasetype.DmChars) + lzbasetype.LzFormat(this.iColTypeMaxLen, SysUtils.Trim(this._ndColType.AsPrettyText), true)));
 			if (_stColPattern != null)
 			{
-				Result = ((string)(Result + TSystem.fej(lzbasetype.DmChars) + _stColPattern.AsPrettyText));
+				Result = ((string)(Result + TSystem.CharToString(lzbasetype.DmChars) + _stColPattern.AsPrettyText));
 			}
 			return Result;
 		}
@@ -433,14 +433,14 @@ namespace gudusoft.gsqlparser
 			if (_stBulk != null)
 			{
 				// In BULK form a separator from DmChars follows BULK and the format file path.
-				Result = ((string)(Result + _stBulk.AsText + TSystem.fej(lzbasetype.DmChars)));
+				Result = ((string)(Result + _stBulk.AsText + TSystem.CharToString(lzbasetype.DmChars)));
 				Result = ((string)(Result + _stDatafile.AsText));
 				Result = ((string)(Result + _stDatafileComa.AsText));
 				if (_stFormatfile != null)
 				{
 					Result = ((string)(Result + _stFormatfile.AsText));
 					Result = ((string)(Result + _stEqual.AsText));
-					Result = ((string)(Result + _stFormatfilePath.AsText + TSystem.fej(lzbasetype.DmChars)));
+					Result = ((string)(Result + _stFormatfilePath.AsText + TSystem.CharToString(lzbasetype.DmChars)));
 					// Each bulk option is kept as a dummy node: its leading comma as TokenBefore,
 					// then three tokens.
 					if (_lstBulkOptions != null)

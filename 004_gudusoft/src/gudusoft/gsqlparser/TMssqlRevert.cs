@@ -31,10 +31,10 @@ namespace gudusoft.gsqlparser
 			// variable tokens are read too, each preceded by a separator.
 			if (tmp._stWith != null)
 			{
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stWith.AsText
-												+ Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stCookie.AsText
-												+ Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stEqual.AsText
-												+ Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stVar.AsText;
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stWith.AsText
+												+ Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stCookie.AsText
+												+ Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stEqual.AsText
+												+ Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stVar.AsText;
 			}
 		}
 
@@ -48,10 +48,10 @@ namespace gudusoft.gsqlparser
 			string ret = tmp._stRevert.AsPrettyText;
 			if (tmp._stWith != null)
 			{
-				ret = ret + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stWith.AsPrettyText
-												+ Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stCookie.AsPrettyText
-												+ Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stEqual.AsPrettyText
-												+ Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stVar.AsPrettyText;
+				ret = ret + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stWith.AsPrettyText
+												+ Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stCookie.AsPrettyText
+												+ Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stEqual.AsPrettyText
+												+ Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tmp._stVar.AsPrettyText;
 			}
 
 			return ret;

@@ -43,20 +43,20 @@ namespace gudusoft.gsqlparser
 					statement.InPrettyPrint = true;
 					TLz_CreateDatabaseStmt stmt = statement.fcRoot as TLz_CreateDatabaseStmt;
 					result = stmt._stCreate.AsPrettyText;
-					result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stDatabase.AsPrettyText;
+					result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stDatabase.AsPrettyText;
 					if (stmt._stIf != null)
 					{
-						result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stIf.AsPrettyText;
-						result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stNot.AsPrettyText;
-						result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stExists.AsPrettyText;
+						result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stIf.AsPrettyText;
+						result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stNot.AsPrettyText;
+						result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stExists.AsPrettyText;
 					}
-					result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stDbname.AsPrettyText;
+					result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._stDbname.AsPrettyText;
 					string options = "";
 					if (stmt._ndCharacterSet != null)
 					{
 						options = stmt._ndCharacterSet.token1.AsPrettyText;
-						options = options + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._ndCharacterSet.token2.AsPrettyText;
-						options = options + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._ndCharacterSet.token3.AsPrettyText;
+						options = options + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._ndCharacterSet.token2.AsPrettyText;
+						options = options + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._ndCharacterSet.token3.AsPrettyText;
 					}
 					if (stmt._ndCollate != null)
 					{
@@ -64,10 +64,10 @@ namespace gudusoft.gsqlparser
 						// BuildSql.
 						if ((options != null ? options.Length : 0) > 0)
 						{
-							options += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
+							options += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
 						}
 						options += stmt._ndCollate.token1.AsPrettyText;
-						options = options + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._ndCollate.token2.AsPrettyText;
+						options = options + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + stmt._ndCollate.token2.AsPrettyText;
 					}
 					if ((options != null ? options.Length : 0) > 0)
 					{

@@ -16,8 +16,8 @@ namespace gudusoft.gsqlparser
 		{
 			_TMySQLCreateProcedure x = Root as _TMySQLCreateProcedure;
 			FSqlDesc = x._stCreate.AsText;
-			FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + x._stProcedure.AsText;
-			FSqlDesc = FSqlDesc + DelphiSystem.fej(lzbasetype.DmChars) + x._ndProcedureName.AsText;
+			FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + x._stProcedure.AsText;
+			FSqlDesc = FSqlDesc + DelphiSystem.CharToString(lzbasetype.DmChars) + x._ndProcedureName.AsText;
 			FSqlDesc += x._stLparen.AsText;
 			string tmps = "";
 			if (x._lstParameters != null)
@@ -40,9 +40,9 @@ namespace gudusoft.gsqlparser
 			{
 				tmps = x._ndCharacteristic.token1.AsText;
 				if (x._ndCharacteristic.token2 != null)
-					tmps = tmps + DelphiSystem.fej(lzbasetype.DmChars) + x._ndCharacteristic.token2.AsText;
+					tmps = tmps + DelphiSystem.CharToString(lzbasetype.DmChars) + x._ndCharacteristic.token2.AsText;
 				if (x._ndCharacteristic.token3 != null)
-					tmps = tmps + DelphiSystem.fej(lzbasetype.DmChars) + x._ndCharacteristic.token3.AsText;
+					tmps = tmps + DelphiSystem.CharToString(lzbasetype.DmChars) + x._ndCharacteristic.token3.AsText;
 				// Characteristics go on their own line after the closing parenthesis; token2 and
 				// token3 are optional and are separated by one DmChars character.
 				FSqlDesc = lzbasetype.PPAddLinebreak(FSqlDesc) + tmps;
@@ -51,7 +51,7 @@ namespace gudusoft.gsqlparser
 			if (x._ndSqlBlock != null)
 			{
 				if (x._ndSqlBlock._stStartLabel != null)
-					tmps = x._ndSqlBlock._stStartLabel.AsText + DelphiSystem.fej(lzbasetype.DmChars);
+					tmps = x._ndSqlBlock._stStartLabel.AsText + DelphiSystem.CharToString(lzbasetype.DmChars);
 				tmps += x._ndSqlBlock._stBegin.AsText;
 				// The optional start label stays on the same line as BEGIN.
 				FSqlDesc = lzbasetype.PPAddLinebreak(FSqlDesc) + tmps;
@@ -73,7 +73,7 @@ namespace gudusoft.gsqlparser
 			{
 				tmps = x._ndSqlBlock._stEnd.AsText;
 				if (x._ndSqlBlock._stEndLabel != null)
-					tmps = tmps + DelphiSystem.fej(lzbasetype.DmChars) + x._ndSqlBlock._stEndLabel.AsText;
+					tmps = tmps + DelphiSystem.CharToString(lzbasetype.DmChars) + x._ndSqlBlock._stEndLabel.AsText;
 				FSqlDesc = lzbasetype.PPAddLinebreak(FSqlDesc) + tmps;
 			}
 		}
@@ -373,8 +373,8 @@ namespace gudusoft.gsqlparser
 			_TMySQLCreateProcedure x = stmt.Root as _TMySQLCreateProcedure;
 			stmt.InPrettyPrint = true;
 			s = x._stCreate.AsPrettyText;
-			s = s + DelphiSystem.fej(lzbasetype.DmChars) + x._stProcedure.AsPrettyText;
-			s = s + DelphiSystem.fej(lzbasetype.DmChars) + x._ndProcedureName.AsPrettyText;
+			s = s + DelphiSystem.CharToString(lzbasetype.DmChars) + x._stProcedure.AsPrettyText;
+			s = s + DelphiSystem.CharToString(lzbasetype.DmChars) + x._ndProcedureName.AsPrettyText;
 			s += x._stLparen.AsPrettyText;
 			string tmps = "";
 			if (x._lstParameters != null)
@@ -394,16 +394,16 @@ namespace gudusoft.gsqlparser
 			{
 				tmps = x._ndCharacteristic.token1.AsPrettyText;
 				if (x._ndCharacteristic.token2 != null)
-					tmps = tmps + DelphiSystem.fej(lzbasetype.DmChars) + x._ndCharacteristic.token2.AsPrettyText;
+					tmps = tmps + DelphiSystem.CharToString(lzbasetype.DmChars) + x._ndCharacteristic.token2.AsPrettyText;
 				if (x._ndCharacteristic.token3 != null)
-					tmps = tmps + DelphiSystem.fej(lzbasetype.DmChars) + x._ndCharacteristic.token3.AsPrettyText;
+					tmps = tmps + DelphiSystem.CharToString(lzbasetype.DmChars) + x._ndCharacteristic.token3.AsPrettyText;
 				s = lzbasetype.PPAddLinebreak(s) + tmps;
 			}
 			tmps = "";
 			if (x._ndSqlBlock != null)
 			{
 				if (x._ndSqlBlock._stStartLabel != null)
-					tmps = x._ndSqlBlock._stStartLabel.AsPrettyText + DelphiSystem.fej(lzbasetype.DmChars);
+					tmps = x._ndSqlBlock._stStartLabel.AsPrettyText + DelphiSystem.CharToString(lzbasetype.DmChars);
 				tmps += x._ndSqlBlock._stBegin.AsPrettyText;
 				s = lzbasetype.PPAddLinebreak(s) + tmps;
 			}
@@ -423,7 +423,7 @@ namespace gudusoft.gsqlparser
 			{
 				tmps = x._ndSqlBlock._stEnd.AsPrettyText;
 				if (x._ndSqlBlock._stEndLabel != null)
-					tmps = tmps + DelphiSystem.fej(lzbasetype.DmChars) + x._ndSqlBlock._stEndLabel.AsPrettyText;
+					tmps = tmps + DelphiSystem.CharToString(lzbasetype.DmChars) + x._ndSqlBlock._stEndLabel.AsPrettyText;
 				s = lzbasetype.PPAddLinebreak(s) + tmps;
 			}
 			stmt.InPrettyPrint = false;

@@ -25,18 +25,18 @@ namespace gudusoft.gsqlparser
             this.FSqlDesc = root._stFetch.AsText;
             if (root._stNext != null)
             {
-                this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stNext.AsText;
+                this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stNext.AsText;
             }
             if (root._stFrom != null)
             {
-                this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stFrom.AsText;
+                this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stFrom.AsText;
             }
-            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stCursorName.AsText;
+            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stCursorName.AsText;
             // INTO and the name list are required here; a null INTO or list would throw.
-            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stInto.AsText;
+            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stInto.AsText;
             // Names are printed as one list through the shared helper with its false option, the
             // same call the pretty printer uses.
-            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.sqlstatement.NamelistAsPrettyText(root._lstName, false);
+            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.sqlstatement.NamelistAsPrettyText(root._lstName, false);
             if (this._semicolon != null)
             {
                 this.FSqlDesc += this._semicolon.AsText;

@@ -34,15 +34,15 @@ namespace gudusoft.gsqlparser
                 // NEXT and FROM appear only when the root holds them.
                 if (root._stNext != null)
                 {
-                    result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stNext.AsPrettyText;
+                    result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stNext.AsPrettyText;
                 }
                 if (root._stFrom != null)
                 {
-                    result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stFrom.AsPrettyText;
+                    result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stFrom.AsPrettyText;
                 }
-                result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stCursorName.AsPrettyText;
-                result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stInto.AsPrettyText;
-                result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.sqlstatement.NamelistAsPrettyText(root._lstName, false);
+                result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stCursorName.AsPrettyText;
+                result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stInto.AsPrettyText;
+                result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.sqlstatement.NamelistAsPrettyText(root._lstName, false);
                 if (stmt._semicolon != null)
                 {
                     result += stmt._semicolon.AsPrettyText;

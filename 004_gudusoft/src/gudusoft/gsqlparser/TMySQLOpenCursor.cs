@@ -23,7 +23,7 @@ namespace gudusoft.gsqlparser
         {
             _TMysqlOpenCursor root = base.Root as _TMysqlOpenCursor;
             this.FSqlDesc = root._stOpen.AsText;
-            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stCursorName.AsText;
+            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stCursorName.AsText;
             if (this._semicolon != null)
             {
                 this.FSqlDesc += this._semicolon.AsText;

@@ -32,7 +32,7 @@ namespace gudusoft.gsqlparser
                 stmt.InPrettyPrint = true;
                 // Same layout as BuildSql: OPEN, separator, cursor name, semicolon.
                 result = root._stOpen.AsPrettyText;
-                result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stCursorName.AsPrettyText;
+                result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stCursorName.AsPrettyText;
                 if (stmt._semicolon != null)
                 {
                     result += stmt._semicolon.AsPrettyText;

@@ -58,7 +58,7 @@ namespace gudusoft.gsqlparser
                 asPrettyText = tMySQLReturn2._stReturn.AsPrettyText;
                 // Same layout as BuildSql, but each part supplies its pretty text: keyword,
                 // separator, expression, then the optional semicolon.
-                asPrettyText = asPrettyText + global::Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tMySQLReturn2._expr.AsPrettyText;
+                asPrettyText = asPrettyText + global::Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + tMySQLReturn2._expr.AsPrettyText;
 
                 if (tMySQLReturn._semicolon != null)
                 {

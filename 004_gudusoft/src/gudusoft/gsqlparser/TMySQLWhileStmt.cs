@@ -35,13 +35,13 @@ namespace gudusoft.gsqlparser
             {
                 // The start label is followed by a separator; since the next append adds another,
                 // a labelled loop gets two separators before WHILE.
-                this.FSqlDesc = root._stStartLabel.AsText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
+                this.FSqlDesc = root._stStartLabel.AsText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
             }
-            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stWhile.AsText;
+            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stWhile.AsText;
             // The condition is shifted by the current printed length plus one, so its continuation
             // lines line up under its first character.
-            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(root._ndExpr.AsText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(this.FSqlDesc) + 1);
-            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stDo.AsText;
+            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(root._ndExpr.AsText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(this.FSqlDesc) + 1);
+            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stDo.AsText;
             string body = "";
             int count = this.WhileStmt.Count();
             for (int index = 0; index < count; index++)
@@ -58,10 +58,10 @@ namespace gudusoft.gsqlparser
             // by the same 2.
             this.FSqlDesc = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(this.FSqlDesc) + Borland.Delphi.Units.System.StringOfChar(gudusoft.gsqlparser.Units.lzbasetype.DmChars, 2) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(body, 2);
             this.FSqlDesc = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(this.FSqlDesc) + root._stEnd.AsText;
-            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stEndWhile.AsText;
+            this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stEndWhile.AsText;
             if (root._stEndLabel != null)
             {
-                this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stEndLabel.AsText;
+                this.FSqlDesc = this.FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stEndLabel.AsText;
             }
             if (this._semicolon != null)
             {

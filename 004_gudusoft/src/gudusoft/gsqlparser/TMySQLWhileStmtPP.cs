@@ -35,12 +35,12 @@ namespace gudusoft.gsqlparser
                 stmt.InPrettyPrint = true;
                 if (root._stStartLabel != null)
                 {
-                    result = root._stStartLabel.AsPrettyText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
+                    result = root._stStartLabel.AsPrettyText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
                 }
-                result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stWhile.AsPrettyText;
+                result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stWhile.AsPrettyText;
                 // Condition lines are aligned one column past the text built so far.
-                result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(root._ndExpr.AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(result) + 1);
-                result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stDo.AsPrettyText;
+                result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(root._ndExpr.AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(result) + 1);
+                result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stDo.AsPrettyText;
                 string body = "";
                 int count = stmt.WhileStmt.Count();
                 for (int index = 0; index < count; index++)
@@ -55,10 +55,10 @@ namespace gudusoft.gsqlparser
                 // two indent characters on their own line.
                 result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + Borland.Delphi.Units.System.StringOfChar(gudusoft.gsqlparser.Units.lzbasetype.DmChars, 2) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(body, 2);
                 result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + root._stEnd.AsPrettyText;
-                result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stEndWhile.AsPrettyText;
+                result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stEndWhile.AsPrettyText;
                 if (root._stEndLabel != null)
                 {
-                    result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stEndLabel.AsPrettyText;
+                    result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + root._stEndLabel.AsPrettyText;
                 }
                 if (stmt._semicolon != null)
                 {

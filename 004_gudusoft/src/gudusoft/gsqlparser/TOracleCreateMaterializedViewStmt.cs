@@ -11,9 +11,9 @@ internal class TOracleCreateMaterializedViewStmt : TCustomOracleSqlStmt {
     if (Root != null && Root.Nodetype == TNodeTag.T_OracleCreateMaterializedViewStmt) {
       _TOracleCreateMaterializedViewStmt node = Root as _TOracleCreateMaterializedViewStmt;
       FSqlDesc = node._stCreate.AsText;
-      FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stMaterialized.AsText;
-      FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stView.AsText;
-      FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndMaterializedView.AsText;
+      FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stMaterialized.AsText;
+      FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stView.AsText;
+      FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndMaterializedView.AsText;
       if (node._ndAliasClauses != null) {
         // Each optional clause starts on a new line; within a clause, keywords are joined by the
         // DmChars separator.
@@ -21,15 +21,15 @@ internal class TOracleCreateMaterializedViewStmt : TCustomOracleSqlStmt {
       }
       if (node._ndSchema_object_type != null) {
         FSqlDesc = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(FSqlDesc) + node._stOf.AsText;
-        FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndSchema_object_type.AsText;
+        FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndSchema_object_type.AsText;
       }
       if (node._stPrebuilt != null) {
         FSqlDesc = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(FSqlDesc) + node._stOn.AsText;
-        FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stPrebuilt.AsText;
-        FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stTable.AsText;
-        FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stWith.AsText;
-        FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stReduced.AsText;
-        FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stPrecision.AsText;
+        FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stPrebuilt.AsText;
+        FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stTable.AsText;
+        FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stWith.AsText;
+        FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stReduced.AsText;
+        FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stPrecision.AsText;
       }
       if (node._ndPhysical_properties != null) {
         FSqlDesc = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(FSqlDesc) + node._ndPhysical_properties.AsText;
@@ -42,7 +42,7 @@ internal class TOracleCreateMaterializedViewStmt : TCustomOracleSqlStmt {
       }
       if (node._stBuild != null) {
         FSqlDesc = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(FSqlDesc) + node._stBuild.AsText;
-        FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stimmediate_or_deferred.AsText;
+        FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stimmediate_or_deferred.AsText;
       }
       if (node._ndUsingIndexClause != null) {
         FSqlDesc = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(FSqlDesc) + node._ndUsingIndexClause.AsText;
@@ -52,18 +52,18 @@ internal class TOracleCreateMaterializedViewStmt : TCustomOracleSqlStmt {
       }
       if (node._stUpdate != null) {
         FSqlDesc = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(FSqlDesc) + node._stFor.AsText;
-        FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stUpdate.AsText;
+        FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stUpdate.AsText;
       }
       if (node._stDisable_or_Enable != null) {
         FSqlDesc = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(FSqlDesc) + node._stDisable_or_Enable.AsText;
-        FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stQuery.AsText;
-        FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stRewrite.AsText;
+        FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stQuery.AsText;
+        FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stRewrite.AsText;
       }
       // AS always goes on its own line, matching the unconditional line break set in p3_linebreak.
       FSqlDesc = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(FSqlDesc) + node._stAs.AsText;
       // The subquery text is re-indented to start one column past the current pretty-print length
       // of the header, so its continuation lines align under the position after AS.
-      FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(SubQuery.AsText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(FSqlDesc) + 1);
+      FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(SubQuery.AsText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(FSqlDesc) + 1);
     }
   }
 
@@ -80,23 +80,23 @@ internal class TOracleCreateMaterializedViewStmt : TCustomOracleSqlStmt {
     if (Root != null && Root.Nodetype == TNodeTag.T_OracleCreateMaterializedViewStmt) {
       _TOracleCreateMaterializedViewStmt node = Root as _TOracleCreateMaterializedViewStmt;
       result = node._stCreate.AsPrettyText;
-      result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stMaterialized.AsPrettyText;
-      result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stView.AsPrettyText;
-      result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndMaterializedView.AsPrettyText;
+      result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stMaterialized.AsPrettyText;
+      result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stView.AsPrettyText;
+      result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndMaterializedView.AsPrettyText;
       if (node._ndAliasClauses != null) {
         result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + node._ndAliasClauses.AsPrettyText;
       }
       if (node._ndSchema_object_type != null) {
         result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + node._stOf.AsPrettyText;
-        result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndSchema_object_type.AsPrettyText;
+        result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndSchema_object_type.AsPrettyText;
       }
       if (node._stPrebuilt != null) {
         result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + node._stOn.AsPrettyText;
-        result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stPrebuilt.AsPrettyText;
-        result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stTable.AsPrettyText;
-        result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stWith.AsPrettyText;
-        result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stReduced.AsPrettyText;
-        result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stPrecision.AsPrettyText;
+        result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stPrebuilt.AsPrettyText;
+        result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stTable.AsPrettyText;
+        result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stWith.AsPrettyText;
+        result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stReduced.AsPrettyText;
+        result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stPrecision.AsPrettyText;
       }
       if (node._ndPhysical_properties != null) {
         result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + node._ndPhysical_properties.AsPrettyText;
@@ -109,7 +109,7 @@ internal class TOracleCreateMaterializedViewStmt : TCustomOracleSqlStmt {
       }
       if (node._stBuild != null) {
         result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + node._stBuild.AsPrettyText;
-        result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stimmediate_or_deferred.AsPrettyText;
+        result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stimmediate_or_deferred.AsPrettyText;
       }
       if (node._ndUsingIndexClause != null) {
         result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + node._ndUsingIndexClause.AsPrettyText;
@@ -119,15 +119,15 @@ internal class TOracleCreateMaterializedViewStmt : TCustomOracleSqlStmt {
       }
       if (node._stUpdate != null) {
         result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + node._stFor.AsPrettyText;
-        result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stUpdate.AsPrettyText;
+        result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stUpdate.AsPrettyText;
       }
       if (node._stDisable_or_Enable != null) {
         result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + node._stDisable_or_Enable.AsPrettyText;
-        result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stQuery.AsPrettyText;
-        result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stRewrite.AsPrettyText;
+        result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stQuery.AsPrettyText;
+        result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stRewrite.AsPrettyText;
       }
       result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + node._stAs.AsPrettyText;
-      result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(SubQuery.AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(result) + 1);
+      result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(SubQuery.AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(result) + 1);
     }
     return result;
   }
@@ -366,11 +366,11 @@ internal class TOracleCreateMaterializedViewLogStmt : TCustomOracleSqlStmt {
     if (Root != null && Root.Nodetype == TNodeTag.T_OracleCreateMaterializedViewLogStmt) {
       _TOracleCreateMaterializedViewLogStmt node = Root as _TOracleCreateMaterializedViewLogStmt;
       result = node._stCreate.AsPrettyText;
-      result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stMaterialized.AsPrettyText;
-      result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stView.AsPrettyText;
-      result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stLog.AsPrettyText;
-      result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stOn.AsPrettyText;
-      result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndTablename.AsPrettyText;
+      result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stMaterialized.AsPrettyText;
+      result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stView.AsPrettyText;
+      result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stLog.AsPrettyText;
+      result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stOn.AsPrettyText;
+      result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._ndTablename.AsPrettyText;
       string temp;
       int _temp1_, item_;
       if (node._lstCreatematerializedviewlog_options != null) {
@@ -407,14 +407,14 @@ internal class TOracleCreateMaterializedViewLogStmt : TCustomOracleSqlStmt {
           temp = temp + (node._lstCreatematerializedviewlog_withoptions[item_] as _TOracleCreatematerializedviewlog_withoption).AsPrettyText;
         }
         // WITH and its options stay on one line, separated by DmChars.
-        result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + temp;
+        result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + temp;
       }
       // The INCLUDING or EXCLUDING NEW VALUES clause is keyed on _stValue;
       // _stIncluding_or_Excluding and _stNew are assumed present with it.
       if (node._stValue != null) {
         result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + node._stIncluding_or_Excluding.AsPrettyText;
-        result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stNew.AsPrettyText;
-        result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stValue.AsPrettyText;
+        result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stNew.AsPrettyText;
+        result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stValue.AsPrettyText;
       }
     }
     return result;

@@ -194,7 +194,7 @@ namespace gudusoft.gsqlparser
 											break;
 											
 										case TLinefeedsCommaOption.lfbeforeCommaWithSpace:
-											Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak( Result ) + "," + Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars );
+											Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak( Result ) + "," + Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars );
 											break;
 											
 										default:
@@ -343,7 +343,7 @@ namespace gudusoft.gsqlparser
 											break;
 											
 										case TLinefeedsCommaOption.lfbeforeCommaWithSpace:
-											Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak( Result ) + separator + Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars );
+											Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak( Result ) + separator + Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars );
 											break;
 											
 										default:
@@ -485,7 +485,7 @@ namespace gudusoft.gsqlparser
 										break;
 										
 									case TLinefeedsCommaOption.lfbeforeCommaWithSpace:
-										Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak( Result ) + separator + Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars );
+										Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak( Result ) + separator + Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars );
 										break;
 										
 									case TLinefeedsCommaOption.lfNolinebreakComma:
@@ -527,12 +527,12 @@ namespace gudusoft.gsqlparser
 			if ((( Result ?? "" ).Length == 0 && FFetchFirstClause != null ))
 			{
 				Result = FFetchFirstClause.token1.AsPrettyText;
-				Result += Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FFetchFirstClause.token2.AsPrettyText;
-				Result += Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FFetchFirstClause.token3.AsPrettyText;
-				Result += Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FFetchFirstClause.token4.AsPrettyText;
+				Result += Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FFetchFirstClause.token2.AsPrettyText;
+				Result += Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FFetchFirstClause.token3.AsPrettyText;
+				Result += Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FFetchFirstClause.token4.AsPrettyText;
 				if (FFetchFirstClause.token5 != null)
 				{
-					Result += Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FFetchFirstClause.token5.AsPrettyText;
+					Result += Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FFetchFirstClause.token5.AsPrettyText;
 				}
 			}
 			else
@@ -574,9 +574,9 @@ namespace gudusoft.gsqlparser
 			if ((( Result ?? "" ).Length == 0 && FOptimizeForClause != null ))
 			{
 				Result = FOptimizeForClause.token1.AsPrettyText;
-				Result += Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FOptimizeForClause.token2.AsPrettyText;
-				Result += Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FOptimizeForClause.token3.AsPrettyText;
-				Result += Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FOptimizeForClause.token4.AsPrettyText;
+				Result += Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FOptimizeForClause.token2.AsPrettyText;
+				Result += Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FOptimizeForClause.token3.AsPrettyText;
+				Result += Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FOptimizeForClause.token4.AsPrettyText;
 			}
 			else
 			{
@@ -598,14 +598,14 @@ namespace gudusoft.gsqlparser
 			if ((( Result ?? "" ).Length == 0 && FIsolationClause != null ))
 			{
 				Result = FIsolationClause.token1.AsPrettyText;
-				Result += Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FIsolationClause.token2.AsPrettyText;
+				Result += Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FIsolationClause.token2.AsPrettyText;
 				if (FIsolationClause.token3 != null)
 				{
-					Result += Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FIsolationClause.token3.AsPrettyText;
-					Result += Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FIsolationClause.token4.AsPrettyText;
-					Result += Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FIsolationClause.token5.AsPrettyText;
-					Result += Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FIsolationClause.token6.AsPrettyText;
-					Result += Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FIsolationClause.token7.AsPrettyText;
+					Result += Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FIsolationClause.token3.AsPrettyText;
+					Result += Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FIsolationClause.token4.AsPrettyText;
+					Result += Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FIsolationClause.token5.AsPrettyText;
+					Result += Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FIsolationClause.token6.AsPrettyText;
+					Result += Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + FIsolationClause.token7.AsPrettyText;
 				}
 			}
 			else
@@ -639,7 +639,7 @@ namespace gudusoft.gsqlparser
 							Result += FSubqueryRestrictionClause.RawTokens[iddE].AsPrettyText;
 							if ( iddE != FSubqueryRestrictionClause.RawTokens.Count( ) - 1 )
 							{
-								Result += Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars );
+								Result += Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars );
 							}
 						}
 					iddE += stepIddE;} while (! ( iddE == lastIddEIdx ) ); }
@@ -700,7 +700,7 @@ namespace gudusoft.gsqlparser
 										break;
 										
 									case TLinefeedsCommaOption.lfbeforeCommaWithSpace:
-										Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak( Result ) + separator + Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars );
+										Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak( Result ) + separator + Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars );
 										break;
 										
 									default:
@@ -1048,7 +1048,7 @@ if (SelectSetType != TSelectSetType.sltNone)
 							
 							if ((hintClause ?? "" ).Length > 0)
 							{
-								cteSql = cteSql + OracleHint + Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars );
+								cteSql = cteSql + OracleHint + Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars );
 								// A hint written as a "--+" line comment runs to the end of the
 								// line, so a line break must follow it or the select list would
 								// become part of the comment.
@@ -1174,7 +1174,7 @@ if (SelectSetType != TSelectSetType.sltNone)
 						
 						if (( limitclauseText ?? "" ).Length > 0 && ( Borland.Delphi.Units.System.fdl( limitclauseText, " " ) != 0 ))
 						{
-							cteSql = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak( cteSql ) + "limit" + Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + limitclauseText;
+							cteSql = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak( cteSql ) + "limit" + Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + limitclauseText;
 						}
 						
 						if (( FetchFirstClauseText ?? "" ).Length > 0 && ( Borland.Delphi.Units.System.fdl( FetchFirstClauseText, " " ) != 0 ))
@@ -1543,7 +1543,7 @@ if (SelectSetType != TSelectSetType.sltNone)
 					{
 						// LIMIT is written as bare text after a separator, with no element and no
 						// "limit" keyword.
-						selectText = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak( selectText ) + Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + limitclauseText;
+						selectText = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak( selectText ) + Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ) + limitclauseText;
 					}
 					
 					if (( FetchFirstClauseText ?? "" ).Length > 0 && ( Borland.Delphi.Units.System.fdl( FetchFirstClauseText, " " ) != 0 ))
@@ -4017,7 +4017,7 @@ switch (selectStmtNode.op)
 											break;
 											
 										case TLinefeedsCommaOption.lfbeforeCommaWithSpace:
-											gudusoft.gsqlparser.Units.lzbasetype.assigntosb(sb, gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(sb.ToString()) + comma + Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars ));
+											gudusoft.gsqlparser.Units.lzbasetype.assigntosb(sb, gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(sb.ToString()) + comma + Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars ));
 											break;
 											
 										case TLinefeedsCommaOption.lfNolinebreakComma:
@@ -4056,7 +4056,7 @@ switch (selectStmtNode.op)
 			pNode.ppText = pNode.ppText + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos( ppText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength( pNode.ppText ) );
 			
 			if (WithParenthesis > 0)
-				pNode.ppText = pNode.ppText + Borland.Delphi.Units.System.fej( gudusoft.gsqlparser.Units.lzbasetype.DmChars );
+				pNode.ppText = pNode.ppText + Borland.Delphi.Units.System.CharToString( gudusoft.gsqlparser.Units.lzbasetype.DmChars );
 		}
 		
 		/// <summary>

@@ -67,7 +67,7 @@ namespace gudusoft.gsqlparser
                         Result = Result + lzbasetype.AdjustPos((stmt.LeftStmt).AsPrettyText, stmt.WithParenthesis + stmt.WithParenthesisBeforeOrderby);
                         // The set operator goes on its own line, indented by one space per opening
                         // parenthesis, which matches the shift used for both operands.
-                        Result = lzbasetype.PPAddLinebreak(Result) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.WithParenthesis + stmt.WithParenthesisBeforeOrderby) + sn._settoken.AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                        Result = lzbasetype.PPAddLinebreak(Result) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.WithParenthesis + stmt.WithParenthesisBeforeOrderby) + sn._settoken.AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                         if (sn._all != null)
                             Result = Result + sn._all.AsPrettyText;
                         // The right operand gets the same indent and shift as the left one, so
@@ -92,8 +92,8 @@ namespace gudusoft.gsqlparser
                             Result = lzbasetype.PPAddLinebreak(Result) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.WithParenthesis);
                             // The two sort keywords come from the sort node's first two raw
                             // tokens.
-                            Result = Result + sn._sortclauseNode.RawTokens[0].AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
-                            Result = Result + sn._sortclauseNode.RawTokens[1].AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                            Result = Result + sn._sortclauseNode.RawTokens[0].AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
+                            Result = Result + sn._sortclauseNode.RawTokens[1].AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                             // The 9 is the column of the sort items after the keyword pair and its
                             // separator, plus the outer parenthesis count. With WithParenthesis 1,
                             // continuation lines start at column 10.
@@ -106,7 +106,7 @@ namespace gudusoft.gsqlparser
                             // Limit items are aligned after the limit keyword. With
                             // WithParenthesis 1 and a five-character keyword, they start at column
                             // 1 + 1 + 5 = 7.
-                            Result = lzbasetype.PPAddLinebreak(Result) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.WithParenthesis) + toknm + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(stmt.limitclauseText, stmt.WithParenthesis + 1 + lzbasetype.GetPPLength(toknm));
+                            Result = lzbasetype.PPAddLinebreak(Result) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.WithParenthesis) + toknm + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(stmt.limitclauseText, stmt.WithParenthesis + 1 + lzbasetype.GetPPLength(toknm));
                         }
                         string ComputeClauseText = stmt.ComputeClauseText;
                         if ((ComputeClauseText != null ? ComputeClauseText.Length : 0) > 0 && Borland.Delphi.Units.System.fdl(stmt.ComputeClauseText, " ") != 0)
@@ -219,7 +219,7 @@ namespace gudusoft.gsqlparser
                             sToken = stmt.fcRoot.RawTokens[0].AsPrettyText;
                         // Pads the leading keyword to keywordLen, left-aligned only under aloLeft,
                         // so the select list starts in the same column as the other clause bodies.
-                        LeadingKeywordBlank = LeadingKeywordBlank + lzbasetype.LzFormat(keywordLen, sToken, lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloLeft) + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                        LeadingKeywordBlank = LeadingKeywordBlank + lzbasetype.LzFormat(keywordLen, sToken, lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloLeft) + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                         string SelectDistinctText = stmt.SelectDistinctText;
                         string blanks;
                         int i;
@@ -248,7 +248,7 @@ namespace gudusoft.gsqlparser
                                 LeadingKeywordBlank = lzbasetype.PPAddLinebreak(LeadingKeywordBlank) + blanks + lzbasetype.AdjustPos(SelectDistinctText, lzbasetype.gFmtOpt.IndentLen);
                             }
                             else
-                                LeadingKeywordBlank = LeadingKeywordBlank + SelectDistinctText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                                LeadingKeywordBlank = LeadingKeywordBlank + SelectDistinctText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                         }
                         if (stmt.MySQLSelectHints != null)
                         {
@@ -274,7 +274,7 @@ namespace gudusoft.gsqlparser
                                 // Outside new-line mode the hints still go on a new line, but
                                 // always indented with IndentLen plain characters and never with
                                 // tabs.
-                                LeadingKeywordBlank = lzbasetype.PPAddLinebreak(LeadingKeywordBlank) + blanks + stmt.MySQLSelectHints.AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                                LeadingKeywordBlank = lzbasetype.PPAddLinebreak(LeadingKeywordBlank) + blanks + stmt.MySQLSelectHints.AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                             }
                         }
                         string topclauseText = stmt.topclauseText;
@@ -322,13 +322,13 @@ namespace gudusoft.gsqlparser
                             string toknm = sn._intoclauseNode.RawTokens[0].AsPrettyText;
                             if (stmt.isbulkinto)
                             {
-                                toknm = toknm + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + sn._intoclauseNode.RawTokens[1].AsPrettyText;
-                                toknm = toknm + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + sn._intoclauseNode.RawTokens[2].AsPrettyText;
+                                toknm = toknm + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + sn._intoclauseNode.RawTokens[1].AsPrettyText;
+                                toknm = toknm + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + sn._intoclauseNode.RawTokens[2].AsPrettyText;
                             }
                             // INTO is indented by all parentheses. Its body is aligned at indent +
                             // keywordLen + 1, where the 1 is the separator after the padded
                             // keyword.
-                            LeadingKeywordBlank = lzbasetype.PPAddLinebreak(LeadingKeywordBlank) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.WithParenthesis + stmt.WithParenthesisBeforeOrderby) + lzbasetype.LzFormat(keywordLen, toknm, lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloLeft) + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(stmt.IntoClauseAsPrettyText, stmt.WithParenthesis + stmt.WithParenthesisBeforeOrderby + keywordLen + 1);
+                            LeadingKeywordBlank = lzbasetype.PPAddLinebreak(LeadingKeywordBlank) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.WithParenthesis + stmt.WithParenthesisBeforeOrderby) + lzbasetype.LzFormat(keywordLen, toknm, lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloLeft) + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(stmt.IntoClauseAsPrettyText, stmt.WithParenthesis + stmt.WithParenthesisBeforeOrderby + keywordLen + 1);
                         }
                         string FromClauseText = stmt.FromClauseText;
                         if ((FromClauseText != null ? FromClauseText.Length : 0) > 0)
@@ -337,7 +337,7 @@ namespace gudusoft.gsqlparser
                             // FROM, like the other clause keywords, is indented by IdentLen and
                             // padded to keywordLen, so all bodies start at IdentLen + keywordLen +
                             // 1.
-                            LeadingKeywordBlank = lzbasetype.PPAddLinebreak(LeadingKeywordBlank) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.IdentLen) + lzbasetype.LzFormat(keywordLen, sToken, lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloLeft) + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                            LeadingKeywordBlank = lzbasetype.PPAddLinebreak(LeadingKeywordBlank) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.IdentLen) + lzbasetype.LzFormat(keywordLen, sToken, lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloLeft) + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                             if (lzbasetype.gFmtOpt.FromClauseInNewLine)
                             {
                                 if (lzbasetype.gFmtOpt.UseTab)
@@ -360,7 +360,7 @@ namespace gudusoft.gsqlparser
                         if (stmt.IsWhereClauseTextReadyForPP)
                         {
                             sToken = ((TLz_SelectStmt)(stmt.fcRoot))._whereClauseNode.RawTokens[0].AsPrettyText;
-                            LeadingKeywordBlank = lzbasetype.PPAddLinebreak(LeadingKeywordBlank) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.IdentLen) + lzbasetype.LzFormat(keywordLen, sToken, lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloLeft) + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                            LeadingKeywordBlank = lzbasetype.PPAddLinebreak(LeadingKeywordBlank) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.IdentLen) + lzbasetype.LzFormat(keywordLen, sToken, lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloLeft) + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                             // offset moves the WHERE continuation lines left so leading AND/OR
                             // operators can sit under the WHERE keyword instead of under the
                             // condition.
@@ -395,25 +395,25 @@ namespace gudusoft.gsqlparser
                             if (lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloNormal)
                             {
                                 sToken = stmt.GroupbyClause._stGroup.AsPrettyText;
-                                sToken = sToken + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + stmt.GroupbyClause._stBy.AsPrettyText;
+                                sToken = sToken + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + stmt.GroupbyClause._stBy.AsPrettyText;
                                 if (stmt.GroupbyClause._stAll != null)
-                                    sToken = sToken + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + stmt.GroupbyClause._stAll.AsPrettyText;
+                                    sToken = sToken + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + stmt.GroupbyClause._stAll.AsPrettyText;
                                 stGroup = "";
-                                LeadingKeywordBlank = lzbasetype.PPAddLinebreak(LeadingKeywordBlank) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.IdentLen) + lzbasetype.LzFormat(keywordLen, sToken, lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloLeft) + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(stmt.GroupbyClause.PrettyTextWithoutKeyword(), keywordLen + 1 + stmt.IdentLen);
+                                LeadingKeywordBlank = lzbasetype.PPAddLinebreak(LeadingKeywordBlank) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.IdentLen) + lzbasetype.LzFormat(keywordLen, sToken, lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloLeft) + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(stmt.GroupbyClause.PrettyTextWithoutKeyword(), keywordLen + 1 + stmt.IdentLen);
                             }
                             else
                             {
                                 sToken = stmt.GroupbyClause._stGroup.AsPrettyText;
                                 stGroup = stmt.GroupbyClause._stBy.AsPrettyText;
                                 if (stmt.GroupbyClause._stAll != null)
-                                    stGroup = stGroup + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + stmt.GroupbyClause._stAll.AsPrettyText;
-                                LeadingKeywordBlank = lzbasetype.PPAddLinebreak(LeadingKeywordBlank) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.IdentLen) + lzbasetype.LzFormat(keywordLen, sToken, lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloLeft) + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(stGroup + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + stmt.GroupbyClause.PrettyTextWithoutKeyword(), keywordLen + 1 + stmt.IdentLen);
+                                    stGroup = stGroup + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + stmt.GroupbyClause._stAll.AsPrettyText;
+                                LeadingKeywordBlank = lzbasetype.PPAddLinebreak(LeadingKeywordBlank) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.IdentLen) + lzbasetype.LzFormat(keywordLen, sToken, lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloLeft) + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(stGroup + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + stmt.GroupbyClause.PrettyTextWithoutKeyword(), keywordLen + 1 + stmt.IdentLen);
                             }
                             // WITH and the CUBE/ROLLUP token are appended to the last GROUP BY
                             // line, not placed on a new one.
                             if (stmt.GroupbyClause._stWith != null)
                             {
-                                LeadingKeywordBlank = LeadingKeywordBlank + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + stmt.GroupbyClause._stWith.AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                                LeadingKeywordBlank = LeadingKeywordBlank + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + stmt.GroupbyClause._stWith.AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                                 LeadingKeywordBlank = LeadingKeywordBlank + stmt.GroupbyClause._stCubeRollup.AsPrettyText;
                             }
                         }
@@ -421,7 +421,7 @@ namespace gudusoft.gsqlparser
                         if ((HavingClauseText != null ? HavingClauseText.Length : 0) > 0 && Borland.Delphi.Units.System.fdl(stmt.HavingClauseText, " ") != 0)
                         {
                             sToken = ((TLz_SelectStmt)(stmt.fcRoot))._havingClauseNode.RawTokens[0].AsPrettyText;
-                            LeadingKeywordBlank = lzbasetype.PPAddLinebreak(LeadingKeywordBlank) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.IdentLen) + lzbasetype.LzFormat(keywordLen, sToken, lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloLeft) + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(stmt.HavingClauseText, stmt.IdentLen + keywordLen + 1);
+                            LeadingKeywordBlank = lzbasetype.PPAddLinebreak(LeadingKeywordBlank) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.IdentLen) + lzbasetype.LzFormat(keywordLen, sToken, lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloLeft) + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(stmt.HavingClauseText, stmt.IdentLen + keywordLen + 1);
                         }
                         string SortClauseText = stmt.SortClauseText;
                         if ((SortClauseText != null ? SortClauseText.Length : 0) > 0 && Borland.Delphi.Units.System.fdl(stmt.SortClauseText, " ") != 0)
@@ -435,25 +435,25 @@ namespace gudusoft.gsqlparser
                             }
                             if (lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloNormal)
                             {
-                                sToken = sn._sortclauseNode.RawTokens[0].AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                                sToken = sn._sortclauseNode.RawTokens[0].AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                                 sToken = sToken + sn._sortclauseNode.RawTokens[1].AsPrettyText;
                                 // ORDER BY is indented only by WithParenthesis, since the inner
                                 // parentheses have closed by now. This differs from the IdentLen
                                 // used for the clauses above.
-                                LeadingKeywordBlank = lzbasetype.PPAddLinebreak(LeadingKeywordBlank) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.WithParenthesis) + lzbasetype.LzFormat(keywordLen, sToken, lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloLeft) + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(stmt.SortClauseAsPrettyText, keywordLen + 1 + stmt.WithParenthesis);
+                                LeadingKeywordBlank = lzbasetype.PPAddLinebreak(LeadingKeywordBlank) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.WithParenthesis) + lzbasetype.LzFormat(keywordLen, sToken, lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloLeft) + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(stmt.SortClauseAsPrettyText, keywordLen + 1 + stmt.WithParenthesis);
                             }
                             else
                             {
                                 sToken = sn._sortclauseNode.RawTokens[0].AsPrettyText;
                                 stGroup = sn._sortclauseNode.RawTokens[1].AsPrettyText;
-                                LeadingKeywordBlank = lzbasetype.PPAddLinebreak(LeadingKeywordBlank) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.WithParenthesis) + lzbasetype.LzFormat(keywordLen, sToken, lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloLeft) + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(stGroup + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + stmt.SortClauseAsPrettyText, keywordLen + 1 + stmt.WithParenthesis);
+                                LeadingKeywordBlank = lzbasetype.PPAddLinebreak(LeadingKeywordBlank) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.WithParenthesis) + lzbasetype.LzFormat(keywordLen, sToken, lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloLeft) + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(stGroup + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + stmt.SortClauseAsPrettyText, keywordLen + 1 + stmt.WithParenthesis);
                             }
                         }
                         string limitclauseText = stmt.limitclauseText;
                         if ((limitclauseText != null ? limitclauseText.Length : 0) > 0 && Borland.Delphi.Units.System.fdl(stmt.limitclauseText, " ") != 0)
                         {
                             sToken = ((TLz_SelectStmt)(stmt.fcRoot))._selectlimitclause._limitToken.AsPrettyText;
-                            LeadingKeywordBlank = lzbasetype.PPAddLinebreak(LeadingKeywordBlank) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.IdentLen) + lzbasetype.LzFormat(keywordLen, sToken, lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloLeft) + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(stmt.limitclauseText, stmt.IdentLen + keywordLen + 1);
+                            LeadingKeywordBlank = lzbasetype.PPAddLinebreak(LeadingKeywordBlank) + Borland.Delphi.Units.System.StringOfChar(' ', stmt.IdentLen) + lzbasetype.LzFormat(keywordLen, sToken, lzbasetype.gFmtOpt.Select_keywords_alignOption == TAlignOption.aloLeft) + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(stmt.limitclauseText, stmt.IdentLen + keywordLen + 1);
                         }
                         string ComputeClauseText = stmt.ComputeClauseText;
                         if ((ComputeClauseText != null ? ComputeClauseText.Length : 0) > 0 && Borland.Delphi.Units.System.fdl(stmt.ComputeClauseText, " ") != 0)

@@ -86,7 +86,7 @@ namespace gudusoft.gsqlparser
                     // join.
                     if(join.newalias!=null)
                     {
-                        result=result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + join.newalias.AsPrettyText;
+                        result=result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + join.newalias.AsPrettyText;
                     }
                 }
             }

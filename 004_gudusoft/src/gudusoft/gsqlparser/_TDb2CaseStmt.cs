@@ -469,7 +469,7 @@ namespace gudusoft.gsqlparser
 			text = _stWhen.AsText;
 			// The condition is adjusted by the WHEN text's GetPPLength plus one for the separating
 			// DmChars. If GetPPLength gives 4, the value passed is 5.
-			text = ((text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)) + lzbasetype.AdjustPos(_ndCondition.AsText, lzbasetype.GetPPLength(text) + 1));
+			text = ((text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)) + lzbasetype.AdjustPos(_ndCondition.AsText, lzbasetype.GetPPLength(text) + 1));
 			text = ((lzbasetype.PPAddLinebreak(text) + Borland.Delphi.Units.System.StringOfChar(lzbasetype.DmChars, 2)) + _stThen.AsText);
 			string statementsText;
 			int first;
@@ -495,7 +495,7 @@ namespace gudusoft.gsqlparser
 			}
 			// The width here is GetPPLength of all text built so far, which now includes the THEN
 			// line, plus one for the DmChars.
-			text = ((text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)) + lzbasetype.AdjustPos(statementsText, lzbasetype.GetPPLength(text) + 1));
+			text = ((text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)) + lzbasetype.AdjustPos(statementsText, lzbasetype.GetPPLength(text) + 1));
 			result = text;
 			return result;
 		}
@@ -504,7 +504,7 @@ namespace gudusoft.gsqlparser
 			string result;
 			string text;
 			text = _stWhen.AsPrettyText;
-			text = ((text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)) + lzbasetype.AdjustPos(_ndCondition.AsPrettyText, lzbasetype.GetPPLength(text) + 1));
+			text = ((text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)) + lzbasetype.AdjustPos(_ndCondition.AsPrettyText, lzbasetype.GetPPLength(text) + 1));
 			text = ((lzbasetype.PPAddLinebreak(text) + Borland.Delphi.Units.System.StringOfChar(lzbasetype.DmChars, 2)) + _stThen.AsPrettyText);
 			string statementsText;
 			int first;
@@ -528,7 +528,7 @@ namespace gudusoft.gsqlparser
 				}
 				while (i != last);
 			}
-			text = ((text + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)) + lzbasetype.AdjustPos(statementsText, lzbasetype.GetPPLength(text) + 1));
+			text = ((text + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)) + lzbasetype.AdjustPos(statementsText, lzbasetype.GetPPLength(text) + 1));
 			result = text;
 			return result;
 		}

@@ -84,30 +84,30 @@ namespace gudusoft.gsqlparser
 			string text = this._stWhen.AsText;
 			if (this._stNot != null)
 			{
-				text = text + System.fej(lzbasetype.DmChars) + this._stNot.AsText;
+				text = text + System.CharToString(lzbasetype.DmChars) + this._stNot.AsText;
 			}
-			text = text + System.fej(lzbasetype.DmChars) + this._stMatched.AsText;
+			text = text + System.CharToString(lzbasetype.DmChars) + this._stMatched.AsText;
 			if (this._stBy != null)
 			{
-				text = text + System.fej(lzbasetype.DmChars) + this._stBy.AsText;
+				text = text + System.CharToString(lzbasetype.DmChars) + this._stBy.AsText;
 			}
 			if (this._stTarget != null)
 			{
-				text = text + System.fej(lzbasetype.DmChars) + this._stTarget.AsText;
+				text = text + System.CharToString(lzbasetype.DmChars) + this._stTarget.AsText;
 			}
 			if (this._stSource != null)
 			{
-				text = text + System.fej(lzbasetype.DmChars) + this._stSource.AsText;
+				text = text + System.CharToString(lzbasetype.DmChars) + this._stSource.AsText;
 			}
 			// The condition is printed only when the AND token exists, so _ndCondition must be set
 			// whenever _stAnd is.
 			if (this._stAnd != null)
 			{
-				text = text + System.fej(lzbasetype.DmChars) + this._stAnd.AsText;
-				text = text + System.fej(lzbasetype.DmChars) + this._ndCondition.AsText;
+				text = text + System.CharToString(lzbasetype.DmChars) + this._stAnd.AsText;
+				text = text + System.CharToString(lzbasetype.DmChars) + this._ndCondition.AsText;
 			}
 			// The line break after THEN puts the action on its own line.
-			text = text + System.fej(lzbasetype.DmChars) + this._stThen.AsText + lzbasetype.return_code;
+			text = text + System.CharToString(lzbasetype.DmChars) + this._stThen.AsText + lzbasetype.return_code;
 			if (this._ndMatched != null)
 			{
 				// A non-null list1 marks an action with a field list; otherwise only token1 is
@@ -115,8 +115,8 @@ namespace gudusoft.gsqlparser
 				if (this._ndMatched.list1 != null)
 				{
 					text = text + this._ndMatched.token1.AsText;
-					text = text + System.fej(lzbasetype.DmChars) + this._ndMatched.token2.AsText;
-					text = text + System.fej(lzbasetype.DmChars) + this.UpdateFields.AsText;
+					text = text + System.CharToString(lzbasetype.DmChars) + this._ndMatched.token2.AsText;
+					text = text + System.CharToString(lzbasetype.DmChars) + this.UpdateFields.AsText;
 				}
 				else
 				{
@@ -130,16 +130,16 @@ namespace gudusoft.gsqlparser
 				// by the raw token lists, so they stay empty until DoParse has run.
 				if (this.InsertColumns.Count() > 0)
 				{
-					text = text + System.fej(lzbasetype.DmChars) + this._ndNotMatched.token2.AsText;
-					text = text + System.fej(lzbasetype.DmChars) + this.InsertColumns.AsText;
-					text = text + System.fej(lzbasetype.DmChars) + this._ndNotMatched.token3.AsText;
+					text = text + System.CharToString(lzbasetype.DmChars) + this._ndNotMatched.token2.AsText;
+					text = text + System.CharToString(lzbasetype.DmChars) + this.InsertColumns.AsText;
+					text = text + System.CharToString(lzbasetype.DmChars) + this._ndNotMatched.token3.AsText;
 				}
 				if (this.InsertValues.Count() > 0)
 				{
 					text = lzbasetype.PPAddLinebreak(text) + this._ndNotMatched.token4.AsText;
-					text = text + System.fej(lzbasetype.DmChars) + this._ndNotMatched.token5.AsText;
-					text = text + System.fej(lzbasetype.DmChars) + this.InsertValues.AsText;
-					text = text + System.fej(lzbasetype.DmChars) + this._ndNotMatched.token6.AsText;
+					text = text + System.CharToString(lzbasetype.DmChars) + this._ndNotMatched.token5.AsText;
+					text = text + System.CharToString(lzbasetype.DmChars) + this.InsertValues.AsText;
+					text = text + System.CharToString(lzbasetype.DmChars) + this._ndNotMatched.token6.AsText;
 				}
 			}
 			return text;

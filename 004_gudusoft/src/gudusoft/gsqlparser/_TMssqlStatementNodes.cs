@@ -251,9 +251,9 @@ namespace gudusoft.gsqlparser
 			if (_stRelatedConversation != null)
 			{
 
-				result = (result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)) + _stRelatedConversation.AsText;
-				result = (result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)) + _stEQual.AsText;
-				result = (result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)) + _stRelatedConversationHandle.AsText;
+				result = (result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)) + _stRelatedConversation.AsText;
+				result = (result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)) + _stEQual.AsText;
+				result = (result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)) + _stRelatedConversationHandle.AsText;
 			}
 			if (_stLifetime != null)
 			{
@@ -261,9 +261,9 @@ namespace gudusoft.gsqlparser
 				{
 					result = result + _stComma.AsText;
 				}
-				result = (result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)) + _stLifetime.AsText;
-				result = (result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)) + _stEqual2.AsText;
-				result = (result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)) + _stDialogLifetime.AsText;
+				result = (result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)) + _stLifetime.AsText;
+				result = (result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)) + _stEqual2.AsText;
+				result = (result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)) + _stDialogLifetime.AsText;
 
 			}
 			if (_stEncryption != null)
@@ -272,9 +272,9 @@ namespace gudusoft.gsqlparser
 				{
 					result = result + _stComma2.AsText;
 				}
-				result = (result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)) + _stEncryption.AsText;
-				result = (result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)) + _stEqual3.AsText;
-				result = (result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)) + _stEncryptionValue.AsText;
+				result = (result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)) + _stEncryption.AsText;
+				result = (result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)) + _stEqual3.AsText;
+				result = (result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)) + _stEncryptionValue.AsText;
 
 			}
 			return result;
@@ -289,9 +289,9 @@ namespace gudusoft.gsqlparser
 			if (_stRelatedConversation != null)
 			{
 
-				result = (result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)) + _stRelatedConversation.AsPrettyText;
-				result = (result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)) + _stEQual.AsPrettyText;
-				result = (result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)) + _stRelatedConversationHandle.AsPrettyText;
+				result = (result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)) + _stRelatedConversation.AsPrettyText;
+				result = (result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)) + _stEQual.AsPrettyText;
+				result = (result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)) + _stRelatedConversationHandle.AsPrettyText;
 			}
 			if (_stLifetime != null)
 			{
@@ -306,12 +306,12 @@ namespace gudusoft.gsqlparser
 				}
 				else
 				{
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 				}
 
 				result = result + _stLifetime.AsPrettyText;
-				result = (result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)) + _stEqual2.AsPrettyText;
-				result = (result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)) + _stDialogLifetime.AsPrettyText;
+				result = (result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)) + _stEqual2.AsPrettyText;
+				result = (result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)) + _stDialogLifetime.AsPrettyText;
 
 			}
 			if (_stEncryption != null)
@@ -327,12 +327,12 @@ namespace gudusoft.gsqlparser
 				}
 				else
 				{
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 				}
 
 				result = result + _stEncryption.AsPrettyText;
-				result = (result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)) + _stEqual3.AsPrettyText;
-				result = (result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)) + _stEncryptionValue.AsPrettyText;
+				result = (result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)) + _stEqual3.AsPrettyText;
+				result = (result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)) + _stEncryptionValue.AsPrettyText;
 
 			}
 			return result;

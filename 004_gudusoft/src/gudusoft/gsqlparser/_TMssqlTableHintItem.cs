@@ -41,14 +41,14 @@ internal class _TMssqlTableHintItem : _TMssqlElement
 			// _stRparen.
 			if (_stLparen != null)
 			{
-				Result = Result + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) + _stLparen.AsText;
+				Result = Result + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) + _stLparen.AsText;
 				Result += Units.u_nodes.ExprlistAstext(_lstIndexVal);
-				Result = Result + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) + _stRparen.AsText;
+				Result = Result + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) + _stRparen.AsText;
 			}
 			if (_stAssign != null)
-				Result = Result + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) + _stAssign.AsText;
+				Result = Result + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) + _stAssign.AsText;
 			if (_stIndexVal != null)
-				Result = Result + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) + _stIndexVal.AsText;
+				Result = Result + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) + _stIndexVal.AsText;
 		}
 		return Result;
 	}

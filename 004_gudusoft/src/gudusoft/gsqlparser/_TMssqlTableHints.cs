@@ -44,7 +44,7 @@ internal class _TMssqlTableHints : _TMssqlElement
 							// list gives "".
 							if (i != _lstTableHints.Count() - 1)
 							{
-								Result += Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars);
+								Result += Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars);
 								// Elements of type 1 may be plain nodes as well as hint items, so
 								// the cast depends on the runtime type.
 								if (_lstTableHints[i + 1] is _TMssqlTableHintItem)
@@ -66,7 +66,7 @@ internal class _TMssqlTableHints : _TMssqlElement
 							Result += ((TLzCustomExpression)_lstTableHints[i]).AsText;
 							if (i != _lstTableHints.Count() - 1)
 							{
-								Result += Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars);
+								Result += Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars);
 								if (((TLzCustomExpression)_lstTableHints[i + 1]).TokenBefore != null)
 									Result += ((TLzCustomExpression)_lstTableHints[i + 1]).TokenBefore.AsText;
 							}

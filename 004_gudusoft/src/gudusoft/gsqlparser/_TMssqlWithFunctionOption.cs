@@ -37,7 +37,7 @@ namespace gudusoft.gsqlparser
 		{
 			String Result;
 
-			Result = _stWith.AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+			Result = _stWith.AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 			{
 				int i = 0, Count = _lstOptions.Count() - 1;
 				if (Count >= i)
@@ -59,7 +59,7 @@ namespace gudusoft.gsqlparser
 								// Spaces go only between tokens of one option, never after the
 								// last one.
 								if (j != node.RawTokens.Count() - 1)
-									txt = txt + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+									txt = txt + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 								j++;
 							} while (j != jCount);
 						}
@@ -80,7 +80,7 @@ namespace gudusoft.gsqlparser
 		{
 			String Result;
 
-			Result = _stWith.AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+			Result = _stWith.AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 			{
 				int i = 0, Count = _lstOptions.Count() - 1;
 				if (Count >= i)
@@ -100,7 +100,7 @@ namespace gudusoft.gsqlparser
 							{
 								txt = txt + node.RawTokens[j].AsPrettyText;
 								if (j != node.RawTokens.Count() - 1)
-									txt = txt + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+									txt = txt + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 								j++;
 							} while (j != jCount);
 						}

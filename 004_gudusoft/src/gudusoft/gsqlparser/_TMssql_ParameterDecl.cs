@@ -45,11 +45,11 @@ namespace gudusoft.gsqlparser
 			String Result = _parameter_name.SourceCode;
 
 			if (_stAs != null)
-				Result = Result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _stAs.AsText;
-			Result = Result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _datatype.AsText;
+				Result = Result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _stAs.AsText;
+			Result = Result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _datatype.AsText;
 
 			if (_opt_declaration_expr != null)
-				Result = Result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos((_opt_declaration_expr as _TMssql_opt_declaration_expr).AsText, lzbasetype.GetPPLength(Result) + 1);
+				Result = Result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos((_opt_declaration_expr as _TMssql_opt_declaration_expr).AsText, lzbasetype.GetPPLength(Result) + 1);
 
 			return Result;
 		}

@@ -28,11 +28,11 @@ namespace gudusoft.gsqlparser
 				// column.
 				Result = lzbasetype.LzFormat(dummyint1, node._parameter_name.AsPrettyText, lzbasetype.gFmtOpt.Parameters_align_option == TAlignOption.aloLeft);
 				if (node._stAs != null)
-					Result = Result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + node._stAs.AsPrettyText;
-				Result = Result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + node._datatype.AsPrettyText;
+					Result = Result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + node._stAs.AsPrettyText;
+				Result = Result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + node._datatype.AsPrettyText;
 
 				if (node._opt_declaration_expr != null)
-					Result = Result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos((node._opt_declaration_expr as _TMssql_opt_declaration_expr).AsPrettyText, lzbasetype.GetPPLength(Result) + 1);
+					Result = Result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos((node._opt_declaration_expr as _TMssql_opt_declaration_expr).AsPrettyText, lzbasetype.GetPPLength(Result) + 1);
 			}
 
 			return Result;

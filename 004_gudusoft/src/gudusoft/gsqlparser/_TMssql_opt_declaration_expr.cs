@@ -56,10 +56,10 @@ namespace gudusoft.gsqlparser
 			}
 
 			if (_expr != null)
-				sql = sql + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _equal.AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(_expr.AsText, lzbasetype.GetPPLength(Result) + 3);
+				sql = sql + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _equal.AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(_expr.AsText, lzbasetype.GetPPLength(Result) + 3);
 
 			if (_stOut != null)
-				sql = sql + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _stOut.AsText;
+				sql = sql + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _stOut.AsText;
 
 			// Returns null when every optional part is absent.
 			Result = sql;

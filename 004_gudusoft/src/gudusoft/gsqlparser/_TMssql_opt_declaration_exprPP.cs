@@ -40,10 +40,10 @@ namespace gudusoft.gsqlparser
 				}
 
 				if (node._expr != null)
-					prettyText = prettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + node._equal.AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(node._expr.AsPrettyText, lzbasetype.GetPPLength(Result) + 3);
+					prettyText = prettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + node._equal.AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(node._expr.AsPrettyText, lzbasetype.GetPPLength(Result) + 3);
 
 				if (node._stOut != null)
-					prettyText = prettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + node._stOut.AsPrettyText;
+					prettyText = prettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + node._stOut.AsPrettyText;
 
 				// Unlike the plain text version, this returns an empty string rather than null
 				// when nothing is present.

@@ -220,7 +220,7 @@ namespace gudusoft.gsqlparser
               
              // The NEVER keyword is optional, but _stRefresh and _lstOptions must be non-null or
              // rendering throws.
-             if (_stNever != null) { result = _stNever.AsPrettyText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars); }
+             if (_stNever != null) { result = _stNever.AsPrettyText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars); }
              result += _stRefresh.AsPrettyText;
              options = "";
              int stp = _lstOptions.Count() - 1;
@@ -232,14 +232,14 @@ namespace gudusoft.gsqlparser
                  _TOracleCreate_mv_refresh_option item = (_TOracleCreate_mv_refresh_option)_lstOptions[i];
                  options += item.AsPrettyText;
                  // The separator goes between options only, never after the last one.
-                 if (i != _lstOptions.Count() - 1) { options += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars); }
+                 if (i != _lstOptions.Count() - 1) { options += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars); }
              }
              
              // Options are indented to line up one column past the printed length of the keyword
              // part. For example, if result is "NEVER REFRESH" (13 characters), the options are
              // positioned from column 14. With an empty list, the separator is still appended
              // after REFRESH.
-             result = result + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(options, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(result) + 1);
+             result = result + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(options, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(result) + 1);
             return result;
         }
           
@@ -408,36 +408,36 @@ namespace gudusoft.gsqlparser
               // _stOn must be set whenever _stDemand is set, or this line throws; the same holds
               // for _stCommit just below.
               result = _stOn.AsPrettyText;
-              result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stDemand.AsPrettyText; 
+              result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stDemand.AsPrettyText; 
           }
           if (_stCommit != null)
           {
               result = _stOn.AsPrettyText;
-              result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stCommit.AsPrettyText; 
+              result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stCommit.AsPrettyText; 
           }
           // _stWith is shared by START WITH and by WITH PRIMARY KEY / WITH ROWID, so both forms
           // read the same token.
           if (_ndStartWithDate != null)
           {
               result = _stStart.AsPrettyText;
-              result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stWith.AsPrettyText; 
-              result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndStartWithDate.AsPrettyText; 
+              result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stWith.AsPrettyText; 
+              result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndStartWithDate.AsPrettyText; 
           }
           if (_ndNextDate != null)
           {
               result = _stNext.AsPrettyText;
-              result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndNextDate.AsPrettyText; 
+              result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _ndNextDate.AsPrettyText; 
           }
           if (_stPrimary != null)
           {
               result = _stWith.AsPrettyText;
-              result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stPrimary.AsPrettyText; 
-              result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stKey.AsPrettyText; 
+              result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stPrimary.AsPrettyText; 
+              result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stKey.AsPrettyText; 
           }
           if (_stRowid != null)
           {
               result = _stWith.AsPrettyText;
-              result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRowid.AsPrettyText; 
+              result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + _stRowid.AsPrettyText; 
           }
           if (_stUsing != null)
           {
@@ -447,7 +447,7 @@ namespace gudusoft.gsqlparser
               // Each using item must be a TLz_DummyNode. An empty list leaves only the USING
               // keyword in the text.
               for (int i = 0; i <= stp; i++)
-              { result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + (_lstUsingItems[i] as TLz_DummyNode).AllTokensAsPrettyText(); }
+              { result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + (_lstUsingItems[i] as TLz_DummyNode).AllTokensAsPrettyText(); }
           }
           return result;
         }
@@ -749,15 +749,15 @@ namespace gudusoft.gsqlparser
               // empty.
               if (_stCascade != null)
               {
-                  result = _stCascade.AsPrettyText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars); 
+                  result = _stCascade.AsPrettyText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars); 
               }
               if (_stKeep != null)
               {
-                  result += _stKeep.AsPrettyText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars); 
+                  result += _stKeep.AsPrettyText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars); 
               }
               if (_stDrop != null)
               {
-                  result += _stDrop.AsPrettyText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars); 
+                  result += _stDrop.AsPrettyText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars); 
               }
               if (_stIndex != null)
               {

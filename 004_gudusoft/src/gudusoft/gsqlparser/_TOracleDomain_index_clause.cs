@@ -74,20 +74,20 @@ namespace gudusoft.gsqlparser
 				// The nested clause is indented to the current pretty-print length plus one, which
 				// counts the separator added just before it; for example, a 9-wide indextype puts
 				// the clause at column 10.
-				string val3 = val2 + DelphiSystem.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(_ndLocal_domain_index_clause.AsPrettyText, lzbasetype.GetPPLength(val) + 1);
+				string val3 = val2 + DelphiSystem.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(_ndLocal_domain_index_clause.AsPrettyText, lzbasetype.GetPPLength(val) + 1);
 				val = val3;
 			}
 			if (_ndParallel_clause != null)
 			{
 				string val4 = val;
-				val = val4 + DelphiSystem.fej(lzbasetype.DmChars) + _ndParallel_clause.AsPrettyText;
+				val = val4 + DelphiSystem.CharToString(lzbasetype.DmChars) + _ndParallel_clause.AsPrettyText;
 			}
 			// The PARAMETERS token governs the whole group, so the parentheses and the parameter
 			// text must be set whenever it is set.
 			if (_stParameters != null)
 			{
 				string val5 = val;
-				string val6 = val5 + DelphiSystem.fej(lzbasetype.DmChars) + _stParameters.AsPrettyText;
+				string val6 = val5 + DelphiSystem.CharToString(lzbasetype.DmChars) + _stParameters.AsPrettyText;
 				val = val6;
 				val += _stLparen.AsPrettyText;
 				val += _stODCI_parameters.AsPrettyText;

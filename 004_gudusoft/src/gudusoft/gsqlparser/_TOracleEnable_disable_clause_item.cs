@@ -49,45 +49,45 @@ namespace gudusoft.gsqlparser
 			{
 				// _stTable and _stLock are written as a pair. Whenever _stTable is set, _stLock
 				// must also be set, or this line throws.
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _stTable.AsPrettyText;
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _stLock.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _stTable.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _stLock.AsPrettyText;
 			}
 
 			if(_stAll != null)
 			{
 				// The same pairing rule holds for _stAll with _stTriggers, _stConstraint with
 				// _stConstraintName, and _stPrimary with _stKey.
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _stAll.AsPrettyText;
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _stTriggers.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _stAll.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _stTriggers.AsPrettyText;
 			}
 
 			if(_stValidate != null)
 			{
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _stValidate.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _stValidate.AsPrettyText;
 			}
 
 			if(_stUnique != null)
 			{
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _stUnique.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _stUnique.AsPrettyText;
 			}
 
 			if(_stConstraint != null)
 			{
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _stConstraint.AsPrettyText;
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _stConstraintName.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _stConstraint.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _stConstraintName.AsPrettyText;
 			}
 
 			if(_stPrimary != null)
 			{
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _stPrimary.AsPrettyText;
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _stKey.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _stPrimary.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _stKey.AsPrettyText;
 			}
 
 			if(_lstColumns != null)
 			{
 				// The column list alone decides whether the parentheses are written, so _stLparen
 				// and _stRparen must be set whenever _lstColumns is.
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _stLparen.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _stLparen.AsPrettyText;
 				result = result + sqlstatement.NamelistAsPrettyText(_lstColumns, false);
 				result = result + _stRparen.AsPrettyText;
 			}

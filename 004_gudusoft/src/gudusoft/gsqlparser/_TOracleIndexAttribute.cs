@@ -77,7 +77,7 @@ namespace gudusoft.gsqlparser
 			{
 				val = _stTablespace.AsPrettyText;
 				string val2 = val;
-				string val3 = val2 + DelphiSystem.fej(lzbasetype.DmChars) + _stTablespaceName.AsPrettyText;
+				string val3 = val2 + DelphiSystem.CharToString(lzbasetype.DmChars) + _stTablespaceName.AsPrettyText;
 				val = val3;
 			}
 			else if (_ndKey_compression != null)

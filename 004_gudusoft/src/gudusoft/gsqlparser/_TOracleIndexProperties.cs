@@ -28,17 +28,17 @@ namespace gudusoft.gsqlparser
 			{
 				result = _stIndexType.AsPrettyText;
 				// _stIs must be set whenever _stIndexType is set.
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _stIs.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _stIs.AsPrettyText;
 				if(domain_index_clause != null)
 				{
 					// The +1 accounts for the separator written just before the clause, so the
 					// clause's continuation lines align with its first line.
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(domain_index_clause.AsPrettyText, lzbasetype.GetPPLength(result) + 1);
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(domain_index_clause.AsPrettyText, lzbasetype.GetPPLength(result) + 1);
 				}
 
 				if(XMLIndex_clause != null)
 				{
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(XMLIndex_clause.AsPrettyText, lzbasetype.GetPPLength(result) + 1);
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(XMLIndex_clause.AsPrettyText, lzbasetype.GetPPLength(result) + 1);
 				}
 
 			}

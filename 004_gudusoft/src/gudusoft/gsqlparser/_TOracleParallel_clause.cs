@@ -60,7 +60,7 @@ namespace gudusoft.gsqlparser
 			if (_stValue != null)
 			{
 				string val2 = val;
-				string val3 = val2 + DelphiSystem.fej(lzbasetype.DmChars) + _stValue.AsPrettyText;
+				string val3 = val2 + DelphiSystem.CharToString(lzbasetype.DmChars) + _stValue.AsPrettyText;
 				val = val3;
 			}
 			return val;

@@ -59,12 +59,12 @@ namespace gudusoft.gsqlparser
 		{
 			string val = _stPartition.AsPrettyText;
 			string val2 = val;
-			string val3 = val2 + DelphiSystem.fej(lzbasetype.DmChars) + _stPartitionName.AsPrettyText;
+			string val3 = val2 + DelphiSystem.CharToString(lzbasetype.DmChars) + _stPartitionName.AsPrettyText;
 			val = val3;
 			if (_stParameters != null)
 			{
 				string val4 = val;
-				string val5 = val4 + DelphiSystem.fej(lzbasetype.DmChars) + _stParameters.AsPrettyText;
+				string val5 = val4 + DelphiSystem.CharToString(lzbasetype.DmChars) + _stParameters.AsPrettyText;
 				val = val5;
 			}
 			// The opening parenthesis gets a separator before it, but the parameter text and
@@ -72,7 +72,7 @@ namespace gudusoft.gsqlparser
 			if (_stLparen != null)
 			{
 				string val6 = val;
-				string val7 = val6 + DelphiSystem.fej(lzbasetype.DmChars) + _stLparen.AsPrettyText;
+				string val7 = val6 + DelphiSystem.CharToString(lzbasetype.DmChars) + _stLparen.AsPrettyText;
 				val = val7;
 			}
 			if (_stXMLIndex_parameters != null)

@@ -32,14 +32,14 @@ namespace gudusoft.gsqlparser
 
 			if(_stNo != null)
 			{
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _stNo.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _stNo.AsPrettyText;
 			}
 
-			result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _stIndex.AsPrettyText;
+			result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _stIndex.AsPrettyText;
 
 			if(_ndIndex != null)
 			{
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + _ndIndex.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + _ndIndex.AsPrettyText;
 			}
 
 			if(_ndCreateIndexStmt != null)

@@ -77,7 +77,7 @@ namespace gudusoft.gsqlparser
 				string val2 = val;
 				// The local clause is indented one past the current length to allow for the
 				// separator added before it.
-				string val3 = val2 + DelphiSystem.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(_ndLocal_XMLIndex_clause.AsPrettyText, lzbasetype.GetPPLength(val) + 1);
+				string val3 = val2 + DelphiSystem.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(_ndLocal_XMLIndex_clause.AsPrettyText, lzbasetype.GetPPLength(val) + 1);
 				val = val3;
 			}
 			if (_ndParallel_clause != null)
@@ -85,7 +85,7 @@ namespace gudusoft.gsqlparser
 				string val4 = val;
 				// The parallel clause is aligned the same way here, unlike in the domain index
 				// clause, where it is appended unindented.
-				string val5 = val4 + DelphiSystem.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(_ndParallel_clause.AsPrettyText, lzbasetype.GetPPLength(val) + 1);
+				string val5 = val4 + DelphiSystem.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(_ndParallel_clause.AsPrettyText, lzbasetype.GetPPLength(val) + 1);
 				val = val5;
 			}
 			// PARAMETERS, both parentheses and the parameter text form one group, all needed once
@@ -93,7 +93,7 @@ namespace gudusoft.gsqlparser
 			if (_stParameters != null)
 			{
 				string val6 = val;
-				string val7 = val6 + DelphiSystem.fej(lzbasetype.DmChars) + _stParameters.AsPrettyText;
+				string val7 = val6 + DelphiSystem.CharToString(lzbasetype.DmChars) + _stParameters.AsPrettyText;
 				val = val7;
 				val += _stLparen.AsPrettyText;
 				val += _stXMLIndex_parameters.AsPrettyText;

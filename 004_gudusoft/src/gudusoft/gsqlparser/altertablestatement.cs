@@ -212,9 +212,9 @@ namespace gudusoft.gsqlparser
 			result = nd._kwAlter.AsPrettyText;
 			if (nd._ignoreToken != null)
 			{
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)+nd._ignoreToken.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)+nd._ignoreToken.AsPrettyText;
 			}
-			result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)+nd._kwTable.AsPrettyText+Borland.Delphi.Units.System.fej(lzbasetype.DmChars)+nd._ndTablename.AsPrettyText;
+			result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)+nd._kwTable.AsPrettyText+Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)+nd._ndTablename.AsPrettyText;
 			string text = "";
 			int num = 0;
 			// The inclusive bound is Count-1. On an empty list it is -1, so the loop body never
@@ -269,7 +269,7 @@ namespace gudusoft.gsqlparser
 						string text2 = pTAlterTableStatement.OracleEnableDisableClause;
 						if (text2?.Length > 0)
 						{
-							result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)+pTAlterTableStatement.OracleEnableDisableClause;
+							result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)+pTAlterTableStatement.OracleEnableDisableClause;
 						}
 						else
 						{
@@ -280,7 +280,7 @@ namespace gudusoft.gsqlparser
 									// The clause is indented to the column just after the text so
 									// far. If the current line is 20 wide, its lines line up at
 									// column 21.
-									result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)+lzbasetype.AdjustPos(nd._ndOpt_enable_disable_clauses.AsPrettyText, lzbasetype.GetPPLength(result) + 1);
+									result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)+lzbasetype.AdjustPos(nd._ndOpt_enable_disable_clauses.AsPrettyText, lzbasetype.GetPPLength(result) + 1);
 								}
 							}
 						}
@@ -359,7 +359,7 @@ namespace gudusoft.gsqlparser
 		{
 			var pR = Root as _TMssqlFetch;
 			// The first raw token starts the text, followed by a delimiter.
-			FSqlDesc = pR.RawTokens[0].AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+			FSqlDesc = pR.RawTokens[0].AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 			if (opt_fetch_option != null)
 			{
 				int num = 0;
@@ -375,7 +375,7 @@ namespace gudusoft.gsqlparser
 						FSqlDesc += pR._opt_fetch_option.RawTokens[num3].AsText;
 						if (num3 != (pR._opt_fetch_option.RawTokens.Count() - 1))
 						{
-							FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+							FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 						}
 						num3++;
 					}
@@ -385,7 +385,7 @@ namespace gudusoft.gsqlparser
 			if (hasglobal)
 			{
 				// With the global flag set, the second raw token is placed before the cursor name.
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)+pR.RawTokens[1].AsText;
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)+pR.RawTokens[1].AsText;
 			}
 			// The cursor name is always joined with a literal space, so a null cursor_name fails
 			// here.
@@ -397,7 +397,7 @@ namespace gudusoft.gsqlparser
 				// names are then aligned to the column after it.
 				FSqlDesc = lzbasetype.PPAddLinebreak(FSqlDesc) + pR._into_list.RawTokens[0].AsText;
 				text = gudusoft.gsqlparser.Units.sqlstatement.NamelistAsPrettyText(into_list.list1, true);
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)+lzbasetype.AdjustPos(text, lzbasetype.GetPPLength(FSqlDesc) + 1);
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)+lzbasetype.AdjustPos(text, lzbasetype.GetPPLength(FSqlDesc) + 1);
 			}
 		}
 		protected internal override void CreatePP()
@@ -636,7 +636,7 @@ namespace gudusoft.gsqlparser
 			pTMssqlFetch.InPrettyPrint = true;
 			result = "";
 			var nd = pTMssqlFetch.Root as _TMssqlFetch;
-			result = nd.RawTokens[0].AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+			result = nd.RawTokens[0].AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 			if (pTMssqlFetch.opt_fetch_option != null)
 			{
 				int num = 0;
@@ -650,7 +650,7 @@ namespace gudusoft.gsqlparser
 						result += nd._opt_fetch_option.RawTokens[num3].AsPrettyText;
 						if (num3 != (nd._opt_fetch_option.RawTokens.Count() - 1))
 						{
-							result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+							result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 						}
 						num3++;
 					}
@@ -659,7 +659,7 @@ namespace gudusoft.gsqlparser
 			}
 			if (pTMssqlFetch.hasglobal)
 			{
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)+nd.RawTokens[1].AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)+nd.RawTokens[1].AsPrettyText;
 			}
 			// A literal space, not the delimiter, separates the cursor name, matching BuildSql.
 			result = result + " "+pTMssqlFetch.cursor_name.AsPrettyText;
@@ -669,7 +669,7 @@ namespace gudusoft.gsqlparser
 				result = lzbasetype.PPAddLinebreak(result) + nd._into_list.RawTokens[0].AsPrettyText;
 				str = gudusoft.gsqlparser.Units.sqlstatement.NamelistAsPrettyText(pTMssqlFetch.into_list.list1, true);
 				// The names are indented to the column after the INTO token, plus one.
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars)+lzbasetype.AdjustPos(str, lzbasetype.GetPPLength(result) + 1);
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars)+lzbasetype.AdjustPos(str, lzbasetype.GetPPLength(result) + 1);
 			}
 			return result;
 		}

@@ -40,18 +40,18 @@ namespace gudusoft.gsqlparser {
 		{
 			_TDb2FetchCursorStmt nd = ((gudusoft.gsqlparser._TDb2FetchCursorStmt) this.Root) as _TDb2FetchCursorStmt;
 			FSqlDesc = nd._stFetch.AsText;
-			if (nd._stFrom != null) FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stFrom.AsText;
-			FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stCursorName.AsText;
+			if (nd._stFrom != null) FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stFrom.AsText;
+			FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stCursorName.AsText;
 			if (nd._stInto != null) {
 				FSqlDesc = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(FSqlDesc) + nd._stInto.AsText;
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.sqlstatement.NamelistAsPrettyText(nd._lstNames, false);
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.sqlstatement.NamelistAsPrettyText(nd._lstNames, false);
 			}
 			if (nd._stUsing != null) {
 				FSqlDesc = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(FSqlDesc) + nd._stUsing.AsText;
 				// Whenever _stUsing is set, _stDescriptor and _stDescriptorName are read without
 				// checks, so the parser must fill all three together.
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stDescriptor.AsText;
-				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stDescriptorName.AsText;
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stDescriptor.AsText;
+				FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stDescriptorName.AsText;
 			}
 			if (this._semicolon != null) FSqlDesc += this._semicolon.AsText;
 		}
@@ -174,16 +174,16 @@ namespace gudusoft.gsqlparser {
 				_TDb2FetchCursorStmt node = ((gudusoft.gsqlparser._TDb2FetchCursorStmt) InnerOwner.Root) as _TDb2FetchCursorStmt;
 				InnerOwner.InPrettyPrint = true;
 				result = node._stFetch.AsPrettyText;
-				if (node._stFrom != null) result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stFrom.AsPrettyText;
-				result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stCursorName.AsPrettyText;
+				if (node._stFrom != null) result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stFrom.AsPrettyText;
+				result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stCursorName.AsPrettyText;
 				if (node._stInto != null) {
 					result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + node._stInto.AsPrettyText;
-					result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.sqlstatement.NamelistAsPrettyText(node._lstNames, false);
+					result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.sqlstatement.NamelistAsPrettyText(node._lstNames, false);
 				}
 				if (node._stUsing != null) {
 					result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(result) + node._stUsing.AsPrettyText;
-					result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stDescriptor.AsPrettyText;
-					result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stDescriptorName.AsPrettyText;
+					result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stDescriptor.AsPrettyText;
+					result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + node._stDescriptorName.AsPrettyText;
 				}
 				if (InnerOwner._semicolon != null) result += InnerOwner._semicolon.AsPrettyText;
 				InnerOwner.InPrettyPrint = false;
@@ -285,22 +285,22 @@ namespace gudusoft.gsqlparser {
 		protected internal override void BuildSql()
 		{
 			_TDb2ForStmt nd = ((gudusoft.gsqlparser._TDb2ForStmt) this.Root) as _TDb2ForStmt;
-			if (nd._stdb2label != null) FSqlDesc = nd._stdb2label.AsText + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
+			if (nd._stdb2label != null) FSqlDesc = nd._stdb2label.AsText + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars);
 			FSqlDesc += nd._stFor.AsText;
-			FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stLoopname.AsText;
-			FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stAs.AsText;
+			FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stLoopname.AsText;
+			FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stAs.AsText;
 			// The cursor declaration goes on its own line, one IndentLen under FOR.
 			if (nd._stCursorName != null) {
 				string s;
 				s = "";
 				s = nd._stCursorName.AsText;
-				s = s + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stCursor.AsText;
+				s = s + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stCursor.AsText;
 				// Whenever _stWith is set, _stHold is read without a check.
 				if (nd._stWith != null) {
-					s = s + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stWith.AsText;
-					s = s + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stHold.AsText;
+					s = s + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stWith.AsText;
+					s = s + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stHold.AsText;
 				}
-				s = s + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stCursorFor.AsText;
+				s = s + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stCursorFor.AsText;
 				FSqlDesc = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(FSqlDesc) + Borland.Delphi.Units.System.StringOfChar(gudusoft.gsqlparser.Units.lzbasetype.DmChars, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(s, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen);
 			}
 			string sSQL;
@@ -324,8 +324,8 @@ namespace gudusoft.gsqlparser {
 			// select. With IndentLen 2, the SELECT line starts at column 2 and DO at column 4.
 			FSqlDesc = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(FSqlDesc) + Borland.Delphi.Units.System.StringOfChar(gudusoft.gsqlparser.Units.lzbasetype.DmChars, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(sSQL, gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.IndentLen);
 			FSqlDesc = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(FSqlDesc) + nd._stEnd.AsText;
-			FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stEndFor.AsText;
-			if (nd._stlabelname != null) FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stlabelname.AsText;
+			FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stEndFor.AsText;
+			if (nd._stlabelname != null) FSqlDesc = FSqlDesc + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stlabelname.AsText;
 			if (this._semicolon != null) FSqlDesc += this._semicolon.AsText;
 		}
 		protected internal override void clear()

@@ -92,7 +92,7 @@ namespace gudusoft.gsqlparser {
 			// separator in front of it.
 			if (vToken.Container == null)
 			{
-				Sqltext = String.Concat(Sqltext, Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars), vToken.SourceCode);
+				Sqltext = String.Concat(Sqltext, Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars), vToken.SourceCode);
 			}
 			else
 			{

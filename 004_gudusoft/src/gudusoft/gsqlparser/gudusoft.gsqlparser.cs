@@ -295,7 +295,7 @@ namespace gudusoft.gsqlparser
 				// "signed" plus "int" joins with it while a lone "int" gets no leading one.
 				if (sourceText != null && sourceText.Length > 0)
 				{
-					sourceText += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+					sourceText += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 				}
 				sourceText += this._stTypename.AsText;
 			}
@@ -331,7 +331,7 @@ namespace gudusoft.gsqlparser
 				// other.
 				if (sourceText != null && sourceText.Length > 0)
 				{
-					sourceText += Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+					sourceText += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 				}
 				sourceText += this._stTypename.AsPrettyText;
 			}

@@ -283,7 +283,7 @@ namespace gudusoft.gsqlparser
                 // character itself. SourceCode keeps only the first character of the matched text.
                 if (val < 0xff)
                 {
-                    psourcetoken.SourceCode = Borland.Delphi.Units.System.fej((char) this.yylvalStr[0]);
+                    psourcetoken.SourceCode = Borland.Delphi.Units.System.CharToString((char) this.yylvalStr[0]);
                     psourcetoken.TokenType = TTokenType.ttSingleCharOperator;
                     psourcetoken.WordType = TWordType.wtOperator;
                     switch (((char) val))
@@ -622,7 +622,7 @@ namespace gudusoft.gsqlparser
                         if (!this.insqlpluscmd)
                         {
                             this.dummych1 = base.get_char();
-                            this.addlit(this.yylvalStr + Borland.Delphi.Units.System.fej(this.dummych1), base.yyTextLen + 1);
+                            this.addlit(this.yylvalStr + Borland.Delphi.Units.System.CharToString(this.dummych1), base.yyTextLen + 1);
                             return;
                         }
                         // In insqlpluscmd mode a newline ends the literal as a string token. A
@@ -648,7 +648,7 @@ namespace gudusoft.gsqlparser
                         // consumed together, so an escaped quote cannot end the literal.
                         this.dummych1 = base.get_char();
                         this.dummych2 = base.get_char();
-                        this.addlit(this.yylvalStr + Borland.Delphi.Units.System.fej(this.dummych1) + Borland.Delphi.Units.System.fej(this.dummych2), base.yyTextLen + 2);
+                        this.addlit(this.yylvalStr + Borland.Delphi.Units.System.CharToString(this.dummych1) + Borland.Delphi.Units.System.CharToString(this.dummych2), base.yyTextLen + 2);
                         return;
                     }
                     this.addlit(this.yylvalStr, base.yyTextLen);
@@ -699,7 +699,7 @@ namespace gudusoft.gsqlparser
                     if (!this.insqlpluscmd)
                     {
                         this.dummych1 = base.get_char();
-                        this.addlit(this.yylvalStr + Borland.Delphi.Units.System.fej(this.dummych1), base.yyTextLen + 1);
+                        this.addlit(this.yylvalStr + Borland.Delphi.Units.System.CharToString(this.dummych1), base.yyTextLen + 1);
                         return;
                     }
                     this.nchars = base.yyTextLen;
@@ -747,7 +747,7 @@ namespace gudusoft.gsqlparser
                     if (!this.insqlpluscmd)
                     {
                         this.dummych1 = base.get_char();
-                        this.addlit(this.yylvalStr + Borland.Delphi.Units.System.fej(this.dummych1), base.yyTextLen + 1);
+                        this.addlit(this.yylvalStr + Borland.Delphi.Units.System.CharToString(this.dummych1), base.yyTextLen + 1);
                         return;
                     }
                     this.nchars = base.yyTextLen;

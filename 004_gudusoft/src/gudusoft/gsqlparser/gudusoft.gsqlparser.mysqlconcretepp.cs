@@ -77,12 +77,12 @@ namespace gudusoft.gsqlparser
 				{
 					case 1 :
 						{
-							Result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + sqlstatement.NamelistAsPrettyText(mdc._lstName_list, false);
-							Result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._ndTypename.AsPrettyText;
+							Result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + sqlstatement.NamelistAsPrettyText(mdc._lstName_list, false);
+							Result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._ndTypename.AsPrettyText;
 							if (mdc._ndDefaultValue != null)
 							{
-								Result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._ndDefaultValue.token1.AsPrettyText;
-								Result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._ndDefaultValue.node1.AsPrettyText;
+								Result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._ndDefaultValue.token1.AsPrettyText;
+								Result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._ndDefaultValue.node1.AsPrettyText;
 							}
 
 							break;
@@ -90,18 +90,18 @@ namespace gudusoft.gsqlparser
 
 					case 2 :
 						{
-							Result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._stConditionName.AsPrettyText;
-							Result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._stCondition.AsPrettyText;
-							Result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._stFor.AsPrettyText;
-							Result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._ndNamedCondition.token1.AsPrettyText;
+							Result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._stConditionName.AsPrettyText;
+							Result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._stCondition.AsPrettyText;
+							Result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._stFor.AsPrettyText;
+							Result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._ndNamedCondition.token1.AsPrettyText;
 							if (mdc._ndNamedCondition.token2 != null)
 							{
-								Result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._ndNamedCondition.token2.AsPrettyText;
+								Result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._ndNamedCondition.token2.AsPrettyText;
 							}
 
 							if (mdc._ndNamedCondition.token3 != null)
 							{
-								Result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._ndNamedCondition.token3.AsPrettyText;
+								Result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._ndNamedCondition.token3.AsPrettyText;
 							}
 
 							break;
@@ -109,20 +109,20 @@ namespace gudusoft.gsqlparser
 
 					case 3 :
 						{
-							Result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._stCursorName.AsPrettyText;
-							Result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._stCursor.AsPrettyText;
-							Result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._stFor.AsPrettyText;
+							Result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._stCursorName.AsPrettyText;
+							Result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._stCursor.AsPrettyText;
+							Result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._stFor.AsPrettyText;
 							// The SELECT is realigned from the pretty-printed length of the text
 							// so far plus one, mirroring BuildSql. A 25-character head places the
 							// SELECT continuation at column 26.
-							Result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(OwnerSql.SelectStmt.AsPrettyText, Units.lzbasetype.GetPPLength(Result) + 1);
+							Result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(OwnerSql.SelectStmt.AsPrettyText, Units.lzbasetype.GetPPLength(Result) + 1);
 							break;
 						}
 
 					case 4 :
 						{
-							Result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._sthandlerType.AsPrettyText;
-							Result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._stHandler.AsPrettyText;
+							Result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._sthandlerType.AsPrettyText;
+							Result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + mdc._stHandler.AsPrettyText;
 							// The handler's FOR clause starts a new line, in line with the line
 							// break set in p3_linebreak.
 							Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + mdc._stFor.AsPrettyText;
@@ -140,12 +140,12 @@ namespace gudusoft.gsqlparser
 									lcn1 += (mdc._lstHandlerConditions[i] as TLz_DummyNode).token1.AsPrettyText;
 									if ((mdc._lstHandlerConditions[i] as TLz_DummyNode).token2 != null)
 									{
-										lcn1 += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + (mdc._lstHandlerConditions[i] as TLz_DummyNode).token2.AsPrettyText;
+										lcn1 += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + (mdc._lstHandlerConditions[i] as TLz_DummyNode).token2.AsPrettyText;
 									}
 
 									if ((mdc._lstHandlerConditions[i] as TLz_DummyNode).token3 != null)
 									{
-										lcn1 += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + (mdc._lstHandlerConditions[i] as TLz_DummyNode).token3.AsPrettyText;
+										lcn1 += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + (mdc._lstHandlerConditions[i] as TLz_DummyNode).token3.AsPrettyText;
 									}
 
 									if (i != mdc._lstHandlerConditions.Count()-1)
@@ -161,7 +161,7 @@ namespace gudusoft.gsqlparser
 								while(i != last);
 							}
 
-							Result += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lcn1;
+							Result += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lcn1;
 							// The handler body is placed on a new line with a two-character
 							// indent, and AdjustPos keeps its continuation lines at that indent.
 							Result = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(Result) + Borland.Delphi.Units.System.StringOfChar(gudusoft.gsqlparser.Units.lzbasetype.DmChars, 2) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(OwnerSql._sqlstmt.AsPrettyText, 2);

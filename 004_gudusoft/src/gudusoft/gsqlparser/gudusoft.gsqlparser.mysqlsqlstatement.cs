@@ -88,14 +88,14 @@ namespace gudusoft.gsqlparser
 			{
 				case 1 :
 					{
-						FSqlDesc += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + sqlstatement.NamelistAsPrettyText(nd._lstName_list, false);
-						FSqlDesc += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._ndTypename.AsText;
+						FSqlDesc += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + sqlstatement.NamelistAsPrettyText(nd._lstName_list, false);
+						FSqlDesc += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._ndTypename.AsText;
 						// DEFAULT is optional. When present, token1 holds the keyword and node1
 						// holds the value expression, and they are emitted in that order.
 						if (nd._ndDefaultValue != null)
 						{
-							FSqlDesc += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._ndDefaultValue.token1.AsText;
-							FSqlDesc += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._ndDefaultValue.node1.AsText;
+							FSqlDesc += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._ndDefaultValue.token1.AsText;
+							FSqlDesc += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._ndDefaultValue.node1.AsText;
 						}
 
 						break;
@@ -103,20 +103,20 @@ namespace gudusoft.gsqlparser
 
 				case 2 :
 					{
-						FSqlDesc += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stConditionName.AsText;
-						FSqlDesc += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stCondition.AsText;
-						FSqlDesc += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stFor.AsText;
-						FSqlDesc += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._ndNamedCondition.token1.AsText;
+						FSqlDesc += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stConditionName.AsText;
+						FSqlDesc += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stCondition.AsText;
+						FSqlDesc += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stFor.AsText;
+						FSqlDesc += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._ndNamedCondition.token1.AsText;
 						// A named condition has token1 and may add token2 and token3. Only
 						// non-null tokens are appended, each preceded by a separator.
 						if (nd._ndNamedCondition.token2 != null)
 						{
-							FSqlDesc += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._ndNamedCondition.token2.AsText;
+							FSqlDesc += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._ndNamedCondition.token2.AsText;
 						}
 
 						if (nd._ndNamedCondition.token3 != null)
 						{
-							FSqlDesc += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._ndNamedCondition.token3.AsText;
+							FSqlDesc += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._ndNamedCondition.token3.AsText;
 						}
 
 						break;
@@ -124,20 +124,20 @@ namespace gudusoft.gsqlparser
 
 				case 3 :
 					{
-						FSqlDesc += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stCursorName.AsText;
-						FSqlDesc += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stCursor.AsText;
-						FSqlDesc += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stFor.AsText;
+						FSqlDesc += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stCursorName.AsText;
+						FSqlDesc += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stCursor.AsText;
+						FSqlDesc += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stFor.AsText;
 						// The cursor's SELECT text is shifted to start just past the current text
 						// length plus one for the separator. For example, after a 30-character
 						// head, wrapped lines of the SELECT line up with column 31.
-						FSqlDesc += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(SelectStmt.AsText, Units.lzbasetype.GetPPLength(FSqlDesc) + 1);
+						FSqlDesc += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(SelectStmt.AsText, Units.lzbasetype.GetPPLength(FSqlDesc) + 1);
 						break;
 					}
 
 				case 4 :
 					{
-						FSqlDesc += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._sthandlerType.AsText;
-						FSqlDesc += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stHandler.AsText;
+						FSqlDesc += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._sthandlerType.AsText;
+						FSqlDesc += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + nd._stHandler.AsText;
 						// The FOR clause of a handler always starts on a new line.
 						FSqlDesc = gudusoft.gsqlparser.Units.lzbasetype.PPAddLinebreak(FSqlDesc) + nd._stFor.AsText;
 						string lcn1 = "";
@@ -154,12 +154,12 @@ namespace gudusoft.gsqlparser
 								lcn1 += (nd._lstHandlerConditions[i] as TLz_DummyNode).token1.AsText;
 								if ((nd._lstHandlerConditions[i] as TLz_DummyNode).token2 != null)
 								{
-									lcn1 += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + (nd._lstHandlerConditions[i] as TLz_DummyNode).token2.AsText;
+									lcn1 += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + (nd._lstHandlerConditions[i] as TLz_DummyNode).token2.AsText;
 								}
 
 								if ((nd._lstHandlerConditions[i] as TLz_DummyNode).token3 != null)
 								{
-									lcn1 += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + (nd._lstHandlerConditions[i] as TLz_DummyNode).token3.AsText;
+									lcn1 += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + (nd._lstHandlerConditions[i] as TLz_DummyNode).token3.AsText;
 								}
 
 								// The separator between conditions, such as a comma, is taken from
@@ -175,7 +175,7 @@ namespace gudusoft.gsqlparser
 							while(i != last);
 						}
 
-						FSqlDesc += Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lcn1;
+						FSqlDesc += Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) + lcn1;
 						// The handler's body statement goes on its own line and is indented by two
 						// separator characters. AdjustPos with 2 keeps its later lines at that
 						// same indent.

@@ -126,13 +126,13 @@ namespace gudusoft.gsqlparser
 				{
 					// RawTokens[0] is the WHEN keyword; the condition text is shifted to column 5,
 					// just past "WHEN" plus one separator character.
-					result = RawTokens[0].AsText + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) + Units.lzbasetype.AdjustPos(WhenExpr.AsText, 5);
+					result = RawTokens[0].AsText + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) + Units.lzbasetype.AdjustPos(WhenExpr.AsText, 5);
 					// RawTokens[1] is THEN; it is placed one column after the current printed
 					// length, e.g. a 20-character line puts THEN at column 21, followed by one
 					// separator.
 					result = result
-					         + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) + Units.lzbasetype.AdjustPos(RawTokens[1].AsText, 
-						         Units.lzbasetype.GetPPLength(result) + 1) + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) ;
+					         + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) + Units.lzbasetype.AdjustPos(RawTokens[1].AsText, 
+						         Units.lzbasetype.GetPPLength(result) + 1) + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) ;
 					if (ThenExpr != null)
 					{
 						result = result + Units.lzbasetype.AdjustPos
@@ -165,23 +165,23 @@ namespace gudusoft.gsqlparser
 				    && (ThenExpr != null)
 				   )
 				{
-					result = RawTokens[0].AsPrettyText + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) + Units.lzbasetype.AdjustPos
+					result = RawTokens[0].AsPrettyText + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) + Units.lzbasetype.AdjustPos
 							(WhenExpr.AsPrettyText, 5);
 					// With CaseWhenThenInSameLine set, THEN stays on the WHEN line; otherwise a
 					// line break is added and THEN starts the next line without extra alignment.
 					if (Units.lzbasetype.gFmtOpt.CaseWhenThenInSameLine)
 					{
 						result = result  
-						         + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) + Units.lzbasetype.AdjustPos
+						         + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) + Units.lzbasetype.AdjustPos
 							         (RawTokens[1].AsPrettyText, Units.lzbasetype.GetPPLength(result) + 1) 
-					         + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars) ;
+					         + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars) ;
 					}
 					else
 					{
 						result = Units.lzbasetype.PPAddLinebreak
 						(result)
 						+
-						RawTokens[1].AsPrettyText + Borland.Delphi.Units.System.fej(Units.lzbasetype.DmChars);
+						RawTokens[1].AsPrettyText + Borland.Delphi.Units.System.CharToString(Units.lzbasetype.DmChars);
 					}
 
 					// Always true here because the outer test already required ThenExpr; the THEN

@@ -19,18 +19,18 @@ namespace gudusoft.gsqlparser
                 string optionText = "";
 
                 sql = y._kwBulk.AsText;
-                sql += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + y._kwInsert.AsText;
-                sql += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + y._ndTableName.AsText;
+                sql += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + y._kwInsert.AsText;
+                sql += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + y._ndTableName.AsText;
                 // FROM and, below, WITH are preceded by return_code instead of the token
                 // separator, so they begin new lines.
                 sql += lzbasetype.return_code + y._kwFrom.AsText;
-                sql += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + y._kwDatafile.AsText;
+                sql += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + y._kwDatafile.AsText;
                 // The WITH clause is optional. When _kwWith is set, _Lparen, _Rparen and
                 // _ndOptions are read without null checks.
                 if (y._kwWith != null)
                 {
                     sql += lzbasetype.return_code + y._kwWith.AsText;
-                    sql += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + y._Lparen.AsText;
+                    sql += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + y._Lparen.AsText;
                     optionText = "";
                     int _i = 0;
                     // This is a counted loop over all options: _d starts as Count-1 and is bumped
@@ -79,14 +79,14 @@ namespace gudusoft.gsqlparser
                 string optionText = "";
 
                 sql = y._kwBulk.AsPrettyText;
-                sql += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + y._kwInsert.AsPrettyText;
-                sql += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + y._ndTableName.AsPrettyText;
+                sql += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + y._kwInsert.AsPrettyText;
+                sql += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + y._ndTableName.AsPrettyText;
                 sql += lzbasetype.return_code + y._kwFrom.AsPrettyText;
-                sql += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + y._kwDatafile.AsPrettyText;
+                sql += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + y._kwDatafile.AsPrettyText;
                 if (y._kwWith != null)
                 {
                     sql += lzbasetype.return_code + y._kwWith.AsPrettyText;
-                    sql += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + y._Lparen.AsPrettyText;
+                    sql += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + y._Lparen.AsPrettyText;
                     optionText = "";
                     int _i = 0;
                     int _d = y._ndOptions.Count() - 1;
@@ -344,17 +344,17 @@ namespace gudusoft.gsqlparser
         protected internal override void BuildSql()
         {
             // Tokens are written in the order stDeallocate, stGlobal, stCursor, stCursorName,
-            // joined by the separator from fej(DmChars).
+            // joined by the separator from CharToString(DmChars).
             this.FSqlDesc = this.stDeallocate.AsText;
             if (this.stGlobal != null)
             {
-                this.FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this.stGlobal.AsText;
+                this.FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this.stGlobal.AsText;
             }
             if (this.stCursor != null)
             {
-                this.FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this.stCursor.AsText;
+                this.FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this.stCursor.AsText;
             }
-            this.FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this.stCursorName.AsText;
+            this.FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this.stCursorName.AsText;
         }
 
         protected internal override string GetAsPrettyText()
@@ -362,13 +362,13 @@ namespace gudusoft.gsqlparser
             string result = this.stDeallocate.AsPrettyText;
             if (this.stGlobal != null)
             {
-                result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this.stGlobal.AsPrettyText;
+                result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this.stGlobal.AsPrettyText;
             }
             if (this.stCursor != null)
             {
-                result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this.stCursor.AsPrettyText;
+                result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this.stCursor.AsPrettyText;
             }
-            result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this.stCursorName.AsPrettyText;
+            result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this.stCursorName.AsPrettyText;
             return result;
         }
 
@@ -510,21 +510,21 @@ namespace gudusoft.gsqlparser
             // SybaseExpr. Any other value writes only the keyword and the WITH part.
             if (y._type == 1)
             {
-                this.FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + y._stLparen.AsText;
+                this.FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + y._stLparen.AsText;
                 this.FSqlDesc += u_nodes.ExprlistAstext(y._lstParams);
                 this.FSqlDesc += y._stRparen.AsText;
             }
             if (y._type == 2)
             {
-                this.FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + y._stMsgId.AsText;
+                this.FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + y._stMsgId.AsText;
                 if (y._stMsgStr != null)
                 {
-                    this.FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + y._stMsgStr.AsText;
+                    this.FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + y._stMsgStr.AsText;
                 }
             }
             if (y._type == 3)
             {
-                this.FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + y._stMsgId.AsText;
+                this.FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + y._stMsgId.AsText;
                 if (y._stComma != null)
                 {
                     // The comma is appended directly after the message id, with no separator.
@@ -532,13 +532,13 @@ namespace gudusoft.gsqlparser
                 }
                 if (this.SybaseExpr != null)
                 {
-                    this.FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + this.SybaseExpr.AsText;
+                    this.FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + this.SybaseExpr.AsText;
                 }
             }
             if (y._stWith != null)
             {
-                this.FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + y._stWith.AsText;
-                this.FSqlDesc += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + sqlstatement.NamelistAsPrettyText(y._lstWithOptions, false);
+                this.FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + y._stWith.AsText;
+                this.FSqlDesc += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + sqlstatement.NamelistAsPrettyText(y._lstWithOptions, false);
             }
         }
 
@@ -767,39 +767,39 @@ namespace gudusoft.gsqlparser
                     // them from AsPrettyText.
                     if (r._type == 1)
                     {
-                        result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + r._stLparen.AsPrettyText;
+                        result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + r._stLparen.AsPrettyText;
                         result += sqlstatement.ExprlistAsPrettyText(r._lstParams, TLzOwnerLocation.elUnknown);
                         result += r._stRparen.AsPrettyText;
                     }
                     if (r._type == 2)
                     {
-                        result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + r._stMsgId.AsPrettyText;
+                        result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + r._stMsgId.AsPrettyText;
                         if (r._stMsgStr != null)
                         {
-                            result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + r._stMsgStr.AsPrettyText;
+                            result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + r._stMsgStr.AsPrettyText;
                         }
                         if (y.SybaseExpr != null)
                         {
-                            result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + y.SybaseExpr.AsPrettyText;
+                            result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + y.SybaseExpr.AsPrettyText;
                         }
                     }
                     if (r._type == 3)
                     {
-                        result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + r._stMsgId.AsPrettyText;
+                        result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + r._stMsgId.AsPrettyText;
                         if (r._stComma != null)
                         {
                             // Here the comma is preceded by the separator.
-                            result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + r._stComma.AsPrettyText;
+                            result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + r._stComma.AsPrettyText;
                         }
                         if (y.SybaseExpr != null)
                         {
-                            result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + y.SybaseExpr.AsPrettyText;
+                            result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + y.SybaseExpr.AsPrettyText;
                         }
                     }
                     if (r._stWith != null)
                     {
-                        result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + r._stWith.AsPrettyText;
-                        result += Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + sqlstatement.NamelistAsPrettyText(r._lstWithOptions, false);
+                        result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + r._stWith.AsPrettyText;
+                        result += Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + sqlstatement.NamelistAsPrettyText(r._lstWithOptions, false);
                     }
                 }
             }
@@ -849,7 +849,7 @@ namespace gudusoft.gsqlparser
         protected internal override void BuildSql()
         {
             _TMssqlDummyStmt y = (object)this.Root as _TMssqlDummyStmt;
-            this.FSqlDesc = y.RawTokens[0].AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + y._labelname.AsText;
+            this.FSqlDesc = y.RawTokens[0].AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + y._labelname.AsText;
         }
 
         protected internal override void clear()
@@ -861,7 +861,7 @@ namespace gudusoft.gsqlparser
         {
             _TMssqlDummyStmt y = (object)this.Root as _TMssqlDummyStmt;
             string result;
-            result = y.RawTokens[0].AsPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + y._labelname.AsPrettyText;
+            result = y.RawTokens[0].AsPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + y._labelname.AsPrettyText;
             return result;
         }
 
@@ -892,7 +892,7 @@ namespace gudusoft.gsqlparser
                 {
                     _TMssqlDummyStmt y = (object)this.Root as _TMssqlDummyStmt;
                     // The rebuilt text is stored through setrawtextonly once parsing succeeds.
-                    this.setrawtextonly(y.RawTokens[0].AsText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + y._labelname.AsText);
+                    this.setrawtextonly(y.RawTokens[0].AsText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + y._labelname.AsText);
                     result = 0;
                 }
                 catch (System.Exception e)

@@ -56,9 +56,9 @@ internal class TLzForUpdate : TLz_Node
 			{
 				// Read-only form: exactly three raw tokens, separated by the DmChars separator.
 				lcResult = lcUpdateToken.RawTokens[0].AsPrettyText;
-				lcResult = lcResult + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
+				lcResult = lcResult + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
 					+ lcUpdateToken.RawTokens[1].AsPrettyText;
-				lcResult = lcResult + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
+				lcResult = lcResult + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
 					+ lcUpdateToken.RawTokens[2].AsPrettyText;
 			}
 			else
@@ -69,7 +69,7 @@ internal class TLzForUpdate : TLz_Node
 					case TLzForUpdateType.futUpdateonly:
 					{
 						lcResult = lcUpdateToken.RawTokens[0].AsPrettyText;
-						lcResult = lcResult + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
+						lcResult = lcResult + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
 							+ lcUpdateToken.RawTokens[1].AsPrettyText;
 						switch (WaitType)
 						{
@@ -88,7 +88,7 @@ internal class TLzForUpdate : TLz_Node
 								lcWaitLast = lcUpdateToken.waitoption.RawTokens.Count() - 1; 
 								lcWaitIndex <= lcWaitLast; lcWaitIndex++)
 								{
-									lcResult = lcResult + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
+									lcResult = lcResult + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
 										+ lcUpdateToken.waitoption.RawTokens[lcWaitIndex].AsPrettyText;
 								}
 								break;
@@ -105,11 +105,11 @@ internal class TLzForUpdate : TLz_Node
 					case TLzForUpdateType.futLockInShareMode:
 					{
 						lcResult = lcUpdateToken.RawTokens[0].AsPrettyText;
-						lcResult = lcResult + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
+						lcResult = lcResult + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
 							+ lcUpdateToken.RawTokens[1].AsPrettyText;
-						lcResult = lcResult + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
+						lcResult = lcResult + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
 							+ lcUpdateToken.RawTokens[2].AsPrettyText;
-						lcResult = lcResult + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
+						lcResult = lcResult + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
 							+ lcUpdateToken.RawTokens[3].AsPrettyText;
 						break;
 					}
@@ -119,14 +119,14 @@ internal class TLzForUpdate : TLz_Node
 					default:
 					{
 						lcResult = lcUpdateToken.RawTokens[0].AsPrettyText;
-						lcResult = lcResult + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
+						lcResult = lcResult + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
 							+ lcUpdateToken.RawTokens[1].AsPrettyText;
-						lcResult = lcResult + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
+						lcResult = lcResult + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
 							+ lcUpdateToken.RawTokens[2].AsPrettyText;
 						// The list text is aligned to the column just after the prefix built so
 						// far. For example, if the prefix is 14 characters long, the list is
 						// aligned to column 15.
-						lcResult = lcResult + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
+						lcResult = lcResult + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
 							+ gudusoft.gsqlparser.Units.lzbasetype.AdjustPos(UpdateList.AsPrettyText, gudusoft.gsqlparser.Units.lzbasetype.GetPPLength(lcResult) + 1);
 						switch (WaitType)
 						{
@@ -142,7 +142,7 @@ internal class TLzForUpdate : TLz_Node
 								lcWaitLast = lcUpdateToken.waitoption.RawTokens.Count() - 1; 
 								lcWaitIndex <= lcWaitLast; lcWaitIndex++)
 								{
-									lcResult = lcResult + Borland.Delphi.Units.System.fej(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
+									lcResult = lcResult + Borland.Delphi.Units.System.CharToString(gudusoft.gsqlparser.Units.lzbasetype.DmChars) 
 										+ lcUpdateToken.waitoption.RawTokens[lcWaitIndex].AsPrettyText;
 								}
 								break;

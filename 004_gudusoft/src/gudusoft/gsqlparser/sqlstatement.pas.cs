@@ -272,22 +272,22 @@ internal class TLzField : TLz_Node
         Result = ColumnName.AsText;
         if (ComputedColumnExpr != null)
         {
-          Result += System.fej(lzbasetype.DmChars) + ComputedColumnAsToken.AsText;
-          Result += System.fej(lzbasetype.DmChars) + ComputedColumnExpr.AsText;
+          Result += System.CharToString(lzbasetype.DmChars) + ComputedColumnAsToken.AsText;
+          Result += System.CharToString(lzbasetype.DmChars) + ComputedColumnExpr.AsText;
           if (ComputedColumnPersisted != null)
           {
-            Result += System.fej(lzbasetype.DmChars) + ComputedColumnPersisted.AsText;
+            Result += System.CharToString(lzbasetype.DmChars) + ComputedColumnPersisted.AsText;
             if (ComputedColumnNot != null)
             {
-              Result += System.fej(lzbasetype.DmChars) + ComputedColumnNot.AsText;
-              Result += System.fej(lzbasetype.DmChars) + ComputedColumnNull.AsText;
+              Result += System.CharToString(lzbasetype.DmChars) + ComputedColumnNot.AsText;
+              Result += System.CharToString(lzbasetype.DmChars) + ComputedColumnNull.AsText;
             }
           }
         }
         if (FieldDataType != null)
-          Result += System.fej(lzbasetype.DmChars) + FieldDataType.AsText;
+          Result += System.CharToString(lzbasetype.DmChars) + FieldDataType.AsText;
         if (Sparse != null)
-          Result += System.fej(lzbasetype.DmChars) + Sparse.AsText;
+          Result += System.CharToString(lzbasetype.DmChars) + Sparse.AsText;
         // The do-while runs j from 0 through last inclusive. With 3 constraints it visits 0, 1 and
         // 2, and the Count() check keeps an empty list from entering it.
         if (ColumnConstraints.Count() > 0)
@@ -298,7 +298,7 @@ internal class TLzField : TLz_Node
           {
             do
             {
-              Result += System.fej(lzbasetype.DmChars) + ColumnConstraints[j].AsText;
+              Result += System.CharToString(lzbasetype.DmChars) + ColumnConstraints[j].AsText;
             } while (j++ != last);
           }
         }
@@ -402,22 +402,22 @@ internal class TLzField : TLz_Node
             Result = lzbasetype.LzFormat(alignlen, Result, lzbasetype.gFmtOpt.Createtable_Fieldlist_Align_option == TAlignOption.aloLeft);
           if (ComputedColumnExpr != null)
           {
-            Result += System.fej(lzbasetype.DmChars) + ComputedColumnAsToken.AsPrettyText;
-            Result += System.fej(lzbasetype.DmChars) + ComputedColumnExpr.AsText;
+            Result += System.CharToString(lzbasetype.DmChars) + ComputedColumnAsToken.AsPrettyText;
+            Result += System.CharToString(lzbasetype.DmChars) + ComputedColumnExpr.AsText;
             if (ComputedColumnPersisted != null)
             {
-              Result += System.fej(lzbasetype.DmChars) + ComputedColumnPersisted.AsPrettyText;
+              Result += System.CharToString(lzbasetype.DmChars) + ComputedColumnPersisted.AsPrettyText;
               if (ComputedColumnNot != null)
               {
-                Result += System.fej(lzbasetype.DmChars) + ComputedColumnNot.AsPrettyText;
-                Result += System.fej(lzbasetype.DmChars) + ComputedColumnNull.AsPrettyText;
+                Result += System.CharToString(lzbasetype.DmChars) + ComputedColumnNot.AsPrettyText;
+                Result += System.CharToString(lzbasetype.DmChars) + ComputedColumnNull.AsPrettyText;
               }
             }
           }
           if (FieldDataType != null)
-            Result += System.fej(lzbasetype.DmChars) + FieldDataType.AsPrettyText;
+            Result += System.CharToString(lzbasetype.DmChars) + FieldDataType.AsPrettyText;
           if (Sparse != null)
-            Result += System.fej(lzbasetype.DmChars) + Sparse.AsPrettyText;
+            Result += System.CharToString(lzbasetype.DmChars) + Sparse.AsPrettyText;
           if (ColumnConstraints.Count() > 0)
           {
             int j = 0;
@@ -426,7 +426,7 @@ internal class TLzField : TLz_Node
             {
               do
               {
-                Result += System.fej(lzbasetype.DmChars) + ColumnConstraints[j].AsPrettyText;
+                Result += System.CharToString(lzbasetype.DmChars) + ColumnConstraints[j].AsPrettyText;
               } while (j++ != last);
             }
           }
@@ -854,7 +854,7 @@ internal class TLzConstraintList : TLz_Node
           if (this[j + 1].TokenBefore != null)
             Result = lzbasetype.PPAddLinebreak(Result + this[j + 1].TokenBefore.AsPrettyText);
           else
-            Result += System.fej(lzbasetype.DmChars);
+            Result += System.CharToString(lzbasetype.DmChars);
         }
       } while (j++ != last);
     }

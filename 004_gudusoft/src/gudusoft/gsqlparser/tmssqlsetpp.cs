@@ -63,7 +63,7 @@ namespace gudusoft.gsqlparser{
 					// whitespace still leaves one separator.
 					if ( i != ndSet.RawTokens.Count() - 1 ) 
 					{
-						result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+						result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
 					}
 				}
 				#endregion
@@ -71,13 +71,13 @@ namespace gudusoft.gsqlparser{
 			else if ( ndSet._ndFunc != null ) 
 			{
 				result = ndSet._kwset.AsPrettyText;
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + ndSet._ndFunc.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + ndSet._ndFunc.AsPrettyText;
 			}
 			else
 			{
 				result = ndSet._kwset.AsPrettyText;
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + ndSet._ndVar.AsPrettyText;
-				result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + ndSet._kwEqual.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + ndSet._ndVar.AsPrettyText;
+				result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + ndSet._kwEqual.AsPrettyText;
 			}
 			
 			#region Formatting
@@ -87,37 +87,37 @@ namespace gudusoft.gsqlparser{
 				{
 					// The expression is indented to start one column past the current text length,
 					// so its continuation lines line up under its first line.
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(ndSet._ndExpr.AsPrettyText, lzbasetype.GetPPLength(result) + 1);
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(ndSet._ndExpr.AsPrettyText, lzbasetype.GetPPLength(result) + 1);
 				}
 				// The cursor form assumes _kwCursor and _kwfor are set whenever _ndSubquery is.
 				// LOCAL/GLOBAL and up to four options print in fixed order, each only if present.
 				if ( ndSet._ndSubquery != null ) 
 				{
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + ndSet._kwCursor.AsPrettyText;
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + ndSet._kwCursor.AsPrettyText;
 					if ( ndSet._stLocalGlobal != null ) 
 					{
-						result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + ndSet._stLocalGlobal.AsPrettyText;
+						result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + ndSet._stLocalGlobal.AsPrettyText;
 					}
 					if ( ndSet._ndOpt1 != null ) 
 					{
-						result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + ndSet._ndOpt1.AsPrettyText;
+						result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + ndSet._ndOpt1.AsPrettyText;
 					}
 					if ( ndSet._ndOpt2 != null ) 
 					{
-						result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + ndSet._ndOpt2.AsPrettyText;
+						result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + ndSet._ndOpt2.AsPrettyText;
 					}
 					if ( ndSet._ndOpt3 != null ) 
 					{
-						result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + ndSet._ndOpt3.AsPrettyText;
+						result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + ndSet._ndOpt3.AsPrettyText;
 					}
 					if ( ndSet._ndOpt4 != null ) 
 					{
-						result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + ndSet._ndOpt4.AsPrettyText;
+						result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + ndSet._ndOpt4.AsPrettyText;
 					}
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + ndSet._kwfor.AsPrettyText;
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + ndSet._kwfor.AsPrettyText;
 					// Prints the statement's subquery rather than _ndSubquery, aligned one column
 					// past the text built so far.
-					result = result + Borland.Delphi.Units.System.fej(lzbasetype.DmChars) + lzbasetype.AdjustPos(oStmt.subquery.AsPrettyText, lzbasetype.GetPPLength(result) + 1);
+					result = result + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars) + lzbasetype.AdjustPos(oStmt.subquery.AsPrettyText, lzbasetype.GetPPLength(result) + 1);
 				}
 			}
 			#endregion

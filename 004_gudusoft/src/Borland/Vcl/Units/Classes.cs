@@ -1493,7 +1493,7 @@ namespace Borland.Vcl.Units
                                     if (FiCurPart < p)
                                         do
                                         {
-                                            WriteString(ref a, SystemUnit.fej(W[FiCurPart - 1]));
+                                            WriteString(ref a, SystemUnit.CharToString(W[FiCurPart - 1]));
                                             FiCurPart++;
                                         } while (FiCurPart < p);
                                     WriteString(ref a, "'");

@@ -104,7 +104,7 @@ sealed partial class lzbasetype {
 		int i = 1;
 		while (i <= (s?.Length ?? 0)) {
 			if (Borland.Delphi.Units.System.fcs(Prefixed, s[i-1], 32)) {
-				Borland.Delphi.Units.System.fef(Borland.Delphi.Units.System.fej(Prefix), ref s, i);
+				Borland.Delphi.Units.System.fef(Borland.Delphi.Units.System.CharToString(Prefix), ref s, i);
 				i++;
 			}
 			i++;
@@ -367,7 +367,7 @@ sealed partial class lzbasetype {
 	/// </summary>
 	public static string MyConcatStr(string pm1, string pm2) {
 		if ((pm1?.Length ?? 0) > 0) {
-			pm1 += Borland.Delphi.Units.System.fej(DmChars);
+			pm1 += Borland.Delphi.Units.System.CharToString(DmChars);
 		}
 		string result = pm1 + pm2;
 		return result;

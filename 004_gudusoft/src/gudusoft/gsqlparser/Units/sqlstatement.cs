@@ -478,7 +478,7 @@ namespace gudusoft.gsqlparser.Units {
                                 if (TLinefeedsCommaOption.lfbeforeCommaWithSpace == lzbasetype.gFmtOpt.LinefeedsComma_option) {
                                     // Adds the padding from lzbasetype.DmChars after the comma in
                                     // the before-comma-with-space style.
-                                    text = lzbasetype.PPAddLinebreak(text) + asPrettyText + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                                    text = lzbasetype.PPAddLinebreak(text) + asPrettyText + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                                 } else {
                                     if (TLinefeedsCommaOption.lfNolinebreakComma == lzbasetype.gFmtOpt.LinefeedsComma_option) {
                                         text += asPrettyText;

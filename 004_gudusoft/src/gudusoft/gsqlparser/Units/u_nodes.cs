@@ -238,7 +238,7 @@ namespace gudusoft.gsqlparser.Units
                 {
                     // The before-comma-with-space option adds one extra character taken from
                     // DmChars after the comma.
-                    rtnResult = lzbasetype.PPAddLinebreak(pStr) + pComma + Borland.Delphi.Units.System.fej(lzbasetype.DmChars);
+                    rtnResult = lzbasetype.PPAddLinebreak(pStr) + pComma + Borland.Delphi.Units.System.CharToString(lzbasetype.DmChars);
                 }
                 else
                 {
