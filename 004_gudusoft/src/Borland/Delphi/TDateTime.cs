@@ -499,9 +499,9 @@ namespace Borland.Delphi
                 {
                     // Holds the numeric conversion failure while Parse runs; if Parse also throws,
                     // the field is not cleared.
-                    Units.System.fao = ex;
+                    Units.System.CurrentException = ex;
                     result = Parse(Convert.ToString(AObject));
-                    Units.System.fao = null;
+                    Units.System.CurrentException = null;
                 }
             }
             return result;
@@ -705,17 +705,17 @@ namespace Borland.Delphi
                     }
                     catch (Exception ex)
                     {
-                        Units.System.fao = ex;
+                        Units.System.CurrentException = ex;
                         result = fValue.CompareTo(DateTime.FromOADate(Convert.ToDouble(AValue)));
-                        Units.System.fao = null;
+                        Units.System.CurrentException = null;
                     }
                 }
                 catch (Exception ex2)
                 {
-                    Units.System.fao = ex2;
+                    Units.System.CurrentException = ex2;
                     Units.System.ConvertError(Units.System.fap(typeof(Units.System), "Borland.Delphi.System:SObjectToDateError"));
                     result = 0;
-                    Units.System.fao = null;
+                    Units.System.CurrentException = null;
                 }
             }
             return result;

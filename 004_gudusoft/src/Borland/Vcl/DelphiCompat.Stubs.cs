@@ -60,7 +60,7 @@ namespace Borland.Vcl
             catch (System.Exception exception)
             {
                 object error = exception;
-                Borland.Delphi.Units.System.fao = error;
+                Borland.Delphi.Units.System.CurrentException = error;
                 // The new list is freed before rethrowing, so a failed add leaves nothing behind.
                 section.Free();
                 throw;

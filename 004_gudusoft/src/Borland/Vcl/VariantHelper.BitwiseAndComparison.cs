@@ -10,7 +10,7 @@ namespace Borland.Vcl
 		/// Flips the bits of a value whose variant type code is already known. Only codes 17, 18
 		/// and 19 get a width-specific complement; every other code goes straight to ceg. If a
 		/// conversion throws, ceg is tried on the original value instead. The caught exception sits
-		/// in System.fao while that fallback runs and is cleared afterwards; the same pattern
+		/// in System.CurrentException while that fallback runs and is cleared afterwards; the same pattern
 		/// appears in every catch block below.
 		/// </summary>
 		[return: Variant()]
@@ -45,9 +45,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = ceg(AValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -69,11 +69,11 @@ namespace Borland.Vcl
 			}
 			catch (Exception ex)
 			{
-				Borland.Delphi.Units.System.fao = ex;
+				Borland.Delphi.Units.System.CurrentException = ex;
 				Exception e = ex;
 				VariantHelper.UnhandledOperationException(e, "LogicalAnd", ALeft, ARight);
 				result = Unassigned();
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -94,9 +94,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = AndAsBoolean(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -117,9 +117,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = AndAsInt64(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -140,9 +140,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = AndAsInt32(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -164,9 +164,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = AndAsUInt64(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -187,11 +187,11 @@ namespace Borland.Vcl
 			}
 			catch (Exception ex)
 			{
-				Borland.Delphi.Units.System.fao = ex;
+				Borland.Delphi.Units.System.CurrentException = ex;
 				Exception e = ex;
 				VariantHelper.UnhandledOperationException(e, "LogicalOr", ALeft, ARight);
 				result = Unassigned();
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -208,9 +208,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = OrAsBoolean(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -227,9 +227,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = OrAsInt64(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -246,9 +246,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = OrAsInt32(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -269,9 +269,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = OrAsUInt64(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -291,11 +291,11 @@ namespace Borland.Vcl
 			}
 			catch (Exception ex)
 			{
-				Borland.Delphi.Units.System.fao = ex;
+				Borland.Delphi.Units.System.CurrentException = ex;
 				Exception e = ex;
 				VariantHelper.UnhandledOperationException(e, "LogicalXor", ALeft, ARight);
 				result = Unassigned();
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -312,9 +312,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = XorAsBoolean(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -331,9 +331,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = XorAsInt64(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -350,9 +350,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = XorAsInt32(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -372,9 +372,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = XorAsUInt64(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -396,11 +396,11 @@ namespace Borland.Vcl
 			}
 			catch (Exception ex)
 			{
-				Borland.Delphi.Units.System.fao = ex;
+				Borland.Delphi.Units.System.CurrentException = ex;
 				Exception e = ex;
 				VariantHelper.UnhandledOperationException(e, "LeftShift", ALeft, ARight);
 				result = Unassigned();
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -419,9 +419,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = LeftShiftAsInt64(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -440,9 +440,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = LeftShiftAsInt32(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -463,9 +463,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = LeftShiftAsUInt64(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -487,11 +487,11 @@ namespace Borland.Vcl
 			}
 			catch (Exception ex)
 			{
-				Borland.Delphi.Units.System.fao = ex;
+				Borland.Delphi.Units.System.CurrentException = ex;
 				Exception e = ex;
 				VariantHelper.UnhandledOperationException(e, "RightShift", ALeft, ARight);
 				result = Unassigned();
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -510,9 +510,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = RightShiftAsInt64(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -529,9 +529,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = RightShiftAsInt32(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -551,9 +551,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = RightShiftAsUInt64(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -573,11 +573,11 @@ namespace Borland.Vcl
 			}
 			catch (Exception ex)
 			{
-				Borland.Delphi.Units.System.fao = ex;
+				Borland.Delphi.Units.System.CurrentException = ex;
 				Exception e = ex;
 				VariantHelper.UnhandledOperationException(e, "Equal", ALeft, ARight);
 				result = false;
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -597,9 +597,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = EqualAsString(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -619,9 +619,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = EqualAsDouble(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -640,9 +640,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = EqualAsDecimal(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -662,9 +662,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = EqualAsDecimal(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -680,9 +680,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = EqualAsInt64(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -703,9 +703,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = EqualAsUInt64(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -724,11 +724,11 @@ namespace Borland.Vcl
 			}
 			catch (Exception ex)
 			{
-				Borland.Delphi.Units.System.fao = ex;
+				Borland.Delphi.Units.System.CurrentException = ex;
 				Exception e = ex;
 				VariantHelper.UnhandledOperationException(e, "NotEqual", ALeft, ARight);
 				result = false;
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -745,9 +745,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = NotEqualAsString(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -763,9 +763,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = NotEqualAsDouble(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -781,9 +781,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = NotEqualAsDecimal(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -799,9 +799,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = NotEqualAsDecimal(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -817,9 +817,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = NotEqualAsInt64(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -838,9 +838,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = NotEqualAsUInt64(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -859,11 +859,11 @@ namespace Borland.Vcl
 			}
 			catch (Exception ex)
 			{
-				Borland.Delphi.Units.System.fao = ex;
+				Borland.Delphi.Units.System.CurrentException = ex;
 				Exception e = ex;
 				VariantHelper.UnhandledOperationException(e, "LessThan", ALeft, ARight);
 				result = false;
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -881,9 +881,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = LessThanAsString(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -899,9 +899,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = LessThanAsDouble(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -917,9 +917,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = LessThanAsDecimal(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -935,9 +935,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = LessThanAsDecimal(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -953,9 +953,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = LessThanAsInt64(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -974,9 +974,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = LessThanAsUInt64(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -994,11 +994,11 @@ namespace Borland.Vcl
 			}
 			catch (Exception ex)
 			{
-				Borland.Delphi.Units.System.fao = ex;
+				Borland.Delphi.Units.System.CurrentException = ex;
 				Exception e = ex;
 				VariantHelper.UnhandledOperationException(e, "LessThanOrEqual", ALeft, ARight);
 				result = false;
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -1014,9 +1014,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = LessThanOrEqualAsString(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -1032,9 +1032,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = LessThanOrEqualAsDouble(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -1050,9 +1050,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = LessThanOrEqualAsDecimal(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -1068,9 +1068,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = LessThanOrEqualAsDecimal(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -1086,9 +1086,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = LessThanOrEqualAsInt64(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -1107,9 +1107,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = LessThanOrEqualAsUInt64(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -1127,11 +1127,11 @@ namespace Borland.Vcl
 			}
 			catch (Exception ex)
 			{
-				Borland.Delphi.Units.System.fao = ex;
+				Borland.Delphi.Units.System.CurrentException = ex;
 				Exception e = ex;
 				VariantHelper.UnhandledOperationException(e, "GreaterThan", ALeft, ARight);
 				result = false;
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -1147,9 +1147,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = GreaterThanAsString(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -1165,9 +1165,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = GreaterThanAsDouble(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -1183,9 +1183,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = GreaterThanAsDecimal(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -1201,9 +1201,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = GreaterThanAsDecimal(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -1219,9 +1219,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = GreaterThanAsInt64(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -1240,9 +1240,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = GreaterThanAsUInt64(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -1260,11 +1260,11 @@ namespace Borland.Vcl
 			}
 			catch (Exception ex)
 			{
-				Borland.Delphi.Units.System.fao = ex;
+				Borland.Delphi.Units.System.CurrentException = ex;
 				Exception e = ex;
 				VariantHelper.UnhandledOperationException(e, "GreaterThanOrEqual", ALeft, ARight);
 				result = false;
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -1280,9 +1280,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = GreaterThanOrEqualAsString(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -1298,9 +1298,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = GreaterThanOrEqualAsDouble(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;
@@ -1320,9 +1320,9 @@ namespace Borland.Vcl
 			catch (Exception ex)
 			{
 				var error = ex;
-				Borland.Delphi.Units.System.fao = error;
+				Borland.Delphi.Units.System.CurrentException = error;
 				result = GreaterThanOrEqualAsDecimal(ALeft, ARight);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;

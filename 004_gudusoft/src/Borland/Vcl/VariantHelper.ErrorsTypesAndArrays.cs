@@ -150,9 +150,9 @@ namespace Borland.Vcl
 					{
 						if (CustomVarTypes[index].Equals(ASystemType))
 						{
-							// fao is reset before the early return, as the catch handlers also
+							// CurrentException is reset before the early return, as the catch handlers also
 							// clear it once an exception has been handled.
-							Borland.Delphi.Units.System.fao = null;
+							Borland.Delphi.Units.System.CurrentException = null;
 							// Codes for custom types start at 256, above the built-in range of 0
 							// to 23 handled by the lookup tables.
 							return checked(index + 256);
@@ -292,7 +292,7 @@ namespace Borland.Vcl
 							{
 								if (CustomVarTypes[index].Equals(ASystemType))
 								{
-									Borland.Delphi.Units.System.fao = null;
+									Borland.Delphi.Units.System.CurrentException = null;
 									return checked(index + 256);
 								}
 							}
@@ -303,7 +303,7 @@ namespace Borland.Vcl
 							{
 								if (CustomVarTypes[index].IsAssignableFrom(ASystemType))
 								{
-									Borland.Delphi.Units.System.fao = null;
+									Borland.Delphi.Units.System.CurrentException = null;
 									return checked(index + 256);
 								}
 							}
@@ -628,7 +628,7 @@ namespace Borland.Vcl
 						}
 						catch (Exception ex)
 						{
-							Borland.Delphi.Units.System.fao = ex;
+							Borland.Delphi.Units.System.CurrentException = ex;
 							// Overflow errors are not retried, because another conversion path
 							// would not make the value fit.
 							if (Reattempt && !(ex is EVariantTypeCastOverflowError))
@@ -640,19 +640,19 @@ namespace Borland.Vcl
 							{
 								throw ex;
 							}
-							Borland.Delphi.Units.System.fao = null;
+							Borland.Delphi.Units.System.CurrentException = null;
 						}
 					}
 				}
 			}
 			catch (Exception ex2)
 			{
-				Borland.Delphi.Units.System.fao = ex2;
+				Borland.Delphi.Units.System.CurrentException = ex2;
 				// Any failure, including from the retry, passes to UnhandledConversionException,
 				// which may raise a cast error naming both types.
 				UnhandledConversionException(ex2, VarType(AValue), VarType(ASystemType));
 				result = Unassigned();
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 			return result;
 		}

@@ -204,12 +204,12 @@ namespace Borland.Vcl
 				}
 				catch (Exception e)
 				{
-					// The caught exception is stored in fao only while the fallback runs and is
+					// The caught exception is stored in CurrentException only while the fallback runs and is
 					// reset to null afterward. Keep the set and the reset paired in every catch
 					// block.
-					Borland.Delphi.Units.System.fao = e;
+					Borland.Delphi.Units.System.CurrentException = e;
 					ConvertFromRealOrString_Result = ConvertFromString(value, systemType);
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = null;
 				}
 			}
 
@@ -229,21 +229,21 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				try
 				{
 					Negative_Extended_Result = op_Implicit((byte)checked(- VariantHelper.BooleanAsInteger(ToBoolean(value))));
 				}
 				catch (Exception e2)
 				{
-					Borland.Delphi.Units.System.fao = e2;
+					Borland.Delphi.Units.System.CurrentException = e2;
 					Exception e_ = e2;
 					VariantHelper.UnhandledOperationException(e_, "Negative", value);
 					Negative_Extended_Result = Unassigned();
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = null;
 				}
 
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Negative_Extended_Result;
@@ -277,11 +277,11 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Exception e_ = e;
 				VariantHelper.UnhandledOperationException(e_, "Add", leftValue, rightValue);
 				Add_String_Result = Unassigned();
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Add_String_Result;
@@ -297,7 +297,7 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Exception e_ = e;
 				int leftVarType = VarType(leftValue);
 				// If the double addition fails and either operand's VarType is 8 or 22, the
@@ -316,7 +316,7 @@ namespace Borland.Vcl
 					Add_Real_Result = Unassigned();
 				}
 
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Add_Real_Result;
@@ -334,9 +334,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Add_Decimal_Result = Add_Real(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Add_Decimal_Result;
@@ -352,9 +352,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Add_SignedInt64_Result = Add_Decimal(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Add_SignedInt64_Result;
@@ -370,9 +370,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Add_UnsignedInt64_Result = Add_Decimal(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Add_UnsignedInt64_Result;
@@ -390,9 +390,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Add_Int32_Result = Add_SignedInt64(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Add_Int32_Result;
@@ -410,9 +410,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Add_UInt32_Result = Add_UnsignedInt64(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Add_UInt32_Result;
@@ -428,11 +428,11 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Exception e_ = e;
 				VariantHelper.UnhandledOperationException(e_, "Subtract", leftValue, rightValue);
 				Subtract_Real_Result = Unassigned();
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Subtract_Real_Result;
@@ -448,9 +448,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Subtract_Decimal_Result = Subtract_Real(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Subtract_Decimal_Result;
@@ -466,9 +466,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Subtract_SignedInt64_Result = Subtract_Decimal(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Subtract_SignedInt64_Result;
@@ -484,9 +484,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Subtract_UnsignedInt64_Result = Subtract_Decimal(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Subtract_UnsignedInt64_Result;
@@ -503,9 +503,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Subtract_Int32_Result = Subtract_SignedInt64(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Subtract_Int32_Result;
@@ -523,9 +523,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Subtract_UInt32_Result = Subtract_UnsignedInt64(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Subtract_UInt32_Result;
@@ -541,11 +541,11 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Exception e_ = e;
 				VariantHelper.UnhandledOperationException(e_, "Multiply", leftValue, rightValue);
 				Multiply_Real_Result = Unassigned();
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Multiply_Real_Result;
@@ -563,9 +563,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Multiply_Decimal_Result = Multiply_Real(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Multiply_Decimal_Result;
@@ -581,9 +581,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Multiply_SignedInt64_Result = Multiply_Decimal(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Multiply_SignedInt64_Result;
@@ -599,9 +599,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Multiply_UnsignedInt64_Result = Multiply_Decimal(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Multiply_UnsignedInt64_Result;
@@ -618,9 +618,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Multiply_Int32_Result = Multiply_SignedInt64(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Multiply_Int32_Result;
@@ -638,9 +638,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Multiply_UInt32_Result = Multiply_UnsignedInt64(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Multiply_UInt32_Result;
@@ -664,11 +664,11 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Exception e_ = e;
 				VariantHelper.UnhandledOperationException(e_, "Divide", leftValue, rightValue);
 				Divide_Real_Result = Unassigned();
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Divide_Real_Result;
@@ -686,9 +686,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Divide_Decimal_Result = Divide_Real(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Divide_Decimal_Result;
@@ -709,9 +709,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Divide_SignedInt64_Result = Divide_Decimal(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Divide_SignedInt64_Result;
@@ -727,9 +727,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Divide_UnsignedInt64_Result = Divide_Decimal(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Divide_UnsignedInt64_Result;
@@ -748,9 +748,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Divide_Int32_Result = Divide_SignedInt64(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Divide_Int32_Result;
@@ -766,9 +766,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Divide_UInt32_Result = Divide_UnsignedInt64(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Divide_UInt32_Result;
@@ -791,11 +791,11 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Exception e_ = e;
 				VariantHelper.UnhandledOperationException(e_, "IntDivide", leftValue, rightValue);
 				IntDivide_Real_Result = Unassigned();
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return IntDivide_Real_Result;
@@ -813,9 +813,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				IntDivide_Decimal_Result = IntDivide_Real(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return IntDivide_Decimal_Result;
@@ -831,9 +831,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				IntDivide_SignedInt64_Result = IntDivide_Decimal(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return IntDivide_SignedInt64_Result;
@@ -851,9 +851,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				IntDivide_UnsignedInt64_Result = IntDivide_Decimal(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return IntDivide_UnsignedInt64_Result;
@@ -872,9 +872,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				IntDivide_Int32_Result = IntDivide_SignedInt64(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return IntDivide_Int32_Result;
@@ -890,9 +890,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				IntDivide_UInt32_Result = IntDivide_UnsignedInt64(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return IntDivide_UInt32_Result;
@@ -916,11 +916,11 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Exception e_ = e;
 				VariantHelper.UnhandledOperationException(e_, "IntDivide", leftValue, rightValue);
 				Modulus_Real_Result = Unassigned();
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Modulus_Real_Result;
@@ -936,9 +936,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Modulus_Decimal_Result = Modulus_Real(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Modulus_Decimal_Result;
@@ -956,9 +956,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Modulus_SignedInt64_Result = Modulus_Decimal(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Modulus_SignedInt64_Result;
@@ -974,9 +974,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Modulus_UnsignedInt64_Result = Modulus_Decimal(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Modulus_UnsignedInt64_Result;
@@ -995,9 +995,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Modulus_Int32_Result = Modulus_SignedInt64(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Modulus_Int32_Result;
@@ -1013,9 +1013,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Modulus_UInt32_Result = Modulus_UnsignedInt64(leftValue, rightValue);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return Modulus_UInt32_Result;
@@ -1031,11 +1031,11 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				Exception e_ = e;
 				VariantHelper.UnhandledOperationException(e_, "LogicalNot", value);
 				LogicalNot_Boolean_Result = Unassigned();
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return LogicalNot_Boolean_Result;
@@ -1053,9 +1053,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				LogicalNot_Int64_Result = VariantHelper.LogicalNot_Boolean(value);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return LogicalNot_Int64_Result;
@@ -1089,9 +1089,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				LogicalNot_Int32_Result = LogicalNot_Int64(value);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return LogicalNot_Int32_Result;
@@ -1109,9 +1109,9 @@ namespace Borland.Vcl
 			}
 			catch (Exception e)
 			{
-				Borland.Delphi.Units.System.fao = e;
+				Borland.Delphi.Units.System.CurrentException = e;
 				LogicalNot_UInt64_Result = VariantHelper.LogicalNot_Int64(value);
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return LogicalNot_UInt64_Result;

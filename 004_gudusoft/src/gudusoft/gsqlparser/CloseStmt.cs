@@ -89,7 +89,7 @@ if (_labelnamenode != null)_labelnamenode.Iterate(pVisitor);
 if (_semicolon != null)_semicolon.Iterate(pVisitor);
 pVisitor.PostExecute(this);
 }catch( System.Exception ){
-Borland.Delphi.Units.System.fao = null;
+Borland.Delphi.Units.System.CurrentException = null;
 }
 }
 finally{

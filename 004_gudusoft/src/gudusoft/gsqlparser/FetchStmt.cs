@@ -120,7 +120,7 @@ if (_stLimit != null){
 if (_semicolon != null)_semicolon.Iterate(pVisitor);
 pVisitor.PostExecute(this);
 }catch( System.Exception ){
-Borland.Delphi.Units.System.fao = null;
+Borland.Delphi.Units.System.CurrentException = null;
 }
 }
 finally{

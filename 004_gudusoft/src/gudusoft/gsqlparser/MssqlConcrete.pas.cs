@@ -282,8 +282,8 @@ namespace gudusoft.gsqlparser
                     }
                     catch (Exception e)
                     {
-                        Borland.Delphi.Units.System.fao = e;
-                        Borland.Delphi.Units.System.fao = null;
+                        Borland.Delphi.Units.System.CurrentException = e;
+                        Borland.Delphi.Units.System.CurrentException = null;
                     }
                 }
 
@@ -356,9 +356,9 @@ namespace gudusoft.gsqlparser
 					}
 					catch (Exception e)
 					{
-						Borland.Delphi.Units.System.fao = e;
+						Borland.Delphi.Units.System.CurrentException = e;
 						Exception t6 = e;
-						Borland.Delphi.Units.System.fao = null;
+						Borland.Delphi.Units.System.CurrentException = null;
 						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlBlock.MetaClass) + " " + "Iterate", t6);
 					}
 				}
@@ -783,8 +783,8 @@ namespace gudusoft.gsqlparser
 				}
 				catch (Exception t7)
 				{
-					Borland.Delphi.Units.System.fao = t7;
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = t7;
+					Borland.Delphi.Units.System.CurrentException = null;
 				}
 			}
 
@@ -853,9 +853,9 @@ namespace gudusoft.gsqlparser
 					}
 					catch (Exception e)
 					{
-						Borland.Delphi.Units.System.fao = e;
+						Borland.Delphi.Units.System.CurrentException = e;
 						Exception t8 = e;
-						Borland.Delphi.Units.System.fao = null;
+						Borland.Delphi.Units.System.CurrentException = null;
 						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlSet.MetaClass) + " " + "Iterate", t8);
 					}
 				}

@@ -103,7 +103,7 @@ if (_name_list != null){
 if (_semicolon != null)_semicolon.Iterate(pVisitor);
 pVisitor.PostExecute(this);
 }catch( System.Exception ){
-Borland.Delphi.Units.System.fao = null;
+Borland.Delphi.Units.System.CurrentException = null;
 }
 }
 finally{

@@ -142,7 +142,7 @@ if (_selectstmt != null){
 if (_semicolon != null)_semicolon.Iterate(pVisitor);
 pVisitor.PostExecute(this);
 }catch( System.Exception ){
-Borland.Delphi.Units.System.fao = null;
+Borland.Delphi.Units.System.CurrentException = null;
 }
 }
 finally{

@@ -116,11 +116,11 @@ namespace gudusoft.gsqlparser
 				catch (System.Exception ex)
 				{
 					// On an exception, result keeps the value from the base parse, and the
-					// exception is stored in fao and then cleared, so it is not passed on to the
+					// exception is stored in CurrentException and then cleared, so it is not passed on to the
 					// caller.
 					object exceptionObject = ex;
-					Borland.Delphi.Units.System.fao = exceptionObject;
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = exceptionObject;
+					Borland.Delphi.Units.System.CurrentException = null;
 				}
 			}
 			return result;
@@ -168,8 +168,8 @@ namespace gudusoft.gsqlparser
 				}
 				catch (System.Exception ex)
 				{
-					Borland.Delphi.Units.System.fao = ex;
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = ex;
+					Borland.Delphi.Units.System.CurrentException = null;
 					// A failure while visiting is rethrown as an Iterate error after Depth is
 					// restored.
 					throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TCreateDatabaseSqlStatement.ajp) + " Iterate");

@@ -912,8 +912,8 @@ namespace gudusoft.gsqlparser
 					// The exception is assigned and then cleared, so nothing is rethrown. result
 					// stays -1 and IsParsed stays false, which is how callers tell that the parse
 					// did not finish.
-					Borland.Delphi.Units.System.fao = ex;
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = ex;
+					Borland.Delphi.Units.System.CurrentException = null;
 				}
 			}
 			return result;
@@ -1116,8 +1116,8 @@ namespace gudusoft.gsqlparser
 						// As in DoParseStatement, a failure during the walk is stored and cleared,
 						// not rethrown. PostExecute is then skipped, but the finally block still
 						// restores Depth.
-						Borland.Delphi.Units.System.fao = ex;
-						Borland.Delphi.Units.System.fao = null;
+						Borland.Delphi.Units.System.CurrentException = ex;
+						Borland.Delphi.Units.System.CurrentException = null;
 					}
 				}
 				finally

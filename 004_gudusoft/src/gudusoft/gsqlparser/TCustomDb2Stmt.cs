@@ -184,8 +184,8 @@ namespace gudusoft.gsqlparser
 			catch (Exception ex)
 			{
 				var lstrt = ex;
-				Borland.Delphi.Units.System.fao = lstrt;
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = lstrt;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 		}
 
@@ -323,8 +323,8 @@ namespace gudusoft.gsqlparser
 			catch (Exception ex)
 			{
 				var lstrt = ex;
-				Borland.Delphi.Units.System.fao = lstrt;
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = lstrt;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 		}
 
@@ -463,11 +463,11 @@ namespace gudusoft.gsqlparser
 			catch (Exception ex)
 			{
 				var lstrt = ex;
-				Borland.Delphi.Units.System.fao = lstrt;
+				Borland.Delphi.Units.System.CurrentException = lstrt;
 				// Returns null when creating or parsing the statement throws, so callers must
 				// check for null.
 				result = null;
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 
 			return result;

@@ -2530,11 +2530,11 @@ namespace gudusoft.gsqlparser {
                     }
                 }
                 catch (System.Exception e) {
-                    DelphiSystem.fao = e;
+                    DelphiSystem.CurrentException = e;
                     FFormattedSqlText.Clear();
                     FFormattedSqlText.Add(e.Message);
                     get = 1;
-                    DelphiSystem.fao = null;
+                    DelphiSystem.CurrentException = null;
                 }
             }
 
@@ -3601,9 +3601,9 @@ namespace gudusoft.gsqlparser {
                         }
                     }
                     catch (System.Exception e) {
-                        DelphiSystem.fao = e;
+                        DelphiSystem.CurrentException = e;
                         new System.Exception("In ParseStrToTokenList:" + e.Message);
-                        DelphiSystem.fao = null;
+                        DelphiSystem.CurrentException = null;
                     }
                 }
                 finally {
@@ -3656,10 +3656,10 @@ namespace gudusoft.gsqlparser {
                     this.FSqlText.LoadFromFile(this.fullpathSqlfilename);
                 }
                 catch (System.Exception e) {
-                    DelphiSystem.fao = e;
+                    DelphiSystem.CurrentException = e;
                     this.IncErrorCount();
                     this.FSyntaxErrors[this.FErrorCount - 1].Hint = e.Message;
-                    DelphiSystem.fao = null;
+                    DelphiSystem.CurrentException = null;
                     return this.FErrorCount;
                 }
             }
@@ -3678,11 +3678,11 @@ namespace gudusoft.gsqlparser {
                         this.FSqlText.Text = asubstitutionvar.SqlText;
                     }
                     catch (System.Exception e) {
-                        DelphiSystem.fao = e;
+                        DelphiSystem.CurrentException = e;
                         this.IncErrorCount();
                         this.FSyntaxErrors[this.FErrorCount - 1].Hint = 
                             "process substitution error: " + e.Message;
-                        DelphiSystem.fao = null;
+                        DelphiSystem.CurrentException = null;
                         return this.FErrorCount;
                     }
                 }
@@ -3727,10 +3727,10 @@ namespace gudusoft.gsqlparser {
                     this.FSqlText.SaveToStream(this.InputStream, System.Text.Encoding.Unicode);
                 }
                 catch (System.Exception e) {
-                    DelphiSystem.fao = e;
+                    DelphiSystem.CurrentException = e;
                     this.IncErrorCount();
                     this.FSyntaxErrors[this.FErrorCount - 1].Hint = e.Message;
-                    DelphiSystem.fao = null;
+                    DelphiSystem.CurrentException = null;
                     return this.FErrorCount;
                 }
 
@@ -3796,11 +3796,11 @@ namespace gudusoft.gsqlparser {
                     this.DoSQLTextToTokenList();
                 }
                 catch (System.Exception e) {
-                    DelphiSystem.fao = e;
+                    DelphiSystem.CurrentException = e;
                     this.IncErrorCount();
                     this.FSyntaxErrors[this.FErrorCount - 1].Hint = 
                         "Tokenlizer error: " + e.Message;
-                    DelphiSystem.fao = null;
+                    DelphiSystem.CurrentException = null;
                     return -1;
                 }
 
@@ -3808,12 +3808,12 @@ namespace gudusoft.gsqlparser {
                     result = this.DoGetRawSqlStatements();
                 }
                 catch (System.Exception e) {
-                    DelphiSystem.fao = e;
+                    DelphiSystem.CurrentException = e;
                     this.IncErrorCount();
                     this.FSyntaxErrors[this.FErrorCount - 1].Hint = 
                         "Fatal error(123):" + e.Message;
                     result = -1;
-                    DelphiSystem.fao = null;
+                    DelphiSystem.CurrentException = null;
                 }
             }
 
@@ -3841,12 +3841,12 @@ namespace gudusoft.gsqlparser {
                     result = 0;
                 }
                 catch (System.Exception e) {
-                    DelphiSystem.fao = e;
+                    DelphiSystem.CurrentException = e;
                     this.IncErrorCount();
                     this.FSyntaxErrors[this.FErrorCount - 1].Hint = 
                         "Tokenlizer error: " + e.Message;
                     result = -1;
-                    DelphiSystem.fao = null;
+                    DelphiSystem.CurrentException = null;
                 }
             }
 
@@ -4186,8 +4186,8 @@ namespace gudusoft.gsqlparser {
                             }
                         }
                         catch (System.Exception e) {
-                            DelphiSystem.fao = e;
-                            DelphiSystem.fao = null;
+                            DelphiSystem.CurrentException = e;
+                            DelphiSystem.CurrentException = null;
                         }
 
                         int i = 0;
@@ -4238,7 +4238,7 @@ namespace gudusoft.gsqlparser {
                             string s1 = System.Convert.ToString(this.FSourceTokenList[cnt].XPosition);
                             string s2 = System.Convert.ToString(this.FSourceTokenList[cnt].YPosition);
                             pmsg = "(" + s1 + "," + s2 + ")" + mytext1;
-                            DelphiSystem.fao = null;
+                            DelphiSystem.CurrentException = null;
                             return -1;
                         }
 

@@ -137,8 +137,8 @@ namespace gudusoft.gsqlparser
             catch (Exception ex)
             {
                 object obj = ex;
-                global::Borland.Delphi.Units.System.fao = obj;
-                global::Borland.Delphi.Units.System.fao = null;
+                global::Borland.Delphi.Units.System.CurrentException = obj;
+                global::Borland.Delphi.Units.System.CurrentException = null;
             }
         }
         /// <summary>
@@ -223,8 +223,8 @@ namespace gudusoft.gsqlparser
             catch (Exception ex)
             {
                 object obj = ex;
-                global::Borland.Delphi.Units.System.fao = obj;
-                global::Borland.Delphi.Units.System.fao = null;
+                global::Borland.Delphi.Units.System.CurrentException = obj;
+                global::Borland.Delphi.Units.System.CurrentException = null;
             }
         }
         /// <summary>
@@ -314,9 +314,9 @@ namespace gudusoft.gsqlparser
             catch (Exception ex)
             {
                 object obj = ex;
-                global::Borland.Delphi.Units.System.fao = obj;
+                global::Borland.Delphi.Units.System.CurrentException = obj;
                 result = null;
-                global::Borland.Delphi.Units.System.fao = null;
+                global::Borland.Delphi.Units.System.CurrentException = null;
             }
 
             return result;
@@ -434,8 +434,8 @@ namespace gudusoft.gsqlparser
 					catch (Exception ex)
 					{
 						object obj = ex;
-						global::Borland.Delphi.Units.System.fao = obj;
-						global::Borland.Delphi.Units.System.fao = null;
+						global::Borland.Delphi.Units.System.CurrentException = obj;
+						global::Borland.Delphi.Units.System.CurrentException = null;
 					}
 				}
 			}
@@ -468,9 +468,9 @@ namespace gudusoft.gsqlparser
 				{
 					// Exceptions from the walk are stored, cleared and rethrown as an Iterate
 					// error.
-					global::Borland.Delphi.Units.System.fao = ex;
+					global::Borland.Delphi.Units.System.CurrentException = ex;
 					object obj = ex;
-					global::Borland.Delphi.Units.System.fao = null;
+					global::Borland.Delphi.Units.System.CurrentException = null;
 					throw new Exception(TLzComponent.ClassName(global::Borland.Delphi.Units.System.fcc(this) as TMySQLReturn.apv) + " Iterate");
 				}
 				finally

@@ -140,8 +140,8 @@ static TDb2CaseStmt()
 catch (Exception e)
 {
     object ex = e;
-                Borland.Delphi.Units.System.fao = ex;
-                Borland.Delphi.Units.System.fao = null;
+                Borland.Delphi.Units.System.CurrentException = ex;
+                Borland.Delphi.Units.System.CurrentException = null;
 }
 }
 
@@ -181,10 +181,10 @@ public override void Iterate(TLzVisitorAbs pVisitor)
 catch (Exception e)
 {
 object ex = e;
-                Borland.Delphi.Units.System.fao = ex;
+                Borland.Delphi.Units.System.CurrentException = ex;
     Exception l_e = ex as Exception;
     Exception e1 = new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2CaseStmt.amz) + " Iterate");
-    Borland.Delphi.Units.System.fao = null;
+    Borland.Delphi.Units.System.CurrentException = null;
     throw e1;
 }
 finally

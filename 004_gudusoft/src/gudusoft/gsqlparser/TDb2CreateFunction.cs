@@ -297,8 +297,8 @@ namespace gudusoft.gsqlparser
                 catch (Exception ex)
                 {
                     object exceptionObject = ex;
-                    Borland.Delphi.Units.System.fao = exceptionObject;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = exceptionObject;
+                    Borland.Delphi.Units.System.CurrentException = null;
                 }
             }
             return result;
@@ -372,8 +372,8 @@ namespace gudusoft.gsqlparser
                     }
                     catch (Exception ex)
                     {
-                        Borland.Delphi.Units.System.fao = ex;
-                        Borland.Delphi.Units.System.fao = null;
+                        Borland.Delphi.Units.System.CurrentException = ex;
+                        Borland.Delphi.Units.System.CurrentException = null;
                         throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2CreateFunction.MetaClass) + " Iterate");
                     }
                 }

@@ -363,8 +363,8 @@ namespace gudusoft.gsqlparser
                 }
                 catch (global::System.Exception exception)
                 {
-                    global::Borland.Delphi.Units.System.fao = exception;
-                    global::Borland.Delphi.Units.System.fao = null;
+                    global::Borland.Delphi.Units.System.CurrentException = exception;
+                    global::Borland.Delphi.Units.System.CurrentException = null;
                 }
             }
             return result;
@@ -446,8 +446,8 @@ namespace gudusoft.gsqlparser
                 }
                 catch (global::System.Exception exception)
                 {
-                    global::Borland.Delphi.Units.System.fao = exception;
-                    global::Borland.Delphi.Units.System.fao = null;
+                    global::Borland.Delphi.Units.System.CurrentException = exception;
+                    global::Borland.Delphi.Units.System.CurrentException = null;
                     throw new global::System.Exception(TLzComponent.ClassName((object)global::Borland.Delphi.Units.System.fcc(this) as TDb2CreateProcedure.anj) + " Iterate");
                 }
                 finally

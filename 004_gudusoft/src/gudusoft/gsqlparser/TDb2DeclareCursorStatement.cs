@@ -150,8 +150,8 @@ namespace gudusoft.gsqlparser
 				catch (Exception ex)
 				{
 					object E = ex;
-					DelphiSystem.fao = E;
-					DelphiSystem.fao = null;
+					DelphiSystem.CurrentException = E;
+					DelphiSystem.CurrentException = null;
 				}
 
 			}
@@ -209,9 +209,9 @@ namespace gudusoft.gsqlparser
 				}
 				catch (Exception ex)
 				{
-					DelphiSystem.fao = ex;
+					DelphiSystem.CurrentException = ex;
 					Exception E = ex;
-					DelphiSystem.fao = null;
+					DelphiSystem.CurrentException = null;
 					throw new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as TDb2DeclareCursorStatement.MetaTDb2DeclareCursorStatement) + " Iterate");
 				}
 			} finally

@@ -124,9 +124,9 @@ namespace gudusoft.gsqlparser
 					}
 					catch (Exception ex)
 					{
-						Borland.Delphi.Units.System.fao = ex;
+						Borland.Delphi.Units.System.CurrentException = ex;
 						Exception lstrException = ex;
-						Borland.Delphi.Units.System.fao = null;
+						Borland.Delphi.Units.System.CurrentException = null;
 						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2DummyStmt.TDb2DummyStmtClass) + " Iterate");
 					}
 				}

@@ -146,8 +146,8 @@ namespace gudusoft.gsqlparser
                     }
                     catch (Exception exception2)
                     {
-                        System.fao = exception2;
-                        System.fao = null;
+                        System.CurrentException = exception2;
+                        System.CurrentException = null;
                         throw new Exception(TLzComponent.ClassName(System.fcc(this) as _TDb2ElseIfMeta) + " Iterate");
                     }
                 }
@@ -425,8 +425,8 @@ namespace gudusoft.gsqlparser
                     }
                     catch (Exception exception2)
                     {
-                        System.fao = exception2;
-                        System.fao = null;
+                        System.CurrentException = exception2;
+                        System.CurrentException = null;
                         throw new Exception(TLzComponent.ClassName(System.fcc(this) as TDb2IterateStmtMeta) + " Iterate");
                     }
                 }
@@ -672,8 +672,8 @@ namespace gudusoft.gsqlparser
                     }
                     catch (Exception exception2)
                     {
-                        System.fao = exception2;
-                        System.fao = null;
+                        System.CurrentException = exception2;
+                        System.CurrentException = null;
                         throw new Exception(TLzComponent.ClassName(System.fcc(this) as TDb2LeaveStmtMeta) + " Iterate");
                     }
                 }

@@ -381,9 +381,9 @@ namespace gudusoft.gsqlparser
                     }
                     catch ( System.Exception gprintf_exception_tmp ) 
                     {
-                        DelphiSystem.fao = gprintf_exception_tmp;
+                        DelphiSystem.CurrentException = gprintf_exception_tmp;
                         System.Exception e = gprintf_exception_tmp;
-                        DelphiSystem.fao = null;
+                        DelphiSystem.CurrentException = null;
                         throw new System.Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as gudusoft.gsqlparser.TDb2GotoStmt.GotoStmtMeta) + " Iterate", e);
                     }
                 }
@@ -902,8 +902,8 @@ namespace gudusoft.gsqlparser
                 catch ( System.Exception gprintf_exception_tmp ) 
                 {
                     System.Exception e = gprintf_exception_tmp;
-                    DelphiSystem.fao = e;
-                    DelphiSystem.fao = null;
+                    DelphiSystem.CurrentException = e;
+                    DelphiSystem.CurrentException = null;
                 }
 
             }
@@ -981,9 +981,9 @@ namespace gudusoft.gsqlparser
                     }
                     catch ( System.Exception gprintf_exception_tmp ) 
                     {
-                        DelphiSystem.fao = gprintf_exception_tmp;
+                        DelphiSystem.CurrentException = gprintf_exception_tmp;
                         System.Exception e = gprintf_exception_tmp;
-                        DelphiSystem.fao = null;
+                        DelphiSystem.CurrentException = null;
                         throw new System.Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as TDb2IfStmt.IfStmtMeta) + " Iterate", e);
                     }
                 }

@@ -179,8 +179,8 @@ namespace gudusoft.gsqlparser
 				catch (Exception ex)
 				{
 					object E = ex;
-					DelphiSystem.fao = E;
-					DelphiSystem.fao = null;
+					DelphiSystem.CurrentException = E;
+					DelphiSystem.CurrentException = null;
 				}
 
 			}
@@ -262,9 +262,9 @@ namespace gudusoft.gsqlparser
 				}
 				catch (Exception ex)
 				{
-					DelphiSystem.fao = ex;
+					DelphiSystem.CurrentException = ex;
 					Exception E = ex;
-					DelphiSystem.fao = null;
+					DelphiSystem.CurrentException = null;
 					throw new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as TDb2HandlerDeclaration.MetaTDb2HandlerDeclaration) + " Iterate", E);
 				}
 			} finally

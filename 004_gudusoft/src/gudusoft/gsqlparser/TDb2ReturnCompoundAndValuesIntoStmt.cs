@@ -153,8 +153,8 @@ namespace gudusoft.gsqlparser
                 }
                 catch ( Exception ex )
                 {
-                    Borland.Delphi.Units.System.fao = ex;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = ex;
+                    Borland.Delphi.Units.System.CurrentException = null;
                 }
             } /* if */
             return Result;
@@ -188,8 +188,8 @@ namespace gudusoft.gsqlparser
                     }
                     catch ( Exception ex )
                     {
-                        Borland.Delphi.Units.System.fao = ex;
-                        Borland.Delphi.Units.System.fao = null;
+                        Borland.Delphi.Units.System.CurrentException = ex;
+                        Borland.Delphi.Units.System.CurrentException = null;
                         throw new Exception( TLzComponent.ClassName( Borland.Delphi.Units.System.fcc( this ) as TDb2ReturnStmt.TDb2ReturnStmtClass ) + " Iterate" );
                     }
                 }
@@ -599,8 +599,8 @@ int                  Result;
                 }
                 catch ( Exception ex )
                 {
-                    Borland.Delphi.Units.System.fao = ex;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = ex;
+                    Borland.Delphi.Units.System.CurrentException = null;
                 }
             } /* if */
             return Result;
@@ -650,8 +650,8 @@ _TDb2DynamicCompoundStatement node;
                     }
                     catch ( Exception ex )
                     {
-                        Borland.Delphi.Units.System.fao = ex;
-                        Borland.Delphi.Units.System.fao = null;
+                        Borland.Delphi.Units.System.CurrentException = ex;
+                        Borland.Delphi.Units.System.CurrentException = null;
                         throw new Exception( TLzComponent.ClassName( Borland.Delphi.Units.System.fcc( this ) as TDb2DynamicCompoundStatement.TDb2DynamicCompoundStatementClass ) + " Iterate" );
                     }
                 }
@@ -934,8 +934,8 @@ _TDb2DynamicCompoundStatement node;
                     }
                     catch ( Exception ex )
                     {
-                        Borland.Delphi.Units.System.fao = ex;
-                        Borland.Delphi.Units.System.fao = null;
+                        Borland.Delphi.Units.System.CurrentException = ex;
+                        Borland.Delphi.Units.System.CurrentException = null;
                         throw new Exception( TLzComponent.ClassName( Borland.Delphi.Units.System.fcc( this ) as TDb2ValuesIntoStmt.TDb2ValuesIntoStmtClass ) + " Iterate" );
                     }
                 }

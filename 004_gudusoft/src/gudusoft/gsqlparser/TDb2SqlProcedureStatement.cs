@@ -106,8 +106,8 @@ static TDb2SqlProcedureStatement()
 catch (Exception e)
 {
     object ex = e;
-    Borland.Delphi.Units.System.fao = ex;
-                Borland.Delphi.Units.System.fao = null;
+    Borland.Delphi.Units.System.CurrentException = ex;
+                Borland.Delphi.Units.System.CurrentException = null;
 }
 }
 
@@ -139,10 +139,10 @@ public override void Iterate(TLzVisitorAbs pVisitor)
 catch (Exception e)
 {
 object ex = e;
-                Borland.Delphi.Units.System.fao = ex;
+                Borland.Delphi.Units.System.CurrentException = ex;
     Exception l_e = ex as Exception;
     Exception e1 = new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2SqlProcedureStatement.amt) + " Iterate");
-    Borland.Delphi.Units.System.fao = null;
+    Borland.Delphi.Units.System.CurrentException = null;
     throw e1;
 }
 finally

@@ -248,8 +248,8 @@ namespace gudusoft.gsqlparser {
 				}
 				catch (System.Exception exception)
 				{
-					Borland.Delphi.Units.System.fao = exception;
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = exception;
+					Borland.Delphi.Units.System.CurrentException = null;
 				}
 			}
 			return result;
@@ -304,8 +304,8 @@ namespace gudusoft.gsqlparser {
 						}
 						catch (System.Exception exception)
 						{
-							Borland.Delphi.Units.System.fao = exception;
-							Borland.Delphi.Units.System.fao = null;
+							Borland.Delphi.Units.System.CurrentException = exception;
+							Borland.Delphi.Units.System.CurrentException = null;
 							throw new System.Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2WhileStmt.aou), " Iterate"));
 						}
 					}

@@ -289,8 +289,8 @@ namespace gudusoft.gsqlparser
 					// The exception is recorded and then cleared: the parse fails quietly and
 					// result stays -1.
 					object exceptionObject = ex;
-					Borland.Delphi.Units.System.fao = exceptionObject;
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = exceptionObject;
+					Borland.Delphi.Units.System.CurrentException = null;
 				}
 			}
 			return result;
@@ -361,8 +361,8 @@ namespace gudusoft.gsqlparser
 				}
 				catch (System.Exception ex)
 				{
-					Borland.Delphi.Units.System.fao = ex;
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = ex;
+					Borland.Delphi.Units.System.CurrentException = null;
 					// Failures are rethrown as an Iterate error after Depth is restored.
 					throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDropTableSqlStatement.ajr) + " Iterate");
 				}

@@ -1625,8 +1625,8 @@ namespace gudusoft.gsqlparser
 				}
 				catch (System.Exception E)
 				{
-					Borland.Delphi.Units.System.fao = E;
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = E;
+					Borland.Delphi.Units.System.CurrentException = null;
 				}
 				
 			}
@@ -1807,8 +1807,8 @@ namespace gudusoft.gsqlparser
 				}
 				catch (System.Exception E)
 				{
-					Borland.Delphi.Units.System.fao = E;
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = E;
+					Borland.Delphi.Units.System.CurrentException = null;
 				}
 				finally
 				{

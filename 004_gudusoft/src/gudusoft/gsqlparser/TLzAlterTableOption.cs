@@ -2348,7 +2348,7 @@ namespace gudusoft.gsqlparser
 
         /// <summary>
         /// Fills the derived lists for this option, then marks the names it refers to. Returns 0 on
-        /// success and -1 if anything throws. The exception is stored in fao and then cleared, so
+        /// success and -1 if anything throws. The exception is stored in CurrentException and then cleared, so
         /// it never reaches the caller and the -1 is the only sign of failure.
         /// </summary>
         public int DoParse(TCustomSqlStatement psql)
@@ -2471,8 +2471,8 @@ namespace gudusoft.gsqlparser
             {
                 // The exception is stored and then cleared at once, so it is swallowed. num keeps
                 // its -1.
-                Borland.Delphi.Units.System.fao = e;
-                Borland.Delphi.Units.System.fao = null;
+                Borland.Delphi.Units.System.CurrentException = e;
+                Borland.Delphi.Units.System.CurrentException = null;
             }
             return num;
         }
@@ -3302,8 +3302,8 @@ namespace gudusoft.gsqlparser
                         // An exception from a child is stored, cleared and rethrown as an Iterate
                         // error. PostExecute is skipped for that node, but the finally block
                         // still restores Depth.
-                        Borland.Delphi.Units.System.fao = e;
-                        Borland.Delphi.Units.System.fao = null;
+                        Borland.Delphi.Units.System.CurrentException = e;
+                        Borland.Delphi.Units.System.CurrentException = null;
                         throw new Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzAlterTableOption.MetaClass), " Iterate"));
                     }
                 }

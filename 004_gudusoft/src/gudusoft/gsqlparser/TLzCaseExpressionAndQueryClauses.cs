@@ -208,8 +208,8 @@ namespace gudusoft.gsqlparser
 					}
 					catch (System.Exception e)
 					{
-						DelphiSystem.fao = e;
-						DelphiSystem.fao = null;
+						DelphiSystem.CurrentException = e;
+						DelphiSystem.CurrentException = null;
 						throw new System.Exception(string.Concat(TLzComponent.ClassName((object)DelphiSystem.fcc(this) as TLz_hierarchial_query_clause.MetaClass), " Iterate"));
 					}
 				}
@@ -672,8 +672,8 @@ namespace gudusoft.gsqlparser
 					}
 					catch (System.Exception e)
 					{
-						DelphiSystem.fao = e;
-						DelphiSystem.fao = null;
+						DelphiSystem.CurrentException = e;
+						DelphiSystem.CurrentException = null;
 						throw new System.Exception(string.Concat(TLzComponent.ClassName((object)DelphiSystem.fcc(this) as TLzCaseExpression.MetaClass), " Iterate"));
 					}
 				}

@@ -1417,8 +1417,8 @@ namespace gudusoft.gsqlparser
                         // The exception is caught and rethrown as an Iterate error, so a failure in
                         // any child ends this constraint's walk at that point and PostExecute is
                         // skipped.
-                        DelphiSystem.fao = ex;
-                        DelphiSystem.fao = null;
+                        DelphiSystem.CurrentException = ex;
+                        DelphiSystem.CurrentException = null;
                         throw new Exception( TLzComponent.ClassName( DelphiSystem.fcc( this ) as Meta ) + " Iterate" );
                     }
                 }

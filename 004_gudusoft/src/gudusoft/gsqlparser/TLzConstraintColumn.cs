@@ -100,8 +100,8 @@ namespace gudusoft.gsqlparser
 					}
 					catch (Exception ex)
 					{
-						Borland.Delphi.Units.System.fao = ex;
-						Borland.Delphi.Units.System.fao = null;
+						Borland.Delphi.Units.System.CurrentException = ex;
+						Borland.Delphi.Units.System.CurrentException = null;
 						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzConstraintColumn.ColumnMeta) + " Iterate");
 					}
 				}

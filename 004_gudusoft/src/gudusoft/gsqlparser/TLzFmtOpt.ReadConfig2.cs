@@ -585,12 +585,12 @@ namespace gudusoft.gsqlparser
                 }
                 catch (Exception E)
                 {
-                    // The exception is handed to fao and then cleared, and it is not rethrown.
+                    // The exception is handed to CurrentException and then cleared, and it is not rethrown.
                     // Callers learn of the failure only through the -1 result and cannot see its
                     // cause.
                     Object e = E;
-                    Borland.Delphi.Units.System.fao = e;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = e;
+                    Borland.Delphi.Units.System.CurrentException = null;
                 }
             }
             finally

@@ -462,10 +462,10 @@ namespace gudusoft.gsqlparser
                 catch (Exception exception)
                 {
                     object E = exception;
-                    // The exception is stored in fao and cleared on the next line, and it is not
+                    // The exception is stored in CurrentException and cleared on the next line, and it is not
                     // rethrown. The caller learns of the failure only through the -1 return.
-                    Borland.Delphi.Units.System.fao = E;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = E;
+                    Borland.Delphi.Units.System.CurrentException = null;
                 }
             }
             finally

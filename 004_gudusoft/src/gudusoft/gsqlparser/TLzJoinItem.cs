@@ -746,9 +746,9 @@ namespace gudusoft.gsqlparser
                     }
                     catch (System.Exception e)
                     {
-                        Borland.Delphi.Units.System.fao = e;
+                        Borland.Delphi.Units.System.CurrentException = e;
                         System.Exception E = e;
-                        Borland.Delphi.Units.System.fao = null;
+                        Borland.Delphi.Units.System.CurrentException = null;
                         throw new System.Exception(gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzJoinItem.vx)
                         + " Iterate");
                     }

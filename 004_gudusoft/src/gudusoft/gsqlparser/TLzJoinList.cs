@@ -193,8 +193,8 @@ namespace gudusoft.gsqlparser
 				}
 				catch (System.Exception E)
 				{
-					Borland.Delphi.Units.System.fao = E;
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = E;
+					Borland.Delphi.Units.System.CurrentException = null;
 					// Failures during the visit are rethrown as an Iterate error and Depth is still
 					// restored.
 					throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzJoinList.MetaTLzJoinList) + 

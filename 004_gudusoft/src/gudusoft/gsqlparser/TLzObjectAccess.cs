@@ -131,9 +131,9 @@ namespace gudusoft.gsqlparser
 			}
 			catch (Exception e)
 			{
-				DelphiSystem.fao = e;
+				DelphiSystem.CurrentException = e;
 				Exception iterateError = new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
-				DelphiSystem.fao = null;
+				DelphiSystem.CurrentException = null;
 				throw iterateError;
 			}
 			finally

@@ -199,9 +199,9 @@ namespace gudusoft.gsqlparser
 								catch (Exception ex)
 								{
 									object obj = ex;
-									Borland.Delphi.Units.System.fao = obj;
+									Borland.Delphi.Units.System.CurrentException = obj;
 									value = TActionOnParseError.aopAbort;
-									Borland.Delphi.Units.System.fao = null;
+									Borland.Delphi.Units.System.CurrentException = null;
 								}
 							}
 							if (value == TActionOnParseError.aopAbort)

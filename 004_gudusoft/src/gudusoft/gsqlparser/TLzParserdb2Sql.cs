@@ -310,9 +310,9 @@ namespace gudusoft.gsqlparser
 								catch (System.Exception yye)
 								{
 									System.Exception error = yye;
-									Borland.Delphi.Units.System.fao = error;
+									Borland.Delphi.Units.System.CurrentException = error;
 									parseAction_ = TActionOnParseError.aopAbort;
-									Borland.Delphi.Units.System.fao = null;
+									Borland.Delphi.Units.System.CurrentException = null;
 								}
 							}
 							if ((byte)parseAction_ == (byte)TActionOnParseError.aopResume)

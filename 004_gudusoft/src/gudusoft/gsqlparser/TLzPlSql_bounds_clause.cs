@@ -183,9 +183,9 @@ namespace gudusoft.gsqlparser
                     }
                     catch (Exception exception)
                     {
-                        Borland.Delphi.Units.System.fao = exception;
+                        Borland.Delphi.Units.System.CurrentException = exception;
                         Exception raised = new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as Meta) + " Iterate");
-                        Borland.Delphi.Units.System.fao = null;
+                        Borland.Delphi.Units.System.CurrentException = null;
                         throw raised;
                     }
                 }

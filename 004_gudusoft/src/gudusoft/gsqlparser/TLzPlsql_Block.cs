@@ -248,8 +248,8 @@ namespace gudusoft.gsqlparser
 			{
 				// An exception is stored and then cleared at once, so a failure stops this
 				// subtree's walk without reaching the caller; PostExecute is skipped for it.
-				Borland.Delphi.Units.System.fao = e;
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = e;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 			finally
 			{

@@ -221,8 +221,8 @@ namespace gudusoft.gsqlparser
 				}
 				catch (Exception e)
 				{
-					Borland.Delphi.Units.System.fao = e;
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = e;
+					Borland.Delphi.Units.System.CurrentException = null;
 					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as CaseExprMetaClass) + " Iterate");
 				}
 				finally

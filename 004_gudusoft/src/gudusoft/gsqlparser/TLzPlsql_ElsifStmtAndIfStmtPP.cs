@@ -159,9 +159,9 @@ namespace gudusoft.gsqlparser
                 }
                 catch (System.Exception ex)
                 {
-                 Borland.Delphi.Units.System.fao = (System.Exception) ex;
+                 Borland.Delphi.Units.System.CurrentException = (System.Exception) ex;
                  Exception excep = ex;
-                        Borland.Delphi.Units.System.fao = (System.Exception) null;
+                        Borland.Delphi.Units.System.CurrentException = (System.Exception) null;
                         throw new Exception(
                             TLzComponent.ClassName((object) Borland.Delphi.Units.System.fcc((object) this) as ElsifStmtMeta) +
                             " Iterate", excep);

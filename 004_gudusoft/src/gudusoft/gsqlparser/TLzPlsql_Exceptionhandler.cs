@@ -154,8 +154,8 @@ namespace gudusoft.gsqlparser
 			{
 				// Failures are swallowed the same way as in the block walk, and the finally clause
 				// still restores Depth.
-				Borland.Delphi.Units.System.fao = e;
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = e;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 			finally
 			{

@@ -629,9 +629,9 @@ namespace gudusoft.gsqlparser {
                 }
                 catch( System.Exception E )
                 {
-                    Borland.Delphi.Units.System.fao = E;
+                    Borland.Delphi.Units.System.CurrentException = E;
                     System.Exception F = new System.Exception( TLzComponent.ClassName( Borland.Delphi.Units.System.fcc( this ) as TLzPlsql_LoopStmt.asn ) + " Iterate" );
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = null;
                     throw F;
                 }
                 finally

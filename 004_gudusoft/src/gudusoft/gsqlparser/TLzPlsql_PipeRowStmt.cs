@@ -140,9 +140,9 @@ namespace gudusoft.gsqlparser
                 }
                 catch (Exception ex)
                 {
-                    Borland.Delphi.Units.System.fao = ex;
+                    Borland.Delphi.Units.System.CurrentException = ex;
                     Exception e = ex;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = null;
                     throw new Exception((string)TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzPlsql_PipeRowStmt.MetaClass) + " Iterate");
                 }
                 finally

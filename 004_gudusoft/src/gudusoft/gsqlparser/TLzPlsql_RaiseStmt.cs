@@ -161,8 +161,8 @@ namespace gudusoft.gsqlparser
                     }
                     catch (System.Exception E)
                     {
-                        Borland.Delphi.Units.System.fao = E;
-                        Borland.Delphi.Units.System.fao = null;
+                        Borland.Delphi.Units.System.CurrentException = E;
+                        Borland.Delphi.Units.System.CurrentException = null;
                         throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as gudusoft.gsqlparser.TLzPlsql_RaiseStmt.asp) + " Iterate");
                     }
                 }

@@ -548,10 +548,10 @@ namespace gudusoft.gsqlparser {
 						pVisitor.PostExecute(this);
 					}
 					catch ( System.Exception E ) {
-						// The caught exception is stored in fao and cleared again, and visiting errors
+						// The caught exception is stored in CurrentException and cleared again, and visiting errors
 						// are rethrown as an Iterate error.
-						Borland.Delphi.Units.System.fao = E;
-						Borland.Delphi.Units.System.fao = null;
+						Borland.Delphi.Units.System.CurrentException = E;
+						Borland.Delphi.Units.System.CurrentException = null;
 						throw new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLzPlsql_SubProgram.Meta) + " Iterate");
 					}
 				}
@@ -760,8 +760,8 @@ namespace gudusoft.gsqlparser {
 						pVisitor.PostExecute(this);
 					}
 					catch ( System.Exception E ) {
-						Borland.Delphi.Units.System.fao = E;
-						Borland.Delphi.Units.System.fao = null;
+						Borland.Delphi.Units.System.CurrentException = E;
+						Borland.Delphi.Units.System.CurrentException = null;
 						throw new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLzPlsql_ParameterDecl.Meta) + " Iterate");
 					}
 				}

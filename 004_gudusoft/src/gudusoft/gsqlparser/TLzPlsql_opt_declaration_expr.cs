@@ -145,9 +145,9 @@ namespace gudusoft.gsqlparser
                 catch (Exception caught)
                 {
                     // Exceptions from visiting are caught here and rethrown as an Iterate error.
-                    Borland.Delphi.Units.System.fao = caught;
+                    Borland.Delphi.Units.System.CurrentException = caught;
                     System.Exception exception1 = new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as MetaClass) + " Iterate");
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = null;
                     throw exception1;
                 }
                 finally

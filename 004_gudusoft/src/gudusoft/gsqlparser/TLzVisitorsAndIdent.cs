@@ -347,8 +347,8 @@ namespace gudusoft.gsqlparser
           {
             // An exception from the walk is held and then cleared, and the walk fails with an
             // Iterate error.
-            Borland.Delphi.Units.System.fao = LE;
-            Borland.Delphi.Units.System.fao = null;
+            Borland.Delphi.Units.System.CurrentException = LE;
+            Borland.Delphi.Units.System.CurrentException = null;
             throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_Ident.Meta) + " Iterate");
           }
         }

@@ -2981,8 +2981,8 @@ namespace gudusoft.gsqlparser
 					}
 					catch (System.Exception E)
 					{
-						Borland.Delphi.Units.System.fao = E;
-						Borland.Delphi.Units.System.fao = null;
+						Borland.Delphi.Units.System.CurrentException = E;
+						Borland.Delphi.Units.System.CurrentException = null;
 						throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_Attr.MetaClass) + " Iterate" + E.Message);
 					}
 				}

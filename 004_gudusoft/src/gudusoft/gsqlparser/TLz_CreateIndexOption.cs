@@ -139,8 +139,8 @@ namespace gudusoft.gsqlparser
 					}
 					catch (Exception ex)
 					{
-						System.fao = ex;
-						System.fao = null;
+						System.CurrentException = ex;
+						System.CurrentException = null;
 						// A child failure is rethrown as an Iterate error and ends the visit
 						// without PostExecute.
 						throw new Exception(TLzComponent.ClassName(System.fcc(this) as TLz_CreateIndexOption.MetaClass) + " Iterate");

@@ -106,8 +106,8 @@ namespace gudusoft.gsqlparser
 					}
 					catch (Exception ex)
 					{
-						System.fao = ex;
-						System.fao = null;
+						System.CurrentException = ex;
+						System.CurrentException = null;
 						throw new Exception(TLzComponent.ClassName(System.fcc(this) as TLz_CreateIndexOption_Include.MetaClass) + " Iterate");
 					}
 				}

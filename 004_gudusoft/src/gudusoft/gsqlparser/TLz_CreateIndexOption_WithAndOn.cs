@@ -219,8 +219,8 @@ namespace gudusoft.gsqlparser
 			}
 			catch (Exception e)
 			{
-				DelphiSystem.fao = e;
-				DelphiSystem.fao = null;
+				DelphiSystem.CurrentException = e;
+				DelphiSystem.CurrentException = null;
 				// A failure inside the visit is rethrown as an Iterate error; the finally block
 				// still restores Depth.
 				throw new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
@@ -379,8 +379,8 @@ namespace gudusoft.gsqlparser
 			}
 			catch (Exception e)
 			{
-				DelphiSystem.fao = e;
-				DelphiSystem.fao = null;
+				DelphiSystem.CurrentException = e;
+				DelphiSystem.CurrentException = null;
 				throw new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
 			}
 			finally

@@ -219,11 +219,11 @@ namespace gudusoft.gsqlparser
 				}
 				catch (Exception ex)
 				{
-					Borland.Delphi.Units.System.fao = ex;
+					Borland.Delphi.Units.System.CurrentException = ex;
                     // The exception is caught here and rethrown as an Iterate error; the finally
                     // block still restores Depth.
                     Exception e = new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_DummyNode.vz) + " Iterate");
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = null;
 					throw e;
 				}
 				finally

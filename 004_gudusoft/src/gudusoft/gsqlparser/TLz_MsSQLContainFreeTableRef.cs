@@ -217,9 +217,9 @@ namespace gudusoft.gsqlparser
 				{
 					// An exception from a child is caught here and rethrown, wrapped with this
 					// node's class name.
-					Borland.Delphi.Units.System.fao = e;
+					Borland.Delphi.Units.System.CurrentException = e;
 					System.Exception x = e;
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = null;
 					throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_MsSQLContainFreeTableRef.wj) + " Iterate", e);
 				}
 				finally

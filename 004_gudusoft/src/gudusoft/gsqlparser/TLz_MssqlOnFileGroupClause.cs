@@ -220,8 +220,8 @@ namespace gudusoft.gsqlparser
 					}
 					catch (Exception ex)
 					{
-						System.fao = ex;
-						System.fao = null;
+						System.CurrentException = ex;
+						System.CurrentException = null;
 						// Child errors are rethrown here as an Iterate error.
 						throw new Exception(TLzComponent.ClassName(System.fcc(this) as TLz_MssqlOnFileGroupClause.MetaClass) + " Iterate");
 					}

@@ -108,8 +108,8 @@ namespace gudusoft.gsqlparser
                     }
                     catch (Exception exception)
                     {
-                        Borland.Delphi.Units.System.fao = exception;
-                        Borland.Delphi.Units.System.fao = null;
+                        Borland.Delphi.Units.System.CurrentException = exception;
+                        Borland.Delphi.Units.System.CurrentException = null;
                         throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as Meta) + " Iterate", exception);
                     }
                 }

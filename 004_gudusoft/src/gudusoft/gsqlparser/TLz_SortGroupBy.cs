@@ -209,9 +209,9 @@ namespace gudusoft.gsqlparser
                     }
                     catch (Exception ex)
                     {
-                        DelphiSystem.fao = ex;
+                        DelphiSystem.CurrentException = ex;
                         Exception _ = new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as Meta) + " Iterate");
-                        DelphiSystem.fao = null;
+                        DelphiSystem.CurrentException = null;
                         throw _;
                     }
                     finally

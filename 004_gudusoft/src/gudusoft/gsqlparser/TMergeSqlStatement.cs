@@ -532,12 +532,12 @@ namespace gudusoft.gsqlparser
             }
             catch (Exception exception)
             {
-                // The caught exception is parked in the runtime's fao slot and cleared at once, so
+                // The caught exception is parked in the runtime's CurrentException slot and cleared at once, so
                 // a parse failure is swallowed: IsParsed stays false and the base parser's result
                 // is returned unchanged.
                 object sender = exception;
-                Borland.Delphi.Units.System.fao = sender;
-                Borland.Delphi.Units.System.fao = null;
+                Borland.Delphi.Units.System.CurrentException = sender;
+                Borland.Delphi.Units.System.CurrentException = null;
             }
             return num;
         }
@@ -718,8 +718,8 @@ namespace gudusoft.gsqlparser
                     // Exceptions from any child's Iterate are rethrown here as an Iterate error, so
                     // PostExecute is skipped for this statement while the finally block still
                     // restores Depth.
-                    Borland.Delphi.Units.System.fao = exception;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = exception;
+                    Borland.Delphi.Units.System.CurrentException = null;
                     throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMergeSqlStatement.MetaClass) + " Iterate");
                 }
             }

@@ -370,8 +370,8 @@ namespace gudusoft.gsqlparser
 				}
 				catch (Exception ex)
 				{
-					DelphiSystem.fao = ex;
-					DelphiSystem.fao = null;
+					DelphiSystem.CurrentException = ex;
+					DelphiSystem.CurrentException = null;
 					// A failure in a child is rethrown as an Iterate error; Depth is still
 					// restored by the finally block.
 					throw new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
@@ -689,8 +689,8 @@ namespace gudusoft.gsqlparser
 				}
 				catch (Exception ex)
 				{
-					DelphiSystem.fao = ex;
-					DelphiSystem.fao = null;
+					DelphiSystem.CurrentException = ex;
+					DelphiSystem.CurrentException = null;
 				}
 				result = num;
 			}
@@ -746,8 +746,8 @@ namespace gudusoft.gsqlparser
 				}
 				catch (Exception ex)
 				{
-					DelphiSystem.fao = ex;
-					DelphiSystem.fao = null;
+					DelphiSystem.CurrentException = ex;
+					DelphiSystem.CurrentException = null;
 					throw new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
 				}
 				finally

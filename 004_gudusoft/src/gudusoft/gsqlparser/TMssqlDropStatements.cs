@@ -88,8 +88,8 @@ namespace gudusoft.gsqlparser
                 }
                 catch (System.Exception E){
                     System.Exception e = E;
-                    Borland.Delphi.Units.System.fao = e;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = e;
+                    Borland.Delphi.Units.System.CurrentException = null;
                 }
             }
             return Result;
@@ -115,9 +115,9 @@ namespace gudusoft.gsqlparser
                     pVisitor.PostExecute(this);
                 }
                 catch (System.Exception E){
-                    Borland.Delphi.Units.System.fao = E;
+                    Borland.Delphi.Units.System.CurrentException = E;
                     System.Exception e = E;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = null;
                     throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlDropViewMeta) +
                                                          " Iterate");
                 }
@@ -237,9 +237,9 @@ namespace gudusoft.gsqlparser
                 }
                 catch (System.Exception E)
                 {
-                    Borland.Delphi.Units.System.fao = E;
+                    Borland.Delphi.Units.System.CurrentException = E;
                     System.Exception e = E;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = null;
                 }
             }
             return Result;
@@ -261,9 +261,9 @@ namespace gudusoft.gsqlparser
                 }
                 catch (System.Exception E)
                 {
-                    Borland.Delphi.Units.System.fao = E;
+                    Borland.Delphi.Units.System.CurrentException = E;
                     System.Exception e = E;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = null;
                     throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlDropTableMeta) +
                                                          " Iterate");
                 }
@@ -550,9 +550,9 @@ namespace gudusoft.gsqlparser
                 }
                 catch (System.Exception E)
                 {
-                    Borland.Delphi.Units.System.fao = E;
+                    Borland.Delphi.Units.System.CurrentException = E;
                     System.Exception e = E;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = null;
                 }
             }
             return Result;
@@ -626,9 +626,9 @@ namespace gudusoft.gsqlparser
                 }
                 catch (System.Exception E)
                 {
-                    Borland.Delphi.Units.System.fao = E;
+                    Borland.Delphi.Units.System.CurrentException = E;
                     System.Exception e = E;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = null;
                     throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlDropIndexMeta) +
                                                          " Iterate");
                 }
@@ -800,9 +800,9 @@ namespace gudusoft.gsqlparser
                 }
                 catch (System.Exception E)
                 {
-                    Borland.Delphi.Units.System.fao = E;
+                    Borland.Delphi.Units.System.CurrentException = E;
                     System.Exception e = E;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = null;
                 }
             }
             return Result;
@@ -834,9 +834,9 @@ namespace gudusoft.gsqlparser
                 }
                 catch (System.Exception E)
                 {
-                    Borland.Delphi.Units.System.fao = E;
+                    Borland.Delphi.Units.System.CurrentException = E;
                     System.Exception e = E;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = null;
                     throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlDropDbObjectMeta) +
                                                          " Iterate");
                 }

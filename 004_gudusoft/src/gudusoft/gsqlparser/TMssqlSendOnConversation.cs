@@ -119,8 +119,8 @@ namespace gudusoft.gsqlparser
 			catch (System.Exception E)
 			{
 				object tempRefException = E;
-				SysUtils.fao = tempRefException;
-				SysUtils.fao = null;
+				SysUtils.CurrentException = tempRefException;
+				SysUtils.CurrentException = null;
 			}
 			return Result;
 		}
@@ -163,8 +163,8 @@ namespace gudusoft.gsqlparser
 					}
 					catch (System.Exception E)
 					{
-						SysUtils.fao = E;
-						SysUtils.fao = null;
+						SysUtils.CurrentException = E;
+						SysUtils.CurrentException = null;
 					}
 				}
 				finally

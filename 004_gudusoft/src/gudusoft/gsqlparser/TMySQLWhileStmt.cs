@@ -159,8 +159,8 @@ namespace gudusoft.gsqlparser
                 catch (Exception e)
                 {
                     object error = e;
-                    Borland.Delphi.Units.System.fao = error;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = error;
+                    Borland.Delphi.Units.System.CurrentException = null;
                 }
             }
             return result;
@@ -206,8 +206,8 @@ namespace gudusoft.gsqlparser
                 }
                 catch (Exception e)
                 {
-                    Borland.Delphi.Units.System.fao = e;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = e;
+                    Borland.Delphi.Units.System.CurrentException = null;
                     throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMySQLWhileStmt.MetaClass) + " Iterate");
                 }
                 finally

@@ -221,8 +221,8 @@ internal class TOracleCreateMaterializedViewStmt : TCustomOracleSqlStmt {
       }
       catch(System.Exception e) {
         object E = e;
-        Borland.Delphi.Units.System.fao = E;
-        Borland.Delphi.Units.System.fao = null;
+        Borland.Delphi.Units.System.CurrentException = E;
+        Borland.Delphi.Units.System.CurrentException = null;
       }
     }
     return result;
@@ -292,9 +292,9 @@ internal class TOracleCreateMaterializedViewStmt : TCustomOracleSqlStmt {
         pVisitor.PostExecute(this);
       }
       catch(System.Exception e) {
-        Borland.Delphi.Units.System.fao = e;
+        Borland.Delphi.Units.System.CurrentException = e;
         System.Exception E = e;
-        Borland.Delphi.Units.System.fao = null;
+        Borland.Delphi.Units.System.CurrentException = null;
         // A failure in any child's Iterate is rethrown as an Iterate error and ends the walk;
         // the finally block still restores Depth.
         throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TOracleCreateMaterializedViewStmt.MetaClass) + " Iterate");
@@ -485,8 +485,8 @@ internal class TOracleCreateMaterializedViewLogStmt : TCustomOracleSqlStmt {
       }
       catch(System.Exception e) {
         object E = e;
-        Borland.Delphi.Units.System.fao = E;
-        Borland.Delphi.Units.System.fao = null;
+        Borland.Delphi.Units.System.CurrentException = E;
+        Borland.Delphi.Units.System.CurrentException = null;
       }
     }
     return result;
@@ -541,9 +541,9 @@ internal class TOracleCreateMaterializedViewLogStmt : TCustomOracleSqlStmt {
         pVisitor.PostExecute(this);
       }
       catch(System.Exception e) {
-        Borland.Delphi.Units.System.fao = e;
+        Borland.Delphi.Units.System.CurrentException = e;
         System.Exception E = e;
-        Borland.Delphi.Units.System.fao = null;
+        Borland.Delphi.Units.System.CurrentException = null;
         // As in the view statement, iteration failures are rethrown as an Iterate error.
         throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TOracleCreateMaterializedViewLogStmt.MetaClass) + " Iterate");
       }

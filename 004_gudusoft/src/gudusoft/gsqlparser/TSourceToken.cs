@@ -762,8 +762,8 @@ namespace gudusoft.gsqlparser
 					}
 					catch (Exception ex)
 					{
-						Borland.Delphi.Units.System.fao = ex;
-						Borland.Delphi.Units.System.fao = null;
+						Borland.Delphi.Units.System.CurrentException = ex;
+						Borland.Delphi.Units.System.CurrentException = null;
 					}
 				}
 				finally

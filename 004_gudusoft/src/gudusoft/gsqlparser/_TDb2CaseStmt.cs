@@ -406,8 +406,8 @@ namespace gudusoft.gsqlparser
 					}
 					catch (System.Exception e)
 					{
-						Borland.Delphi.Units.System.fao = e;
-						Borland.Delphi.Units.System.fao = null;
+						Borland.Delphi.Units.System.CurrentException = e;
+						Borland.Delphi.Units.System.CurrentException = null;
 						throw new System.Exception((TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TDb2SimpleCaseStatementWhenClause.MetaClass) + " Iterate"));
 					}
 				}
@@ -652,8 +652,8 @@ namespace gudusoft.gsqlparser
 					}
 					catch (System.Exception e)
 					{
-						Borland.Delphi.Units.System.fao = e;
-						Borland.Delphi.Units.System.fao = null;
+						Borland.Delphi.Units.System.CurrentException = e;
+						Borland.Delphi.Units.System.CurrentException = null;
 						throw new System.Exception((TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TDb2CaseStmtWhenClause.MetaClass) + " Iterate"));
 					}
 				}
@@ -992,8 +992,8 @@ namespace gudusoft.gsqlparser
 					}
 					catch (System.Exception e)
 					{
-						Borland.Delphi.Units.System.fao = e;
-						Borland.Delphi.Units.System.fao = null;
+						Borland.Delphi.Units.System.CurrentException = e;
+						Borland.Delphi.Units.System.CurrentException = null;
 						throw new System.Exception((TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TDb2SearchedCaseStatementWhenClause.MetaClass) + " Iterate"));
 					}
 				}

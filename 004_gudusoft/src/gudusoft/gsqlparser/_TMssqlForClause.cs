@@ -69,9 +69,9 @@ namespace gudusoft.gsqlparser
                 }
                 catch (Exception e)
                 {
-                    Borland.Delphi.Units.System.fao = e;
+                    Borland.Delphi.Units.System.CurrentException = e;
                     Exception e1 = e;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = null;
                     throw new Exception(TLzComponent.ClassName(
                             Borland.Delphi.Units.System.fcc(this) as _TMssqlForClause.MetaClass) +
                         " Iterate", e1);

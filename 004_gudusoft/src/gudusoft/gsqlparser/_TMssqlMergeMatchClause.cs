@@ -303,8 +303,8 @@ namespace gudusoft.gsqlparser
 					}
 					catch (Exception ex)
 					{
-						System.fao = ex;
-						System.fao = null;
+						System.CurrentException = ex;
+						System.CurrentException = null;
 						// A failing child visit is rethrown as an Iterate error, after PreExecute
 						// and without PostExecute.
 						throw new Exception(TLzComponent.ClassName(System.fcc(this) as _TMssqlMergeMatchClause.MetaClass) + " Iterate");

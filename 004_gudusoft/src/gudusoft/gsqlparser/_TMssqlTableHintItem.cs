@@ -93,8 +93,8 @@ internal class _TMssqlTableHintItem : _TMssqlElement
 			}
 			catch (System.Exception E)
 			{
-				Borland.Delphi.Units.System.fao = E;
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = E;
+				Borland.Delphi.Units.System.CurrentException = null;
 				throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TMssqlTableHintItem.MetaClass) + " Iterate");
 			}
 			finally

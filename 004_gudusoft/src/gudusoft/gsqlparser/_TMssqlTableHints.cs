@@ -144,8 +144,8 @@ internal class _TMssqlTableHints : _TMssqlElement
 			}
 			catch (System.Exception E)
 			{
-				Borland.Delphi.Units.System.fao = E;
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = E;
+				Borland.Delphi.Units.System.CurrentException = null;
 				// A failing visit is rethrown as an Iterate error and ends the walk of the parent.
 				throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TMssqlTableHints.MetaClass) + " Iterate");
 			}

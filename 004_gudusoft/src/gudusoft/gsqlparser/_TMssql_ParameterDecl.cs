@@ -114,8 +114,8 @@ namespace gudusoft.gsqlparser
 				}
 				catch (Exception E)
 				{
-					Borland.Delphi.Units.System.fao = E;
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = E;
+					Borland.Delphi.Units.System.CurrentException = null;
 					// A failure in a child visit is rethrown here as an Iterate error.
 					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TMssql_ParameterDecl.ClassRef) + " Iterate");
 				}

@@ -118,8 +118,8 @@ namespace gudusoft.gsqlparser
 				}
 				catch (Exception E)
 				{
-					Borland.Delphi.Units.System.fao = E;
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = E;
+					Borland.Delphi.Units.System.CurrentException = null;
 					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TMssql_opt_declaration_expr.ClassRef) + " Iterate");
 				}
 				finally

@@ -305,8 +305,8 @@ namespace gudusoft.gsqlparser
                     }
                     catch (System.Exception E)
                     {
-                        Borland.Delphi.Units.System.fao = E;
-                        Borland.Delphi.Units.System.fao = null;
+                        Borland.Delphi.Units.System.CurrentException = E;
+                        Borland.Delphi.Units.System.CurrentException = null;
                         throw new System.Exception(TLzComponent.ClassName((System.Object)(Borland.Delphi.Units.System.fcc(this)) as _TOracleCreate_mv_refresh.MetaClass)
                             + " Iterate");
                     }
@@ -520,8 +520,8 @@ namespace gudusoft.gsqlparser
                     }
                     catch (System.Exception E)
                     {
-                        Borland.Delphi.Units.System.fao = E;
-                        Borland.Delphi.Units.System.fao = null;
+                        Borland.Delphi.Units.System.CurrentException = E;
+                        Borland.Delphi.Units.System.CurrentException = null;
                         throw new System.Exception(TLzComponent.ClassName((System.Object)(Borland.Delphi.Units.System.fcc(this)) as _TOracleCreate_mv_refresh_option.MetaClass)
                             + " Iterate");
                     }
@@ -828,8 +828,8 @@ namespace gudusoft.gsqlparser
                     }
                      catch (System.Exception E)
                      {
-                          Borland.Delphi.Units.System.fao = E;
-                          Borland.Delphi.Units.System.fao = null;
+                          Borland.Delphi.Units.System.CurrentException = E;
+                          Borland.Delphi.Units.System.CurrentException = null;
                           throw new System.Exception(TLzComponent.ClassName((System.Object)(Borland.Delphi.Units.System.fcc(this)) as _TOracleCascade_keepdropIndex.MetaClass)
                                  + " Iterate");
                       }
@@ -966,8 +966,8 @@ namespace gudusoft.gsqlparser
                     }
                     catch (System.Exception E)
                     {
-                        Borland.Delphi.Units.System.fao = E;
-                        Borland.Delphi.Units.System.fao = null;
+                        Borland.Delphi.Units.System.CurrentException = E;
+                        Borland.Delphi.Units.System.CurrentException = null;
                         throw new System.Exception(TLzComponent.ClassName((System.Object)(Borland.Delphi.Units.System.fcc(this)) as _TOracleEnable_disable_clause.MetaClass)
                             + " Iterate");
                     }

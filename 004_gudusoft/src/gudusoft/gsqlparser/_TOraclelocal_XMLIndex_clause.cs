@@ -151,10 +151,10 @@ namespace gudusoft.gsqlparser
 					}
 					catch (Exception ex)
 					{
-						DelphiSystem.fao = ex;
+						DelphiSystem.CurrentException = ex;
 						Exception ex2 = ex;
 						Exception ex3 = new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
-						DelphiSystem.fao = null;
+						DelphiSystem.CurrentException = null;
 						throw ex3;
 					}
 				}

@@ -457,8 +457,8 @@ namespace gudusoft.gsqlparser
 				catch (Exception __localException)
 				{
 					var e = __localException;
-					Borland.Delphi.Units.System.fao = e;
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = e;
+					Borland.Delphi.Units.System.CurrentException = null;
 				}
 			}
 			return num;
@@ -520,8 +520,8 @@ namespace gudusoft.gsqlparser
 				catch (Exception ex_7B)
 				{
 					var e = ex_7B;
-					Borland.Delphi.Units.System.fao = e;
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = e;
+					Borland.Delphi.Units.System.CurrentException = null;
 					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this)as aaq)+" Iterate");
 				}
 				finally

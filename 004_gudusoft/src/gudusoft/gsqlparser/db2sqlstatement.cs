@@ -123,9 +123,9 @@ namespace gudusoft.gsqlparser {
 					pVisitor.PostExecute((TLzComponentAbs) this);
 				}
 				catch(Exception exception) {
-					Borland.Delphi.Units.System.fao = exception;
+					Borland.Delphi.Units.System.CurrentException = exception;
 					Exception ex = exception;
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = null;
 					throw new Exception(gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2FetchCursorStmt.MetaClass) + " Iterate");
 				}
 				finally {
@@ -420,8 +420,8 @@ namespace gudusoft.gsqlparser {
 			}
 			catch(Exception exception) {
 				Exception e = exception;
-				Borland.Delphi.Units.System.fao = e;
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = e;
+				Borland.Delphi.Units.System.CurrentException = null;
 			}
 			return result;
 		}
@@ -457,9 +457,9 @@ namespace gudusoft.gsqlparser {
 					pVisitor.PostExecute((TLzComponentAbs) this);
 				}
 				catch(Exception exception) {
-					Borland.Delphi.Units.System.fao = exception;
+					Borland.Delphi.Units.System.CurrentException = exception;
 					Exception ex = exception;
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = null;
 					throw new Exception(gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2ForStmt.MetaClass) + " Iterate");
 				}
 				finally {

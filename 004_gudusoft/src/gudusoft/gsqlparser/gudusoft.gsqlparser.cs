@@ -93,8 +93,8 @@ namespace gudusoft.gsqlparser
 					}
 					catch (Exception ex)
 					{
-						Borland.Delphi.Units.System.fao = ex;
-						Borland.Delphi.Units.System.fao = null;
+						Borland.Delphi.Units.System.CurrentException = ex;
+						Borland.Delphi.Units.System.CurrentException = null;
 						throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLz_CastArg.Meta) + " Iterate");
 					}
 				}
@@ -214,8 +214,8 @@ namespace gudusoft.gsqlparser
 					}
 					catch (Exception ex)
 					{
-						Borland.Delphi.Units.System.fao = ex;
-						Borland.Delphi.Units.System.fao = null;
+						Borland.Delphi.Units.System.CurrentException = ex;
+						Borland.Delphi.Units.System.CurrentException = null;
 						throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLz_MySQLGroupConcat.Meta) + " Iterate");
 					}
 				}
@@ -398,8 +398,8 @@ namespace gudusoft.gsqlparser
 					}
 					catch (Exception ex)
 					{
-						Borland.Delphi.Units.System.fao = ex;
-						Borland.Delphi.Units.System.fao = null;
+						Borland.Delphi.Units.System.CurrentException = ex;
+						Borland.Delphi.Units.System.CurrentException = null;
 						throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TMySQLCastTypename.Meta) + " Iterate");
 					}
 				}
@@ -575,8 +575,8 @@ namespace gudusoft.gsqlparser
 					}
 					catch (Exception ex)
 					{
-						Borland.Delphi.Units.System.fao = ex;
-						Borland.Delphi.Units.System.fao = null;
+						Borland.Delphi.Units.System.CurrentException = ex;
+						Borland.Delphi.Units.System.CurrentException = null;
 						throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLz_TrimList.Meta) + " Iterate");
 					}
 				}
@@ -667,8 +667,8 @@ namespace gudusoft.gsqlparser
 					}
 					catch (Exception ex)
 					{
-						Borland.Delphi.Units.System.fao = ex;
-						Borland.Delphi.Units.System.fao = null;
+						Borland.Delphi.Units.System.CurrentException = ex;
+						Borland.Delphi.Units.System.CurrentException = null;
 						throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLz_ExtractList.Meta) + " Iterate");
 					}
 				}

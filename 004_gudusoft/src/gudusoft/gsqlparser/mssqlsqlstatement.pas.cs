@@ -211,8 +211,8 @@ namespace gudusoft.gsqlparser
                 catch (System.Exception e)
                 {
                     object m = e;
-                    Borland.Delphi.Units.System.fao = m;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = m;
+                    Borland.Delphi.Units.System.CurrentException = null;
                 }
             }
             return result;
@@ -233,7 +233,7 @@ namespace gudusoft.gsqlparser
                     // has not been called yet, so no PostExecute is owed.
                     if (this.Root == null)
                     {
-                        Borland.Delphi.Units.System.fao = null;
+                        Borland.Delphi.Units.System.CurrentException = null;
                         return;
                     }
                     _TMssqlBulkInsert y = (object)this.Root as _TMssqlBulkInsert;
@@ -273,11 +273,11 @@ namespace gudusoft.gsqlparser
                 }
                 catch (System.Exception e)
                 {
-                    Borland.Delphi.Units.System.fao = e;
+                    Borland.Delphi.Units.System.CurrentException = e;
                     System.Exception _e = e;
                     System.Exception _e_;
                     _e_ = new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TMssqlBulkInsert.IInstanceRegistrator) + " Iterate");
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = null;
                     throw _e_;
                 }
                 finally
@@ -417,8 +417,8 @@ namespace gudusoft.gsqlparser
                 catch (System.Exception e)
                 {
                     object m = e;
-                    Borland.Delphi.Units.System.fao = m;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = m;
+                    Borland.Delphi.Units.System.CurrentException = null;
                 }
             }
             return result;
@@ -446,11 +446,11 @@ namespace gudusoft.gsqlparser
                 }
                 catch (System.Exception e)
                 {
-                    Borland.Delphi.Units.System.fao = e;
+                    Borland.Delphi.Units.System.CurrentException = e;
                     System.Exception _e = e;
                     System.Exception _e_;
                     _e_ = new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TMssqlDeallocate.IInstanceRegistrator) + " Iterate");
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = null;
                     throw _e_;
                 }
                 finally
@@ -639,8 +639,8 @@ namespace gudusoft.gsqlparser
                 catch (System.Exception e)
                 {
                     object m = e;
-                    Borland.Delphi.Units.System.fao = m;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = m;
+                    Borland.Delphi.Units.System.CurrentException = null;
                 }
             }
             return result;
@@ -695,11 +695,11 @@ namespace gudusoft.gsqlparser
                 }
                 catch (System.Exception e)
                 {
-                    Borland.Delphi.Units.System.fao = e;
+                    Borland.Delphi.Units.System.CurrentException = e;
                     System.Exception _e = e;
                     System.Exception _e_;
                     _e_ = new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TMssqlRaiserror.IInstanceRegistrator) + " Iterate");
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = null;
                     throw _e_;
                 }
                 finally
@@ -898,8 +898,8 @@ namespace gudusoft.gsqlparser
                 catch (System.Exception e)
                 {
                     object m = e;
-                    Borland.Delphi.Units.System.fao = m;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = m;
+                    Borland.Delphi.Units.System.CurrentException = null;
                 }
             }
             return result;
@@ -922,11 +922,11 @@ namespace gudusoft.gsqlparser
                 }
                 catch (System.Exception e)
                 {
-                    Borland.Delphi.Units.System.fao = e;
+                    Borland.Delphi.Units.System.CurrentException = e;
                     System.Exception _e = e;
                     System.Exception _e_;
                     _e_ = new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TMssqlGoTo.IInstanceRegistrator) + " Iterate");
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = null;
                     throw _e_;
                 }
                 finally

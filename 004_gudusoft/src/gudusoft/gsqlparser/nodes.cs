@@ -106,8 +106,8 @@ namespace gudusoft.gsqlparser {
 				}
 				catch (System.Exception e)
 				{
-					Borland.Delphi.Units.System.fao = e;
-					Borland.Delphi.Units.System.fao = null;
+					Borland.Delphi.Units.System.CurrentException = e;
+					Borland.Delphi.Units.System.CurrentException = null;
 					throw new System.Exception(String.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzNameList.ClassRef), " Iterate"));
 				}
 			}

@@ -297,11 +297,11 @@ internal class TLzForUpdate : TLz_Node
 			}
 			catch (System.Exception lcException)
 			{
-				// The exception is recorded in fao and then cleared, and a new exception naming
+				// The exception is recorded in CurrentException and then cleared, and a new exception naming
 				// this class is thrown with it as the inner exception. PostExecute is skipped.
-				Borland.Delphi.Units.System.fao = lcException;
+				Borland.Delphi.Units.System.CurrentException = lcException;
 				System.Exception E = lcException;
-				Borland.Delphi.Units.System.fao = null;
+				Borland.Delphi.Units.System.CurrentException = null;
                 throw new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLzForUpdate.MetaClass) + " Iterate", lcException);
 			}
 			finally

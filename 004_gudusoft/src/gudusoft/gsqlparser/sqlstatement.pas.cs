@@ -629,8 +629,8 @@ internal class TLzField : TLz_Node
         }
         catch (Exception e)
         {
-          System.fao = e;
-          System.fao = null;
+          System.CurrentException = e;
+          System.CurrentException = null;
           throw new Exception(ClassName(System.fcc(this) as Meta) + " Iterate");
         }
         finally
@@ -979,8 +979,8 @@ internal class TLzConstraintList : TLz_Node
       }
       catch (Exception e)
       {
-        System.fao = e;
-        System.fao = null;
+        System.CurrentException = e;
+        System.CurrentException = null;
         throw new Exception(ClassName(System.fcc(this) as Meta) + " Iterate");
       }
       finally

@@ -478,8 +478,8 @@ namespace gudusoft.gsqlparser {
                     };
                     pVisitor.PostExecute(this);
                 } catch (System.Exception E) {
-                    Borland.Delphi.Units.System.fao = E;
-                    Borland.Delphi.Units.System.fao = null;
+                    Borland.Delphi.Units.System.CurrentException = E;
+                    Borland.Delphi.Units.System.CurrentException = null;
                 };
             } finally { 
                 pVisitor.Depth = pVisitor.Depth - 1;};

@@ -254,7 +254,7 @@ namespace Borland.Vcl.Units
                         Result = RegGroups.GroupedWith(TObjectHelper.ClassType(Instance));
                         if (Result != null)
                         {
-                            SystemUnit.fao = null;
+                            SystemUnit.CurrentException = null;
                             break;
                         }
                         Instance = (SystemUnit.fbz(Instance, typeof(TPersistentHelper)) as bv).GetOwner();
@@ -339,7 +339,7 @@ namespace Borland.Vcl.Units
                         if (AIntegerType.Equals(IntConstItem.IntegerType))
                         {
                             Result = IntConstItem.IntToIdent;
-                            SystemUnit.fao = null;
+                            SystemUnit.CurrentException = null;
                             break;
                         }
                     }
@@ -365,7 +365,7 @@ namespace Borland.Vcl.Units
                         if (AIntegerType.Equals(IntConstItem.IntegerType))
                         {
                             Result = IntConstItem.IdentToInt;
-                            SystemUnit.fao = null;
+                            SystemUnit.CurrentException = null;
                             break;
                         }
                     }
@@ -465,12 +465,12 @@ namespace Borland.Vcl.Units
                 {
                     // A missing resource set yields null, which callers treat as "not found". Any
                     // other failure propagates, and so does a resource that is not a byte array.
-                    SystemUnit.fao = E;
-                    SystemUnit.fao = null;
+                    SystemUnit.CurrentException = E;
+                    SystemUnit.CurrentException = null;
                 }
                 catch (Exception E)
                 {
-                    SystemUnit.fao = E;
+                    SystemUnit.CurrentException = E;
                     throw;
                 }
             return Result;
@@ -1284,9 +1284,9 @@ namespace Borland.Vcl.Units
             {
                 // A property that fails to read is reported as non-default, so its value is
                 // written rather than silently dropped.
-                SystemUnit.fao = TempException;
+                SystemUnit.CurrentException = TempException;
                 Result = false;
-                SystemUnit.fao = null;
+                SystemUnit.CurrentException = null;
             }
             return Result;
         }
@@ -2095,12 +2095,12 @@ namespace Borland.Vcl.Units
                                 }
                                 catch (Exception SyncException)
                                 {
-                                    SystemUnit.fao = SyncException;
+                                    SystemUnit.CurrentException = SyncException;
                                     // A failure in the queued method is stored on its record and
                                     // never escapes. A thread waiting on Signal can then pick the
                                     // exception up and raise it on its own side.
                                     TempSyncRec.SyncRec.FSynchronizeException = SyncException;
-                                    SystemUnit.fao = null;
+                                    SystemUnit.CurrentException = null;
                                 }
                             }
                             finally
