@@ -77,7 +77,7 @@ namespace Borland.Vcl
     {
       byte[] array = this.FBuffer;
       int num1 = (array != null ? array.Length : 0) - this.FBufPos;
-      string str = TObjectHelper.ClassName(Borland.Delphi.Units.System.fcc(Instance));
+      string str = TObjectHelper.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Instance));
       int num2 = str != null ? str.Length : 0;
       string name = TComponentHelper.get_Name(Instance);
       int num3 = name != null ? name.Length : 0;
@@ -104,9 +104,9 @@ namespace Borland.Vcl
         Flags |= TFilerFlags.ffChildPos;
       this.WritePrefix(Flags, this.FChildPos);
       if (this.UseQualifiedNames)
-        this.WriteStr(Borland.Vcl.Units.TypInfo.GetTypeData(TObjectHelper.ClassInfo(TObjectHelper.ClassType(Instance))).UnitName() + "." + TObjectHelper.ClassName(Borland.Delphi.Units.System.fcc(Instance)));
+        this.WriteStr(Borland.Vcl.Units.TypInfo.GetTypeData(TObjectHelper.ClassInfo(TObjectHelper.ClassType(Instance))).UnitName() + "." + TObjectHelper.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Instance)));
       else
-        this.WriteStr(TObjectHelper.ClassName(Borland.Delphi.Units.System.fcc(Instance)));
+        this.WriteStr(TObjectHelper.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Instance)));
       this.WriteStr(TComponentHelper.get_Name(Instance));
       // position2 marks the end of the header; the empty-record test at the end compares against
       // it.
@@ -245,7 +245,7 @@ namespace Borland.Vcl
       if (this.FOnFindMethodName != null)
         this.FOnFindMethodName(this, Method, ref Name);
       if (string.IsNullOrEmpty(Name))
-        Name = TObjectHelper.MethodName(Borland.Delphi.Units.System.fcc(this.FLookupRoot), Method.Code);
+        Name = TObjectHelper.MethodName(Borland.Delphi.Units.System.GetMetaClassOf(this.FLookupRoot), Method.Code);
       return Name;
     }
 

@@ -348,7 +348,7 @@ namespace Borland.Vcl
 			{
 				// For code 12 the runtime class name of the value is more useful than the generic
 				// table text.
-				return TObjectHelper.ClassName(Borland.Delphi.Units.System.fcc(AValue));
+				return TObjectHelper.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(AValue));
 			}
 			return VarTypeAsText(varType);
 		}

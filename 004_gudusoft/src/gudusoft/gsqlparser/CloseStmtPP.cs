@@ -18,7 +18,7 @@ System.String Result = "";
 // With an owner of the wrong type, the error text is returned as the result instead of throwing,
 // so callers get a readable string either way.
 if (!(Owner is TLzPlsql_CloseStmt)) {
- Result = "Owner class should be TLzPlsql_CloseStmt, error classtype:" + TLzComponent.ClassName((System.Object)Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+ Result = "Owner class should be TLzPlsql_CloseStmt, error classtype:" + TLzComponent.ClassName((System.Object)Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
  return Result;
 }
 TLzPlsql_CloseStmt lOwner = (TLzPlsql_CloseStmt)Owner;

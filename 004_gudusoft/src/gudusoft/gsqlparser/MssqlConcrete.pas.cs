@@ -359,7 +359,7 @@ namespace gudusoft.gsqlparser
 						Borland.Delphi.Units.System.CurrentException = e;
 						Exception t6 = e;
 						Borland.Delphi.Units.System.CurrentException = null;
-						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlBlock.MetaClass) + " " + "Iterate", t6);
+						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TMssqlBlock.MetaClass) + " " + "Iterate", t6);
 					}
 				}
 				finally
@@ -475,7 +475,7 @@ namespace gudusoft.gsqlparser
 		{
 			string result;
 			if (!(Owner is TMssqlBlock))
-				result = "Owner class should be TMssqlBlock, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+				result = "Owner class should be TMssqlBlock, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
 			else
 			{
 				{
@@ -856,7 +856,7 @@ namespace gudusoft.gsqlparser
 						Borland.Delphi.Units.System.CurrentException = e;
 						Exception t8 = e;
 						Borland.Delphi.Units.System.CurrentException = null;
-						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlSet.MetaClass) + " " + "Iterate", t8);
+						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TMssqlSet.MetaClass) + " " + "Iterate", t8);
 					}
 				}
 				finally

@@ -836,7 +836,7 @@ namespace gudusoft.gsqlparser
                     catch (Exception e)
                     {
                         System.Exception e1;
-                        e1 = new System.Exception(ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_TypeName.TypeNameMeta) + " Iterate");
+                        e1 = new System.Exception(ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TLz_TypeName.TypeNameMeta) + " Iterate");
                         throw e1;
                     }
                 }

@@ -12,7 +12,7 @@ internal class TLzPlsql_OpenStmtPP : TCustomPP{
 protected internal override System.String GetAsPrettyText() { //GetAsPrettyText 
 System.String Result = "";
 if (!(Owner is TLzPlsql_OpenStmt)) {
- Result = "Owner class should be TLzPlsql_OpenStmt, error classtype:" + TLzComponent.ClassName((System.Object)Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+ Result = "Owner class should be TLzPlsql_OpenStmt, error classtype:" + TLzComponent.ClassName((System.Object)Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
  return Result;
 }
 TLzPlsql_OpenStmt lOwner = (TLzPlsql_OpenStmt)Owner;

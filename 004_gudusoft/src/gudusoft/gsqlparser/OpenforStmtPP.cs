@@ -12,7 +12,7 @@ internal class TLzPlsql_OpenforStmtPP : TCustomPP{
 protected internal override System.String GetAsPrettyText() { //GetAsPrettyText 
 System.String Result = "";
 if (!(Owner is TLzPlsql_OpenforStmt)) {
- Result = "Owner class should be TLzPlsql_OpenforStmt, error classtype:" + TLzComponent.ClassName((System.Object)Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+ Result = "Owner class should be TLzPlsql_OpenforStmt, error classtype:" + TLzComponent.ClassName((System.Object)Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
  return Result;
 }
 TLzPlsql_OpenforStmt lOwner = (TLzPlsql_OpenforStmt)Owner;

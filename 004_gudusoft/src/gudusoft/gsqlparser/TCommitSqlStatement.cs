@@ -145,7 +145,7 @@ namespace gudusoft.gsqlparser
 				{
 					Exception LzExc;
 					LzExc = ex;
-					throw new Exception(TLzComponent.ClassName(sys.fcc(this) as TCommitSqlStatementClass) + " Iterate");
+					throw new Exception(TLzComponent.ClassName(sys.GetMetaClassOf(this) as TCommitSqlStatementClass) + " Iterate");
 				}
 				finally
 				{

@@ -172,7 +172,7 @@ namespace gudusoft.gsqlparser
 					Borland.Delphi.Units.System.CurrentException = null;
 					// A failure while visiting is rethrown as an Iterate error after Depth is
 					// restored.
-					throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TCreateDatabaseSqlStatement.ajp) + " Iterate");
+					throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TCreateDatabaseSqlStatement.ajp) + " Iterate");
 				}
 				finally
 				{

@@ -49,7 +49,7 @@ namespace gudusoft.gsqlparser
             string result;
             if (!(this.Owner is TCreateIndexSqlStatement))
             {
-                result = "Owner class should be TCreateViewSqlStatement, error classtype:" + gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this.Owner) as gudusoft.gsqlparser.TLzComponent.vg);
+                result = "Owner class should be TCreateViewSqlStatement, error classtype:" + gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this.Owner) as gudusoft.gsqlparser.TLzComponent.vg);
             }
             else
             {

@@ -13,7 +13,7 @@ namespace gudusoft.gsqlparser
 			var Result = default(string);
 			if (!((object)Owner is TCreateViewSqlStatement))
 			{
-				Result = "Owner class should be TCreateViewSqlStatement, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+				Result = "Owner class should be TCreateViewSqlStatement, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
 			}
 			else
 			{

@@ -2649,7 +2649,7 @@ namespace gudusoft.gsqlparser {
                         // Drops the first and last character. For example, "[int]" gives "int".
                         string ObjName = DelphiSystem.fdx(x, 2, (x?.Length ?? 0) - 2);
                         TLzLexerMssql.IsKeyword(
-                            (object)DelphiSystem.fcc((object)this.Lexer as TLzLexerMssql) as TLzLexerMssql.aqu, 
+                            (object)DelphiSystem.GetMetaClassOf((object)this.Lexer as TLzLexerMssql) as TLzLexerMssql.aqu, 
                             ObjName, 
                             ref tokenCode);
                     }

@@ -471,7 +471,7 @@ namespace gudusoft.gsqlparser
 					global::Borland.Delphi.Units.System.CurrentException = ex;
 					object obj = ex;
 					global::Borland.Delphi.Units.System.CurrentException = null;
-					throw new Exception(TLzComponent.ClassName(global::Borland.Delphi.Units.System.fcc(this) as TMySQLReturn.apv) + " Iterate");
+					throw new Exception(TLzComponent.ClassName(global::Borland.Delphi.Units.System.GetMetaClassOf(this) as TMySQLReturn.apv) + " Iterate");
 				}
 				finally
 				{

@@ -116,7 +116,7 @@ catch (Exception e)
 object ex = e;
                 Borland.Delphi.Units.System.CurrentException = ex;
     Exception l_e = ex as Exception;
-    Exception e1 = new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2CallStmt.amw) + " Iterate");
+    Exception e1 = new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TDb2CallStmt.amw) + " Iterate");
     Borland.Delphi.Units.System.CurrentException = null;
     throw e1;
 }

@@ -21,7 +21,7 @@ internal class TDb2CallStmtPP : TCustomPP
         if (!(Owner is TDb2CallStmt))
         {
             // A wrong owner type returns a diagnostic string instead of throwing.
-            _result = "Owner class should be TDb2CallStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+            _result = "Owner class should be TDb2CallStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
         }
         else
         {

@@ -23,7 +23,7 @@ namespace gudusoft.gsqlparser
 			// A wrong owner type yields a message string rather than an exception.
 			if (!(Owner is TDb2CaseStmt))
 			{
-				result = ("Owner class should be TDb2CaseStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg));
+				result = ("Owner class should be TDb2CaseStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg));
 			}
 			else
 			{

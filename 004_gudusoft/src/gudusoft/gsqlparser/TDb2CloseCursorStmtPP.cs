@@ -49,7 +49,7 @@ namespace gudusoft.gsqlparser
             // exception being raised.
             if (!(this.Owner is TDb2CloseCursorStmt))
             {
-                return "Owner class should be TDb2CloseCursorStmt, error classtype:" + TLzComponent.ClassName((object)global::Borland.Delphi.Units.System.fcc(this.Owner) as TLzComponent.vg);
+                return "Owner class should be TDb2CloseCursorStmt, error classtype:" + TLzComponent.ClassName((object)global::Borland.Delphi.Units.System.GetMetaClassOf(this.Owner) as TLzComponent.vg);
             }
             TDb2CloseCursorStmt stmt = (TDb2CloseCursorStmt) this.Owner;
             // Parses on demand. If parsing still leaves the statement unparsed, the result is an

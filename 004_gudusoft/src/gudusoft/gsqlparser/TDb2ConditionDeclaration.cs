@@ -120,7 +120,7 @@ namespace gudusoft.gsqlparser
 			{
                 Borland.Delphi.Units.System.CurrentException = e;
                 Borland.Delphi.Units.System.CurrentException = null;
-                throw new System.Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2ConditionDeclaration.MetaClass), " Iterate"));
+                throw new System.Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TDb2ConditionDeclaration.MetaClass), " Iterate"));
 			}
 			finally
 			{
@@ -234,7 +234,7 @@ namespace gudusoft.gsqlparser
 			{
 				// A wrong owner type does not throw; the message string is returned as the pretty
 				// text.
-				result = string.Concat("Owner class should be TDb2ConditionDeclaration, error classtype:", TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg));
+				result = string.Concat("Owner class should be TDb2ConditionDeclaration, error classtype:", TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg));
 			}
 			else 
 			{

@@ -374,7 +374,7 @@ namespace gudusoft.gsqlparser
                     {
                         Borland.Delphi.Units.System.CurrentException = ex;
                         Borland.Delphi.Units.System.CurrentException = null;
-                        throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2CreateFunction.MetaClass) + " Iterate");
+                        throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TDb2CreateFunction.MetaClass) + " Iterate");
                     }
                 }
                 finally

@@ -40,7 +40,7 @@ namespace gudusoft.gsqlparser
             if (!(base.@Owner is TDb2CreateFunction))
             {
                 // A wrong owner type yields a diagnostic string instead of an exception.
-                prettyText = "Owner class should be TDb2CreateFunction, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(base.@Owner) as TLzComponent.vg);
+                prettyText = "Owner class should be TDb2CreateFunction, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(base.@Owner) as TLzComponent.vg);
             }
             else
             {

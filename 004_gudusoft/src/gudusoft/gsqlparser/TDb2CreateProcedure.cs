@@ -448,7 +448,7 @@ namespace gudusoft.gsqlparser
                 {
                     global::Borland.Delphi.Units.System.CurrentException = exception;
                     global::Borland.Delphi.Units.System.CurrentException = null;
-                    throw new global::System.Exception(TLzComponent.ClassName((object)global::Borland.Delphi.Units.System.fcc(this) as TDb2CreateProcedure.anj) + " Iterate");
+                    throw new global::System.Exception(TLzComponent.ClassName((object)global::Borland.Delphi.Units.System.GetMetaClassOf(this) as TDb2CreateProcedure.anj) + " Iterate");
                 }
                 finally
                 {

@@ -40,7 +40,7 @@ namespace gudusoft.gsqlparser {
 		protected internal override string GetAsPrettyText ()
 		{
 			string result;
-			if (!(this.Owner is gudusoft.gsqlparser.TDb2CreateProcedure)) result = "Owner class should be TDb2CreateProcedure, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg); else {
+			if (!(this.Owner is gudusoft.gsqlparser.TDb2CreateProcedure)) result = "Owner class should be TDb2CreateProcedure, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg); else {
 				gudusoft.gsqlparser.TDb2CreateProcedure InnerOwner = (gudusoft.gsqlparser.TDb2CreateProcedure) Owner;
 				if (!InnerOwner.IsParsed) InnerOwner.ParseStatement(null, false);
 				if (!InnerOwner.IsParsed) {

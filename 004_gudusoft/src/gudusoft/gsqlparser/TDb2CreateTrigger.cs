@@ -535,7 +535,7 @@ namespace gudusoft.gsqlparser
             // A wrong owner type returns a message string instead of throwing.
             if (!(Owner is TDb2CreateTrigger))
             {
-                result = ("Owner class should be TDb2CreateTrigger, error classtype:" + ClassName(DelphiSystem.fcc(Owner) as TLzComponent.vg));
+                result = ("Owner class should be TDb2CreateTrigger, error classtype:" + ClassName(DelphiSystem.GetMetaClassOf(Owner) as TLzComponent.vg));
                 return result;
             }
             

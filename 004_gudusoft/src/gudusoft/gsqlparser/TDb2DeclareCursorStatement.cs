@@ -212,7 +212,7 @@ namespace gudusoft.gsqlparser
 					DelphiSystem.CurrentException = ex;
 					Exception E = ex;
 					DelphiSystem.CurrentException = null;
-					throw new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as TDb2DeclareCursorStatement.MetaTDb2DeclareCursorStatement) + " Iterate");
+					throw new Exception(TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(this) as TDb2DeclareCursorStatement.MetaTDb2DeclareCursorStatement) + " Iterate");
 				}
 			} finally
 			{

@@ -127,7 +127,7 @@ namespace gudusoft.gsqlparser
 						Borland.Delphi.Units.System.CurrentException = ex;
 						Exception lstrException = ex;
 						Borland.Delphi.Units.System.CurrentException = null;
-						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2DummyStmt.TDb2DummyStmtClass) + " Iterate");
+						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TDb2DummyStmt.TDb2DummyStmtClass) + " Iterate");
 					}
 				}
 				finally

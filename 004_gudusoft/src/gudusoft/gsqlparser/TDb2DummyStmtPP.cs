@@ -41,7 +41,7 @@ namespace gudusoft.gsqlparser
             {
                 // A wrong owner type yields a diagnostic string instead of an exception, so
                 // callers always get text back.
-                prettyText = "Owner class should be TDb2DummyStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(base.@Owner) as TLzComponent.vg);
+                prettyText = "Owner class should be TDb2DummyStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(base.@Owner) as TLzComponent.vg);
             }
             else
             {

@@ -148,7 +148,7 @@ namespace gudusoft.gsqlparser
                     {
                         System.CurrentException = exception2;
                         System.CurrentException = null;
-                        throw new Exception(TLzComponent.ClassName(System.fcc(this) as _TDb2ElseIfMeta) + " Iterate");
+                        throw new Exception(TLzComponent.ClassName(System.GetMetaClassOf(this) as _TDb2ElseIfMeta) + " Iterate");
                     }
                 }
                 finally
@@ -206,7 +206,7 @@ namespace gudusoft.gsqlparser
             // actual class. No exception is thrown.
             if (!(this.Owner is TDb2IfStmt))
             {
-                text1 = "Owner class should be TDb2IfStmt, error classtype:" + TLzComponent.ClassName(System.fcc(this.Owner) as TLzComponent.vg);
+                text1 = "Owner class should be TDb2IfStmt, error classtype:" + TLzComponent.ClassName(System.GetMetaClassOf(this.Owner) as TLzComponent.vg);
             }
             else
             {
@@ -427,7 +427,7 @@ namespace gudusoft.gsqlparser
                     {
                         System.CurrentException = exception2;
                         System.CurrentException = null;
-                        throw new Exception(TLzComponent.ClassName(System.fcc(this) as TDb2IterateStmtMeta) + " Iterate");
+                        throw new Exception(TLzComponent.ClassName(System.GetMetaClassOf(this) as TDb2IterateStmtMeta) + " Iterate");
                     }
                 }
                 finally
@@ -527,7 +527,7 @@ namespace gudusoft.gsqlparser
             // actual class.
             if (!(this.Owner is TDb2IterateStmt))
             {
-                text1 = "Owner class should be TDb2IterateStmt, error classtype:" + TLzComponent.ClassName(System.fcc(this.Owner) as TLzComponent.vg);
+                text1 = "Owner class should be TDb2IterateStmt, error classtype:" + TLzComponent.ClassName(System.GetMetaClassOf(this.Owner) as TLzComponent.vg);
             }
             else
             {
@@ -674,7 +674,7 @@ namespace gudusoft.gsqlparser
                     {
                         System.CurrentException = exception2;
                         System.CurrentException = null;
-                        throw new Exception(TLzComponent.ClassName(System.fcc(this) as TDb2LeaveStmtMeta) + " Iterate");
+                        throw new Exception(TLzComponent.ClassName(System.GetMetaClassOf(this) as TDb2LeaveStmtMeta) + " Iterate");
                     }
                 }
                 finally
@@ -775,7 +775,7 @@ namespace gudusoft.gsqlparser
             // actual class.
             if (!(this.Owner is TDb2LeaveStmt))
             {
-                text1 = "Owner class should be TDb2LeaveStmt, error classtype:" + TLzComponent.ClassName(System.fcc(this.Owner) as TLzComponent.vg);
+                text1 = "Owner class should be TDb2LeaveStmt, error classtype:" + TLzComponent.ClassName(System.GetMetaClassOf(this.Owner) as TLzComponent.vg);
             }
             else
             {

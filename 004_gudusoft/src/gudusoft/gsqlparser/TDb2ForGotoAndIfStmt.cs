@@ -150,7 +150,7 @@ namespace gudusoft.gsqlparser
             // always get text back.
             if ( ! (Owner is TDb2ForStmt) )
             {
-                Result = "Owner class should be TDb2ForStmt, error classtype:" + TLzComponent.ClassName(DelphiSystem.fcc(Owner) as TLzComponent.vg);
+                Result = "Owner class should be TDb2ForStmt, error classtype:" + TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(Owner) as TLzComponent.vg);
                 return Result;
             }
 
@@ -384,7 +384,7 @@ namespace gudusoft.gsqlparser
                         DelphiSystem.CurrentException = gprintf_exception_tmp;
                         System.Exception e = gprintf_exception_tmp;
                         DelphiSystem.CurrentException = null;
-                        throw new System.Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as gudusoft.gsqlparser.TDb2GotoStmt.GotoStmtMeta) + " Iterate", e);
+                        throw new System.Exception(TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(this) as gudusoft.gsqlparser.TDb2GotoStmt.GotoStmtMeta) + " Iterate", e);
                     }
                 }
                 finally
@@ -504,7 +504,7 @@ namespace gudusoft.gsqlparser
             string Result;
             if ( ! (Owner is TDb2GotoStmt) )
             {
-                Result = "Owner class should be TDb2GotoStmt, error classtype:" + TLzComponent.ClassName(DelphiSystem.fcc(Owner) as TLzComponent.vg);
+                Result = "Owner class should be TDb2GotoStmt, error classtype:" + TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(Owner) as TLzComponent.vg);
                 return Result;
             }
 
@@ -984,7 +984,7 @@ namespace gudusoft.gsqlparser
                         DelphiSystem.CurrentException = gprintf_exception_tmp;
                         System.Exception e = gprintf_exception_tmp;
                         DelphiSystem.CurrentException = null;
-                        throw new System.Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as TDb2IfStmt.IfStmtMeta) + " Iterate", e);
+                        throw new System.Exception(TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(this) as TDb2IfStmt.IfStmtMeta) + " Iterate", e);
                     }
                 }
                 finally

@@ -265,7 +265,7 @@ namespace gudusoft.gsqlparser
 					DelphiSystem.CurrentException = ex;
 					Exception E = ex;
 					DelphiSystem.CurrentException = null;
-					throw new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as TDb2HandlerDeclaration.MetaTDb2HandlerDeclaration) + " Iterate", E);
+					throw new Exception(TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(this) as TDb2HandlerDeclaration.MetaTDb2HandlerDeclaration) + " Iterate", E);
 				}
 			} finally
 			{

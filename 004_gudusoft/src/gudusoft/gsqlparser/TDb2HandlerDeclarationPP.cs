@@ -23,7 +23,7 @@ internal class TDb2HandlerDeclarationPP : TCustomPP
         // get text back.
         if (!(Owner is TDb2HandlerDeclaration))
         {
-            _result = "Owner class should be TDb2HandlerDeclaration, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+            _result = "Owner class should be TDb2HandlerDeclaration, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
         }
         else
         {

@@ -277,7 +277,7 @@ namespace gudusoft.gsqlparser
 				catch (Exception E)
 				{
 					Exception vE = E;
-					Exception E1 = new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as MetaTDb2ProcedureCompoundStatement) + " Iterate");
+					Exception E1 = new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as MetaTDb2ProcedureCompoundStatement) + " Iterate");
 					throw E1;
 				}
 				finally

@@ -247,7 +247,7 @@ namespace gudusoft.gsqlparser
 				catch (Exception E)
 				{
 					Exception vE = E;
-					Exception E1 = new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as MetaTDb2RepeatStmt) + " Iterate");
+					Exception E1 = new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as MetaTDb2RepeatStmt) + " Iterate");
 					throw E1;
 				}
 				finally

@@ -19,7 +19,7 @@ namespace gudusoft.gsqlparser
 			// A wrong owner yields a message string as the result instead of an exception.
 			if (!((Owner) is TDb2RepeatStmt))
 			{
-				return "Owner class should be TDb2RepeatStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+				return "Owner class should be TDb2RepeatStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
 			}
 			TDb2RepeatStmt stmt = (TDb2RepeatStmt)Owner;
 			// Parses on demand. If parsing still did not succeed, the result is an empty string.

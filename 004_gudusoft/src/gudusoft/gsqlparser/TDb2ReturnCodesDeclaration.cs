@@ -144,7 +144,7 @@ namespace gudusoft.gsqlparser
 			{
                 Borland.Delphi.Units.System.CurrentException = e;
                 Borland.Delphi.Units.System.CurrentException = null;
-                throw new System.Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2ReturnCodesDeclaration.MetaClass), " Iterate"));
+                throw new System.Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TDb2ReturnCodesDeclaration.MetaClass), " Iterate"));
 			}
 			finally
 			{
@@ -257,7 +257,7 @@ namespace gudusoft.gsqlparser
             bool isOwnerType = Owner is TDb2ReturnCodesDeclaration;
             if (!isOwnerType)
 			{
-				result = string.Concat("Owner class should be TDb2ReturnCodesDeclaration, error classtype:", TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg));
+				result = string.Concat("Owner class should be TDb2ReturnCodesDeclaration, error classtype:", TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg));
 			}
 			else 
 			{

@@ -190,7 +190,7 @@ namespace gudusoft.gsqlparser
                     {
                         Borland.Delphi.Units.System.CurrentException = ex;
                         Borland.Delphi.Units.System.CurrentException = null;
-                        throw new Exception( TLzComponent.ClassName( Borland.Delphi.Units.System.fcc( this ) as TDb2ReturnStmt.TDb2ReturnStmtClass ) + " Iterate" );
+                        throw new Exception( TLzComponent.ClassName( Borland.Delphi.Units.System.GetMetaClassOf( this ) as TDb2ReturnStmt.TDb2ReturnStmtClass ) + " Iterate" );
                     }
                 }
                 finally
@@ -278,7 +278,7 @@ namespace gudusoft.gsqlparser
             // A wrong owner type produces an explanatory string as the pretty text instead of an
             // exception.
             if ( !( Owner is TDb2ReturnStmt ) )
-                Result = "Owner class should be TDb2ReturnStmt, error classtype:" + TLzComponent.ClassName( Borland.Delphi.Units.System.fcc( Owner ) as TLzComponent.vg );
+                Result = "Owner class should be TDb2ReturnStmt, error classtype:" + TLzComponent.ClassName( Borland.Delphi.Units.System.GetMetaClassOf( Owner ) as TLzComponent.vg );
             else
             {
                 TDb2ReturnStmt stmt;
@@ -652,7 +652,7 @@ _TDb2DynamicCompoundStatement node;
                     {
                         Borland.Delphi.Units.System.CurrentException = ex;
                         Borland.Delphi.Units.System.CurrentException = null;
-                        throw new Exception( TLzComponent.ClassName( Borland.Delphi.Units.System.fcc( this ) as TDb2DynamicCompoundStatement.TDb2DynamicCompoundStatementClass ) + " Iterate" );
+                        throw new Exception( TLzComponent.ClassName( Borland.Delphi.Units.System.GetMetaClassOf( this ) as TDb2DynamicCompoundStatement.TDb2DynamicCompoundStatementClass ) + " Iterate" );
                     }
                 }
                 finally
@@ -740,7 +740,7 @@ int                  last;
 int                  index;
 string               Result;
             if ( !( Owner is TDb2DynamicCompoundStatement ) )
-                Result = "Owner class should be TDb2DynamicCompoundStatement, error classtype:" + TLzComponent.ClassName( Borland.Delphi.Units.System.fcc( Owner ) as TLzComponent.vg );
+                Result = "Owner class should be TDb2DynamicCompoundStatement, error classtype:" + TLzComponent.ClassName( Borland.Delphi.Units.System.GetMetaClassOf( Owner ) as TLzComponent.vg );
             else
             {
 TDb2DynamicCompoundStatement stmt;
@@ -936,7 +936,7 @@ _TDb2DynamicCompoundStatement node;
                     {
                         Borland.Delphi.Units.System.CurrentException = ex;
                         Borland.Delphi.Units.System.CurrentException = null;
-                        throw new Exception( TLzComponent.ClassName( Borland.Delphi.Units.System.fcc( this ) as TDb2ValuesIntoStmt.TDb2ValuesIntoStmtClass ) + " Iterate" );
+                        throw new Exception( TLzComponent.ClassName( Borland.Delphi.Units.System.GetMetaClassOf( this ) as TDb2ValuesIntoStmt.TDb2ValuesIntoStmtClass ) + " Iterate" );
                     }
                 }
                 finally

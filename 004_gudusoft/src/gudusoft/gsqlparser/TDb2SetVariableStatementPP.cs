@@ -57,7 +57,7 @@ namespace gudusoft.gsqlparser {
 			// the text.
 			if (!(Owner is gudusoft.gsqlparser.TDb2SetVariableStatement))
 			{
-				result = string.Concat("Owner class should be TDb2SetVariableStatement, error classtype:", TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg));
+				result = string.Concat("Owner class should be TDb2SetVariableStatement, error classtype:", TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg));
 			}
 			else
 			{

@@ -179,7 +179,7 @@ namespace gudusoft.gsqlparser {
 						{
 							Borland.Delphi.Units.System.CurrentException = exception;
 							Borland.Delphi.Units.System.CurrentException = null;
-							throw new System.Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2SignalStatement.aor), " Iterate"));
+							throw new System.Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TDb2SignalStatement.aor), " Iterate"));
 						}
 					}
 				}

@@ -51,7 +51,7 @@ namespace gudusoft.gsqlparser {
 			// A wrong owner type yields a message naming the actual class, not an exception.
 			if (!(Owner is gudusoft.gsqlparser.TDb2SignalStatement))
 			{
-				result = string.Concat("Owner class should be TDb2SignalStatement, error classtype:", TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg));
+				result = string.Concat("Owner class should be TDb2SignalStatement, error classtype:", TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg));
 			}
 			else
 			{

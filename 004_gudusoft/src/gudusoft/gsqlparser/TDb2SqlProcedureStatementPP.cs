@@ -20,7 +20,7 @@ internal class TDb2SqlProcedureStatementPP : TCustomPP
         string _result;
         if (!(Owner is TDb2SqlProcedureStatement))
         {
-            _result = "Owner class should be TDb2SqlProcedureStatement, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+            _result = "Owner class should be TDb2SqlProcedureStatement, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
         }
         else
         {

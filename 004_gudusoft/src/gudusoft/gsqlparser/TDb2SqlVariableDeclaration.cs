@@ -130,7 +130,7 @@ namespace gudusoft.gsqlparser
 						Borland.Delphi.Units.System.CurrentException = ex;
 						Exception lstrException = ex;
 						Borland.Delphi.Units.System.CurrentException = null;
-						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2SqlVariableDeclaration.TDb2SqlVariableDeclarationClass) + " Iterate", lstrException);
+						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TDb2SqlVariableDeclaration.TDb2SqlVariableDeclarationClass) + " Iterate", lstrException);
 					}
 				}
 				finally

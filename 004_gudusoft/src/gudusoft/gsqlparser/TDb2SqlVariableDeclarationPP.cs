@@ -21,7 +21,7 @@ namespace gudusoft.gsqlparser
 			{
 				// A wrong owner type does not throw; the message string comes back as the pretty
 				// text.
-				result = string.Concat("Owner class should be TDb2SqlVariableDeclaration, error classtype:", TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg));
+				result = string.Concat("Owner class should be TDb2SqlVariableDeclaration, error classtype:", TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg));
 			}
 			else 
 			{

@@ -92,7 +92,7 @@ namespace gudusoft.gsqlparser
 			{
                 Borland.Delphi.Units.System.CurrentException = e;
                 Borland.Delphi.Units.System.CurrentException = null;
-                throw new System.Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2StatementDeclaration.MetaClass), " Iterate"));
+                throw new System.Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TDb2StatementDeclaration.MetaClass), " Iterate"));
 			}
 			finally
 			{

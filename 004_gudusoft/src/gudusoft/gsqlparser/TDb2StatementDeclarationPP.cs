@@ -21,7 +21,7 @@ namespace gudusoft.gsqlparser
 			// A wrong owner produces an error message as the text instead of raising an exception.
 			if (!(this.Owner is TDb2StatementDeclaration))
 			{
-				GetAsPrettyText_resutl = "Owner class should be TDb2StatementDeclaration, error classtype:" + TLzComponent.ClassName(DelphiSystem.fcc(this.Owner) as TLzComponent.vg);
+				GetAsPrettyText_resutl = "Owner class should be TDb2StatementDeclaration, error classtype:" + TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(this.Owner) as TLzComponent.vg);
 				return GetAsPrettyText_resutl;
 			}
 

@@ -21,7 +21,7 @@ namespace gudusoft.gsqlparser
 			// When the owner has the wrong type, the result is an error message and not SQL.
 			if (!(Owner is TDeleteSqlStatement))
 			{
-				result = "Owner class should be TDeleteSqlStatement, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+				result = "Owner class should be TDeleteSqlStatement, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
 				return result;
 			}
 			TDeleteSqlStatement deleteStmt;

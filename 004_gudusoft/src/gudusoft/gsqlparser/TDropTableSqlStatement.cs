@@ -364,7 +364,7 @@ namespace gudusoft.gsqlparser
 					Borland.Delphi.Units.System.CurrentException = ex;
 					Borland.Delphi.Units.System.CurrentException = null;
 					// Failures are rethrown as an Iterate error after Depth is restored.
-					throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDropTableSqlStatement.ajr) + " Iterate");
+					throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TDropTableSqlStatement.ajr) + " Iterate");
 				}
 				finally
 				{

@@ -21,7 +21,7 @@ namespace gudusoft.gsqlparser
 			string result;
 			if (!(Owner is TDropTableSqlStatement))
 			{
-				result = "Owner class should be TDropTableSqlStatement, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+				result = "Owner class should be TDropTableSqlStatement, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
 			}
 			else
 			{

@@ -3304,7 +3304,7 @@ namespace gudusoft.gsqlparser
                         // still restores Depth.
                         Borland.Delphi.Units.System.CurrentException = e;
                         Borland.Delphi.Units.System.CurrentException = null;
-                        throw new Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzAlterTableOption.MetaClass), " Iterate"));
+                        throw new Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TLzAlterTableOption.MetaClass), " Iterate"));
                     }
                 }
                 finally

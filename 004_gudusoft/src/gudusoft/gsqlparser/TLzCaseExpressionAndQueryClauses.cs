@@ -210,7 +210,7 @@ namespace gudusoft.gsqlparser
 					{
 						DelphiSystem.CurrentException = e;
 						DelphiSystem.CurrentException = null;
-						throw new System.Exception(string.Concat(TLzComponent.ClassName((object)DelphiSystem.fcc(this) as TLz_hierarchial_query_clause.MetaClass), " Iterate"));
+						throw new System.Exception(string.Concat(TLzComponent.ClassName((object)DelphiSystem.GetMetaClassOf(this) as TLz_hierarchial_query_clause.MetaClass), " Iterate"));
 					}
 				}
 				finally
@@ -674,7 +674,7 @@ namespace gudusoft.gsqlparser
 					{
 						DelphiSystem.CurrentException = e;
 						DelphiSystem.CurrentException = null;
-						throw new System.Exception(string.Concat(TLzComponent.ClassName((object)DelphiSystem.fcc(this) as TLzCaseExpression.MetaClass), " Iterate"));
+						throw new System.Exception(string.Concat(TLzComponent.ClassName((object)DelphiSystem.GetMetaClassOf(this) as TLzCaseExpression.MetaClass), " Iterate"));
 					}
 				}
 				finally

@@ -1419,7 +1419,7 @@ namespace gudusoft.gsqlparser
                         // skipped.
                         DelphiSystem.CurrentException = ex;
                         DelphiSystem.CurrentException = null;
-                        throw new Exception( TLzComponent.ClassName( DelphiSystem.fcc( this ) as Meta ) + " Iterate" );
+                        throw new Exception( TLzComponent.ClassName( DelphiSystem.GetMetaClassOf( this ) as Meta ) + " Iterate" );
                     }
                 }
                 finally

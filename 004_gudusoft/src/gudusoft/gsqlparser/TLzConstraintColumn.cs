@@ -102,7 +102,7 @@ namespace gudusoft.gsqlparser
 					{
 						Borland.Delphi.Units.System.CurrentException = ex;
 						Borland.Delphi.Units.System.CurrentException = null;
-						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzConstraintColumn.ColumnMeta) + " Iterate");
+						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TLzConstraintColumn.ColumnMeta) + " Iterate");
 					}
 				}
 				finally

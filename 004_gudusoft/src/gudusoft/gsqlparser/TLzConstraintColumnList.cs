@@ -220,7 +220,7 @@ namespace gudusoft.gsqlparser
 					{
 						Borland.Delphi.Units.System.CurrentException = ex;
 						Borland.Delphi.Units.System.CurrentException = null;
-						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzConstraintColumnList.ColumnListMeta) + " Iterate");
+						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TLzConstraintColumnList.ColumnListMeta) + " Iterate");
 					}
 				}
 				finally

@@ -282,7 +282,7 @@ namespace gudusoft.gsqlparser
 					{
 						Borland.Delphi.Units.System.CurrentException = ex;
 						Borland.Delphi.Units.System.CurrentException = null;
-						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzConstraintRefClause.RefClauseMeta) + " Iterate");
+						throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TLzConstraintRefClause.RefClauseMeta) + " Iterate");
 					}
 				}
 				finally

@@ -44,7 +44,7 @@ namespace gudusoft.gsqlparser
 			// exception is thrown.
 			if (!(this.Owner is TLzConstraintRefClause))
 			{
-				result = "Owner class should be TLzConstraintRefClause, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this.Owner) as TLzComponent.vg);
+				result = "Owner class should be TLzConstraintRefClause, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this.Owner) as TLzComponent.vg);
 			}
 			else
 			{

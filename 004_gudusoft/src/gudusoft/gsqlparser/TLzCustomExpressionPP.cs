@@ -102,7 +102,7 @@ namespace gudusoft.gsqlparser
             if (!(this.Owner is TLzCustomExpression))
             {
                 // A wrong owner type returns a message string instead of throwing.
-                result = "Owner class should be TLzCustomExpression, error classtype:" + TLzComponent.ClassName(DelphiSystem.fcc(this.Owner) as TLzComponent.vg);
+                result = "Owner class should be TLzCustomExpression, error classtype:" + TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(this.Owner) as TLzComponent.vg);
             }
             else
             {

@@ -749,7 +749,7 @@ namespace gudusoft.gsqlparser
                         Borland.Delphi.Units.System.CurrentException = e;
                         System.Exception E = e;
                         Borland.Delphi.Units.System.CurrentException = null;
-                        throw new System.Exception(gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzJoinItem.vx)
+                        throw new System.Exception(gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TLzJoinItem.vx)
                         + " Iterate");
                     }
                 }

@@ -155,7 +155,7 @@ namespace gudusoft.gsqlparser
 			
 			catch (System.Exception E) {
 				Borland.Delphi.Units.System.CurrentException = E;
-				System.Exception iterateError = new System.Exception(System.Convert.ToString(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzJoinItemListMeta) + " Iterate"), E);
+				System.Exception iterateError = new System.Exception(System.Convert.ToString(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TLzJoinItemListMeta) + " Iterate"), E);
 				Borland.Delphi.Units.System.CurrentException = null;
 				throw iterateError;
 			}

@@ -26,7 +26,7 @@ namespace gudusoft.gsqlparser
             // output shows the class name.
             if(!(Owner is TLzJoinItem))
             {
-                result="Owner class should be TLzJoinItem, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+                result="Owner class should be TLzJoinItem, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
             }
             else
             {

@@ -197,7 +197,7 @@ namespace gudusoft.gsqlparser
 					Borland.Delphi.Units.System.CurrentException = null;
 					// Failures during the visit are rethrown as an Iterate error and Depth is still
 					// restored.
-					throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzJoinList.MetaTLzJoinList) + 
+					throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TLzJoinList.MetaTLzJoinList) + 
 						" Iterate");
 				}
 				finally

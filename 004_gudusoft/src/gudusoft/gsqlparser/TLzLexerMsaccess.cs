@@ -1119,7 +1119,7 @@ namespace gudusoft.gsqlparser
         {
           // Every word goes through the keyword table. Words not in it become identifiers with
           // code 264.
-          if (IsKeyword(Borland.Delphi.Units.System.fcc(this) as TLzLexerMsaccessClass, yylvalStr, ref rw))
+          if (IsKeyword(Borland.Delphi.Units.System.GetMetaClassOf(this) as TLzLexerMsaccessClass, yylvalStr, ref rw))
           returni(rw) ;
           else
           returni(264) ;

@@ -1166,7 +1166,7 @@ namespace gudusoft.gsqlparser
                     {
                         // A word found in the table returns the packed code from IsKeyword. Any
                         // other word becomes a plain identifier.
-                        if (TLzLexerOracle.IsKeyword(Borland.Delphi.Units.System.fcc(this) as TLzLexerOracle.vd, yylvalStr, ref rw))
+                        if (TLzLexerOracle.IsKeyword(Borland.Delphi.Units.System.GetMetaClassOf(this) as TLzLexerOracle.vd, yylvalStr, ref rw))
                         {
                             returni(rw);
                         }

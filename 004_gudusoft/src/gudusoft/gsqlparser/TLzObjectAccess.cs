@@ -132,7 +132,7 @@ namespace gudusoft.gsqlparser
 			catch (Exception e)
 			{
 				DelphiSystem.CurrentException = e;
-				Exception iterateError = new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
+				Exception iterateError = new Exception(TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(this) as MetaClass) + " Iterate");
 				DelphiSystem.CurrentException = null;
 				throw iterateError;
 			}

@@ -88,7 +88,7 @@ namespace gudusoft.gsqlparser
                 str=System.Convert.ToString(deep);
                 // Tags combine class name and depth, for example a node at depth 3 opens with
                 // "_3>", so nested nodes of the same class close in the right order.
-                XmlStr=XmlStr  + lzbasetype.return_code + "<" + TLzVisitedAbs.ClassName(Borland.Delphi.Units.System.fcc(pVisited) as TLzVisitedAbs.vi) + "_" + str + ">";
+                XmlStr=XmlStr  + lzbasetype.return_code + "<" + TLzVisitedAbs.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(pVisited) as TLzVisitedAbs.vi) + "_" + str + ">";
             }
         }
         
@@ -104,7 +104,7 @@ namespace gudusoft.gsqlparser
                 string str;
                 deep=Depth;
                 str=System.Convert.ToString(deep);
-                XmlStr=XmlStr + lzbasetype.return_code + "</" + TLzVisitedAbs.ClassName(Borland.Delphi.Units.System.fcc(pVisited) as TLzVisitedAbs.vi) + "_" + str + ">";
+                XmlStr=XmlStr + lzbasetype.return_code + "</" + TLzVisitedAbs.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(pVisited) as TLzVisitedAbs.vi) + "_" + str + ">";
             }
         }
     }

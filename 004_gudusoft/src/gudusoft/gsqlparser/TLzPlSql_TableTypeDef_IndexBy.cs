@@ -121,7 +121,7 @@ namespace gudusoft.gsqlparser
 				{
 					System.Exception LzExc;
 					LzExc = ex;
-					throw new System.Exception(TLzComponent.ClassName(sys.fcc(this) as TLzPlSql_TableTypeDef_IndexByClass) + " Iterate", LzExc);
+					throw new System.Exception(TLzComponent.ClassName(sys.GetMetaClassOf(this) as TLzPlSql_TableTypeDef_IndexByClass) + " Iterate", LzExc);
 				}
 				finally
 				{

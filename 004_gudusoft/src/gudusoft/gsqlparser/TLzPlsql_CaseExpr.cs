@@ -223,7 +223,7 @@ namespace gudusoft.gsqlparser
 				{
 					Borland.Delphi.Units.System.CurrentException = e;
 					Borland.Delphi.Units.System.CurrentException = null;
-					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as CaseExprMetaClass) + " Iterate");
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as CaseExprMetaClass) + " Iterate");
 				}
 				finally
 				{

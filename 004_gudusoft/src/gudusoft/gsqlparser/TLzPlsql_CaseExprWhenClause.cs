@@ -159,7 +159,7 @@ namespace gudusoft.gsqlparser
 				{
 					Borland.Delphi.Units.System.CurrentException = e;
 					Borland.Delphi.Units.System.CurrentException = null;
-					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as CaseExprWhenClauseMetaClass) + " Iterate");
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as CaseExprWhenClauseMetaClass) + " Iterate");
 				}
 				finally
 				{

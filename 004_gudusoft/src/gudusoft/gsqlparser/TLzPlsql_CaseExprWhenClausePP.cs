@@ -44,7 +44,7 @@ namespace gudusoft.gsqlparser
 			// A wrong owner type returns an error message as the text instead of throwing.
 			if ((!(Owner is TLzPlsql_CaseExprWhenClause)))
 			{
-				result="Owner class should be TLzPlsql_CaseExprWhenClause, error classtype:" + TLzComponent.ClassName( Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+				result="Owner class should be TLzPlsql_CaseExprWhenClause, error classtype:" + TLzComponent.ClassName( Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
 				return result;
 			}
 			TLzPlsql_CaseExprWhenClause tvar = (TLzPlsql_CaseExprWhenClause)(Owner);

@@ -30,7 +30,7 @@ namespace gudusoft.gsqlparser
             string text = "";
             if (!(this.Owner is TLzPlsql_CaseStmt))
             {
-                text = "Owner class should be TLzPlsql_CaseStmt, error classtype:" + ((string) TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this.Owner) as TLzComponent.vg));
+                text = "Owner class should be TLzPlsql_CaseStmt, error classtype:" + ((string) TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this.Owner) as TLzComponent.vg));
             }
             else
             {

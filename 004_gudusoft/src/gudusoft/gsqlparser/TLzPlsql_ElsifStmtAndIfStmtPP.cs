@@ -163,7 +163,7 @@ namespace gudusoft.gsqlparser
                  Exception excep = ex;
                         Borland.Delphi.Units.System.CurrentException = (System.Exception) null;
                         throw new Exception(
-                            TLzComponent.ClassName((object) Borland.Delphi.Units.System.fcc((object) this) as ElsifStmtMeta) +
+                            TLzComponent.ClassName((object) Borland.Delphi.Units.System.GetMetaClassOf((object) this) as ElsifStmtMeta) +
                             " Iterate", excep);
                     }
                 }
@@ -185,7 +185,7 @@ namespace gudusoft.gsqlparser
             if (!(this.Owner is TLzPlsql_ElsifStmt))
             {
                 result = "Owner class should be TLzPlsql_ElsifStmt, error classtype:" +
-                         TLzComponent.ClassName((object) Borland.Delphi.Units.System.fcc(this.Owner) as
+                         TLzComponent.ClassName((object) Borland.Delphi.Units.System.GetMetaClassOf(this.Owner) as
                              TLzComponent.vg
                              );
                 return result;
@@ -251,7 +251,7 @@ namespace gudusoft.gsqlparser
             if (!(this.Owner is TLzPlsql_IfStmt))
             {
                 result = "Owner class should be TLzPlsql_IfStmt, error classtype:" +
-                         TLzComponent.ClassName((object) Borland.Delphi.Units.System.fcc(this.Owner) as
+                         TLzComponent.ClassName((object) Borland.Delphi.Units.System.GetMetaClassOf(this.Owner) as
                              TLzComponent.vg
                              );
                 return result;

@@ -337,7 +337,7 @@ internal class TLzPlsql_ExecImmeStmt: TLzPlsql_Stmt
 			{
 				Exception Errorex = E;
 				Errorex = null;
-				throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLzPlsql_ExecImmeStmt.aco) + " Iterate");
+				throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as TLzPlsql_ExecImmeStmt.aco) + " Iterate");
 			}
 			finally
 			{

@@ -18,7 +18,7 @@ internal class TLzPlsql_ExecImmeStmtPP: TCustomPP
 		// A wrong owner type returns an error message as the formatted text rather than throwing.
 		if (!(Owner is TLzPlsql_ExecImmeStmt))
 		{
-			Result = "Owner class should be TLzPlsql_ExecImmeStmt, error classtype:" + TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+			Result = "Owner class should be TLzPlsql_ExecImmeStmt, error classtype:" + TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
 		}
 		else
 		{

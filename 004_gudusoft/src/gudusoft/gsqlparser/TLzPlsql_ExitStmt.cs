@@ -155,7 +155,7 @@ internal class TLzPlsql_ExitStmt : TLzPlsql_Stmt
       
       pVisitor.PostExecute(this);
     }
-    catch (Exception e) {throw new Exception(TLzComponent.ClassName( Borland.Delphi.Units.System.fcc(this) as gudusoft.gsqlparser.TLzPlsql_ExitStmt.MetaTLzPlsql_ExitStmt) + " Iterate");}
+    catch (Exception e) {throw new Exception(TLzComponent.ClassName( Borland.Delphi.Units.System.GetMetaClassOf(this) as gudusoft.gsqlparser.TLzPlsql_ExitStmt.MetaTLzPlsql_ExitStmt) + " Iterate");}
     finally
     {pVisitor.Depth = pVisitor.Depth -1;}
     }

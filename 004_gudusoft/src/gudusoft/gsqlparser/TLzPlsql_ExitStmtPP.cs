@@ -49,7 +49,7 @@ internal class TLzPlsql_ExitStmtPP : gudusoft.gsqlparser.TCustomPP
     // A wrong owner gives an error message string, not an exception.
     if ( !(this.Owner is gudusoft.gsqlparser.TLzPlsql_ExitStmt) )
     {
-      Result = "Owner class should be TLzPlsql_ExitStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this.Owner) as gudusoft.gsqlparser.TLzComponent.vg);
+      Result = "Owner class should be TLzPlsql_ExitStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this.Owner) as gudusoft.gsqlparser.TLzComponent.vg);
     }
     else
     {

@@ -134,7 +134,7 @@ internal class TLzPlsql_ExprLeftSide : TLzPlsql_Node
       
       pVisitor.PostExecute(this);
     }
-    catch (Exception e) {throw new Exception(TLzComponent.ClassName( Borland.Delphi.Units.System.fcc(this) as gudusoft.gsqlparser.TLzPlsql_ExprLeftSide.MetaTLzPlsql_ExprLeftSide) + " Iterate", e);}
+    catch (Exception e) {throw new Exception(TLzComponent.ClassName( Borland.Delphi.Units.System.GetMetaClassOf(this) as gudusoft.gsqlparser.TLzPlsql_ExprLeftSide.MetaTLzPlsql_ExprLeftSide) + " Iterate", e);}
     finally
     {pVisitor.Depth = pVisitor.Depth -1;}
     }

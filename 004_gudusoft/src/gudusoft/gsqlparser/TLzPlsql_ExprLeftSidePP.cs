@@ -49,7 +49,7 @@ internal class TLzPlsql_ExprLeftSidePP : gudusoft.gsqlparser.TCustomPP
     // cast below is then never tried.
     if ( !(this.Owner is gudusoft.gsqlparser.TLzPlsql_ExprLeftSide) )
     {
-      Result = "Owner class should be TLzPlsql_ExprLeftSide, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this.Owner) as gudusoft.gsqlparser.TLzComponent.vg);
+      Result = "Owner class should be TLzPlsql_ExprLeftSide, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this.Owner) as gudusoft.gsqlparser.TLzComponent.vg);
     }
     else
     {

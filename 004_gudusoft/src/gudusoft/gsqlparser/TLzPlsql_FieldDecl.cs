@@ -164,7 +164,7 @@ namespace gudusoft.gsqlparser
 				{
 					System.Exception LzExc;
 					LzExc = ex;
-					throw new System.Exception(TLzComponent.ClassName(sys.fcc(this) as TLzPlsql_FieldDeclClass) + " Iterate", LzExc);
+					throw new System.Exception(TLzComponent.ClassName(sys.GetMetaClassOf(this) as TLzPlsql_FieldDeclClass) + " Iterate", LzExc);
 				}
 				finally
 				{

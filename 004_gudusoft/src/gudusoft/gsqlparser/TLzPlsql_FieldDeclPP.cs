@@ -43,7 +43,7 @@ namespace gudusoft.gsqlparser
 			string result;
 			if (!((Owner as TLzPlsql_FieldDecl) != null))
 			{
-				result = "Owner class should be TLzPlsql_FieldDecl, error classtype:" + TLzComponent.ClassName((sys.fcc(Owner) as TLzComponent.vg));
+				result = "Owner class should be TLzPlsql_FieldDecl, error classtype:" + TLzComponent.ClassName((sys.GetMetaClassOf(Owner) as TLzComponent.vg));
 				return result;
 			}
 			TLzPlsql_FieldDecl temp1 = (TLzPlsql_FieldDecl)Owner;

@@ -125,7 +125,7 @@ namespace gudusoft.gsqlparser
                     catch (Exception exception)
                     {
                         Borland.Delphi.Units.System.CurrentException = exception;
-                        Exception raised = new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as Meta) + " Iterate");
+                        Exception raised = new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as Meta) + " Iterate");
                         Borland.Delphi.Units.System.CurrentException = null;
                         throw raised;
                     }

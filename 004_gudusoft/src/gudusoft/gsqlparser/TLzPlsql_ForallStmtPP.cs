@@ -19,7 +19,7 @@ namespace gudusoft.gsqlparser
             string text = "";
             if (!((this.Owner as object) is TLzPlsql_ForallStmt))
             {
-                text = "Owner class should be TLzPlsql_ForallStmt, error classtype:" + TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this.Owner) as TLzComponent.vg);
+                text = "Owner class should be TLzPlsql_ForallStmt, error classtype:" + TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this.Owner) as TLzComponent.vg);
             }
             else
             {

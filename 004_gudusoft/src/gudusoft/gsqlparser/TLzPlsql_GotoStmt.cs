@@ -133,7 +133,7 @@ internal class TLzPlsql_GotoStmt : TLzPlsql_Stmt
       
       pVisitor.PostExecute(this);
     }
-    catch (Exception e) {throw new Exception(TLzComponent.ClassName( Borland.Delphi.Units.System.fcc(this) as gudusoft.gsqlparser.TLzPlsql_GotoStmt.MetaTLzPlsql_GotoStmt) + " Iterate");}
+    catch (Exception e) {throw new Exception(TLzComponent.ClassName( Borland.Delphi.Units.System.GetMetaClassOf(this) as gudusoft.gsqlparser.TLzPlsql_GotoStmt.MetaTLzPlsql_GotoStmt) + " Iterate");}
     finally
     {pVisitor.Depth = pVisitor.Depth -1;}
     }

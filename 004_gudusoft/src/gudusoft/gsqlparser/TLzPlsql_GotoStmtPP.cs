@@ -49,7 +49,7 @@ internal class TLzPlsql_GotoStmtPP : gudusoft.gsqlparser.TCustomPP
     // A wrong owner gives an error message naming its class instead of SQL text.
     if ( !(this.Owner is gudusoft.gsqlparser.TLzPlsql_GotoStmt) )
     {
-      Result = "Owner class should be TLzPlsql_GotoStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this.Owner) as gudusoft.gsqlparser.TLzComponent.vg);
+      Result = "Owner class should be TLzPlsql_GotoStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this.Owner) as gudusoft.gsqlparser.TLzComponent.vg);
     }
     else
     {

@@ -253,7 +253,7 @@ internal class TLzPlsql_IfStmt : TLzPlsql_Stmt
       
       pVisitor.PostExecute(this);
     }
-    catch (Exception e) {throw new Exception(TLzComponent.ClassName( Borland.Delphi.Units.System.fcc(this) as gudusoft.gsqlparser.TLzPlsql_IfStmt.MetaTLzPlsql_IfStmt) + " Iterate");}
+    catch (Exception e) {throw new Exception(TLzComponent.ClassName( Borland.Delphi.Units.System.GetMetaClassOf(this) as gudusoft.gsqlparser.TLzPlsql_IfStmt.MetaTLzPlsql_IfStmt) + " Iterate");}
     finally
     {pVisitor.Depth = pVisitor.Depth -1;}
     }

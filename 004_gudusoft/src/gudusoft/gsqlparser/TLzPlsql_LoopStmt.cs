@@ -630,7 +630,7 @@ namespace gudusoft.gsqlparser {
                 catch( System.Exception E )
                 {
                     Borland.Delphi.Units.System.CurrentException = E;
-                    System.Exception F = new System.Exception( TLzComponent.ClassName( Borland.Delphi.Units.System.fcc( this ) as TLzPlsql_LoopStmt.asn ) + " Iterate" );
+                    System.Exception F = new System.Exception( TLzComponent.ClassName( Borland.Delphi.Units.System.GetMetaClassOf( this ) as TLzPlsql_LoopStmt.asn ) + " Iterate" );
                     Borland.Delphi.Units.System.CurrentException = null;
                     throw F;
                 }

@@ -56,7 +56,7 @@ namespace gudusoft.gsqlparser
             string Result = "";
             if (!(Owner is TLzPlsql_LoopStmt))
             {
-                Result = "Owner class should be TLzPlsql_LoopStmt, error classtype:" + gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as gudusoft.gsqlparser.TLzComponent.vg);
+                Result = "Owner class should be TLzPlsql_LoopStmt, error classtype:" + gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as gudusoft.gsqlparser.TLzComponent.vg);
             }
             else
             {

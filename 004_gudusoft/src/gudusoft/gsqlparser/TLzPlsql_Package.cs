@@ -332,7 +332,7 @@ namespace gudusoft.gsqlparser {
 				}
 				catch (System.Exception)
 				{
-					throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as gsqlparser.TLzPlsql_Package.MetaClass) + @" Iterate");
+					throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as gsqlparser.TLzPlsql_Package.MetaClass) + @" Iterate");
 				}
 				finally { pVisitor.Depth = pVisitor.Depth - 1; }
 				

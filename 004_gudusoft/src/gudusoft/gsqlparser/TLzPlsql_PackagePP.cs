@@ -20,7 +20,7 @@ namespace gudusoft.gsqlparser
 			// so callers see it in the output.
 			if (!(Owner is TLzPlsql_Package))
 			{
-				getAsPrettyText = "Owner class should be TLzPlsql_Package, error classtype:" + gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as gudusoft.gsqlparser.TLzComponent.vg);
+				getAsPrettyText = "Owner class should be TLzPlsql_Package, error classtype:" + gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as gudusoft.gsqlparser.TLzComponent.vg);
 			}
 			else
 			{

@@ -14,7 +14,7 @@ namespace gudusoft.gsqlparser {
 		protected internal override string GetAsPrettyText() {
 			string result = null;
 			if (!(Owner is gsqlparser.TLzPlsql_ParameterDecl)) {
-				result = @"Owner class should be TLzPlsql_ParameterDecl, error classtype:" + gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as gsqlparser.TLzComponent.vg);
+				result = @"Owner class should be TLzPlsql_ParameterDecl, error classtype:" + gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as gsqlparser.TLzComponent.vg);
 			}
 			else {
 				gsqlparser.TLzPlsql_ParameterDecl FOwner = (gsqlparser.TLzPlsql_ParameterDecl) Owner;

@@ -152,7 +152,7 @@ namespace gudusoft.gsqlparser
                     Borland.Delphi.Units.System.CurrentException = ex;
                     Exception e = ex;
                     Borland.Delphi.Units.System.CurrentException = null;
-                    throw new Exception((string)TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzPlsql_ProcBasicStmt.MetaClass) + " Iterate");
+                    throw new Exception((string)TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TLzPlsql_ProcBasicStmt.MetaClass) + " Iterate");
                 }
                 finally
                 {

@@ -29,7 +29,7 @@ namespace gudusoft.gsqlparser
             string text = "";
             if (!(this.Owner is TLzPlsql_ProcBasicStmt))
             {
-                text = "Owner class should be TLzPlsql_ProcBasicStmt, error classtype:" + ((string) TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this.Owner) as TLzComponent.vg));
+                text = "Owner class should be TLzPlsql_ProcBasicStmt, error classtype:" + ((string) TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this.Owner) as TLzComponent.vg));
             }
             else
             {

@@ -202,7 +202,7 @@ namespace gudusoft.gsqlparser
                     }
                     catch (System.Exception)
                     {
-                        throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TlzPlsql_ProcSect.abj) + " Iterate");
+                        throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TlzPlsql_ProcSect.abj) + " Iterate");
                     }
                 }
                 finally
@@ -262,7 +262,7 @@ namespace gudusoft.gsqlparser
             string result = "";
             if (!(Owner is TlzPlsql_ProcSect))
             {
-                result = "Owner class should be TLzPlsql_ProcSect, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+                result = "Owner class should be TLzPlsql_ProcSect, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
             }
             else
             {
@@ -353,7 +353,7 @@ namespace gudusoft.gsqlparser
             string result = "";
             if (!(Owner is TLzPlsql_Exceptionhandler))
             {
-                result = "Owner class should be TLzPlsql_ExecImmeStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+                result = "Owner class should be TLzPlsql_ExecImmeStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
             }
             else
             {
@@ -431,7 +431,7 @@ namespace gudusoft.gsqlparser
             string AsPrettyText;
             if (!(Owner is TLzPlsql_Block))
             {
-                AsPrettyText = "Owner class should be TLzPlsql_Block, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+                AsPrettyText = "Owner class should be TLzPlsql_Block, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
             }
             else
             {
@@ -732,7 +732,7 @@ namespace gudusoft.gsqlparser
                     }
                     catch (System.Exception)
                     {
-                        throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzPlsql_Decl.abn) + " Iterate");
+                        throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TLzPlsql_Decl.abn) + " Iterate");
                     }
                 }
                 finally
@@ -799,7 +799,7 @@ namespace gudusoft.gsqlparser
 
             if (!(Owner is TLzPlsql_Decl))
             {
-                AsPrettyText = "Owner class should be TLzPlsql_Decl, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+                AsPrettyText = "Owner class should be TLzPlsql_Decl, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
             }
             else
             {

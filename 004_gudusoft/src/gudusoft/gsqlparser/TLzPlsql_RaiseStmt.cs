@@ -163,7 +163,7 @@ namespace gudusoft.gsqlparser
                     {
                         Borland.Delphi.Units.System.CurrentException = E;
                         Borland.Delphi.Units.System.CurrentException = null;
-                        throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as gudusoft.gsqlparser.TLzPlsql_RaiseStmt.asp) + " Iterate");
+                        throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as gudusoft.gsqlparser.TLzPlsql_RaiseStmt.asp) + " Iterate");
                     }
                 }
                 finally

@@ -44,7 +44,7 @@ namespace gudusoft.gsqlparser
             // A wrong owner type returns an error message as the text instead of throwing.
             if (!(Owner is TLzPlsql_RaiseStmt))
             {
-                Result = "Owner class should be TLzPlsql_RaiseStmt, error classtype:" + gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as gudusoft.gsqlparser.TLzComponent.vg);
+                Result = "Owner class should be TLzPlsql_RaiseStmt, error classtype:" + gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as gudusoft.gsqlparser.TLzComponent.vg);
             }
             else
             {

@@ -187,7 +187,7 @@ namespace gudusoft.gsqlparser
 				{
 					System.Exception LzExc;
 					LzExc = ex;
-					throw new System.Exception(TLzComponent.ClassName(sys.fcc(this) as TLzPlsql_RecordTypeDefStmtClass) + " Iterate");
+					throw new System.Exception(TLzComponent.ClassName(sys.GetMetaClassOf(this) as TLzPlsql_RecordTypeDefStmtClass) + " Iterate");
 				}
 				finally
 				{

@@ -20,7 +20,7 @@ namespace gudusoft.gsqlparser
             string text;
             if (!((this.Owner as object) is TLzPlsql_RecordTypeDefStmt))
             {
-                text = "Owner class should be TLzPlsql_RecordTypeDefStmt, error classtype:" + TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this.Owner) as TLzComponent.vg);
+                text = "Owner class should be TLzPlsql_RecordTypeDefStmt, error classtype:" + TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this.Owner) as TLzComponent.vg);
             }
             else
             {

@@ -179,7 +179,7 @@ namespace gudusoft.gsqlparser
                     {
                         Borland.Delphi.Units.System.CurrentException = E;
                         Borland.Delphi.Units.System.CurrentException = null;
-                        throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as gudusoft.gsqlparser.TLzPlsql_ReturnStmt.asr) + " Iterate");
+                        throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as gudusoft.gsqlparser.TLzPlsql_ReturnStmt.asr) + " Iterate");
                     }
                 }
                 finally

@@ -44,7 +44,7 @@ namespace gudusoft.gsqlparser
 			string result = "";
 			if (!((Owner as TLzPlsql_SqlStmt) != null))
 			{
-				result = "Owner class should be TLzPlsql_SqlStmt, error classtype:" + TLzComponent.ClassName((sys.fcc(Owner) as TLzComponent.vg));
+				result = "Owner class should be TLzPlsql_SqlStmt, error classtype:" + TLzComponent.ClassName((sys.GetMetaClassOf(Owner) as TLzComponent.vg));
 			}
 			else
 			{

@@ -552,7 +552,7 @@ namespace gudusoft.gsqlparser {
 						// are rethrown as an Iterate error.
 						Borland.Delphi.Units.System.CurrentException = E;
 						Borland.Delphi.Units.System.CurrentException = null;
-						throw new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLzPlsql_SubProgram.Meta) + " Iterate");
+						throw new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as TLzPlsql_SubProgram.Meta) + " Iterate");
 					}
 				}
 				finally {
@@ -762,7 +762,7 @@ namespace gudusoft.gsqlparser {
 					catch ( System.Exception E ) {
 						Borland.Delphi.Units.System.CurrentException = E;
 						Borland.Delphi.Units.System.CurrentException = null;
-						throw new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLzPlsql_ParameterDecl.Meta) + " Iterate");
+						throw new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as TLzPlsql_ParameterDecl.Meta) + " Iterate");
 					}
 				}
 				finally {

@@ -15,7 +15,7 @@ namespace gudusoft.gsqlparser {
 			int i = 0;
 			result = "";
 			if (!(Owner is gsqlparser.TLzPlsql_SubProgram)) {
-				result = @"Owner class should be TLzPlsql_SubProgram, error classtype:" + gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as gsqlparser.TLzComponent.vg);
+				result = @"Owner class should be TLzPlsql_SubProgram, error classtype:" + gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as gsqlparser.TLzComponent.vg);
 			}
 			else {
 				gsqlparser.TLzPlsql_SubProgram FOwner = (gsqlparser.TLzPlsql_SubProgram) Owner;

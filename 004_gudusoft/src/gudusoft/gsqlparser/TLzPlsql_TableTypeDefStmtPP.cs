@@ -24,7 +24,7 @@ namespace gudusoft.gsqlparser
 			// instead.
 			if (!(Owner is TLzPlsql_TableTypeDefStmt))
 			{
-				S = "Owner class should be TLzPlsql_TableTypeDefStmt, error classtype:" + TLzComponent.ClassName(DelphiSystem.fcc(Owner) as TLzComponent.vg);
+				S = "Owner class should be TLzPlsql_TableTypeDefStmt, error classtype:" + TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(Owner) as TLzComponent.vg);
 			}
 			else
 			{

@@ -534,7 +534,7 @@ namespace gudusoft.gsqlparser
 						// An exception raised during the visit stops the rest of the visit for
 						// this node and is rethrown wrapped.
 						Borland.Delphi.Units.System.CurrentException = E;
-						System.Exception wrapped = new System.Exception(gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as gudusoft.gsqlparser.TLzPlsql_Trigger.MetaClass) + " Iterate", E);
+						System.Exception wrapped = new System.Exception(gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as gudusoft.gsqlparser.TLzPlsql_Trigger.MetaClass) + " Iterate", E);
 						Borland.Delphi.Units.System.CurrentException = null;
 						throw wrapped;
 					}

@@ -22,7 +22,7 @@ namespace gudusoft.gsqlparser
 			{
 				// On a wrong owner the error text is returned as the result instead of raising an
 				// exception.
-				Result = "Owner class should be TLzPlsql_trigger, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+				Result = "Owner class should be TLzPlsql_trigger, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
 			}
 			else
 			{

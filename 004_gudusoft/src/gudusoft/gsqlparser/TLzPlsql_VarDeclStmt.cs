@@ -410,7 +410,7 @@ namespace gudusoft.gsqlparser
 				{
 					Borland.Delphi.Units.System.CurrentException = e;
 					Borland.Delphi.Units.System.CurrentException = null;
-					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as VarDeclStmtMetaClass) + " Iterate", e);
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as VarDeclStmtMetaClass) + " Iterate", e);
 				}
 				finally
 				{

@@ -44,7 +44,7 @@ namespace gudusoft.gsqlparser
 			// A wrong owner type yields an error message as the text instead of throwing.
 			if ((!(Owner is TLzPlsql_VarDeclStmt)))
 			{
-				result="Owner class should be TLzPlsql_VarDeclStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+				result="Owner class should be TLzPlsql_VarDeclStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
 				return result;
 			}
 			TLzPlsql_VarDeclStmt tvar = (TLzPlsql_VarDeclStmt)(Owner);

@@ -23,7 +23,7 @@ namespace gudusoft.gsqlparser
 			// A wrong owner type is reported in the returned text, not thrown.
 			if (!(Owner is TLzPlsql_VarrayTypeDefStmt))
 			{
-				S = "Owner class should be TLzPlsql_VarrayTypeDefStmt, error classtype:" + TLzComponent.ClassName(DelphiSystem.fcc(Owner) as TLzComponent.vg);
+				S = "Owner class should be TLzPlsql_VarrayTypeDefStmt, error classtype:" + TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(Owner) as TLzComponent.vg);
 			}
 			else
 			{

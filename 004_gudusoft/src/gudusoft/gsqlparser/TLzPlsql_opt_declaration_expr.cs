@@ -146,7 +146,7 @@ namespace gudusoft.gsqlparser
                 {
                     // Exceptions from visiting are caught here and rethrown as an Iterate error.
                     Borland.Delphi.Units.System.CurrentException = caught;
-                    System.Exception exception1 = new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as MetaClass) + " Iterate");
+                    System.Exception exception1 = new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as MetaClass) + " Iterate");
                     Borland.Delphi.Units.System.CurrentException = null;
                     throw exception1;
                 }

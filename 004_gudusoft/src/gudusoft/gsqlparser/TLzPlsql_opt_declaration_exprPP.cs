@@ -23,7 +23,7 @@ namespace gudusoft.gsqlparser
             string result = "";
             // A wrong owner type yields an error message as the printed text instead of throwing.
             if (!(Owner is TLzPlsql_opt_declaration_expr))
-                result = "Owner class should be TLzPlsql_opt_declaration_expr, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+                result = "Owner class should be TLzPlsql_opt_declaration_expr, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
             else
             {
                 TLzPlsql_opt_declaration_expr exprnode =

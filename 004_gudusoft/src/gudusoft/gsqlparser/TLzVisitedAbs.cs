@@ -40,7 +40,7 @@ namespace gudusoft.gsqlparser
 					Borland.Delphi.Units.System.CurrentException = E;
 					// Any error from the three callbacks is rethrown as an Iterate error that carries
 					// the original exception, which ends the walk.
-					Exception E2 = new Exception(TLzComponent.ClassName((object) Borland.Delphi.Units.System.fcc(this) as TLzVisitedAbs.vi) + " Iterate error", E);
+					Exception E2 = new Exception(TLzComponent.ClassName((object) Borland.Delphi.Units.System.GetMetaClassOf(this) as TLzVisitedAbs.vi) + " Iterate error", E);
 					Borland.Delphi.Units.System.CurrentException = null;
 					throw E2;
 				}

@@ -349,7 +349,7 @@ namespace gudusoft.gsqlparser
             // Iterate error.
             Borland.Delphi.Units.System.CurrentException = LE;
             Borland.Delphi.Units.System.CurrentException = null;
-            throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_Ident.Meta) + " Iterate");
+            throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TLz_Ident.Meta) + " Iterate");
           }
         }
         finally

@@ -2983,7 +2983,7 @@ namespace gudusoft.gsqlparser
 					{
 						Borland.Delphi.Units.System.CurrentException = E;
 						Borland.Delphi.Units.System.CurrentException = null;
-						throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_Attr.MetaClass) + " Iterate" + E.Message);
+						throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TLz_Attr.MetaClass) + " Iterate" + E.Message);
 					}
 				}
 				finally

@@ -143,7 +143,7 @@ namespace gudusoft.gsqlparser
 						System.CurrentException = null;
 						// A child failure is rethrown as an Iterate error and ends the visit
 						// without PostExecute.
-						throw new Exception(TLzComponent.ClassName(System.fcc(this) as TLz_CreateIndexOption.MetaClass) + " Iterate");
+						throw new Exception(TLzComponent.ClassName(System.GetMetaClassOf(this) as TLz_CreateIndexOption.MetaClass) + " Iterate");
 					}
 				}
 				finally

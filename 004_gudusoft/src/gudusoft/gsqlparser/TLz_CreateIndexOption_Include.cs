@@ -108,7 +108,7 @@ namespace gudusoft.gsqlparser
 					{
 						System.CurrentException = ex;
 						System.CurrentException = null;
-						throw new Exception(TLzComponent.ClassName(System.fcc(this) as TLz_CreateIndexOption_Include.MetaClass) + " Iterate");
+						throw new Exception(TLzComponent.ClassName(System.GetMetaClassOf(this) as TLz_CreateIndexOption_Include.MetaClass) + " Iterate");
 					}
 				}
 				finally

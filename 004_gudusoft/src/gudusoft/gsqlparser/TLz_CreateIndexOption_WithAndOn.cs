@@ -223,7 +223,7 @@ namespace gudusoft.gsqlparser
 				DelphiSystem.CurrentException = null;
 				// A failure inside the visit is rethrown as an Iterate error; the finally block
 				// still restores Depth.
-				throw new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
+				throw new Exception(TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(this) as MetaClass) + " Iterate");
 			}
 			finally
 			{
@@ -381,7 +381,7 @@ namespace gudusoft.gsqlparser
 			{
 				DelphiSystem.CurrentException = e;
 				DelphiSystem.CurrentException = null;
-				throw new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
+				throw new Exception(TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(this) as MetaClass) + " Iterate");
 			}
 			finally
 			{

@@ -113,7 +113,7 @@ namespace gudusoft.gsqlparser
         }
         catch (Exception)
         {
-          throw new Exception(TLzComponent.ClassName((object) Borland.Delphi.Units.System.fcc(this) as TLz_Db2CreateTableOptions.MetaClass) + " Iterate");
+          throw new Exception(TLzComponent.ClassName((object) Borland.Delphi.Units.System.GetMetaClassOf(this) as TLz_Db2CreateTableOptions.MetaClass) + " Iterate");
         }
       }
       finally

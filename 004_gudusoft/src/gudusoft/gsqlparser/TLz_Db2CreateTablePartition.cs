@@ -107,7 +107,7 @@ namespace gudusoft.gsqlparser
         }
         catch (Exception)
         {
-          throw new Exception(TLzComponent.ClassName((object) Borland.Delphi.Units.System.fcc(this) as TLz_Db2CreateTablePartition.MetaClass) + " Iterate");
+          throw new Exception(TLzComponent.ClassName((object) Borland.Delphi.Units.System.GetMetaClassOf(this) as TLz_Db2CreateTablePartition.MetaClass) + " Iterate");
         }
       }
       finally

@@ -125,7 +125,7 @@ namespace gudusoft.gsqlparser
 				{
 					Borland.Delphi.Units.System.CurrentException = E;
 					Borland.Delphi.Units.System.CurrentException = null;
-					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as anm) + " Iterate");
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as anm) + " Iterate");
 				}
 				finally
 				{

@@ -222,7 +222,7 @@ namespace gudusoft.gsqlparser
 					Borland.Delphi.Units.System.CurrentException = ex;
                     // The exception is caught here and rethrown as an Iterate error; the finally
                     // block still restores Depth.
-                    Exception e = new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_DummyNode.vz) + " Iterate");
+                    Exception e = new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TLz_DummyNode.vz) + " Iterate");
 					Borland.Delphi.Units.System.CurrentException = null;
 					throw e;
 				}

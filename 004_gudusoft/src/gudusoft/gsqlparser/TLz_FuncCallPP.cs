@@ -84,7 +84,7 @@ internal class TLz_FuncCallPP : TFmtOptPP
             // so callers always get a string back.
             if (!(this.Owner is TLz_FuncCall))
             {
-                  __result = @"Owner class should be TLz_FuncCall, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this.Owner) as TLzComponent.vg);
+                  __result = @"Owner class should be TLz_FuncCall, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this.Owner) as TLzComponent.vg);
                   return __result;
             }
 

@@ -220,7 +220,7 @@ namespace gudusoft.gsqlparser
 					Borland.Delphi.Units.System.CurrentException = e;
 					System.Exception x = e;
 					Borland.Delphi.Units.System.CurrentException = null;
-					throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_MsSQLContainFreeTableRef.wj) + " Iterate", e);
+					throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TLz_MsSQLContainFreeTableRef.wj) + " Iterate", e);
 				}
 				finally
 				{

@@ -362,7 +362,7 @@ namespace gudusoft.gsqlparser
                     Borland.Delphi.Units.System.CurrentException = e;
                     Exception e1 = e;
                     Borland.Delphi.Units.System.CurrentException = null;
-                    throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_MssqlCompute.MetaClass) + " Iterate", e1);
+                    throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TLz_MssqlCompute.MetaClass) + " Iterate", e1);
                 }
 
                 finally

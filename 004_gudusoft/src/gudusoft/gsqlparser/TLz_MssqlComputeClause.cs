@@ -148,7 +148,7 @@ namespace gudusoft.gsqlparser
 				{
 					Borland.Delphi.Units.System.CurrentException = E;
 					Borland.Delphi.Units.System.CurrentException = null;
-					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLz_MssqlComputeClause.ClassRef) + " Iterate");
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TLz_MssqlComputeClause.ClassRef) + " Iterate");
 				}
 				finally
 				{

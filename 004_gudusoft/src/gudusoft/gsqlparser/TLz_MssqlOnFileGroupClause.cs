@@ -223,7 +223,7 @@ namespace gudusoft.gsqlparser
 						System.CurrentException = ex;
 						System.CurrentException = null;
 						// Child errors are rethrown here as an Iterate error.
-						throw new Exception(TLzComponent.ClassName(System.fcc(this) as TLz_MssqlOnFileGroupClause.MetaClass) + " Iterate");
+						throw new Exception(TLzComponent.ClassName(System.GetMetaClassOf(this) as TLz_MssqlOnFileGroupClause.MetaClass) + " Iterate");
 					}
 				}
 				finally

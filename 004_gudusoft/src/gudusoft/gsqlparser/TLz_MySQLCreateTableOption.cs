@@ -124,7 +124,7 @@ namespace gudusoft.gsqlparser
         }
         catch (Exception)
         {
-          throw new Exception(TLzComponent.ClassName((object) Borland.Delphi.Units.System.fcc(this) as TLz_MySQLCreateTableOption.MetaClass) + " Iterate");
+          throw new Exception(TLzComponent.ClassName((object) Borland.Delphi.Units.System.GetMetaClassOf(this) as TLz_MySQLCreateTableOption.MetaClass) + " Iterate");
         }
       }
       finally

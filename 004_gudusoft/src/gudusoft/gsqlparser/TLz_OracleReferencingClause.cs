@@ -110,7 +110,7 @@ namespace gudusoft.gsqlparser
                     {
                         Borland.Delphi.Units.System.CurrentException = exception;
                         Borland.Delphi.Units.System.CurrentException = null;
-                        throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as Meta) + " Iterate", exception);
+                        throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as Meta) + " Iterate", exception);
                     }
                 }
                 finally

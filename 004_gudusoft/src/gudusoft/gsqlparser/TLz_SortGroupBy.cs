@@ -210,7 +210,7 @@ namespace gudusoft.gsqlparser
                     catch (Exception ex)
                     {
                         DelphiSystem.CurrentException = ex;
-                        Exception _ = new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as Meta) + " Iterate");
+                        Exception _ = new Exception(TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(this) as Meta) + " Iterate");
                         DelphiSystem.CurrentException = null;
                         throw _;
                     }

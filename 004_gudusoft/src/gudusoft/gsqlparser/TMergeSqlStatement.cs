@@ -720,7 +720,7 @@ namespace gudusoft.gsqlparser
                     // restores Depth.
                     Borland.Delphi.Units.System.CurrentException = exception;
                     Borland.Delphi.Units.System.CurrentException = null;
-                    throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMergeSqlStatement.MetaClass) + " Iterate");
+                    throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TMergeSqlStatement.MetaClass) + " Iterate");
                 }
             }
             finally

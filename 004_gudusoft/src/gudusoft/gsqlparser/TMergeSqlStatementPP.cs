@@ -25,7 +25,7 @@ namespace gudusoft.gsqlparser
             // A wrong owner type returns an error message as the result text rather than throwing.
             if (!(this.Owner is TMergeSqlStatement))
             {
-                string text1 = ("Owner class should be TMergeSqlStatement, error classtype:" + TLzComponent.ClassName((object) Borland.Delphi.Units.System.fcc(this.Owner) as TLzComponent.vg));
+                string text1 = ("Owner class should be TMergeSqlStatement, error classtype:" + TLzComponent.ClassName((object) Borland.Delphi.Units.System.GetMetaClassOf(this.Owner) as TLzComponent.vg));
                 return text1;
             }
             TMergeSqlStatement owner = (TMergeSqlStatement) this.Owner;

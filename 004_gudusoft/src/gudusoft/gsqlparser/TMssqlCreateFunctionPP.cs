@@ -29,7 +29,7 @@ namespace gudusoft.gsqlparser
             string Result;
             if (!(Owner is TMssqlCreateFunction))
                 Result = "Owner class should be TMssqlCreateFunction, error classtype:" +
-                         TLzComponent.ClassName(DelphiSystem.fcc(Owner) as TLzComponent.vg);
+                         TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(Owner) as TLzComponent.vg);
             else
             {
                 TMssqlCreateFunction p = (TMssqlCreateFunction)Owner;

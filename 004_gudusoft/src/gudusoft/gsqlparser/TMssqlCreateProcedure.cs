@@ -624,7 +624,7 @@ namespace gudusoft.gsqlparser
                 {
                     // A failure during iteration is rethrown as an Iterate error, and the depth is
                     // restored.
-                    throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as aki) + " Iterate");
+                    throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as aki) + " Iterate");
                 }
                 finally
                 {

@@ -27,7 +27,7 @@ namespace gudusoft.gsqlparser
             // of an exception being thrown.
             if (!(Owner is TMssqlCreateProcedure))
             {
-                result = "Owner class should be TMssqlCreateProcedure, error classtype:" + TLzComponent.ClassName(fcc(Owner) as TLzComponent.vg);
+                result = "Owner class should be TMssqlCreateProcedure, error classtype:" + TLzComponent.ClassName(GetMetaClassOf(Owner) as TLzComponent.vg);
             }
             else
             {

@@ -465,7 +465,7 @@ namespace gudusoft.gsqlparser
                     {
                         // Errors during the walk are rethrown as an Iterate error. The walk stops
                         // where the error occurred, and PostExecute for this statement may not run.
-                        throw new System.Exception(TLzComponent.ClassName(DelphiSys.fcc(this) as TMssqlCreateTriggerClass) +
+                        throw new System.Exception(TLzComponent.ClassName(DelphiSys.GetMetaClassOf(this) as TMssqlCreateTriggerClass) +
                         " Iterate");
 
                     }

@@ -374,7 +374,7 @@ namespace gudusoft.gsqlparser
 					DelphiSystem.CurrentException = null;
 					// A failure in a child is rethrown as an Iterate error; Depth is still
 					// restored by the finally block.
-					throw new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
+					throw new Exception(TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(this) as MetaClass) + " Iterate");
 				}
 				finally
 				{
@@ -748,7 +748,7 @@ namespace gudusoft.gsqlparser
 				{
 					DelphiSystem.CurrentException = ex;
 					DelphiSystem.CurrentException = null;
-					throw new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
+					throw new Exception(TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(this) as MetaClass) + " Iterate");
 				}
 				finally
 				{

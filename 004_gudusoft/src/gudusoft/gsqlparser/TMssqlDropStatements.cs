@@ -118,7 +118,7 @@ namespace gudusoft.gsqlparser
                     Borland.Delphi.Units.System.CurrentException = E;
                     System.Exception e = E;
                     Borland.Delphi.Units.System.CurrentException = null;
-                    throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlDropViewMeta) +
+                    throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TMssqlDropViewMeta) +
                                                          " Iterate");
                 }
             }
@@ -264,7 +264,7 @@ namespace gudusoft.gsqlparser
                     Borland.Delphi.Units.System.CurrentException = E;
                     System.Exception e = E;
                     Borland.Delphi.Units.System.CurrentException = null;
-                    throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlDropTableMeta) +
+                    throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TMssqlDropTableMeta) +
                                                          " Iterate");
                 }
             }
@@ -312,7 +312,7 @@ namespace gudusoft.gsqlparser
             if (!(Owner is TMssqlDropTable))
             {
                 Result = (string)("Owner class should be TMssqlDropTable, error classtype:" + TLzComponent.ClassName(
-                                                                                                   Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg));
+                                                                                                   Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg));
                 return Result;
             }
             TMssqlDropTable localOwner = (TMssqlDropTable)Owner;
@@ -629,7 +629,7 @@ namespace gudusoft.gsqlparser
                     Borland.Delphi.Units.System.CurrentException = E;
                     System.Exception e = E;
                     Borland.Delphi.Units.System.CurrentException = null;
-                    throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlDropIndexMeta) +
+                    throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TMssqlDropIndexMeta) +
                                                          " Iterate");
                 }
             }
@@ -837,7 +837,7 @@ namespace gudusoft.gsqlparser
                     Borland.Delphi.Units.System.CurrentException = E;
                     System.Exception e = E;
                     Borland.Delphi.Units.System.CurrentException = null;
-                    throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMssqlDropDbObjectMeta) +
+                    throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TMssqlDropDbObjectMeta) +
                                                          " Iterate");
                 }
             }

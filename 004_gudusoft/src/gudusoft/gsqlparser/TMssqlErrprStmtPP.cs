@@ -23,7 +23,7 @@ namespace gudusoft.gsqlparser
             // A wrong owner type yields an error message as the text instead of throwing.
             if (!(this.Owner is TMssqlErrorStmt))
             {
-                str = "Owner class should be TMssqlErrorStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this.Owner) as TLzComponent.vg);
+                str = "Owner class should be TMssqlErrorStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this.Owner) as TLzComponent.vg);
             }
             else
             {

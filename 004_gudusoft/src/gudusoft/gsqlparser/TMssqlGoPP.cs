@@ -27,7 +27,7 @@ namespace gudusoft.gsqlparser
 			if (!(Owner is TMssqlGo))
 			{
 				ret = ("Owner class should be TMssqlGo, error classtype:"
-							+ TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner)
+							+ TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner)
 								as TLzComponent.vg)
 						);
 			}

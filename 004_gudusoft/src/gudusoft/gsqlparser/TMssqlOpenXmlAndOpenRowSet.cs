@@ -235,7 +235,7 @@ namespace gudusoft.gsqlparser
 				{
 					// Any failure while visiting is rethrown with only the class name and
 					// "Iterate" as its message.
-					throw new Exception(TLzComponent.ClassName(TSystem.fcc(this) as TMssqlOpenXml.MetaTMssqlOpenXml) + " Iterate");
+					throw new Exception(TLzComponent.ClassName(TSystem.GetMetaClassOf(this) as TMssqlOpenXml.MetaTMssqlOpenXml) + " Iterate");
 				}
 				finally
 				{
@@ -339,7 +339,7 @@ namespace gudusoft.gsqlparser
 				}
 				catch (Exception e)
 				{
-					throw new Exception(TLzComponent.ClassName(TSystem.fcc(this) as _TMssqlSchemaDeclarationItem.Meta_TMssqlSchemaDeclarationItem) + " Iterate");
+					throw new Exception(TLzComponent.ClassName(TSystem.GetMetaClassOf(this) as _TMssqlSchemaDeclarationItem.Meta_TMssqlSchemaDeclarationItem) + " Iterate");
 				}
 				finally
 				{
@@ -665,7 +665,7 @@ namespace gudusoft.gsqlparser
 				}
 				catch (Exception e)
 				{
-					throw new Exception(TLzComponent.ClassName(TSystem.fcc(this) as TMssqlOpenRowSet.MetaTMssqlOpenRowSet) + " Iterate");
+					throw new Exception(TLzComponent.ClassName(TSystem.GetMetaClassOf(this) as TMssqlOpenRowSet.MetaTMssqlOpenRowSet) + " Iterate");
 				}
 				finally
 				{

@@ -22,7 +22,7 @@ namespace gudusoft.gsqlparser
             string Result;
             if (!(Owner is TMssqlPrint))
                 Result = "Owner class should be TMssqlPrint, error classtype:" +
-                         TLzComponent.ClassName(DelphiSystem.fcc(Owner) as TLzComponent.vg);
+                         TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(Owner) as TLzComponent.vg);
             else
             {
                 TMssqlPrint p = (TMssqlPrint)Owner;

@@ -22,7 +22,7 @@ namespace gudusoft.gsqlparser
             string Result;
             if (!(Owner is TMssqlReturn))
                 Result = "Owner class should be TMssqlReturn, error classtype:" +
-                         TLzComponent.ClassName(DelphiSystem.fcc(Owner) as TLzComponent.vg);
+                         TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(Owner) as TLzComponent.vg);
             else
             {
                 TMssqlReturn p = (TMssqlReturn)Owner;

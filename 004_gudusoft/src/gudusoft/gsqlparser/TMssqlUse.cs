@@ -97,7 +97,7 @@ namespace gudusoft.gsqlparser
                 catch (Exception e)
                 {
                     // The failure is rethrown as E_.
-                    Exception E_ = new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
+                    Exception E_ = new Exception(TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(this) as MetaClass) + " Iterate");
                     throw E_;
                 }
                 finally

@@ -23,7 +23,7 @@ namespace gudusoft.gsqlparser
 			if (!(Owner is TMssqlUse))
 			{
 				ret = ("Owner class should be TMssqlUse, error classtype:"
-							+ TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner)
+							+ TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner)
 								as TLzComponent.vg)
 						);
 			}

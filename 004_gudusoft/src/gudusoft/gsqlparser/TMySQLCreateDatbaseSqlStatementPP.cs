@@ -20,7 +20,7 @@ namespace gudusoft.gsqlparser
 			string result;
 			if (!(Owner is TCreateDatabaseSqlStatement))
 			{
-				result = "Owner class should be TCreateDatabaseSqlStatement, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+				result = "Owner class should be TCreateDatabaseSqlStatement, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
 			}
 			else
 			{

@@ -50,7 +50,7 @@ namespace gudusoft.gsqlparser
             // type.
             String Result;
             if (!(this.Owner is TMySQLCreateFunction))
-                Result = "Owner class should be TMySQLCreateFunction, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this.Owner) as TLzComponent.vg);
+                Result = "Owner class should be TMySQLCreateFunction, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this.Owner) as TLzComponent.vg);
             else
             {
                 TMySQLCreateFunction stmt = this.Owner as TMySQLCreateFunction;

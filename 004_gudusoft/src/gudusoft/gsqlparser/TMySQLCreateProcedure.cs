@@ -305,7 +305,7 @@ namespace gudusoft.gsqlparser
 				{
 					// A failure inside the walk is rethrown as an Iterate error and PostExecute is
 					// skipped for this node; the finally block still restores Depth.
-					throw new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as TMySQLCreateProcedureMeta) + " Iterate");
+					throw new Exception(TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(this) as TMySQLCreateProcedureMeta) + " Iterate");
 				}
 			}
 			finally
@@ -356,7 +356,7 @@ namespace gudusoft.gsqlparser
 			if (!(Owner is TMySQLCreateProcedure))
 			{
 				s = "Owner class should be TMySQLCreateProcedure, error classtype:"
-					+ TLzComponent.ClassName(DelphiSystem.fcc(Owner) as TLzComponent.vg);
+					+ TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(Owner) as TLzComponent.vg);
 				return s;
 			}
 			TMySQLCreateProcedure stmt = (TMySQLCreateProcedure)Owner;

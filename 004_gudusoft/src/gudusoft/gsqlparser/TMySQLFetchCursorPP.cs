@@ -21,7 +21,7 @@ namespace gudusoft.gsqlparser
             // Any other owner gets an error message as the text instead of an exception.
             if (!(this.Owner is TMySQLFetchCursor))
             {
-                result = "Owner class should be TMySQLFetchCursor, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this.Owner) as TLzComponent.vg);
+                result = "Owner class should be TMySQLFetchCursor, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this.Owner) as TLzComponent.vg);
             }
             else
             {

@@ -92,7 +92,7 @@ namespace gudusoft.gsqlparser
                 {
                     Borland.Delphi.Units.System.CurrentException = e;
                     Borland.Delphi.Units.System.CurrentException = null;
-                    throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMySQLOpenCursor.MetaClass) + " Iterate");
+                    throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TMySQLOpenCursor.MetaClass) + " Iterate");
                 }
                 finally
                 {

@@ -42,7 +42,7 @@ namespace gudusoft.gsqlparser
             if (!(Owner is TMySQLReturn))
             {
                 string text = "Owner class should be TMySQLReturn, error classtype:";
-                TLzComponent.vg vg = global::Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg;
+                TLzComponent.vg vg = global::Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg;
                 asPrettyText2 = text + TLzComponent.ClassName(vg);
             }
             else

@@ -22,7 +22,7 @@ namespace gudusoft.gsqlparser
             // Any other owner gets an error message as the text instead of an exception.
             if (!(this.Owner is TMySQLSet))
             {
-                result = "Owner class should be TMySQLSet, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this.Owner) as TLzComponent.vg);
+                result = "Owner class should be TMySQLSet, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this.Owner) as TLzComponent.vg);
             }
             else
             {

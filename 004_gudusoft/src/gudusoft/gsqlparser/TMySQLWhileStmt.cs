@@ -208,7 +208,7 @@ namespace gudusoft.gsqlparser
                 {
                     Borland.Delphi.Units.System.CurrentException = e;
                     Borland.Delphi.Units.System.CurrentException = null;
-                    throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TMySQLWhileStmt.MetaClass) + " Iterate");
+                    throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TMySQLWhileStmt.MetaClass) + " Iterate");
                 }
                 finally
                 {

@@ -22,7 +22,7 @@ namespace gudusoft.gsqlparser
             // throwing.
             if (!(this.Owner is TMySQLWhileStmt))
             {
-                result = "Owner class should be TMySQLWhileStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this.Owner) as TLzComponent.vg);
+                result = "Owner class should be TMySQLWhileStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this.Owner) as TLzComponent.vg);
             }
             else
             {

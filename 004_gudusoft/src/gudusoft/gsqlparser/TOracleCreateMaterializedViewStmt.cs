@@ -297,7 +297,7 @@ internal class TOracleCreateMaterializedViewStmt : TCustomOracleSqlStmt {
         Borland.Delphi.Units.System.CurrentException = null;
         // A failure in any child's Iterate is rethrown as an Iterate error and ends the walk;
         // the finally block still restores Depth.
-        throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TOracleCreateMaterializedViewStmt.MetaClass) + " Iterate");
+        throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TOracleCreateMaterializedViewStmt.MetaClass) + " Iterate");
       }
       finally {
         // Depth is decremented in finally so the visitor's nesting level stays balanced even when
@@ -545,7 +545,7 @@ internal class TOracleCreateMaterializedViewLogStmt : TCustomOracleSqlStmt {
         System.Exception E = e;
         Borland.Delphi.Units.System.CurrentException = null;
         // As in the view statement, iteration failures are rethrown as an Iterate error.
-        throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TOracleCreateMaterializedViewLogStmt.MetaClass) + " Iterate");
+        throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TOracleCreateMaterializedViewLogStmt.MetaClass) + " Iterate");
       }
       finally {
         pVisitor.Depth = pVisitor.Depth - 1;

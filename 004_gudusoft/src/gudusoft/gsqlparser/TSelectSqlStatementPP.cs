@@ -21,7 +21,7 @@ namespace gudusoft.gsqlparser
             {
                 // The message is returned as the text itself, so callers see it in place of the
                 // statement.
-                Result = "Owner class should be TSelectSqlStatement, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+                Result = "Owner class should be TSelectSqlStatement, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
                 return Result;
             }
             TSelectSqlStatement stmt = ((TSelectSqlStatement)(Owner));

@@ -27,7 +27,7 @@ namespace gudusoft.gsqlparser
             string itemsText;
             if(!(Owner is TLzJoin))
             {
-                result="Owner class should be TLzJoin, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+                result="Owner class should be TLzJoin, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
             }
             else
             {

@@ -408,7 +408,7 @@ namespace gudusoft.gsqlparser
 					{
 						Borland.Delphi.Units.System.CurrentException = e;
 						Borland.Delphi.Units.System.CurrentException = null;
-						throw new System.Exception((TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TDb2SimpleCaseStatementWhenClause.MetaClass) + " Iterate"));
+						throw new System.Exception((TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as _TDb2SimpleCaseStatementWhenClause.MetaClass) + " Iterate"));
 					}
 				}
 				finally
@@ -654,7 +654,7 @@ namespace gudusoft.gsqlparser
 					{
 						Borland.Delphi.Units.System.CurrentException = e;
 						Borland.Delphi.Units.System.CurrentException = null;
-						throw new System.Exception((TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TDb2CaseStmtWhenClause.MetaClass) + " Iterate"));
+						throw new System.Exception((TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as _TDb2CaseStmtWhenClause.MetaClass) + " Iterate"));
 					}
 				}
 				finally
@@ -994,7 +994,7 @@ namespace gudusoft.gsqlparser
 					{
 						Borland.Delphi.Units.System.CurrentException = e;
 						Borland.Delphi.Units.System.CurrentException = null;
-						throw new System.Exception((TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TDb2SearchedCaseStatementWhenClause.MetaClass) + " Iterate"));
+						throw new System.Exception((TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as _TDb2SearchedCaseStatementWhenClause.MetaClass) + " Iterate"));
 					}
 				}
 				finally

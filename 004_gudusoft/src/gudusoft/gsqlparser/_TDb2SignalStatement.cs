@@ -110,7 +110,7 @@ namespace gudusoft.gsqlparser {
 						{
 							Borland.Delphi.Units.System.CurrentException = exception;
 							Borland.Delphi.Units.System.CurrentException = null;
-							throw new System.Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TDb2SignalStatement.aos), " Iterate"));
+							throw new System.Exception(string.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as _TDb2SignalStatement.aos), " Iterate"));
 						}
 					}
 				}

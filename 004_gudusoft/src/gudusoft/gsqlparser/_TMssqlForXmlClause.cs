@@ -125,7 +125,7 @@ namespace gudusoft.gsqlparser
                     Exception e1 = e;
                     Borland.Delphi.Units.System.CurrentException = null;
                     throw new Exception(TLzComponent.ClassName(
-                            Borland.Delphi.Units.System.fcc(this) as _TMssqlForXmlClause.MetaClass) +
+                            Borland.Delphi.Units.System.GetMetaClassOf(this) as _TMssqlForXmlClause.MetaClass) +
                         " Iterate");
                 }
 

@@ -307,7 +307,7 @@ namespace gudusoft.gsqlparser
 						System.CurrentException = null;
 						// A failing child visit is rethrown as an Iterate error, after PreExecute
 						// and without PostExecute.
-						throw new Exception(TLzComponent.ClassName(System.fcc(this) as _TMssqlMergeMatchClause.MetaClass) + " Iterate");
+						throw new Exception(TLzComponent.ClassName(System.GetMetaClassOf(this) as _TMssqlMergeMatchClause.MetaClass) + " Iterate");
 					}
 				}
 				finally

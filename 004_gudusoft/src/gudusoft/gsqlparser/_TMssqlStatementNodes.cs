@@ -424,7 +424,7 @@ namespace gudusoft.gsqlparser
 				{
                     Borland.Delphi.Units.System.CurrentException = ex;
 					Borland.Delphi.Units.System.CurrentException = null;
-					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TMssqlBeginDialogWithOption.aed) + " Iterate");
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as _TMssqlBeginDialogWithOption.aed) + " Iterate");
 
 				}
 				finally

@@ -95,7 +95,7 @@ internal class _TMssqlTableHintItem : _TMssqlElement
 			{
 				Borland.Delphi.Units.System.CurrentException = E;
 				Borland.Delphi.Units.System.CurrentException = null;
-				throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TMssqlTableHintItem.MetaClass) + " Iterate");
+				throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as _TMssqlTableHintItem.MetaClass) + " Iterate");
 			}
 			finally
 			{

@@ -147,7 +147,7 @@ internal class _TMssqlTableHints : _TMssqlElement
 				Borland.Delphi.Units.System.CurrentException = E;
 				Borland.Delphi.Units.System.CurrentException = null;
 				// A failing visit is rethrown as an Iterate error and ends the walk of the parent.
-				throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TMssqlTableHints.MetaClass) + " Iterate");
+				throw new System.Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as _TMssqlTableHints.MetaClass) + " Iterate");
 			}
 			finally
 			{

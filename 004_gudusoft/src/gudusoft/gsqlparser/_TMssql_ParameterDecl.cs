@@ -117,7 +117,7 @@ namespace gudusoft.gsqlparser
 					Borland.Delphi.Units.System.CurrentException = E;
 					Borland.Delphi.Units.System.CurrentException = null;
 					// A failure in a child visit is rethrown here as an Iterate error.
-					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TMssql_ParameterDecl.ClassRef) + " Iterate");
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as _TMssql_ParameterDecl.ClassRef) + " Iterate");
 				}
 				finally
 				{

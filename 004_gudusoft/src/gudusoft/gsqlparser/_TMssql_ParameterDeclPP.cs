@@ -18,7 +18,7 @@ namespace gudusoft.gsqlparser
 			String Result;
 
 			if (!(Owner is _TMssql_ParameterDecl))
-				Result = "Owner class should be _TMssql_ParameterDecl, " + "error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+				Result = "Owner class should be _TMssql_ParameterDecl, " + "error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
 			else
 			{
 				_TMssql_ParameterDecl node = (_TMssql_ParameterDecl)Owner;

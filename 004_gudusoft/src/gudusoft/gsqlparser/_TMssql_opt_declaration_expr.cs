@@ -120,7 +120,7 @@ namespace gudusoft.gsqlparser
 				{
 					Borland.Delphi.Units.System.CurrentException = E;
 					Borland.Delphi.Units.System.CurrentException = null;
-					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as _TMssql_opt_declaration_expr.ClassRef) + " Iterate");
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as _TMssql_opt_declaration_expr.ClassRef) + " Iterate");
 				}
 				finally
 				{

@@ -20,7 +20,7 @@ namespace gudusoft.gsqlparser
 			// When the owner has the wrong type, the error message is returned as the text instead
 			// of throwing.
 			if (!(Owner is _TMssql_opt_declaration_expr))
-				Result = "Owner class should be _TMssql_opt_declaration_expr, " + "error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+				Result = "Owner class should be _TMssql_opt_declaration_expr, " + "error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
 			else
 			{
 				_TMssql_opt_declaration_expr node = (_TMssql_opt_declaration_expr)Owner;

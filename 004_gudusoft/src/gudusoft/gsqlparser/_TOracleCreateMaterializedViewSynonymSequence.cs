@@ -307,7 +307,7 @@ namespace gudusoft.gsqlparser
                     {
                         Borland.Delphi.Units.System.CurrentException = E;
                         Borland.Delphi.Units.System.CurrentException = null;
-                        throw new System.Exception(TLzComponent.ClassName((System.Object)(Borland.Delphi.Units.System.fcc(this)) as _TOracleCreate_mv_refresh.MetaClass)
+                        throw new System.Exception(TLzComponent.ClassName((System.Object)(Borland.Delphi.Units.System.GetMetaClassOf(this)) as _TOracleCreate_mv_refresh.MetaClass)
                             + " Iterate");
                     }
                 }
@@ -522,7 +522,7 @@ namespace gudusoft.gsqlparser
                     {
                         Borland.Delphi.Units.System.CurrentException = E;
                         Borland.Delphi.Units.System.CurrentException = null;
-                        throw new System.Exception(TLzComponent.ClassName((System.Object)(Borland.Delphi.Units.System.fcc(this)) as _TOracleCreate_mv_refresh_option.MetaClass)
+                        throw new System.Exception(TLzComponent.ClassName((System.Object)(Borland.Delphi.Units.System.GetMetaClassOf(this)) as _TOracleCreate_mv_refresh_option.MetaClass)
                             + " Iterate");
                     }
                 }
@@ -830,7 +830,7 @@ namespace gudusoft.gsqlparser
                      {
                           Borland.Delphi.Units.System.CurrentException = E;
                           Borland.Delphi.Units.System.CurrentException = null;
-                          throw new System.Exception(TLzComponent.ClassName((System.Object)(Borland.Delphi.Units.System.fcc(this)) as _TOracleCascade_keepdropIndex.MetaClass)
+                          throw new System.Exception(TLzComponent.ClassName((System.Object)(Borland.Delphi.Units.System.GetMetaClassOf(this)) as _TOracleCascade_keepdropIndex.MetaClass)
                                  + " Iterate");
                       }
                 }
@@ -968,7 +968,7 @@ namespace gudusoft.gsqlparser
                     {
                         Borland.Delphi.Units.System.CurrentException = E;
                         Borland.Delphi.Units.System.CurrentException = null;
-                        throw new System.Exception(TLzComponent.ClassName((System.Object)(Borland.Delphi.Units.System.fcc(this)) as _TOracleEnable_disable_clause.MetaClass)
+                        throw new System.Exception(TLzComponent.ClassName((System.Object)(Borland.Delphi.Units.System.GetMetaClassOf(this)) as _TOracleEnable_disable_clause.MetaClass)
                             + " Iterate");
                     }
                 }

@@ -125,7 +125,7 @@ namespace gudusoft.gsqlparser
 					{
 						DelphiSystem.CurrentException = ex;
 						Exception ex2 = ex;
-						Exception ex3 = new Exception(TLzComponent.ClassName(DelphiSystem.fcc(this) as MetaClass) + " Iterate");
+						Exception ex3 = new Exception(TLzComponent.ClassName(DelphiSystem.GetMetaClassOf(this) as MetaClass) + " Iterate");
 						DelphiSystem.CurrentException = null;
 						throw ex3;
 					}

@@ -68,7 +68,7 @@ namespace gudusoft.gsqlparser
 		      }// try
 		      catch(Exception e)
 		      {
-		        throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TOracleOverflowstoreintablespace.Meta ) + " Iterate", e);
+		        throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as _TOracleOverflowstoreintablespace.Meta ) + " Iterate", e);
 		      }// catch
 		    }// try
 		    finally
@@ -221,7 +221,7 @@ namespace gudusoft.gsqlparser
 		      }// try
 		      catch(Exception e)
 		      {
-		        throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TOracleIndex_partitioning_clause.Meta ) + " Iterate", e);
+		        throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as _TOracleIndex_partitioning_clause.Meta ) + " Iterate", e);
 		      }// catch
 		    }// try
 		    finally
@@ -331,7 +331,7 @@ namespace gudusoft.gsqlparser
 		      }// try
 		      catch(Exception e)
 		      {
-		        throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TOracleIndividual_hash_partitions.Meta ) + " Iterate", e);
+		        throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as _TOracleIndividual_hash_partitions.Meta ) + " Iterate", e);
 		      }// catch
 		    }// try
 		    finally
@@ -431,7 +431,7 @@ namespace gudusoft.gsqlparser
 		    }// try
 		    catch(Exception e)
 		    {
-		      throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TOracleIndividual_hash_partition_item.Meta ) + " Iterate", e);
+		      throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as _TOracleIndividual_hash_partition_item.Meta ) + " Iterate", e);
 		    }// catch
 		    finally
 		    { pVisitor.Depth = pVisitor.Depth - 1; }
@@ -525,7 +525,7 @@ namespace gudusoft.gsqlparser
 		      }// try
 		      catch(Exception e)
 		      {
-		        throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TOraclePartitioning_storage_clause.Meta ) + " Iterate", e);
+		        throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as _TOraclePartitioning_storage_clause.Meta ) + " Iterate", e);
 		      }// catch
 		    }// try
 		    finally
@@ -670,7 +670,7 @@ namespace gudusoft.gsqlparser
 		      }// try
 		      catch(Exception e)
 		      {
-		        throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TOraclePartitioning_storage_clause_item.Meta ) + " Iterate", e);
+		        throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as _TOraclePartitioning_storage_clause_item.Meta ) + " Iterate", e);
 		      }// catch
 		    }// try
 		    finally
@@ -803,7 +803,7 @@ namespace gudusoft.gsqlparser
 		      }// try
 		      catch(Exception e)
 		      {
-		        throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TOracleLOB_partitioning_storage.Meta ) + " Iterate", e);
+		        throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as _TOracleLOB_partitioning_storage.Meta ) + " Iterate", e);
 		      }// catch
 		    }// try
 		    finally

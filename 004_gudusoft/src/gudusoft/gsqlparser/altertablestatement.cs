@@ -191,7 +191,7 @@ namespace gudusoft.gsqlparser
 			string result;
 			if (!(this.Owner is TAlterTableStatement))
 			{
-				result = "Owner class should be TAlterTableStatement, error classtype:"+TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this.Owner)as TLzComponent.vg);
+				result = "Owner class should be TAlterTableStatement, error classtype:"+TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this.Owner)as TLzComponent.vg);
 				return result;
 			}
 			var pTAlterTableStatement = (TAlterTableStatement)this.Owner;
@@ -522,7 +522,7 @@ namespace gudusoft.gsqlparser
 					var e = ex_7B;
 					Borland.Delphi.Units.System.CurrentException = e;
 					Borland.Delphi.Units.System.CurrentException = null;
-					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this)as aaq)+" Iterate");
+					throw new Exception(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this)as aaq)+" Iterate");
 				}
 				finally
 				{
@@ -619,7 +619,7 @@ namespace gudusoft.gsqlparser
 			string result;
 			if (!(this.Owner is TMssqlFetch))
 			{
-				result = "Owner class should be TMssqlFetch, error classtype:"+TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this.Owner)as TLzComponent.vg);
+				result = "Owner class should be TMssqlFetch, error classtype:"+TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this.Owner)as TLzComponent.vg);
 				return result;
 			}
 			var pTMssqlFetch = (TMssqlFetch)this.Owner;

@@ -126,7 +126,7 @@ namespace gudusoft.gsqlparser {
 					Borland.Delphi.Units.System.CurrentException = exception;
 					Exception ex = exception;
 					Borland.Delphi.Units.System.CurrentException = null;
-					throw new Exception(gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2FetchCursorStmt.MetaClass) + " Iterate");
+					throw new Exception(gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TDb2FetchCursorStmt.MetaClass) + " Iterate");
 				}
 				finally {
 					pVisitor.Depth = pVisitor.Depth - 1;
@@ -160,7 +160,7 @@ namespace gudusoft.gsqlparser {
 		protected internal override string GetAsPrettyText()
 		{
 			string result;
-			if (!(this.Owner is gudusoft.gsqlparser.TDb2FetchCursorStmt)) result = "Owner class should be TDb2FetchCursorStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg); else {
+			if (!(this.Owner is gudusoft.gsqlparser.TDb2FetchCursorStmt)) result = "Owner class should be TDb2FetchCursorStmt, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg); else {
 				gudusoft.gsqlparser.TDb2FetchCursorStmt InnerOwner = (gudusoft.gsqlparser.TDb2FetchCursorStmt) this.Owner;
 				if (!InnerOwner.IsParsed) InnerOwner.ParseStatement(null, false);
 				// If the statement still is not parsed, the result is empty rather than a partial
@@ -460,7 +460,7 @@ namespace gudusoft.gsqlparser {
 					Borland.Delphi.Units.System.CurrentException = exception;
 					Exception ex = exception;
 					Borland.Delphi.Units.System.CurrentException = null;
-					throw new Exception(gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TDb2ForStmt.MetaClass) + " Iterate");
+					throw new Exception(gudusoft.gsqlparser.TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TDb2ForStmt.MetaClass) + " Iterate");
 				}
 				finally {
 					pVisitor.Depth = pVisitor.Depth - 1;

@@ -95,7 +95,7 @@ namespace gudusoft.gsqlparser
 					{
 						Borland.Delphi.Units.System.CurrentException = ex;
 						Borland.Delphi.Units.System.CurrentException = null;
-						throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLz_CastArg.Meta) + " Iterate");
+						throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as TLz_CastArg.Meta) + " Iterate");
 					}
 				}
 				finally
@@ -216,7 +216,7 @@ namespace gudusoft.gsqlparser
 					{
 						Borland.Delphi.Units.System.CurrentException = ex;
 						Borland.Delphi.Units.System.CurrentException = null;
-						throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLz_MySQLGroupConcat.Meta) + " Iterate");
+						throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as TLz_MySQLGroupConcat.Meta) + " Iterate");
 					}
 				}
 				finally
@@ -400,7 +400,7 @@ namespace gudusoft.gsqlparser
 					{
 						Borland.Delphi.Units.System.CurrentException = ex;
 						Borland.Delphi.Units.System.CurrentException = null;
-						throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as _TMySQLCastTypename.Meta) + " Iterate");
+						throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as _TMySQLCastTypename.Meta) + " Iterate");
 					}
 				}
 				finally
@@ -577,7 +577,7 @@ namespace gudusoft.gsqlparser
 					{
 						Borland.Delphi.Units.System.CurrentException = ex;
 						Borland.Delphi.Units.System.CurrentException = null;
-						throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLz_TrimList.Meta) + " Iterate");
+						throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as TLz_TrimList.Meta) + " Iterate");
 					}
 				}
 				finally
@@ -669,7 +669,7 @@ namespace gudusoft.gsqlparser
 					{
 						Borland.Delphi.Units.System.CurrentException = ex;
 						Borland.Delphi.Units.System.CurrentException = null;
-						throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLz_ExtractList.Meta) + " Iterate");
+						throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as TLz_ExtractList.Meta) + " Iterate");
 					}
 				}
 				finally

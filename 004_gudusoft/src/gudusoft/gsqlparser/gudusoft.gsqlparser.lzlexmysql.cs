@@ -975,7 +975,7 @@ namespace gudusoft.gsqlparser
                 case 0x21:
                     // Words found in dbkeywords return the packed code from IsKeyword. Any other
                     // word returns 0x108, the identifier code.
-                    if (IsKeyword((object) Borland.Delphi.Units.System.fcc(this) as TLzLexerMySQL.MetaClass, this.yylvalStr, ref this.rw))
+                    if (IsKeyword((object) Borland.Delphi.Units.System.GetMetaClassOf(this) as TLzLexerMySQL.MetaClass, this.yylvalStr, ref this.rw))
                     {
                         this.returni(this.rw);
                         return;

@@ -60,7 +60,7 @@ namespace gudusoft.gsqlparser
 			// statement text. The message names the actual owner class.
 			if (!(Owner is TMySQLDeclare))
 			{
-				Result = String.Concat("Owner class should be TMySQLCreateTrigger, error classtype:", TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg));
+				Result = String.Concat("Owner class should be TMySQLCreateTrigger, error classtype:", TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg));
 			}
 			else
 			{

@@ -296,7 +296,7 @@ namespace gudusoft.gsqlparser
 				{
 					// A failure in any child is rethrown wrapped with this node's class name; the
 					// depth restore below still runs.
-					throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLzCaseWhen.TLzCaseWhenClass) + " Iterate", ex);
+					throw new Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as TLzCaseWhen.TLzCaseWhenClass) + " Iterate", ex);
 				}
 
 				finally

@@ -22,7 +22,7 @@ int i;
 int maxlen=0, len=0;
  if (!(Owner  is TMssqlDeclare ))  {
       Result="Owner class should be TMssqlDeclare, error classtype:" ;
-     Result=Result+TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+     Result=Result+TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
     return Result; }
  else {
     TMssqlDeclare myowner=(TMssqlDeclare )Owner;
@@ -222,7 +222,7 @@ internal class _TMssql_declare_varPP : TCustomPP  {
   protected internal override string GetAsPrettyText()   { string Result;
  if (!(Owner  is _TMssql_declare_var ))  {
       Result="Owner class should be _TMssql_declare_var, error classtype:";
-     Result=Result+TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg);
+     Result=Result+TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg);
   return Result; }
  else {
   _TMssql_declare_var myowner=(_TMssql_declare_var )Owner;

@@ -276,7 +276,7 @@ namespace gudusoft.gsqlparser
                     Borland.Delphi.Units.System.CurrentException = e;
                     System.Exception _e = e;
                     System.Exception _e_;
-                    _e_ = new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TMssqlBulkInsert.IInstanceRegistrator) + " Iterate");
+                    _e_ = new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as TMssqlBulkInsert.IInstanceRegistrator) + " Iterate");
                     Borland.Delphi.Units.System.CurrentException = null;
                     throw _e_;
                 }
@@ -449,7 +449,7 @@ namespace gudusoft.gsqlparser
                     Borland.Delphi.Units.System.CurrentException = e;
                     System.Exception _e = e;
                     System.Exception _e_;
-                    _e_ = new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TMssqlDeallocate.IInstanceRegistrator) + " Iterate");
+                    _e_ = new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as TMssqlDeallocate.IInstanceRegistrator) + " Iterate");
                     Borland.Delphi.Units.System.CurrentException = null;
                     throw _e_;
                 }
@@ -698,7 +698,7 @@ namespace gudusoft.gsqlparser
                     Borland.Delphi.Units.System.CurrentException = e;
                     System.Exception _e = e;
                     System.Exception _e_;
-                    _e_ = new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TMssqlRaiserror.IInstanceRegistrator) + " Iterate");
+                    _e_ = new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as TMssqlRaiserror.IInstanceRegistrator) + " Iterate");
                     Borland.Delphi.Units.System.CurrentException = null;
                     throw _e_;
                 }
@@ -752,7 +752,7 @@ namespace gudusoft.gsqlparser
             // The `is` test is also false for a null Owner, so a null Owner takes this branch too.
             if (!((object)this.Owner is TMssqlRaiserror))
             {
-                result = "Owner class should be TMssqlRaiserror, error classtype:" + TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this.Owner) as TLzComponent.vg);
+                result = "Owner class should be TMssqlRaiserror, error classtype:" + TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this.Owner) as TLzComponent.vg);
             }
             else if (this.Owner != null)
             {
@@ -925,7 +925,7 @@ namespace gudusoft.gsqlparser
                     Borland.Delphi.Units.System.CurrentException = e;
                     System.Exception _e = e;
                     System.Exception _e_;
-                    _e_ = new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TMssqlGoTo.IInstanceRegistrator) + " Iterate");
+                    _e_ = new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as TMssqlGoTo.IInstanceRegistrator) + " Iterate");
                     Borland.Delphi.Units.System.CurrentException = null;
                     throw _e_;
                 }

@@ -108,7 +108,7 @@ namespace gudusoft.gsqlparser {
 				{
 					Borland.Delphi.Units.System.CurrentException = e;
 					Borland.Delphi.Units.System.CurrentException = null;
-					throw new System.Exception(String.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(this) as TLzNameList.ClassRef), " Iterate"));
+					throw new System.Exception(String.Concat(TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(this) as TLzNameList.ClassRef), " Iterate"));
 				}
 			}
 			finally

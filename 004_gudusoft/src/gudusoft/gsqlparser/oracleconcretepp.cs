@@ -17,7 +17,7 @@ namespace gudusoft.gsqlparser {
 		// of throwing.
 		if (!(Owner is TPlsqlStatement))
 		{
-			Result = String.Concat("Owner class should be TPlsqlStatement, error classtype:", TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg));
+			Result = String.Concat("Owner class should be TPlsqlStatement, error classtype:", TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg));
 		}
 		else
 		{

@@ -302,7 +302,7 @@ internal class TLzForUpdate : TLz_Node
 				Borland.Delphi.Units.System.CurrentException = lcException;
 				System.Exception E = lcException;
 				Borland.Delphi.Units.System.CurrentException = null;
-                throw new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.fcc(this) as TLzForUpdate.MetaClass) + " Iterate", lcException);
+                throw new System.Exception(TLzComponent.ClassName((object)Borland.Delphi.Units.System.GetMetaClassOf(this) as TLzForUpdate.MetaClass) + " Iterate", lcException);
 			}
 			finally
 			{

@@ -631,7 +631,7 @@ internal class TLzField : TLz_Node
         {
           System.CurrentException = e;
           System.CurrentException = null;
-          throw new Exception(ClassName(System.fcc(this) as Meta) + " Iterate");
+          throw new Exception(ClassName(System.GetMetaClassOf(this) as Meta) + " Iterate");
         }
         finally
         {
@@ -981,7 +981,7 @@ internal class TLzConstraintList : TLz_Node
       {
         System.CurrentException = e;
         System.CurrentException = null;
-        throw new Exception(ClassName(System.fcc(this) as Meta) + " Iterate");
+        throw new Exception(ClassName(System.GetMetaClassOf(this) as Meta) + " Iterate");
       }
       finally
       {

@@ -16,7 +16,7 @@ namespace gudusoft.gsqlparser{
 			result = "";
 			if ( !(( Owner as object ) is TMssqlSet) ) 
 			{
-				result = "Owner class should be TMssqlSet, error classtype:" + TLzComponent.ClassName(( Borland.Delphi.Units.System.fcc(Owner) as object ) as TLzComponent.vg);
+				result = "Owner class should be TMssqlSet, error classtype:" + TLzComponent.ClassName(( Borland.Delphi.Units.System.GetMetaClassOf(Owner) as object ) as TLzComponent.vg);
 				return result;
 			}
 			TMssqlSet oStmt;

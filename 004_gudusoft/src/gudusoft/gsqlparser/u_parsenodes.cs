@@ -101,7 +101,7 @@ namespace gudusoft.gsqlparser {
             // A wrong owner type is reported as returned text rather than thrown, so the caller
             // receives the message as the pretty text.
             if (!(Owner is TUpdateSqlStatement)) {
-                retvalu = "Owner class should be TUpdateSqlStatement, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.fcc(Owner) as TLzComponent.vg) + "";
+                retvalu = "Owner class should be TUpdateSqlStatement, error classtype:" + TLzComponent.ClassName(Borland.Delphi.Units.System.GetMetaClassOf(Owner) as TLzComponent.vg) + "";
                 return retvalu;
             };
             TUpdateSqlStatement usql = (TUpdateSqlStatement)(Owner);

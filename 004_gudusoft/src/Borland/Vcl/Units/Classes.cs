@@ -593,7 +593,7 @@ namespace Borland.Vcl.Units
         }
         public static bool InitComponentRes(string ResName, string BaseName, System.ComponentModel.Component Instance)
         {
-            bool Result = InternalReadComponentRes(ResName, BaseName, TObjectHelper.ClassInfo(SystemUnit.fcc(Instance)).Assembly, ref Instance);
+            bool Result = InternalReadComponentRes(ResName, BaseName, TObjectHelper.ClassInfo(SystemUnit.GetMetaClassOf(Instance)).Assembly, ref Instance);
             return Result;
         }
         public static System.ComponentModel.Component ReadComponentRes(string ResName, System.ComponentModel.Component Instance)
@@ -605,7 +605,7 @@ namespace Borland.Vcl.Units
         {
             Assembly ResourceAssembly;
             if (Instance != null)
-                ResourceAssembly = TObjectHelper.ClassInfo(SystemUnit.fcc(Instance)).Assembly;
+                ResourceAssembly = TObjectHelper.ClassInfo(SystemUnit.GetMetaClassOf(Instance)).Assembly;
             else
                 ResourceAssembly = Assembly.GetEntryAssembly();
             if (InternalReadComponentRes(ResName, BaseName, ResourceAssembly, ref Instance))
@@ -643,7 +643,7 @@ namespace Borland.Vcl.Units
             TStream Stream = new TFileStream(FileName, fmCreate);
             try
             {
-                Stream.WriteComponentRes(TObjectHelper.ClassName(SystemUnit.fcc(Instance)), Instance);
+                Stream.WriteComponentRes(TObjectHelper.ClassName(SystemUnit.GetMetaClassOf(Instance)), Instance);
             }
             finally
             {
@@ -1077,7 +1077,7 @@ namespace Borland.Vcl.Units
         }
         public static bool AncestorIsValid(MarshalByRefObject Ancestor, System.ComponentModel.Component Root, System.ComponentModel.Component RootAncestor)
         {
-            bool Result = Ancestor != null && RootAncestor != null && TObjectHelper.InheritsFrom(SystemUnit.fcc(Root), TObjectHelper.ClassType(RootAncestor));
+            bool Result = Ancestor != null && RootAncestor != null && TObjectHelper.InheritsFrom(SystemUnit.GetMetaClassOf(Root), TObjectHelper.ClassType(RootAncestor));
             return Result;
         }
         internal static bool IsDefaultOrdProp(ref cd a)
@@ -1198,7 +1198,7 @@ namespace Borland.Vcl.Units
             if (a.OnFindMethodName != null)
                 a.OnFindMethodName(a.Writer, Method, ref Result);
             if (string.IsNullOrEmpty(Result))
-                Result = TObjectHelper.MethodName(SystemUnit.fcc(a.LookupRoot), Method.Code);
+                Result = TObjectHelper.MethodName(SystemUnit.GetMetaClassOf(a.LookupRoot), Method.Code);
             return Result;
         }
         internal static bool IsDefaultMethodProp(ref cd a)
@@ -2171,7 +2171,7 @@ namespace Borland.Vcl.Units
                 System.ComponentModel.Component Component = AInstance as System.ComponentModel.Component;
                 ISite Site = Component.Site;
                 // Components whose site is of another kind are not marked as destroying here.
-                if ((Site == null) || TObjectHelper.InheritsFrom(SystemUnit.fcc(Site), TComponentSite.rs.htm))
+                if ((Site == null) || TObjectHelper.InheritsFrom(SystemUnit.GetMetaClassOf(Site), TComponentSite.rs.htm))
                     TComponentHelper.Destroying(Component);
             }
         }
