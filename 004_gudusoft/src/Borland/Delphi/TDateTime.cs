@@ -22,7 +22,7 @@ namespace Borland.Delphi
         static TDateTime()
         {
             // Forces the static constructor of Units.System to run first, because the error
-            // helpers used below (fce, ConvertError, fap) live there.
+            // helpers used below (fce, ConvertError, LoadTypeResString) live there.
             RuntimeHelpers.RunClassConstructor(typeof(Units.System).TypeHandle);
             // MinValue and MaxValue return these bounds, the years 100 through 9999 that
             // TryEncodeDateTime and DecodeDate also accept.
@@ -326,7 +326,7 @@ namespace Borland.Delphi
             if (!TryEncodeDate(AYear, AMonth, ADay, out TDateTime ADate))
             {
                 // ConvertError reports the failure; ADate then still holds its default value.
-                Units.System.ConvertError(Units.System.fap(typeof(Units.System), "Borland.Delphi.System:SDateEncodeError"));
+                Units.System.ConvertError(Units.System.LoadTypeResString(typeof(Units.System), "Borland.Delphi.System:SDateEncodeError"));
             }
             return ADate;
         }
@@ -335,7 +335,7 @@ namespace Borland.Delphi
         {
             if (!TryEncodeTime(AHour, AMinute, ASecond, AMilliSecond, out TDateTime ATime))
             {
-                Units.System.ConvertError(Units.System.fap(typeof(Units.System), "Borland.Delphi.System:STimeEncodeError"));
+                Units.System.ConvertError(Units.System.LoadTypeResString(typeof(Units.System), "Borland.Delphi.System:STimeEncodeError"));
             }
             return ATime;
         }
@@ -344,7 +344,7 @@ namespace Borland.Delphi
         {
             if (!TryEncodeDateTime(AYear, AMonth, ADay, AHour, AMinute, ASecond, AMilliSecond, out TDateTime AValue))
             {
-                Units.System.ConvertError(Units.System.fap(typeof(Units.System), "Borland.Delphi.System:SDateTimeEncodeError"));
+                Units.System.ConvertError(Units.System.LoadTypeResString(typeof(Units.System), "Borland.Delphi.System:SDateTimeEncodeError"));
             }
             return AValue;
         }
@@ -713,7 +713,7 @@ namespace Borland.Delphi
                 catch (Exception ex2)
                 {
                     Units.System.CurrentException = ex2;
-                    Units.System.ConvertError(Units.System.fap(typeof(Units.System), "Borland.Delphi.System:SObjectToDateError"));
+                    Units.System.ConvertError(Units.System.LoadTypeResString(typeof(Units.System), "Borland.Delphi.System:SObjectToDateError"));
                     result = 0;
                     Units.System.CurrentException = null;
                 }

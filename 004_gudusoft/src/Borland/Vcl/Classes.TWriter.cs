@@ -901,7 +901,7 @@ namespace Borland.Vcl
     public void WriteVariant([In, Variant] object Value)
     {
       if (Borland.Vcl.Units.Variants.VarIsArray(Value))
-        throw new EWriteError(Borland.Delphi.Units.System.fap(typeof (Borland.Vcl.Units.RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+        throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof (Borland.Vcl.Units.RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
       switch (Borland.Vcl.Units.Variants.VarType(Value) & 0xFFF)
       {
         case 0:

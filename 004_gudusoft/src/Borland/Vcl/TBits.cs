@@ -27,7 +27,7 @@ namespace Borland.Vcl
     /// </summary>
     internal void Error()
     {
-      throw new EBitsError(Borland.Delphi.Units.System.fap(typeof(Units.RTLConsts), "Borland.Vcl.RTLConsts:SBitsIndexError"));
+      throw new EBitsError(Borland.Delphi.Units.System.LoadTypeResString(typeof(Units.RTLConsts), "Borland.Vcl.RTLConsts:SBitsIndexError"));
     }
 
     internal void SetSize(int Value)

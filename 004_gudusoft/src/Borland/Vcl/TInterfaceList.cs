@@ -37,7 +37,7 @@ namespace Borland.Vcl
         // The index must be in the range 0 to Count-1. Outside that range an index error is
         // raised, carrying the bad index.
         if (Index < 0 || Index >= List.Count)
-          TList.Error((object) Borland.Delphi.Units.System.GetMetaClassOf((object) List) as TList.rj, Borland.Delphi.Units.System.fap(typeof (Units.RTLConsts), "Borland.Vcl.RTLConsts:SListIndexError"), Index);
+          TList.Error((object) Borland.Delphi.Units.System.GetMetaClassOf((object) List) as TList.rj, Borland.Delphi.Units.System.LoadTypeResString(typeof (Units.RTLConsts), "Borland.Vcl.RTLConsts:SListIndexError"), Index);
         return (object) List.List[Index];
       }
       finally
@@ -98,7 +98,7 @@ namespace Borland.Vcl
       try
       {
         if (Index < 0 || Index >= List.Count)
-          TList.Error((object) Borland.Delphi.Units.System.GetMetaClassOf((object) List) as TList.rj, Borland.Delphi.Units.System.fap(typeof (Units.RTLConsts), "Borland.Vcl.RTLConsts:SListIndexError"), Index);
+          TList.Error((object) Borland.Delphi.Units.System.GetMetaClassOf((object) List) as TList.rj, Borland.Delphi.Units.System.LoadTypeResString(typeof (Units.RTLConsts), "Borland.Vcl.RTLConsts:SListIndexError"), Index);
         List.List[Index] = Item;
       }
       finally

@@ -1095,14 +1095,14 @@ namespace Borland.Vcl {
             // other shortfall throws.
             if (((Count != 0)
                         && (this.Read(ref Buffer, Count) != Count))) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
         public void ReadBuffer(
             ref byte Buffer) {
             if ((this.Read(ref Buffer) != 1)) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
@@ -1111,14 +1111,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Read(ref Buffer, Count) != Count))) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
         public void ReadBuffer(
             ref bool Buffer) {
             if ((this.Read(ref Buffer) != 1)) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
@@ -1127,7 +1127,7 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Read(ref Buffer, Count) != Count))) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
@@ -1136,7 +1136,7 @@ namespace Borland.Vcl {
             // The one-argument forms demand the full width of the type and throw EReadError
             // otherwise, including at end of stream.
             if ((this.Read(ref Buffer) != 2)) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
@@ -1145,14 +1145,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Read(ref Buffer, Count) != Count))) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
         public void ReadBuffer(
             ref Borland.Delphi.AnsiChar Buffer) {
             if ((this.Read(ref Buffer) != 1)) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
@@ -1161,14 +1161,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Read(ref Buffer, Count) != Count))) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
         public void ReadBuffer(
             ref sbyte Buffer) {
             if ((this.Read(ref Buffer) != 1)) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
@@ -1177,14 +1177,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Read(ref Buffer, Count) != Count))) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
         public void ReadBuffer(
             ref short Buffer) {
             if ((this.Read(ref Buffer) != 2)) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
@@ -1193,14 +1193,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Read(ref Buffer, Count) != Count))) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
         public void ReadBuffer(
             ref ushort Buffer) {
             if ((this.Read(ref Buffer) != 2)) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
@@ -1209,14 +1209,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Read(ref Buffer, Count) != Count))) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
         public void ReadBuffer(
             ref int Buffer) {
             if ((this.Read(ref Buffer) != 4)) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
@@ -1225,14 +1225,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Read(ref Buffer, Count) != Count))) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
         public void ReadBuffer(
             ref uint Buffer) {
             if ((this.Read(ref Buffer) != 4)) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
@@ -1241,14 +1241,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Read(ref Buffer, Count) != Count))) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
         public void ReadBuffer(
             ref long Buffer) {
             if ((this.Read(ref Buffer) != 8)) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
@@ -1257,14 +1257,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Read(ref Buffer, Count) != Count))) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
         public void ReadBuffer(
             ref ulong Buffer) {
             if ((this.Read(ref Buffer) != 8)) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
@@ -1273,14 +1273,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Read(ref Buffer, Count) != Count))) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
         public void ReadBuffer(
             ref float Buffer) {
             if ((this.Read(ref Buffer) != 4)) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
@@ -1289,14 +1289,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Read(ref Buffer, Count) != Count))) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
         public void ReadBuffer(
             ref double Buffer) {
             if ((this.Read(ref Buffer) != 8)) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
@@ -1305,21 +1305,21 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Read(ref Buffer, Count) != Count))) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
         public void ReadBufferExtended([Extended] ref double Buffer) {
             // A plain extended read must return all 10 bytes.
             if ((this.ReadExtended(ref Buffer) != 10)) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
         public void ReadBufferExtended([Extended] ref double Buffer, int Count) {
             if (((Count != 0)
                         && (this.ReadExtended(ref Buffer, Count) != Count))) {
-                throw new EReadError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
+                throw new EReadError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadError"));
             }
         }
 
@@ -1330,14 +1330,14 @@ namespace Borland.Vcl {
             // overloads add the two together.
             if (((Count != 0)
                         && (this.Write(Buffer, Count) != Count))) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
         public void WriteBuffer(
             [In] byte Buffer) {
             if ((this.Write(Buffer) != 1)) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
@@ -1346,14 +1346,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Write(Buffer, Count) != Count))) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
         public void WriteBuffer(
             [In] bool Buffer) {
             if ((this.Write(Buffer) != 1)) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
@@ -1362,14 +1362,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Write(Buffer, Count) != Count))) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
         public void WriteBuffer(
             [In] char Buffer) {
             if ((this.Write(Buffer) != 2)) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
@@ -1378,14 +1378,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Write(Buffer, Count) != Count))) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
         public void WriteBuffer(
             [In] Borland.Delphi.AnsiChar Buffer) {
             if ((this.Write(Buffer) != 1)) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
@@ -1394,14 +1394,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Write(Buffer, Count) != Count))) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
         public void WriteBuffer(
             [In] sbyte Buffer) {
             if ((this.Write(Buffer) != 1)) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
@@ -1410,14 +1410,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Write(Buffer, Count) != Count))) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
         public void WriteBuffer(
             [In] short Buffer) {
             if ((this.Write(Buffer) != 2)) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
@@ -1426,14 +1426,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Write(Buffer, Count) != Count))) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
         public void WriteBuffer(
             [In] ushort Buffer) {
             if ((this.Write(Buffer) != 2)) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
@@ -1442,7 +1442,7 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Write(Buffer, Count) != Count))) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
@@ -1451,7 +1451,7 @@ namespace Borland.Vcl {
             // Goes through the Count overload with 4 so the write is the explicit little-endian
             // one; any shortfall throws.
             if ((this.Write(Buffer, 4) != 4)) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
@@ -1460,14 +1460,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Write(Buffer, Count) != Count))) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
         public void WriteBuffer(
             [In] uint Buffer) {
             if ((this.Write(Buffer) != 4)) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
@@ -1476,14 +1476,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Write(Buffer, Count) != Count))) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
         public void WriteBuffer(
             [In] long Buffer) {
             if ((this.Write(Buffer) != 8)) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
@@ -1492,14 +1492,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Write(Buffer, Count) != Count))) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
         public void WriteBuffer(
             [In] ulong Buffer) {
             if ((this.Write(Buffer) != 8)) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
@@ -1508,14 +1508,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Write(Buffer, Count) != Count))) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
         public void WriteBuffer(
             [In] float Buffer) {
             if ((this.Write(Buffer) != 4)) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
@@ -1524,14 +1524,14 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Write(Buffer, Count) != Count))) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
         public void WriteBuffer(
             [In] double Buffer) {
             if ((this.Write(Buffer) != 8)) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
@@ -1540,20 +1540,20 @@ namespace Borland.Vcl {
             int Count) {
             if (((Count != 0)
                         && (this.Write(Buffer, Count) != Count))) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
         public void WriteBufferExtended([In, Extended] double Buffer) {
             if ((this.WriteExtended(Buffer) != 10)) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
         public void WriteBufferExtended([In, Extended] double Buffer, int Count) {
             if (((Count != 0)
                         && (this.WriteExtended(Buffer, Count) != Count))) {
-                throw new EWriteError(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
+                throw new EWriteError(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SWriteError"));
             }
         }
 
@@ -1790,7 +1790,7 @@ namespace Borland.Vcl {
             if (((Prefix[0] != 255)
                         || ((Prefix[1] != 10)
                                     || (Prefix[2] != 0)))) {
-                throw new EInvalidImage(Borland.Delphi.Units.System.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidImage"));
+                throw new EInvalidImage(Borland.Delphi.Units.System.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidImage"));
             }
             // Scans for the zero that ends the name. Prefix was cleared to zeros and is 80 bytes
             // long, so a stream with no zero in bytes 3..78 still stops at index 79.

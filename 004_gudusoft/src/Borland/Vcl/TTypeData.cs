@@ -52,7 +52,7 @@ internal partial class TTypeData
 	/// </summary>
 	internal void InvalidTypeInfoError()
 	{
-		throw new EPropertyTypeInfoError(Borland.Delphi.Units.System.fap(typeof(Borland.Vcl.Units.RTLConsts), "Borland.Vcl.RTLConsts:SInvalidTypeInfoType"));
+		throw new EPropertyTypeInfoError(Borland.Delphi.Units.System.LoadTypeResString(typeof(Borland.Vcl.Units.RTLConsts), "Borland.Vcl.RTLConsts:SInvalidTypeInfoType"));
 	}
 	
 	/// <summary>
@@ -61,7 +61,7 @@ internal partial class TTypeData
 	/// </summary>
 	internal void InvalidIndexError(int Index)
 	{
-		throw EPropertyError.CreateFmt(EPropertyTypeInfoIndexError.MetaEPropertyTypeInfoIndexError.Instance, Borland.Delphi.Units.System.fap(typeof(Borland.Vcl.Units.RTLConsts), "Borland.Vcl.RTLConsts:SListIndexError"), new object[] {
+		throw EPropertyError.CreateFmt(EPropertyTypeInfoIndexError.MetaEPropertyTypeInfoIndexError.Instance, Borland.Delphi.Units.System.LoadTypeResString(typeof(Borland.Vcl.Units.RTLConsts), "Borland.Vcl.RTLConsts:SListIndexError"), new object[] {
 				Index	}
 		);
 	}

@@ -14,7 +14,7 @@ namespace Borland.Vcl
 		public static void VarTypeCastError([In] int ASourceType, [In] int ADestType)
 		{
 			EVariantTypeCastError.qf errorClass = EVariantTypeCastError.qf.hsa;
-			string fmt = Borland.Delphi.Units.System.fap(typeof(SysConst), "Borland.Vcl.SysConst:SVariantTypeCastTo");
+			string fmt = Borland.Delphi.Units.System.LoadTypeResString(typeof(SysConst), "Borland.Vcl.SysConst:SVariantTypeCastTo");
 			object[] args = new object[2] { VarTypeAsText(ASourceType), VarTypeAsText(ADestType) };
 			throw EVariantError.CreateFmt(errorClass, fmt, args);
 		}
@@ -23,7 +23,7 @@ namespace Borland.Vcl
 		public static void VarTypeNullCastError([In] int ASourceType)
 		{
 			EVariantTypeNullCastError.qg errorClass = EVariantTypeNullCastError.qg.hsb;
-			string fmt = Borland.Delphi.Units.System.fap(typeof(SysConst), "Borland.Vcl.SysConst:SVariantTypeCastTo");
+			string fmt = Borland.Delphi.Units.System.LoadTypeResString(typeof(SysConst), "Borland.Vcl.SysConst:SVariantTypeCastTo");
 			object[] args = new object[2] { VarTypeAsText(ASourceType), VarTypeAsText(1) };
 			throw EVariantError.CreateFmt(errorClass, fmt, args);
 		}
@@ -32,7 +32,7 @@ namespace Borland.Vcl
 		public static void VarTypeCastOverflowError([In] int ASourceType)
 		{
 			EVariantTypeCastOverflowError.qh errorClass = EVariantTypeCastOverflowError.qh.hsc;
-			string fmt = Borland.Delphi.Units.System.fap(typeof(SysConst), "Borland.Vcl.SysConst:SVarTypeConvertOverflow1");
+			string fmt = Borland.Delphi.Units.System.LoadTypeResString(typeof(SysConst), "Borland.Vcl.SysConst:SVarTypeConvertOverflow1");
 			object[] args = new object[1] { VarTypeAsText(ASourceType) };
 			throw EVariantError.CreateFmt(errorClass, fmt, args);
 		}
@@ -41,7 +41,7 @@ namespace Borland.Vcl
 		public static void VarTypeCastOverflowError([In] int ASourceType, [In] int ADestType)
 		{
 			EVariantTypeCastOverflowError.qh errorClass = EVariantTypeCastOverflowError.qh.hsc;
-			string fmt = Borland.Delphi.Units.System.fap(typeof(SysConst), "Borland.Vcl.SysConst:SVarTypeConvertOverflow2");
+			string fmt = Borland.Delphi.Units.System.LoadTypeResString(typeof(SysConst), "Borland.Vcl.SysConst:SVarTypeConvertOverflow2");
 			object[] args = new object[2] { VarTypeAsText(ASourceType), VarTypeAsText(ADestType) };
 			throw EVariantError.CreateFmt(errorClass, fmt, args);
 		}
@@ -49,43 +49,43 @@ namespace Borland.Vcl
 		[TMethod(38u)]
 		public static void VarIsEmptyError()
 		{
-			throw new EVariantIsEmptyError(Borland.Delphi.Units.System.fap(typeof(SysConst), "Borland.Vcl.SysConst:SVarIsEmpty"));
+			throw new EVariantIsEmptyError(Borland.Delphi.Units.System.LoadTypeResString(typeof(SysConst), "Borland.Vcl.SysConst:SVarIsEmpty"));
 		}
 
 		[TMethod(38u)]
 		public static void VarNotAnArrayError()
 		{
-			throw new EVariantNotAnArrayError(Borland.Delphi.Units.System.fap(typeof(SysConst), "Borland.Vcl.SysConst:SVarInvalid"));
+			throw new EVariantNotAnArrayError(Borland.Delphi.Units.System.LoadTypeResString(typeof(SysConst), "Borland.Vcl.SysConst:SVarInvalid"));
 		}
 
 		[TMethod(38u)]
 		public static void VarIsAnArrayError()
 		{
-			throw new EVariantIsAnArrayError(Borland.Delphi.Units.System.fap(typeof(SysConst), "Borland.Vcl.SysConst:SVarInvalid"));
+			throw new EVariantIsAnArrayError(Borland.Delphi.Units.System.LoadTypeResString(typeof(SysConst), "Borland.Vcl.SysConst:SVarInvalid"));
 		}
 
 		[TMethod(38u)]
 		public static void VarArrayCreateIllegalBoundsError()
 		{
-			throw new EVariantArrayCreateError(Borland.Delphi.Units.System.fap(typeof(SysConst), "Borland.Vcl.SysConst:SVariantArrayCreateErrorIllegalBounds"));
+			throw new EVariantArrayCreateError(Borland.Delphi.Units.System.LoadTypeResString(typeof(SysConst), "Borland.Vcl.SysConst:SVariantArrayCreateErrorIllegalBounds"));
 		}
 
 		[TMethod(38u)]
 		public static void VarArrayInvalidDimError(int Dim)
 		{
-			throw EVariantError.CreateFmt(EVariantArrayInvalidDim.qn.hsi, Borland.Delphi.Units.System.fap(typeof(SysConst), "Borland.Vcl.SysConst:SVariantArrayInvalidDim"), new object[1] { Dim });
+			throw EVariantError.CreateFmt(EVariantArrayInvalidDim.qn.hsi, Borland.Delphi.Units.System.LoadTypeResString(typeof(SysConst), "Borland.Vcl.SysConst:SVariantArrayInvalidDim"), new object[1] { Dim });
 		}
 
 		[TMethod(38u)]
 		public static void VarTooManyCustomTypesError()
 		{
-			throw new EVariantTooManyCustomTypes(Borland.Delphi.Units.System.fap(typeof(SysConst), "Borland.Vcl.SysConst:SVarTypeTooManyCustomTypes"));
+			throw new EVariantTooManyCustomTypes(Borland.Delphi.Units.System.LoadTypeResString(typeof(SysConst), "Borland.Vcl.SysConst:SVarTypeTooManyCustomTypes"));
 		}
 
 		[TMethod(38u)]
 		public static void VarDivideByZeroError()
 		{
-			throw new DivideByZeroException(Borland.Delphi.Units.System.fap(typeof(SysConst), "Borland.Vcl.SysConst:SDivByZero"));
+			throw new DivideByZeroException(Borland.Delphi.Units.System.LoadTypeResString(typeof(SysConst), "Borland.Vcl.SysConst:SDivByZero"));
 		}
 
 		[TMethod(38u)]

@@ -107,7 +107,7 @@ namespace Borland.Vcl.Units
         {
             throw EStreamError.CreateFmt(
                 EClassNotFound.so.hue,
-                SystemUnit.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SClassNotFound"),
+                SystemUnit.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SClassNotFound"),
                 [ClassName]
             );
         }
@@ -284,14 +284,14 @@ namespace Borland.Vcl.Units
             if (RegisterComponentsProc != null)
                 RegisterComponentsProc(Page, ComponentClasses);
             else
-                throw new EComponentError(SystemUnit.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SRegisterError"));
+                throw new EComponentError(SystemUnit.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SRegisterError"));
         }
         public static void RegisterNoIcon(params ap[] ComponentClasses)
         {
             if (RegisterNoIconProc != null)
                 RegisterNoIconProc(ComponentClasses);
             else
-                throw new EComponentError(SystemUnit.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SRegisterError"));
+                throw new EComponentError(SystemUnit.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SRegisterError"));
         }
         public static void RegisterIntegerConsts(Type AIntegerType, TIdentToInt AIdentToInt, TIntToIdent AIntToIdent)
         {
@@ -612,7 +612,7 @@ namespace Borland.Vcl.Units
                 return Instance;
             else
             {
-                throw EResNotFound.CreateFmt(EResNotFound.ta.hup, SystemUnit.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SResNotFound"), [ResName]);
+                throw EResNotFound.CreateFmt(EResNotFound.ta.hup, SystemUnit.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SResNotFound"), [ResName]);
             }
         }
         public static System.ComponentModel.Component ReadComponentResEx(int HInstance, string ResName)
@@ -623,7 +623,7 @@ namespace Borland.Vcl.Units
                 return Result;
             else
             {
-                throw EResNotFound.CreateFmt(EResNotFound.ta.hup, SystemUnit.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SResNotFound"), [ResName]);
+                throw EResNotFound.CreateFmt(EResNotFound.ta.hup, SystemUnit.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SResNotFound"), [ResName]);
             }
         }
         public static System.ComponentModel.Component ReadComponentResFile(string FileName, System.ComponentModel.Component Instance)
@@ -1047,11 +1047,11 @@ namespace Borland.Vcl.Units
         }
         internal static void PropValueError()
         {
-            ReadError(SystemUnit.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidPropertyValue"));
+            ReadError(SystemUnit.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidPropertyValue"));
         }
         internal static void PropertyNotFound(string Name)
         {
-            throw EStreamError.CreateFmt(EReadError.rz.hts, SystemUnit.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownProperty"), [Name]);
+            throw EStreamError.CreateFmt(EReadError.rz.hts, SystemUnit.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownProperty"), [Name]);
         }
         internal static void RemoveGlobalFixup(br Fixup)
         {
@@ -1591,7 +1591,7 @@ namespace Borland.Vcl.Units
                         // which names it as object.property.
                         int ErrorVal = (sbyte)a.Reader.NextValue();
                         EReadError.rz e = EReadError.rz.hts;
-                        string msg = SystemUnit.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SPropertyException");
+                        string msg = SystemUnit.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SPropertyException");
                         object[] v = [a.ObjectName, TypInfo.DotSep, a.PropName, Convert.ToString(ErrorVal)];
                         throw EStreamError.CreateFmt(e, msg, v);
                     }
@@ -1825,7 +1825,7 @@ namespace Borland.Vcl.Units
                     a.Writer.WriteBinary(new TStreamProc(a.Parser.HexToBinary));
                     break;
                 default:
-                    a.Parser.Error(SystemUnit.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidProperty"));
+                    a.Parser.Error(SystemUnit.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidProperty"));
                     break;
             }
             // Each branch leaves the parser on the value's last token, such as ')', '>', ']' or
@@ -1925,7 +1925,7 @@ namespace Borland.Vcl.Units
         {
             byte[] a = new byte[Len];
             Stream.Read(ref a, (int)Len);
-            throw EParserError.CreateFmt(EParserError.tf.hus, SystemUnit.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SComponentNameTooLong"), [SystemUnit.StringOf(a)]);
+            throw EParserError.CreateFmt(EParserError.tf.hus, SystemUnit.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SComponentNameTooLong"), [SystemUnit.StringOf(a)]);
         }
         public static void ObjectTextToResource(TStream Input, TStream Output)
         {
@@ -2043,7 +2043,7 @@ namespace Borland.Vcl.Units
             // Queued work must run on the main thread, so any other caller is rejected before the
             // event or the list is touched.
             if (!object.Equals(System.Threading.Thread.CurrentThread, SystemUnit.MainThread()))
-                throw new EThread(SystemUnit.fap(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SCheckSynchronizeError"));
+                throw new EThread(SystemUnit.LoadTypeResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SCheckSynchronizeError"));
             // With a positive timeout the call blocks until a producer signals or time runs out,
             // and the event is reset only if it was signalled. With zero it resets without waiting
             // and just drains whatever is pending.
