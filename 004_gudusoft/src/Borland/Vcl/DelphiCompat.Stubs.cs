@@ -267,7 +267,7 @@ namespace Borland.Vcl
                             int separator = Borland.Delphi.Units.System.Pos("=", line);
                             if (separator > 1)
                             {
-                                Strings.Add(Borland.Delphi.Units.System.fdx(line, 1, separator - 1));
+                                Strings.Add(Borland.Delphi.Units.System.CopyString(line, 1, separator - 1));
                             }
                             i += 1;
                         }
@@ -319,7 +319,7 @@ namespace Borland.Vcl
                     // For "Port=80" with Ident "Port" that is 6, the first character after '=', so
                     // the value is "80". A key that is present with an empty value returns "", not
                     // Default.
-                    return Borland.Delphi.Units.System.fdx(section.get_Strings(index), (Ident?.Length ?? 0) + 2, int.MaxValue);
+                    return Borland.Delphi.Units.System.CopyString(section.get_Strings(index), (Ident?.Length ?? 0) + 2, int.MaxValue);
                 }
             }
 
@@ -359,7 +359,7 @@ namespace Borland.Vcl
                             // This takes the header from its second character. For "[Main]" it
                             // gives "Main]" (length 5), so nameLength is 4 and Substring(0, 4)
                             // leaves "Main".
-                            line = Borland.Delphi.Units.System.fdx(line, 2, (line?.Length ?? 0));
+                            line = Borland.Delphi.Units.System.CopyString(line, 2, (line?.Length ?? 0));
                             int nameLength = (line?.Length ?? 0) - 1;
                             if (line == null)
                             {
@@ -386,7 +386,7 @@ namespace Borland.Vcl
                             {
                                 // Whitespace is trimmed on both sides of the first '=', so "a = b"
                                 // is stored as "a=b". Later '=' characters stay in the value.
-                                section.Add(Borland.Vcl.Units.SysUtils.Trim(Borland.Delphi.Units.System.fdx(line, 1, separator - 1)) + "=" + Borland.Vcl.Units.SysUtils.Trim(Borland.Delphi.Units.System.fdx(line, separator + 1, int.MaxValue)));
+                                section.Add(Borland.Vcl.Units.SysUtils.Trim(Borland.Delphi.Units.System.CopyString(line, 1, separator - 1)) + "=" + Borland.Vcl.Units.SysUtils.Trim(Borland.Delphi.Units.System.CopyString(line, separator + 1, int.MaxValue)));
                             }
                             else
                             {

@@ -1765,7 +1765,7 @@ namespace gudusoft.gsqlparser {
                             // token that is only the delimiter becomes the statement's terminator.
                             if ((tokenText?.Length ?? 0) > 1) {
                                 string tmpstr = 
-                                    DelphiSystem.fdx(tokenText, 1, tokenText.Length - 1);
+                                    DelphiSystem.CopyString(tokenText, 1, tokenText.Length - 1);
                                 if (TLzLexerdb2.IsKeyword(
                                     TLzLexerdb2.arm.ism, 
                                     tmpstr, 
@@ -1890,7 +1890,7 @@ namespace gudusoft.gsqlparser {
                         if (gotch == this.CurDelimiterChar) {
                             if ((tokenText?.Length ?? 0) > 1) {
                                 string tmpstr = 
-                                    DelphiSystem.fdx(tokenText, 1, tokenText.Length - 1);
+                                    DelphiSystem.CopyString(tokenText, 1, tokenText.Length - 1);
                                 if (TLzLexerMySQL.IsKeyword(
                                     TLzLexerMySQL.afp.igq, 
                                     tmpstr, 
@@ -2647,7 +2647,7 @@ namespace gudusoft.gsqlparser {
                         && this.DbVendor == TDbVendor.DbVGeneric) {
                         string x = a_pst.AsText;
                         // Drops the first and last character. For example, "[int]" gives "int".
-                        string ObjName = DelphiSystem.fdx(x, 2, (x?.Length ?? 0) - 2);
+                        string ObjName = DelphiSystem.CopyString(x, 2, (x?.Length ?? 0) - 2);
                         TLzLexerMssql.IsKeyword(
                             (object)DelphiSystem.GetMetaClassOf((object)this.Lexer as TLzLexerMssql) as TLzLexerMssql.aqu, 
                             ObjName, 
@@ -3244,10 +3244,10 @@ namespace gudusoft.gsqlparser {
                         else if (IsHtmlLineBreakStart(this.FFormattedSqlText.get_Strings(line))) {
                             // the line begins with <br>
                             lineText = this.FFormattedSqlText.get_Strings(line);
-                            tmptxtsql = DelphiSystem.fdx(lineText, 1, 4);
+                            tmptxtsql = DelphiSystem.CopyString(lineText, 1, 4);
                             this.FFormattedSqlText.set_Strings(line, 
                                 tmptxtsql + leftmagin + linenumberstr + rightmagin 
-                                    + DelphiSystem.fdx(lineText, 5, (lineText?.Length ?? 0) - 5 + 1));
+                                    + DelphiSystem.CopyString(lineText, 5, (lineText?.Length ?? 0) - 5 + 1));
                         }
                     }
                     else if (IsFmtInSet((uint)lzbasetype.OutputRTFSet, pouttype)) {
@@ -3263,19 +3263,19 @@ namespace gudusoft.gsqlparser {
                             + lzbasetype.gFmtOpt.HighlightingElements[1].GetRTFEnd(pouttype);
                         if (IsRtfParagraphStart(this.FFormattedSqlText.get_Strings(line))) {
                             lineText = this.FFormattedSqlText.get_Strings(line);
-                            tmptxtsql = DelphiSystem.fdx(lineText, 1, 34);
+                            tmptxtsql = DelphiSystem.CopyString(lineText, 1, 34);
                             this.FFormattedSqlText.set_Strings(line, 
                                 tmptxtsql + leftmagin + linenumberstr + rightmagin 
-                                    + DelphiSystem.fdx(lineText, 35, (lineText?.Length ?? 0) - 35 + 1));
+                                    + DelphiSystem.CopyString(lineText, 35, (lineText?.Length ?? 0) - 35 + 1));
                             colortemp++;
                         }
                         else if (IsRtfLineStart(this.FFormattedSqlText.get_Strings(line))) {
                             // the line begins with \line
                             lineText = this.FFormattedSqlText.get_Strings(line);
-                            tmptxtsql = DelphiSystem.fdx(lineText, 1, 6);
+                            tmptxtsql = DelphiSystem.CopyString(lineText, 1, 6);
                             this.FFormattedSqlText.set_Strings(line, 
                                 tmptxtsql + leftmagin + linenumberstr + rightmagin 
-                                    + DelphiSystem.fdx(lineText, 7, (lineText?.Length ?? 0) - 7 + 1));
+                                    + DelphiSystem.CopyString(lineText, 7, (lineText?.Length ?? 0) - 7 + 1));
                             colortemp++;
                         }
                     }

@@ -477,7 +477,7 @@ namespace gudusoft.gsqlparser {
         private static string CopyInner(string pStr) {
             // The call starts at position 2 and passes a count two less than the string's length.
             // A null string counts as length 0, so the count passed is -2.
-            string Result = Borland.Delphi.Units.System.fdx(pStr, 2, (pStr == null ? 0 : pStr.Length) - 2);
+            string Result = Borland.Delphi.Units.System.CopyString(pStr, 2, (pStr == null ? 0 : pStr.Length) - 2);
             return Result;
         }
 
@@ -485,7 +485,7 @@ namespace gudusoft.gsqlparser {
         /// Same expression as CopyInner, so the two return the same result for every input.
         /// </summary>
         private static string CopyInnerText(string pStr) {
-            string Result = Borland.Delphi.Units.System.fdx(pStr, 2, (pStr == null ? 0 : pStr.Length) - 2);
+            string Result = Borland.Delphi.Units.System.CopyString(pStr, 2, (pStr == null ? 0 : pStr.Length) - 2);
             return Result;
         }
 

@@ -51,7 +51,7 @@ namespace gudusoft.gsqlparser
     {
       {
         literallen += yleng;
-        literalbuf.Append(Borland.Delphi.Units.System.fdx(ytext,1,yleng));
+        literalbuf.Append(Borland.Delphi.Units.System.CopyString(ytext,1,yleng));
       }
     }
     protected internal new void addlitchar (char ychar) 
@@ -741,7 +741,7 @@ namespace gudusoft.gsqlparser
               if (yylvalStr[nchars - 1] == '\r')
               {
                 yyless(nchars - 1) ;
-                yylvalStr = Borland.Delphi.Units.System.fdx(yylvalStr,1,nchars - 1);
+                yylvalStr = Borland.Delphi.Units.System.CopyString(yylvalStr,1,nchars - 1);
               }
               start(2) ;
               addlit(yylvalStr, nchars - 1) ;
@@ -819,7 +819,7 @@ namespace gudusoft.gsqlparser
               if (yylvalStr[nchars - 1] == '\r')
               {
                 yyless(nchars - 1) ;
-                yylvalStr = Borland.Delphi.Units.System.fdx(yylvalStr,1,nchars - 1);
+                yylvalStr = Borland.Delphi.Units.System.CopyString(yylvalStr,1,nchars - 1);
               }
               start(2) ;
               addlit(yylvalStr, nchars - 1) ;
@@ -875,7 +875,7 @@ namespace gudusoft.gsqlparser
               if (yylvalStr[nchars - 1] == '\r')
               {
                 yyless(nchars - 1) ;
-                yylvalStr = Borland.Delphi.Units.System.fdx(yylvalStr,1,nchars - 1);
+                yylvalStr = Borland.Delphi.Units.System.CopyString(yylvalStr,1,nchars - 1);
               }
               start(2) ;
               addlit(yylvalStr, nchars - 1) ;
@@ -987,7 +987,7 @@ namespace gudusoft.gsqlparser
             if (nchars < yyTextLen)
             {
               yyless(nchars) ;
-              yylvalStr = Borland.Delphi.Units.System.fdx(yylvalStr,1,nchars);
+              yylvalStr = Borland.Delphi.Units.System.CopyString(yylvalStr,1,nchars);
             }
             // A single character that is a self char or '@' is returned as its own character code,
             // not as a multi-char operator.
@@ -1008,7 +1008,7 @@ namespace gudusoft.gsqlparser
                 if (yylvalStr[nchars - 1] == ':')
                 {
                   yyless(nchars - 1) ;
-                  yylvalStr = Borland.Delphi.Units.System.fdx(yylvalStr,1,nchars - 1);
+                  yylvalStr = Borland.Delphi.Units.System.CopyString(yylvalStr,1,nchars - 1);
                   if (nchars == 2)
                   {
                     returnc(yylvalStr[1 - 1]) ;
@@ -1028,7 +1028,7 @@ namespace gudusoft.gsqlparser
                 if (yylvalStr[nchars - 1] == '@')
                 {
                   yyless(nchars - 1) ;
-                  yylvalStr = Borland.Delphi.Units.System.fdx(yylvalStr,1,nchars - 1);
+                  yylvalStr = Borland.Delphi.Units.System.CopyString(yylvalStr,1,nchars - 1);
                   if (nchars == 2)
                   {
                     returnc(yylvalStr[1 - 1]) ;
@@ -1055,7 +1055,7 @@ namespace gudusoft.gsqlparser
             if ((nchars > 2) && yylvalStr[1 - 1] == '|' && yylvalStr[2 - 1] == '|')
             {
               yyless(2) ;
-              yylvalStr = Borland.Delphi.Units.System.fdx(yylvalStr,1,2);
+              yylvalStr = Borland.Delphi.Units.System.CopyString(yylvalStr,1,2);
               returni(265) ;
             }
             else
@@ -1095,7 +1095,7 @@ namespace gudusoft.gsqlparser
             if (dummych1 == '.')
             {
               yyless(nchars - 1) ;
-              yylvalStr = Borland.Delphi.Units.System.fdx(yylvalStr,1,nchars - 1);
+              yylvalStr = Borland.Delphi.Units.System.CopyString(yylvalStr,1,nchars - 1);
               returni(263) ;
             }
             else

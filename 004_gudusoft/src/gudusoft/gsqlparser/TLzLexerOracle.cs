@@ -96,7 +96,7 @@ namespace gudusoft.gsqlparser
         protected internal void addlit(string ytext, int yleng)
         {
             literallen = literallen + yleng;
-            literalbuf.Append(Borland.Delphi.Units.System.fdx(ytext, 1, yleng));
+            literalbuf.Append(Borland.Delphi.Units.System.CopyString(ytext, 1, yleng));
         }
 
         protected internal void addlitchar(char ychar)
@@ -757,7 +757,7 @@ namespace gudusoft.gsqlparser
                                 if (yylvalStr[nchars - 1] == '\r')
                                 {
                                     yyless((nchars - 1));
-                                    yylvalStr = Borland.Delphi.Units.System.fdx(yylvalStr, 1, (nchars - 1));
+                                    yylvalStr = Borland.Delphi.Units.System.CopyString(yylvalStr, 1, (nchars - 1));
                                 }
 
                                 start(2);
@@ -863,7 +863,7 @@ namespace gudusoft.gsqlparser
                                 if (yylvalStr[nchars - 1] == '\r')
                                 {
                                     yyless((nchars - 1));
-                                    yylvalStr = Borland.Delphi.Units.System.fdx(yylvalStr, 1, (nchars - 1));
+                                    yylvalStr = Borland.Delphi.Units.System.CopyString(yylvalStr, 1, (nchars - 1));
 
                                 }
 
@@ -1013,7 +1013,7 @@ namespace gudusoft.gsqlparser
                             if (nchars < yyTextLen)
                             {
                                 yyless(nchars);
-                                yylvalStr = Borland.Delphi.Units.System.fdx(yylvalStr, 1, nchars);
+                                yylvalStr = Borland.Delphi.Units.System.CopyString(yylvalStr, 1, nchars);
                             }
 
                             // After trimming, a one-character run that is a self-char or '@' is
@@ -1043,7 +1043,7 @@ namespace gudusoft.gsqlparser
                                         if (yylvalStr[nchars - 1] == '.' || yylvalStr[nchars - 1] == ':')
                                         {
                                             yyless((nchars - 1));
-                                            yylvalStr = Borland.Delphi.Units.System.fdx(yylvalStr, 1, nchars - 1);
+                                            yylvalStr = Borland.Delphi.Units.System.CopyString(yylvalStr, 1, nchars - 1);
                                             if (nchars == 2)
                                             {
                                                 returnc(yylvalStr[0]);
@@ -1067,7 +1067,7 @@ namespace gudusoft.gsqlparser
                                         if (yylvalStr[nchars - 1] == '&')
                                         {
                                             yyless((nchars - 1));
-                                            yylvalStr = Borland.Delphi.Units.System.fdx(yylvalStr, 1, nchars - 1);
+                                            yylvalStr = Borland.Delphi.Units.System.CopyString(yylvalStr, 1, nchars - 1);
                                             if (nchars == 2)
                                             {
                                                 returnc(yylvalStr[0]);
@@ -1095,13 +1095,13 @@ namespace gudusoft.gsqlparser
                             {
 
                                 yyless(2);
-                                yylvalStr = Borland.Delphi.Units.System.fdx(yylvalStr, 1, 2);
+                                yylvalStr = Borland.Delphi.Units.System.CopyString(yylvalStr, 1, 2);
                                 returni((int)TTokenCode.tcConcatSQLServer);
                             }
                             else if (nchars == 2 && yylvalStr[0] == '|' && yylvalStr[1] == '|')
                             {
                                 yyless(2);
-                                yylvalStr = Borland.Delphi.Units.System.fdx(yylvalStr, 1, 2);
+                                yylvalStr = Borland.Delphi.Units.System.CopyString(yylvalStr, 1, 2);
                                 returni((int)TTokenCode.tcConcatSQLServer);
                             }
                             else if (nchars > 2 && yylvalStr[0] == '*' && yylvalStr[1] == '/' && Getyysstate() == 4)
@@ -1146,7 +1146,7 @@ namespace gudusoft.gsqlparser
                             if (dummych1 == '.')
                             {
                                 yyless((nchars - 1));
-                                yylvalStr = Borland.Delphi.Units.System.fdx(yylvalStr, 1, (nchars - 1));
+                                yylvalStr = Borland.Delphi.Units.System.CopyString(yylvalStr, 1, (nchars - 1));
                                 returni((int)(TTokenCode.tcDigital));
                                 break;
 

@@ -36,7 +36,7 @@ internal class TLzPlsql_ExecImmeStmtPP: TCustomPP
 			{
 				// The substring is taken from the second character for the length minus two, which
 				// strips exactly the two surrounding quotes.
-				var1 = Borland.Delphi.Units.System.fdx(var, 2, vari - 2);
+				var1 = Borland.Delphi.Units.System.CopyString(var, 2, vari - 2);
 				vargs = new TGSqlParser(TDbVendor.DbVOracle);
 				try
 				{

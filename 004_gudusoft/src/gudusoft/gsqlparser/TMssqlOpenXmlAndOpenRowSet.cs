@@ -535,13 +535,13 @@ namespace gudusoft.gsqlparser
 					{
 						// Copy from the second character on. For N'select 1' (11 chars) this keeps
 						// 10 chars: 'select 1'.
-						testquery = TSystem.fdx(testquery, 2, (testquery?.Length ?? 0) - 1);
+						testquery = TSystem.CopyString(testquery, 2, (testquery?.Length ?? 0) - 1);
 						unicode = true;
 					}
-					string separator = TSystem.fdx(testquery, 1, 1);
+					string separator = TSystem.CopyString(testquery, 1, 1);
 					// Strips the opening and closing delimiter. For 'select 1' (10 chars) this
 					// copies 8 chars from position 2: select 1.
-					testquery = TSystem.fdx(testquery, 2, (testquery?.Length ?? 0) - 2);
+					testquery = TSystem.CopyString(testquery, 2, (testquery?.Length ?? 0) - 2);
 					TGSqlParser gp = new TGSqlParser(TDbVendor.DbVMssql);
 					bool olduselinenumber = false;
 					try

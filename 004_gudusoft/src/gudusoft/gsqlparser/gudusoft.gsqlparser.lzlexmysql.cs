@@ -43,10 +43,10 @@ namespace gudusoft.gsqlparser
 
         protected internal void addlit(string ytext, int yleng)
         {
-            // literallen counts the requested length. fdx takes the first yleng characters, so a
+            // literallen counts the requested length. CopyString takes the first yleng characters, so a
             // shorter count cuts the matched text.
             this.literallen += yleng;
-            this.literalbuf.Append(Borland.Delphi.Units.System.fdx(ytext, 1, yleng));
+            this.literalbuf.Append(Borland.Delphi.Units.System.CopyString(ytext, 1, yleng));
         }
 
         protected internal void addlitchar(char ychar)
@@ -632,7 +632,7 @@ namespace gudusoft.gsqlparser
                         if (this.yylvalStr[this.nchars - 1] == '\r')
                         {
                             base.yyless(this.nchars - 1);
-                            this.yylvalStr = Borland.Delphi.Units.System.fdx(this.yylvalStr, 1, this.nchars - 1);
+                            this.yylvalStr = Borland.Delphi.Units.System.CopyString(this.yylvalStr, 1, this.nchars - 1);
                         }
                         base.start(2);
                         // The last character of the match (the quote or the CR) is left out of the
@@ -706,7 +706,7 @@ namespace gudusoft.gsqlparser
                     if (this.yylvalStr[this.nchars - 1] == '\r')
                     {
                         base.yyless(this.nchars - 1);
-                        this.yylvalStr = Borland.Delphi.Units.System.fdx(this.yylvalStr, 1, this.nchars - 1);
+                        this.yylvalStr = Borland.Delphi.Units.System.CopyString(this.yylvalStr, 1, this.nchars - 1);
                     }
                     base.start(2);
                     this.addlit(this.yylvalStr, this.nchars - 1);
@@ -754,7 +754,7 @@ namespace gudusoft.gsqlparser
                     if (this.yylvalStr[this.nchars - 1] == '\r')
                     {
                         base.yyless(this.nchars - 1);
-                        this.yylvalStr = Borland.Delphi.Units.System.fdx(this.yylvalStr, 1, this.nchars - 1);
+                        this.yylvalStr = Borland.Delphi.Units.System.CopyString(this.yylvalStr, 1, this.nchars - 1);
                     }
                     base.start(2);
                     this.addlit(this.yylvalStr, this.nchars - 1);
@@ -855,7 +855,7 @@ namespace gudusoft.gsqlparser
                     if (this.nchars < base.yyTextLen)
                     {
                         base.yyless(this.nchars);
-                        this.yylvalStr = Borland.Delphi.Units.System.fdx(this.yylvalStr, 1, this.nchars);
+                        this.yylvalStr = Borland.Delphi.Units.System.CopyString(this.yylvalStr, 1, this.nchars);
                     }
                     // A run cut down to a single character is returned as that character's own
                     // code if it is a self character or '@'.
@@ -879,7 +879,7 @@ namespace gudusoft.gsqlparser
                             if (this.yylvalStr[this.nchars - 1] == ':')
                             {
                                 base.yyless(this.nchars - 1);
-                                this.yylvalStr = Borland.Delphi.Units.System.fdx(this.yylvalStr, 1, this.nchars - 1);
+                                this.yylvalStr = Borland.Delphi.Units.System.CopyString(this.yylvalStr, 1, this.nchars - 1);
                                 if (this.nchars == 2)
                                 {
                                     this.returnc(this.yylvalStr[0]);
@@ -891,7 +891,7 @@ namespace gudusoft.gsqlparser
                             if (this.yylvalStr[this.nchars - 1] == '@')
                             {
                                 base.yyless(this.nchars - 1);
-                                this.yylvalStr = Borland.Delphi.Units.System.fdx(this.yylvalStr, 1, this.nchars - 1);
+                                this.yylvalStr = Borland.Delphi.Units.System.CopyString(this.yylvalStr, 1, this.nchars - 1);
                                 if (this.nchars == 2)
                                 {
                                     this.returnc(this.yylvalStr[0]);
@@ -923,7 +923,7 @@ namespace gudusoft.gsqlparser
                     if ((this.nchars > 2) && (this.yylvalStr[0] == '|') && (this.yylvalStr[1] == '|'))
                     {
                         base.yyless(2);
-                        this.yylvalStr = Borland.Delphi.Units.System.fdx(this.yylvalStr, 1, 2);
+                        this.yylvalStr = Borland.Delphi.Units.System.CopyString(this.yylvalStr, 1, 2);
                         this.returni(0x109);
                         return;
                     }
@@ -960,7 +960,7 @@ namespace gudusoft.gsqlparser
                         if (this.dummych1 == '.')
                         {
                             base.yyless(this.nchars - 1);
-                            this.yylvalStr = Borland.Delphi.Units.System.fdx(this.yylvalStr, 1, this.nchars - 1);
+                            this.yylvalStr = Borland.Delphi.Units.System.CopyString(this.yylvalStr, 1, this.nchars - 1);
                             this.returni(0x107);
                             return;
                         }

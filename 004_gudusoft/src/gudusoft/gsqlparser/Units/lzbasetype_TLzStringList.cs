@@ -184,7 +184,7 @@ sealed partial class lzbasetype {
 					if (spaces > 0) {
 						p = p + Borland.Delphi.Units.System.StringOfChar( ' ', spaces );
 					}
-					S = Borland.Delphi.Units.System.fdx( S, j, (S?.Length ?? 0) - j + 1 );
+					S = Borland.Delphi.Units.System.CopyString( S, j, (S?.Length ?? 0) - j + 1 );
 					TmpList.set_Strings(i, p + S);
 					result = result + TmpList.get_Strings(i);
 					if (i != TmpList.Count - 1) {
@@ -283,13 +283,13 @@ sealed partial class lzbasetype {
 				// The stripped characters are split evenly between both ends. For example, "[Col]"
 				// has length 5 and inner length 3, giving one quote char per side.
 				len = (pmStr.Length - (st?.Length ?? 0)) / 2;
-				lbSt1 = Borland.Delphi.Units.System.fdx(pmStr, 1, len);
-				lbSt2 = Borland.Delphi.Units.System.fdx(pmStr, pmStr.Length - len + 1, len);
+				lbSt1 = Borland.Delphi.Units.System.CopyString(pmStr, 1, len);
+				lbSt2 = Borland.Delphi.Units.System.CopyString(pmStr, pmStr.Length - len + 1, len);
 			}
 			if (ptokentype == TTokenType.ttSqlVar) {
 				len = pmStr.Length - 1;
-				st = Borland.Delphi.Units.System.fdx(pmStr, 2, len);
-				lbSt1 = Borland.Delphi.Units.System.fdx(pmStr, 1, 1);
+				st = Borland.Delphi.Units.System.CopyString(pmStr, 2, len);
+				lbSt1 = Borland.Delphi.Units.System.CopyString(pmStr, 1, 1);
 			}
 			switch (pmOption) {
 				case TCaseOption.coUppercase:
@@ -390,7 +390,7 @@ sealed partial class lzbasetype {
 			while (pmStr[len-1] <= 32 || pmStr[len-1] == pmChar) {
 				len--;
 			}
-			result = Borland.Delphi.Units.System.fdx(pmStr, Pos, len - Pos + 1);
+			result = Borland.Delphi.Units.System.CopyString(pmStr, Pos, len - Pos + 1);
 		}
 		return result;
 	}

@@ -66,11 +66,11 @@ sealed partial class lzbasetype {
 		if ((result?.Length ?? 0) >= 2) {
 			if (result[0] == '"') {
 				if (result[result.Length - 1] == '"') {
-					result = removequotefromstring(fc.fdx(result, 2, result.Length - 2));
+					result = removequotefromstring(fc.CopyString(result, 2, result.Length - 2));
 				}
 			} else if (result[0] == '[') {
 				if (result[result.Length - 1] == ']') {
-					result = removequotefromstring(fc.fdx(result, 2, result.Length - 2));
+					result = removequotefromstring(fc.CopyString(result, 2, result.Length - 2));
 				}
 			}
 		}
@@ -118,7 +118,7 @@ sealed partial class lzbasetype {
 		while (str_pos <= I && (S[str_pos - 1] <= 32 && str_pos <= pISpace)) {
 			str_pos++;
 		}
-		return fc.fdx( S, str_pos, int.MaxValue );
+		return fc.CopyString( S, str_pos, int.MaxValue );
 	}
 
 	/// <summary>

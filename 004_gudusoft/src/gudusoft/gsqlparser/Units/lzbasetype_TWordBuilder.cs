@@ -201,7 +201,7 @@ namespace gudusoft.gsqlparser.Units {
 		}
 		public static AnsiString StrLeft(string S, int Count) {
 			AnsiString result;
-			result.Data = Borland.Delphi.Units.System.fem(Borland.Delphi.Units.System.fdx(S, 1, Count));
+			result.Data = Borland.Delphi.Units.System.fem(Borland.Delphi.Units.System.CopyString(S, 1, Count));
 			return result;
 		}
 		public static string TrimRightSpace(string S) {
@@ -209,7 +209,7 @@ namespace gudusoft.gsqlparser.Units {
 			while (I > 0 && (S[I - 1] == ' ' || S[I - 1] < 10)) {
 				I--;
 			}
-			string result = I == (S?.Length ?? 0) ? S : Borland.Delphi.Units.System.fdx(S, 1, I);
+			string result = I == (S?.Length ?? 0) ? S : Borland.Delphi.Units.System.CopyString(S, 1, I);
 			return result;
 		}
 		/// <summary>
@@ -220,7 +220,7 @@ namespace gudusoft.gsqlparser.Units {
 			while (I > 0 && (S[I - 1] == ' ' || S[I - 1] <= 10 || S[I - 1] == '\r')) {
 				I--;
 			}
-			string result = I == (S?.Length ?? 0) ? S : Borland.Delphi.Units.System.fdx(S, 1, I);
+			string result = I == (S?.Length ?? 0) ? S : Borland.Delphi.Units.System.CopyString(S, 1, I);
 			return result;
 		}
 
