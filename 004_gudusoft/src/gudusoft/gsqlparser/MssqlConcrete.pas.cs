@@ -108,9 +108,9 @@ namespace gudusoft.gsqlparser
 		{
 			_TMssqlBlock node = (_TMssqlBlock)Root;
 			node._stBegin.pp_linebreakbefore = 1;
-			// A block in the location range checked by fcs keeps "begin" on the previous line,
+			// A block in the location range checked by SetContains keeps "begin" on the previous line,
 			// unless the format option asks for it on a new line.
-			if (Borland.Delphi.Units.System.fcs(locations, 71, 10) && !gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.BEStyle_Block_leftBEOnNewline)
+			if (Borland.Delphi.Units.System.SetContains(locations, 71, 10) && !gudusoft.gsqlparser.Units.lzbasetype.gFmtOpt.BEStyle_Block_leftBEOnNewline)
 				node._stBegin.pp_linebreakbefore = 0;
 			if (node._stSemiColon != null)
 				node._stSemiColon.pp_linebreakafter = 1;

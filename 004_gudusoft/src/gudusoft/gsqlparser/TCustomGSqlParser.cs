@@ -609,7 +609,7 @@ namespace gudusoft.gsqlparser {
             TSourceTokenList f = ptoken.Container;
             if (f != null && ptoken.posinlist > 0 
                 && f.Count() > ptoken.posinlist - 1) {
-                if (!DelphiSystem.fcs(
+                if (!DelphiSystem.SetContains(
                     lzbasetype.NonSolidToken, 
                     (byte)f[ptoken.posinlist - 1].TokenType, 
                     19)) {

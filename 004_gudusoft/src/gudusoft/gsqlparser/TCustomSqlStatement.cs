@@ -660,7 +660,7 @@ namespace gudusoft.gsqlparser
 							tmpfor = SourceTokenList[0].posinlist - 1;
 							for (lci = tmpfor; lci >= 0; lci--)
 							{
-								if (Borland.Delphi.Units.System.fcs(gudusoft.gsqlparser.Units.lzbasetype.NonSolidToken, (byte) tmpsrctklist[lci].TokenType, 19))
+								if (Borland.Delphi.Units.System.SetContains(gudusoft.gsqlparser.Units.lzbasetype.NonSolidToken, (byte) tmpsrctklist[lci].TokenType, 19))
 								{
 									if (tmpsrctklist[lci].TokenType == TTokenType.ttWhiteSpace && ((tmpsrctklist[lci].SourceCode != null) ? tmpsrctklist[lci].SourceCode.Length : 0) == 0 && ((tmpsrctklist[lci].PrevSourceCode != null) ? tmpsrctklist[lci].PrevSourceCode.Length : 0) > 0)
 									{

@@ -106,7 +106,7 @@ namespace gudusoft.gsqlparser
 			result = base.getalignoption();
 			// Inside a FROM clause, the select FROM clause style and comma options replace the
 			// inherited ones.
-			if (Borland.Delphi.Units.System.fcs(locations, 3, 10))
+			if (Borland.Delphi.Units.System.SetContains(locations, 3, 10))
 			{
 				result = lzbasetype.gFmtOpt.Select_fromclause_Style;
 			}
@@ -117,7 +117,7 @@ namespace gudusoft.gsqlparser
 		{
 			TLinefeedsCommaOption result;
 			result = base.getcommaoption();
-			if (Borland.Delphi.Units.System.fcs(locations, 3, 10))
+			if (Borland.Delphi.Units.System.SetContains(locations, 3, 10))
 			{
 				result = lzbasetype.gFmtOpt.Select_fromclause_Comma;
 			}

@@ -305,7 +305,7 @@ namespace gudusoft.gsqlparser
             ToTableChar();
             // Finds the transition whose character set, a 32-byte bitmap, contains the current
             // character. If none does, the longest match found so far is used.
-            while (t <= dq.yyth[yystate] && !Borland.Delphi.Units.System.fcs(dq.yyt[t - 1].cc, yytablechar, 32))
+            while (t <= dq.yyth[yystate] && !Borland.Delphi.Units.System.SetContains(dq.yyt[t - 1].cc, yytablechar, 32))
             t++;
             if (t > dq.yyth[yystate])
             break;

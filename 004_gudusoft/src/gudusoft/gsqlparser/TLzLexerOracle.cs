@@ -251,7 +251,7 @@ namespace gudusoft.gsqlparser
                     // character. When none does, the scan stops at the longest match so far.
                     while (p <= eq.yyth[yystate])
                     {
-                        if (Borland.Delphi.Units.System.fcs(eq.yyt[p - 1].cc, yytablechar, 32))
+                        if (Borland.Delphi.Units.System.SetContains(eq.yyt[p - 1].cc, yytablechar, 32))
                         {
                             break;
                         }

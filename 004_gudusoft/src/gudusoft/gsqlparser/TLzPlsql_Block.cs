@@ -145,7 +145,7 @@ namespace gudusoft.gsqlparser
 			RawTokens[0].pp_linebreakbefore = 1;
 			// When the location bit is set and the left-BE-on-new-line option is off, BEGIN stays
 			// on the line before it.
-			if (Borland.Delphi.Units.System.fcs(locations, 71, 10) && !lzbasetype.gFmtOpt.BEStyle_Block_leftBEOnNewline) RawTokens[0].pp_linebreakbefore = 0;
+			if (Borland.Delphi.Units.System.SetContains(locations, 71, 10) && !lzbasetype.gFmtOpt.BEStyle_Block_leftBEOnNewline) RawTokens[0].pp_linebreakbefore = 0;
 			if (_exception_handler != null) {
 				_tokenexception.pp_linebreakbefore = 1;
 			}

@@ -180,7 +180,7 @@ namespace gudusoft.gsqlparser
               lastPos = container.Count() - 1;
               for (pos = i + 1; pos <= lastPos; pos++)
               {
-                if (!Borland.Delphi.Units.System.fcs(lzbasetype.NonSolidToken, (byte)container[pos].TokenType, 19)
+                if (!Borland.Delphi.Units.System.SetContains(lzbasetype.NonSolidToken, (byte)container[pos].TokenType, 19)
                 && (container[pos].TokenCode == 326
                 || container[pos].TokenCode == 463
                 || container[pos].TokenType == TTokenType.ttSemicolon
@@ -348,7 +348,7 @@ namespace gudusoft.gsqlparser
               for (pos = i + 1; pos <= lastPos; pos++)
               {
                 otherToken = container[pos];
-                if (!Borland.Delphi.Units.System.fcs(lzbasetype.NonSolidToken, (byte)otherToken.TokenType, 19))
+                if (!Borland.Delphi.Units.System.SetContains(lzbasetype.NonSolidToken, (byte)otherToken.TokenType, 19))
                 {
                   if (otherToken.TokenCode == 463 || otherToken.TokenType == TTokenType.ttSemicolon || otherToken.TokenCode == 512)
                   {

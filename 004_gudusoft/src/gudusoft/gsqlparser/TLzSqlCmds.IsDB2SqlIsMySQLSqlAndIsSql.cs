@@ -660,7 +660,7 @@ namespace gudusoft.gsqlparser
 						lcurToken = lst[j];
 						// Non-solid tokens, found by their type in the NonSolidToken set, are
 						// skipped and do not change the depth.
-						if (!(Borland.Delphi.Units.System.fcs(lzbasetype.NonSolidToken, (byte)(lcurToken.TokenType), 19)))
+						if (!(Borland.Delphi.Units.System.SetContains(lzbasetype.NonSolidToken, (byte)(lcurToken.TokenType), 19)))
 						{
 							if (lcurToken.TokenType == TTokenType.ttOpenBracket)
 							{
@@ -689,7 +689,7 @@ namespace gudusoft.gsqlparser
 								// too; with no stop token, the range ends at the last token.
 								for (lend = lcurToken.posinlist + 1; lend <= lst.Count() - 1; lend++)
 								{
-									if ((!(Borland.Delphi.Units.System.fcs(lzbasetype.NonSolidToken, (byte)(lst[lend].TokenType), 19))) && ((lst[lend].TokenCode == 326) || (lst[lend].TokenCode == 463) || (lst[lend].TokenType == TTokenType.ttSemicolon) || (lst[lend].TokenCode == 301) || (lst[lend].TokenCode == 440) || (lst[lend].TokenCode == 439)))
+									if ((!(Borland.Delphi.Units.System.SetContains(lzbasetype.NonSolidToken, (byte)(lst[lend].TokenType), 19))) && ((lst[lend].TokenCode == 326) || (lst[lend].TokenCode == 463) || (lst[lend].TokenType == TTokenType.ttSemicolon) || (lst[lend].TokenCode == 301) || (lst[lend].TokenCode == 440) || (lst[lend].TokenCode == 439)))
 									{
 										break;
 									}

@@ -301,7 +301,7 @@ namespace gudusoft.gsqlparser
 						x1 = sl.Count() - 1;
 						for ( x0 = x2; x0 <= x1; x0++ )
 						{
-							if ( !Borland.Delphi.Units.System.fcs( lzbasetype.NonSolidToken, (byte)sl[x0].TokenType, 19 ) )
+							if ( !Borland.Delphi.Units.System.SetContains( lzbasetype.NonSolidToken, (byte)sl[x0].TokenType, 19 ) )
 							{
 								if ( ( sl[x0].TokenCode == 326 ) || ( sl[x0].TokenCode == 463 ) || ( sl[x0].TokenType == TTokenType.ttSemicolon ) || ( sl[x0].TokenCode == 301 ) || ( sl[x0].TokenCode == 440 ) || ( sl[x0].TokenCode == 439 ) )
 								{
@@ -586,7 +586,7 @@ namespace gudusoft.gsqlparser
 							for ( x0 = x2; x0 <= x1; x0++ )
 							{
 								TSourceToken SourceToken = sl[x0];
-								if ( !Borland.Delphi.Units.System.fcs( lzbasetype.NonSolidToken, (byte)SourceToken.TokenType, 19 ) )
+								if ( !Borland.Delphi.Units.System.SetContains( lzbasetype.NonSolidToken, (byte)SourceToken.TokenType, 19 ) )
 								{
 									if ( ( SourceToken.TokenCode == 463 ) || ( SourceToken.TokenType == TTokenType.ttSemicolon ) || ( SourceToken.TokenCode == 512 ) )
 									{

@@ -178,8 +178,8 @@ namespace gudusoft.gsqlparser
                     num2 = base.dv.yytl[this.yystate];
                     this.ToTableChar();
                     // The loop searches this state's transitions for a character set that contains
-                    // the current character. fcs tests set membership against a 32-byte bit table.
-                    while ((num2 <= base.dv.yyth[this.yystate]) && !Borland.Delphi.Units.System.fcs(base.dv.yyt[num2 - 1].cc, this.yytablechar, 0x20))
+                    // the current character. SetContains tests set membership against a 32-byte bit table.
+                    while ((num2 <= base.dv.yyth[this.yystate]) && !Borland.Delphi.Units.System.SetContains(base.dv.yyt[num2 - 1].cc, this.yytablechar, 0x20))
                     {
                         num2++;
                     }

@@ -504,7 +504,7 @@ internal class TLzField : TLz_Node
     TAlignStyle Result;
     Result = base.getalignoption();
     // Inside a select list, the select-column style replaces the inherited alignment style.
-    if (System.fcs(locations, (int)TLzOwnerLocation.elSelectList, 10))
+    if (System.SetContains(locations, (int)TLzOwnerLocation.elSelectList, 10))
       Result = lzbasetype.gFmtOpt.Select_Columnlist_Style;
     return Result;
   } /*function getalignoption*/

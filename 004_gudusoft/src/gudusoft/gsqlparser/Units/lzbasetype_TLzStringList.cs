@@ -103,7 +103,7 @@ sealed partial class lzbasetype {
 	public static void PrecedeCharacters(ref string s, char Prefix, byte[] Prefixed) {
 		int i = 1;
 		while (i <= (s?.Length ?? 0)) {
-			if (Borland.Delphi.Units.System.fcs(Prefixed, s[i-1], 32)) {
+			if (Borland.Delphi.Units.System.SetContains(Prefixed, s[i-1], 32)) {
 				Borland.Delphi.Units.System.fef(Borland.Delphi.Units.System.CharToString(Prefix), ref s, i);
 				i++;
 			}

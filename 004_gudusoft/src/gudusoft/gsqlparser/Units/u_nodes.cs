@@ -49,14 +49,14 @@ namespace gudusoft.gsqlparser.Units
 
         /// <summary>
         /// A null token is treated as not solid. Otherwise the token is solid only when its type is
-        /// absent from the NonSolidToken set; the 19 passed to fcs is the set's size argument.
+        /// absent from the NonSolidToken set; the 19 passed to SetContains is the set's size argument.
         /// </summary>
         public static bool IsSolidToken(TSourceToken pToken)
         {
             bool rtnResult = false;
             if ((pToken) != (null))
             {
-                rtnResult = !(Borland.Delphi.Units.System.fcs(lzbasetype.NonSolidToken, (byte)(pToken.TokenType), 19));
+                rtnResult = !(Borland.Delphi.Units.System.SetContains(lzbasetype.NonSolidToken, (byte)(pToken.TokenType), 19));
             }
             return rtnResult;
         }
