@@ -115,17 +115,17 @@ sealed partial class lzbasetype {
 	/// chars long. Adding 0x57 maps 10..15 onto 'a'..'f'; for example, 0x3C gives "3c".
 	/// </summary>
 	public static void ToHex_(AnsiChar c, ref string s) {
-		Borland.Delphi.Units.System.fec( ref s, 1, (char) ( (byte) c & 0xF ) );
+		Borland.Delphi.Units.System.SetChar( ref s, 1, (char) ( (byte) c & 0xF ) );
 		if (s[1] < 10) {
-			Borland.Delphi.Units.System.fec( ref s, 1, (char) ( s[1] + 0x0030 ) );
+			Borland.Delphi.Units.System.SetChar( ref s, 1, (char) ( s[1] + 0x0030 ) );
 		} else {
-			Borland.Delphi.Units.System.fec( ref s, 1, (char) ( s[1] + 0x0057 ) );
+			Borland.Delphi.Units.System.SetChar( ref s, 1, (char) ( s[1] + 0x0057 ) );
 		}
-		Borland.Delphi.Units.System.fec( ref s, 0, (char) ( (byte) c >> 4 ) );
+		Borland.Delphi.Units.System.SetChar( ref s, 0, (char) ( (byte) c >> 4 ) );
 		if (s[0] < 10) {
-			Borland.Delphi.Units.System.fec( ref s, 0, (char) ( s[0] + 0x0030 ) );
+			Borland.Delphi.Units.System.SetChar( ref s, 0, (char) ( s[0] + 0x0030 ) );
 		} else {
-			Borland.Delphi.Units.System.fec( ref s, 0, (char) ( s[0] + 0x0057 ) );
+			Borland.Delphi.Units.System.SetChar( ref s, 0, (char) ( s[0] + 0x0057 ) );
 		}
 	}
 
@@ -303,7 +303,7 @@ sealed partial class lzbasetype {
 				case TCaseOption.coInitCap:
 					result = lzWideLowerCase(st);
 					if ((result?.Length ?? 0) > 0) {
-						Borland.Delphi.Units.System.fec( ref result, 0, char.ToUpper( result[ 0 ] ) );
+						Borland.Delphi.Units.System.SetChar( ref result, 0, char.ToUpper( result[ 0 ] ) );
 					}
 					break;
 				

@@ -443,7 +443,7 @@ sealed partial class lzbasetype {
 								break;
 							
 							default:
-								fc.fec( ref s1, j-1, src[i-1] );
+								fc.SetChar( ref s1, j-1, src[i-1] );
 								j++;
 								break;
 						}
@@ -481,7 +481,7 @@ sealed partial class lzbasetype {
 								break;
 							
 							default:
-								fc.fec( ref s2, j-1, dest[i-1] );
+								fc.SetChar( ref s2, j-1, dest[i-1] );
 								j++;
 								break;
 						}
