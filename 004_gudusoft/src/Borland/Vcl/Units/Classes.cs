@@ -100,7 +100,7 @@ namespace Borland.Vcl.Units
             RuntimeHelpers.RunClassConstructor(typeof(RTLConsts).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(WinUtils).TypeHandle);
             // Finalization is registered before Initialization runs.
-            SystemUnit.ffn(new _FinalizeHandler(Finalization));
+            SystemUnit.AddFinalizer(new _FinalizeHandler(Finalization));
             Initialization();
         }
         internal static void ClassNotFound(string ClassName)

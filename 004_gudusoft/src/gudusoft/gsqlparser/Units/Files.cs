@@ -285,7 +285,7 @@ namespace gudusoft.gsqlparser.Units
             // so the keyword and system-variable tables built below are freed at shutdown.
             // Registering after Initialization would leave the tables unfreed if the shutdown hook
             // were missed.
-            Borland.Delphi.Units.System.ffn(new Borland.Delphi._FinalizeHandler(Finalization));
+            Borland.Delphi.Units.System.AddFinalizer(new Borland.Delphi._FinalizeHandler(Finalization));
             Initialization();
         }
 
@@ -338,7 +338,7 @@ namespace gudusoft.gsqlparser.Units
             RuntimeHelpers.RunClassConstructor(typeof(u_nodes).TypeHandle);
             // Same shutdown registration as the SQL Server lexer, done before Initialization so
             // the Oracle keyword table it builds is always paired with a Free.
-            Borland.Delphi.Units.System.ffn(new Borland.Delphi._FinalizeHandler(Finalization));
+            Borland.Delphi.Units.System.AddFinalizer(new Borland.Delphi._FinalizeHandler(Finalization));
             Initialization();
         }
 

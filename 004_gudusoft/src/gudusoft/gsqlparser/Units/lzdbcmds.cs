@@ -42,7 +42,7 @@ namespace gudusoft.gsqlparser.Units
 
       // Registers Finalization with the runtime before the tables are filled, so they are cleared
       // at shutdown.
-      Borland.Delphi.Units.System.ffn(new Borland.Delphi._FinalizeHandler(Finalization));
+      Borland.Delphi.Units.System.AddFinalizer(new Borland.Delphi._FinalizeHandler(Finalization));
       Initialization();
     }
 

@@ -189,11 +189,11 @@ namespace gudusoft.gsqlparser.Units
                 typeof(global::gudusoft.gsqlparser.Units.lzbasetype).TypeHandle);
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(
                 typeof(global::gudusoft.gsqlparser.Units.u_nodes).TypeHandle);
-            // Finalization is handed to ffn before the keyword table is built, so the routine that
+            // Finalization is handed to AddFinalizer before the keyword table is built, so the routine that
             // frees dbkeywords is already in place by the time the table exists. Finalization
             // should stay paired with InitializeKeywords: whatever the one creates, the other has
             // to release.
-            global::Borland.Delphi.Units.System.ffn(new _FinalizeHandler(Finalization));
+            global::Borland.Delphi.Units.System.AddFinalizer(new _FinalizeHandler(Finalization));
             InitializeKeywords();
         }
         public static void Finalization()

@@ -28,7 +28,7 @@ namespace gudusoft.gsqlparser.Units
 			RuntimeHelpers.RunClassConstructor(typeof(u_nodes).TypeHandle);
 			// Register the cleanup before building the table, so the keyword list is freed at
 			// shutdown.
-			Borland.Delphi.Units.System.ffn(Finalization);
+			Borland.Delphi.Units.System.AddFinalizer(Finalization);
 			InitKeywords();
 		}
 
