@@ -189,7 +189,7 @@ internal partial class TTypeData
 		Borland.Delphi.ap __result = default(Borland.Delphi.ap);
 		TTypeKind __select4 = FTypeKind;
 		if ((__select4 == TTypeKind.tkClass)) {
-				__result = Borland.Delphi.Units.System.fcb(FTypeInfo.TypeHandle);
+				__result = Borland.Delphi.Units.System.GetMetaClass(FTypeInfo.TypeHandle);
 		} else {
 			InvalidTypeInfoError();
 		}

@@ -217,7 +217,7 @@ namespace Borland.Vcl
 					Type customType = CustomVarTypes[index];
 					// Matching is by class name through fdl, so the first registered type whose
 					// name matches wins.
-					if (Borland.Delphi.Units.System.fdl(TObjectHelper.ClassName(Borland.Delphi.Units.System.fcb(customType.TypeHandle)), AClassName) == 0)
+					if (Borland.Delphi.Units.System.fdl(TObjectHelper.ClassName(Borland.Delphi.Units.System.GetMetaClass(customType.TypeHandle)), AClassName) == 0)
 					{
 						// Only a public parameterless constructor is used; without one the out
 						// value stays unassigned and false is returned.
@@ -370,7 +370,7 @@ namespace Borland.Vcl
 				Type type = VarTypeToSystemType(AVarType);
 				if ((object)type != null)
 				{
-					result = TObjectHelper.ClassName(Borland.Delphi.Units.System.fcb(type.TypeHandle));
+					result = TObjectHelper.ClassName(Borland.Delphi.Units.System.GetMetaClass(type.TypeHandle));
 				}
 				else
 				{

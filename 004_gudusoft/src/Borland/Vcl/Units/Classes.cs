@@ -144,7 +144,7 @@ namespace Borland.Vcl.Units
                     RegGroups.RegisterClass(AClass);
                     // Registration climbs the parent chain, but stops after MarshalByRefObject, so
                     // classes above it are never registered.
-                    if (object.Equals(AClass, SystemUnit.fcb(typeof(MarshalByRefObject).TypeHandle))) break;
+                    if (object.Equals(AClass, SystemUnit.GetMetaClass(typeof(MarshalByRefObject).TypeHandle))) break;
                     AClass = TObjectHelper.ClassParent(AClass);
                 }
             }
@@ -538,7 +538,7 @@ namespace Borland.Vcl.Units
             bool Result = false;
             // Recursion stops at Component and at RootAncestor; neither has its own resource read.
             // The result is true if at least one class in between had a resource.
-            if (!object.Equals(ClassType, SystemUnit.fcb(typeof(System.ComponentModel.Component).TypeHandle))
+            if (!object.Equals(ClassType, SystemUnit.GetMetaClass(typeof(System.ComponentModel.Component).TypeHandle))
                 && !object.Equals(ClassType, LoadInheritedRec.RootAncestor))
             {
                 // Ancestor classes are read first, so each descendant's resource is applied on top
