@@ -104,7 +104,7 @@ sealed partial class lzbasetype {
 		int i = 1;
 		while (i <= (s?.Length ?? 0)) {
 			if (Borland.Delphi.Units.System.SetContains(Prefixed, s[i-1], 32)) {
-				Borland.Delphi.Units.System.fef(Borland.Delphi.Units.System.CharToString(Prefix), ref s, i);
+				Borland.Delphi.Units.System.InsertString(Borland.Delphi.Units.System.CharToString(Prefix), ref s, i);
 				i++;
 			}
 			i++;
