@@ -249,7 +249,7 @@ namespace gudusoft.gsqlparser.Units {
 					if (Borland.Delphi.Units.System.fdl(Borland.Delphi.Units.System.fen(myAnsiString.Data), "") != 0 | AllowEmptyString) {
 						List.Add(Borland.Delphi.Units.System.fen(myAnsiString.Data));
 					}
-					Borland.Delphi.Units.System.fea(ref S, 1, i + SepLen - 1);
+					Borland.Delphi.Units.System.DeleteString(ref S, 1, i + SepLen - 1);
 					i = Borland.Delphi.Units.System.Pos(Sep, S);
 				} while (i > 0);
 			}
