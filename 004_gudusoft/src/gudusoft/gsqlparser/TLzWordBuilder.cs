@@ -127,7 +127,7 @@ namespace gudusoft.gsqlparser
               int j = 0;
               Dictionary.Clear();
               splitWords.Clear();
-              Borland.Delphi.Units.System.fbn(ref L_f, d);
+              Borland.Delphi.Units.System.AssignFile(ref L_f, d);
               Borland.Delphi.Units.System.fbq(L_f);
               Borland.Delphi.Units.System.fbp();
               bool flag = L_f.Eof();
