@@ -13,7 +13,7 @@ namespace Borland.Vcl
 		[TMethod(38u)]
 		public static void VarTypeCastError([In] int ASourceType, [In] int ADestType)
 		{
-			EVariantTypeCastError.qf errorClass = EVariantTypeCastError.qf.hsa;
+			EVariantTypeCastError.MetaEVariantTypeCastError errorClass = EVariantTypeCastError.MetaEVariantTypeCastError.Instance;
 			string fmt = Borland.Delphi.Units.System.LoadTypeResString(typeof(SysConst), "Borland.Vcl.SysConst:SVariantTypeCastTo");
 			object[] args = new object[2] { VarTypeAsText(ASourceType), VarTypeAsText(ADestType) };
 			throw EVariantError.CreateFmt(errorClass, fmt, args);
@@ -22,7 +22,7 @@ namespace Borland.Vcl
 		[TMethod(38u)]
 		public static void VarTypeNullCastError([In] int ASourceType)
 		{
-			EVariantTypeNullCastError.qg errorClass = EVariantTypeNullCastError.qg.hsb;
+			EVariantTypeNullCastError.MetaEVariantTypeNullCastError errorClass = EVariantTypeNullCastError.MetaEVariantTypeNullCastError.Instance;
 			string fmt = Borland.Delphi.Units.System.LoadTypeResString(typeof(SysConst), "Borland.Vcl.SysConst:SVariantTypeCastTo");
 			object[] args = new object[2] { VarTypeAsText(ASourceType), VarTypeAsText(1) };
 			throw EVariantError.CreateFmt(errorClass, fmt, args);
@@ -31,7 +31,7 @@ namespace Borland.Vcl
 		[TMethod(38u)]
 		public static void VarTypeCastOverflowError([In] int ASourceType)
 		{
-			EVariantTypeCastOverflowError.qh errorClass = EVariantTypeCastOverflowError.qh.hsc;
+			EVariantTypeCastOverflowError.MetaEVariantTypeCastOverflowError errorClass = EVariantTypeCastOverflowError.MetaEVariantTypeCastOverflowError.Instance;
 			string fmt = Borland.Delphi.Units.System.LoadTypeResString(typeof(SysConst), "Borland.Vcl.SysConst:SVarTypeConvertOverflow1");
 			object[] args = new object[1] { VarTypeAsText(ASourceType) };
 			throw EVariantError.CreateFmt(errorClass, fmt, args);
@@ -40,7 +40,7 @@ namespace Borland.Vcl
 		[TMethod(38u)]
 		public static void VarTypeCastOverflowError([In] int ASourceType, [In] int ADestType)
 		{
-			EVariantTypeCastOverflowError.qh errorClass = EVariantTypeCastOverflowError.qh.hsc;
+			EVariantTypeCastOverflowError.MetaEVariantTypeCastOverflowError errorClass = EVariantTypeCastOverflowError.MetaEVariantTypeCastOverflowError.Instance;
 			string fmt = Borland.Delphi.Units.System.LoadTypeResString(typeof(SysConst), "Borland.Vcl.SysConst:SVarTypeConvertOverflow2");
 			object[] args = new object[2] { VarTypeAsText(ASourceType), VarTypeAsText(ADestType) };
 			throw EVariantError.CreateFmt(errorClass, fmt, args);

@@ -45,11 +45,11 @@ public TLzPlsql_CloseStmtPP(TLzComponent AOwner) : base(AOwner) {//Create
 
 // Section : published CLASS Meta  : TLzPlsql_CloseStmtPP.Meta Start
 [ComVisible(false), CLSCompliant(false)]
-public class Meta  : TCustomPP.wu {
+public class Meta  : TCustomPP.CustomPPMeta {
 public static Meta Instance;
 public Meta() {
 FInstanceTypeHandle = typeof(TLzPlsql_CloseStmtPP).TypeHandle;
-FClassParent = TCustomPP.wu.hxx;
+FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 }
 
 static Meta() {

@@ -447,13 +447,13 @@ namespace gudusoft.gsqlparser
 		}
 
 		[CLSCompliant(false), ComVisible(false)]
-		public class MetaClass : _TMssqlElement.xn
+		public class MetaClass : _TMssqlElement._TMssqlElementClass
 		{
 			public static _TMssqlBlock.MetaClass Instance;
 			public MetaClass()
 			{
 				FInstanceTypeHandle = typeof(_TMssqlBlock).TypeHandle;
-				FClassParent = _TMssqlElement.xn.hyq;
+				FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 			static MetaClass()
 			{
@@ -568,13 +568,13 @@ namespace gudusoft.gsqlparser
 		}
 
 		[CLSCompliant(false), ComVisible(false)]
-		public class MetaClass : TCustomPP.wu
+		public class MetaClass : TCustomPP.CustomPPMeta
 		{
 			public static TMssqlBlockPP.MetaClass Instance;
 			public MetaClass()
 			{
 				FInstanceTypeHandle = typeof(TMssqlBlockPP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 			static MetaClass()
 			{

@@ -42,11 +42,11 @@ public TLzPlsql_OpenStmtPP(TLzComponent AOwner) : base(AOwner) {//Create
 
 // Section : published CLASS Meta  : TLzPlsql_OpenStmtPP.Meta Start
 [ComVisible(false), CLSCompliant(false)]
-public class Meta  : TCustomPP.wu {
+public class Meta  : TCustomPP.CustomPPMeta {
 public static Meta Instance;
 public Meta() {
 FInstanceTypeHandle = typeof(TLzPlsql_OpenStmtPP).TypeHandle;
-FClassParent = TCustomPP.wu.hxx;
+FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 }
 
 static Meta() {

@@ -157,11 +157,11 @@ System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(guduso
 
 // Section : published CLASS Meta  : TLzPlsql_OpenforStmt.Meta Start
 [ComVisible(false), CLSCompliant(false)]
-public class Meta  : TLzPlsql_Stmt.abg {
+public class Meta  : TLzPlsql_Stmt.TLzPlsql_StmtClass {
 public static Meta Instance;
 public Meta() {
 FInstanceTypeHandle = typeof(TLzPlsql_OpenforStmt).TypeHandle;
-FClassParent = TLzPlsql_Stmt.abg.ick;
+FClassParent = TLzPlsql_Stmt.TLzPlsql_StmtClass.Instance;
 }
 
 static Meta() {

@@ -50,11 +50,11 @@ public TLzPlsql_OpenforStmtPP(TLzComponent AOwner) : base(AOwner) {//Create
 
 // Section : published CLASS Meta  : TLzPlsql_OpenforStmtPP.Meta Start
 [ComVisible(false), CLSCompliant(false)]
-public class Meta  : TCustomPP.wu {
+public class Meta  : TCustomPP.CustomPPMeta {
 public static Meta Instance;
 public Meta() {
 FInstanceTypeHandle = typeof(TLzPlsql_OpenforStmtPP).TypeHandle;
-FClassParent = TCustomPP.wu.hxx;
+FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 }
 
 static Meta() {

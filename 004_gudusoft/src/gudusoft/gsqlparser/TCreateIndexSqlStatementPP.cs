@@ -12,7 +12,7 @@ namespace gudusoft.gsqlparser
     internal class TCreateIndexSqlStatementPP : TCustomPP
     {
         [CLSCompliant(false), ComVisible(false)]
-        public class MetaClass : TCustomPP.wu
+        public class MetaClass : TCustomPP.CustomPPMeta
         {
             public static MetaClass Instance;
 
@@ -35,7 +35,7 @@ namespace gudusoft.gsqlparser
                 : base()
             {
                 FInstanceTypeHandle = typeof(gudusoft.gsqlparser.TCreateIndexSqlStatementPP).TypeHandle;
-                FClassParent = TCustomPP.wu.hxx;
+                FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
         }
 

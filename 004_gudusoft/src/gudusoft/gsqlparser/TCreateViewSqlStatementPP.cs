@@ -115,13 +115,13 @@ namespace gudusoft.gsqlparser
 		}
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class TCreateViewSqlStatementPPMeta : TCustomPP.wu
+		public class TCreateViewSqlStatementPPMeta : TCustomPP.CustomPPMeta
 		{
 			public static TCreateViewSqlStatementPP.TCreateViewSqlStatementPPMeta Instance;
 			public TCreateViewSqlStatementPPMeta()
 			{
 				FInstanceTypeHandle = typeof(TCreateViewSqlStatementPP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 			static TCreateViewSqlStatementPPMeta()
 			{

@@ -132,7 +132,7 @@ return;
         [CLSCompliant(false)]
         [global::System.Runtime.InteropServices.ComVisible(false)]
         public class amw
-            : TCustomDb2Stmt.alz
+            : TCustomDb2Stmt.TCustomDb2StmtClass
         {
             
             public static TDb2CallStmt.amw inz;
@@ -141,7 +141,7 @@ return;
                 : base()
             {
                 FInstanceTypeHandle = typeof(TDb2CallStmt).TypeHandle;
-                 FClassParent = TCustomDb2Stmt.alz.imz;
+                 FClassParent = TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
             }
             
             static amw()

@@ -74,7 +74,7 @@ internal class TDb2CallStmtPP : TCustomPP
         [global::System.Runtime.InteropServices.ComVisible(false)]
         [CLSCompliant(false)]
         public class amy
-            : TCustomPP.wu
+            : TCustomPP.CustomPPMeta
         {
             
             public static TDb2CallStmtPP.amy iob;
@@ -83,7 +83,7 @@ internal class TDb2CallStmtPP : TCustomPP
                 : base()
             {
                 FInstanceTypeHandle = typeof(TDb2CallStmtPP).TypeHandle;
-                 FClassParent = TCustomPP.wu.hxx;
+                 FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
             
             static amy()

@@ -199,7 +199,7 @@ return;
         [global::System.Runtime.InteropServices.ComVisible(false)]
         [CLSCompliant(false)]
         public class amz
-            : TCustomDb2Stmt.alz
+            : TCustomDb2Stmt.TCustomDb2StmtClass
         {
             
             public static TDb2CaseStmt.amz ioc;
@@ -208,7 +208,7 @@ return;
                 : base()
             {
                 FInstanceTypeHandle = typeof(TDb2CaseStmt).TypeHandle;
-                 FClassParent = TCustomDb2Stmt.alz.imz;
+                 FClassParent = TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
             }
             
             static amz()

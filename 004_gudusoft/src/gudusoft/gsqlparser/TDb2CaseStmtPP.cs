@@ -84,13 +84,13 @@ namespace gudusoft.gsqlparser
 		{
 		}
         [CLSCompliant(false), ComVisible(false)]
-		public class MetaClass : TCustomPP.wu
+		public class MetaClass : TCustomPP.CustomPPMeta
 		{
 			public static MetaClass Instance;
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(TDb2CaseStmtPP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 			static MetaClass()
 			{

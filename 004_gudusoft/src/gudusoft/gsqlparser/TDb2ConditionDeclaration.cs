@@ -135,7 +135,7 @@ namespace gudusoft.gsqlparser
 
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public class MetaClass : TCustomDb2Stmt.alz
+		public class MetaClass : TCustomDb2Stmt.TCustomDb2StmtClass
 		{
 			public static TDb2ConditionDeclaration.MetaClass Instance = null;
 			
@@ -144,7 +144,7 @@ namespace gudusoft.gsqlparser
 				FInstanceTypeHandle = typeof(TDb2ConditionDeclaration).TypeHandle;
 				// Links this metaclass to the base statement metaclass so the type registers under
 				// the right parent.
-				FClassParent = TCustomDb2Stmt.alz.imz;
+				FClassParent = TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
 			}
 			
 			static MetaClass()
@@ -193,14 +193,14 @@ namespace gudusoft.gsqlparser
 
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public class MetaClass : _TDb2CustomStmt.amc
+		public class MetaClass : _TDb2CustomStmt._TDb2CustomStmtClass
 		{
 			public static _TDb2ConditionDeclaration.MetaClass Instance = null;
 			
 			public MetaClass()
 			{
 				FInstanceTypeHandle = typeof(_TDb2ConditionDeclaration).TypeHandle;
-				FClassParent = _TDb2CustomStmt.amc.inc;
+				FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
 			}
 			
 			static MetaClass()
@@ -291,14 +291,14 @@ namespace gudusoft.gsqlparser
 
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class MetaClass : TCustomPP.wu
+		public class MetaClass : TCustomPP.CustomPPMeta
         {
 			public static TDb2ConditionDeclarationPP.MetaClass Instance = null;
 			
 			public MetaClass()
 			{
 				FInstanceTypeHandle = typeof(TDb2ConditionDeclarationPP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 			
 			static MetaClass()

@@ -15,13 +15,13 @@ namespace gudusoft.gsqlparser
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class MetaClass : TCustomDb2Stmt.alz
+        public class MetaClass : TCustomDb2Stmt.TCustomDb2StmtClass
         {
             public static TDb2CreateFunction.MetaClass Instance;
             public MetaClass()
             {
                 this.FInstanceTypeHandle = typeof(TDb2CreateFunction).TypeHandle;
-                this.FClassParent = TCustomDb2Stmt.alz.imz;
+                this.FClassParent = TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
             }
             static MetaClass()
             {

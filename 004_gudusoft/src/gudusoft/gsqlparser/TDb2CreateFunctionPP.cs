@@ -15,13 +15,13 @@ namespace gudusoft.gsqlparser
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class MetaClass : TCustomPP.wu
+        public class MetaClass : TCustomPP.CustomPPMeta
         {
             public static TDb2CreateFunctionPP.MetaClass Instance;
             public MetaClass()
             {
                 this.FInstanceTypeHandle = typeof(TDb2CreateFunctionPP).TypeHandle;
-                this.FClassParent = TCustomPP.wu.hxx;
+                this.FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
             static MetaClass()
             {

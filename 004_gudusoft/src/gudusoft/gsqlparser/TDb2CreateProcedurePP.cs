@@ -11,7 +11,7 @@ namespace gudusoft.gsqlparser {
 		/// static constructor first, and the override creates a printer for the given owner.
 		/// </summary>
 		[ComVisible(false), CLSCompliant(false)]
-		public class MetaClass : TCustomPP.wu
+		public class MetaClass : TCustomPP.CustomPPMeta
 		{
 			static MetaClass ()
 			{
@@ -21,7 +21,7 @@ namespace gudusoft.gsqlparser {
 			public MetaClass ()
 			{
 				FInstanceTypeHandle = typeof(gudusoft.gsqlparser.TDb2CreateProcedurePP).TypeHandle;
-				FClassParent = gudusoft.gsqlparser.TCustomPP.wu.hxx;
+				FClassParent = gudusoft.gsqlparser.TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 
 			override public object __n44d8890f883820620ec58307 (TLzComponent AOwner)

@@ -382,7 +382,7 @@ namespace gudusoft.gsqlparser
         }
 
         [CLSCompliant(false), ComVisible(false)]
-        public class ClassRef : TCustomDb2Stmt.alz
+        public class ClassRef : TCustomDb2Stmt.TCustomDb2StmtClass
         {
             /// <summary>
             /// The single class reference, set by the static constructor.
@@ -392,7 +392,7 @@ namespace gudusoft.gsqlparser
             public ClassRef()
             {
                 FInstanceTypeHandle = typeof(TDb2CreateTrigger).TypeHandle;
-                FClassParent = TCustomDb2Stmt.alz.imz;
+                FClassParent = TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
             }
 
             /// <summary>
@@ -452,14 +452,14 @@ namespace gudusoft.gsqlparser
         }
         
         [CLSCompliant(false), ComVisible(false)]
-        public class ClassRef : _TDb2CustomStmt.amc
+        public class ClassRef : _TDb2CustomStmt._TDb2CustomStmtClass
         {
             public static _TDb2CreateTrigger.ClassRef Instance;
             
             public ClassRef()
             {
                 FInstanceTypeHandle = typeof(_TDb2CreateTrigger).TypeHandle;
-                FClassParent = _TDb2CustomStmt.amc.inc;
+                FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
             }
 
             static ClassRef()
@@ -502,14 +502,14 @@ namespace gudusoft.gsqlparser
         }
         
         [CLSCompliant(false), ComVisible(false)]
-        public class ClassRef : _TDb2CustomStmt.amc
+        public class ClassRef : _TDb2CustomStmt._TDb2CustomStmtClass
         {
             public static _TDb2TriggerAction.ClassRef Instance;
             
             public ClassRef()
             {
                 FInstanceTypeHandle = typeof(_TDb2TriggerAction).TypeHandle;
-                FClassParent = _TDb2CustomStmt.amc.inc;
+                FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
             }
 
             static ClassRef()
@@ -670,14 +670,14 @@ namespace gudusoft.gsqlparser
         }
         
         [ComVisible(false), CLSCompliant(false)]
-        public class ClassRef : TCustomPP.wu
+        public class ClassRef : TCustomPP.CustomPPMeta
         {
             public static TDb2CreateTriggerPP.ClassRef Instance;
             
             public ClassRef()
             {
                 FInstanceTypeHandle = typeof(TDb2CreateTriggerPP).TypeHandle;
-                FClassParent = TCustomPP.wu.hxx;
+                FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             static ClassRef()

@@ -233,7 +233,7 @@ namespace gudusoft.gsqlparser
 		/// vendor.
 		/// </summary>
 		[ComVisible(false), CLSCompliant(false)]
-		public class MetaTDb2DeclareCursorStatement : TCustomDb2Stmt.alz
+		public class MetaTDb2DeclareCursorStatement : TCustomDb2Stmt.TCustomDb2StmtClass
 		{
 			public static TDb2DeclareCursorStatement.MetaTDb2DeclareCursorStatement Instance = new TDb2DeclareCursorStatement.MetaTDb2DeclareCursorStatement();
 			static MetaTDb2DeclareCursorStatement()
@@ -246,7 +246,7 @@ namespace gudusoft.gsqlparser
 				var tmp0 = typeof(TDb2DeclareCursorStatement).TypeHandle;
 				this.FInstanceTypeHandle = tmp0;
 
-				var tmp1 = gudusoft.gsqlparser.TCustomDb2Stmt.alz.imz;
+				var tmp1 = gudusoft.gsqlparser.TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
 				this.FClassParent = tmp1;
 			}
 

@@ -95,7 +95,7 @@ namespace gudusoft.gsqlparser
 		}
 
 		[ComVisible(false), CLSCompliant(false)]
-		public class MetaTDb2DeclareCursorStatementPP : TCustomPP.wu
+		public class MetaTDb2DeclareCursorStatementPP : TCustomPP.CustomPPMeta
 		{
 			public static TDb2DeclareCursorStatementPP.MetaTDb2DeclareCursorStatementPP Instance = new TDb2DeclareCursorStatementPP.MetaTDb2DeclareCursorStatementPP();
 			static MetaTDb2DeclareCursorStatementPP()
@@ -108,7 +108,7 @@ namespace gudusoft.gsqlparser
 				var tmp0 = typeof(TDb2DeclareCursorStatementPP).TypeHandle;
 				this.FInstanceTypeHandle = tmp0;
 
-				var tmp1 = gudusoft.gsqlparser.TCustomPP.wu.hxx;
+				var tmp1 = gudusoft.gsqlparser.TCustomPP.CustomPPMeta.CustomPPClass;
 				this.FClassParent = tmp1;
 			}
 

@@ -15,13 +15,13 @@ namespace gudusoft.gsqlparser
     {
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class MetaClass : TCustomPP.wu
+        public class MetaClass : TCustomPP.CustomPPMeta
         {
             public static TDb2DummyStmtPP.MetaClass Instance;
             public MetaClass()
             {
                 this.FInstanceTypeHandle = typeof(TDb2DummyStmtPP).TypeHandle;
-                this.FClassParent = TCustomPP.wu.hxx;
+                this.FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
             static MetaClass()
             {

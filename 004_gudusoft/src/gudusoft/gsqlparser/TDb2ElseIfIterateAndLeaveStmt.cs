@@ -168,7 +168,7 @@ namespace gudusoft.gsqlparser
         }
 
         [CLSCompliant(false), ComVisible(false)]
-        public class _TDb2ElseIfMeta : _TDb2CustomStmt.amc
+        public class _TDb2ElseIfMeta : _TDb2CustomStmt._TDb2CustomStmtClass
         {
             public static _TDb2ElseIfMeta MetaInstance;
 
@@ -323,7 +323,7 @@ namespace gudusoft.gsqlparser
         }
 
         [CLSCompliant(false), ComVisible(false)]
-        public class TDb2IfStmtPPMeta : TCustomPP.wu
+        public class TDb2IfStmtPPMeta : TCustomPP.CustomPPMeta
         {
             public static TDb2IfStmtPPMeta MetaInstance;
 
@@ -444,7 +444,7 @@ namespace gudusoft.gsqlparser
         }
 
         [CLSCompliant(false), ComVisible(false)]
-        public class TDb2IterateStmtMeta : TCustomDb2Stmt.alz
+        public class TDb2IterateStmtMeta : TCustomDb2Stmt.TCustomDb2StmtClass
         {
             public static TDb2IterateStmtMeta MetaInstance;
 
@@ -494,7 +494,7 @@ namespace gudusoft.gsqlparser
         }
 
         [CLSCompliant(false), ComVisible(false)]
-        public class _TDb2IterateStmtMeta : _TDb2CustomStmt.amc
+        public class _TDb2IterateStmtMeta : _TDb2CustomStmt._TDb2CustomStmtClass
         {
             public static _TDb2IterateStmtMeta MetaInstance;
 
@@ -570,7 +570,7 @@ namespace gudusoft.gsqlparser
         }
 
         [CLSCompliant(false), ComVisible(false)]
-        public class TDb2IterateStmtPPMeta : TCustomPP.wu
+        public class TDb2IterateStmtPPMeta : TCustomPP.CustomPPMeta
         {
             public static TDb2IterateStmtPPMeta MetaInstance;
 
@@ -691,7 +691,7 @@ namespace gudusoft.gsqlparser
         }
 
         [CLSCompliant(false), ComVisible(false)]
-        public class TDb2LeaveStmtMeta : TCustomDb2Stmt.alz
+        public class TDb2LeaveStmtMeta : TCustomDb2Stmt.TCustomDb2StmtClass
         {
             public static TDb2LeaveStmtMeta MetaInstance;
 
@@ -741,7 +741,7 @@ namespace gudusoft.gsqlparser
         }
 
         [CLSCompliant(false), ComVisible(false)]
-        public class _TDb2LeaveStmtMeta : _TDb2CustomStmt.amc
+        public class _TDb2LeaveStmtMeta : _TDb2CustomStmt._TDb2CustomStmtClass
         {
             public static _TDb2LeaveStmtMeta MetaInstance;
 
@@ -817,7 +817,7 @@ namespace gudusoft.gsqlparser
         }
 
         [CLSCompliant(false), ComVisible(false)]
-        public class TDb2LeaveStmtPPMeta : TCustomPP.wu
+        public class TDb2LeaveStmtPPMeta : TCustomPP.CustomPPMeta
         {
             public static TDb2LeaveStmtPPMeta MetaInstance;
 

@@ -45,13 +45,13 @@ namespace gudusoft.gsqlparser
 
         [System.CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]
-        new public class ForStmtNodeMeta : _TDb2CustomStmt.amc
+        new public class ForStmtNodeMeta : _TDb2CustomStmt._TDb2CustomStmtClass
         {
             public static gudusoft.gsqlparser._TDb2ForStmt.ForStmtNodeMeta Instance;
             public ForStmtNodeMeta() : base()
             {
                 FInstanceTypeHandle = typeof(gudusoft.gsqlparser._TDb2ForStmt).TypeHandle;
-                FClassParent = gudusoft.gsqlparser._TDb2CustomStmt.amc.inc;
+                FClassParent = gudusoft.gsqlparser._TDb2CustomStmt._TDb2CustomStmtClass.Instance;
             }
 
             /// <summary>
@@ -111,13 +111,13 @@ namespace gudusoft.gsqlparser
     {
         [System.CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]
-        new public class ForStmtPPMeta : TCustomPP.wu
+        new public class ForStmtPPMeta : TCustomPP.CustomPPMeta
         {
             public static gudusoft.gsqlparser.TDb2ForStmtPP.ForStmtPPMeta Instance;
             public ForStmtPPMeta() : base()
             {
                 FInstanceTypeHandle = typeof(gudusoft.gsqlparser.TDb2ForStmtPP).TypeHandle;
-                FClassParent = gudusoft.gsqlparser.TCustomPP.wu.hxx;
+                FClassParent = gudusoft.gsqlparser.TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             static ForStmtPPMeta()
@@ -273,13 +273,13 @@ namespace gudusoft.gsqlparser
     {
         [System.CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]
-        new public class GotoStmtMeta : TCustomDb2Stmt.alz
+        new public class GotoStmtMeta : TCustomDb2Stmt.TCustomDb2StmtClass
         {
             public static gudusoft.gsqlparser.TDb2GotoStmt.GotoStmtMeta Instance;
             public GotoStmtMeta() : base()
             {
                 FInstanceTypeHandle = typeof(gudusoft.gsqlparser.TDb2GotoStmt).TypeHandle;
-                FClassParent = gudusoft.gsqlparser.TCustomDb2Stmt.alz.imz;
+                FClassParent = gudusoft.gsqlparser.TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
             }
 
             static GotoStmtMeta()
@@ -416,13 +416,13 @@ namespace gudusoft.gsqlparser
 
         [System.CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]
-        new public class GotoStmtNodeMeta : _TDb2CustomStmt.amc
+        new public class GotoStmtNodeMeta : _TDb2CustomStmt._TDb2CustomStmtClass
         {
             public static gudusoft.gsqlparser._TDb2GotoStmt.GotoStmtNodeMeta Instance;
             public GotoStmtNodeMeta() : base()
             {
                 FInstanceTypeHandle = typeof(gudusoft.gsqlparser._TDb2GotoStmt).TypeHandle;
-                FClassParent = gudusoft.gsqlparser._TDb2CustomStmt.amc.inc;
+                FClassParent = gudusoft.gsqlparser._TDb2CustomStmt._TDb2CustomStmtClass.Instance;
             }
 
             static GotoStmtNodeMeta()
@@ -467,13 +467,13 @@ namespace gudusoft.gsqlparser
     {
         [System.CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]
-        new public class GotoStmtPPMeta : TCustomPP.wu
+        new public class GotoStmtPPMeta : TCustomPP.CustomPPMeta
         {
             public static gudusoft.gsqlparser.TDb2GotoStmtPP.GotoStmtPPMeta Instance;
             public GotoStmtPPMeta() : base()
             {
                 FInstanceTypeHandle = typeof(gudusoft.gsqlparser.TDb2GotoStmtPP).TypeHandle;
-                FClassParent = gudusoft.gsqlparser.TCustomPP.wu.hxx;
+                FClassParent = gudusoft.gsqlparser.TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             static GotoStmtPPMeta()
@@ -554,13 +554,13 @@ namespace gudusoft.gsqlparser
 
         [System.CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]
-        new public class IfStmtMeta : TCustomDb2Stmt.alz
+        new public class IfStmtMeta : TCustomDb2Stmt.TCustomDb2StmtClass
         {
             public static gudusoft.gsqlparser.TDb2IfStmt.IfStmtMeta Instance;
             public IfStmtMeta() : base()
             {
                 FInstanceTypeHandle = typeof(gudusoft.gsqlparser.TDb2IfStmt).TypeHandle;
-                FClassParent = gudusoft.gsqlparser.TCustomDb2Stmt.alz.imz;
+                FClassParent = gudusoft.gsqlparser.TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
             }
 
             static IfStmtMeta()
@@ -1037,13 +1037,13 @@ namespace gudusoft.gsqlparser
 
         [System.CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]
-        new public class IfStmtNodeMeta : _TDb2CustomStmt.amc
+        new public class IfStmtNodeMeta : _TDb2CustomStmt._TDb2CustomStmtClass
         {
             public static gudusoft.gsqlparser._TDb2IfStmt.IfStmtNodeMeta Instance;
             public IfStmtNodeMeta() : base()
             {
                 FInstanceTypeHandle = typeof(gudusoft.gsqlparser._TDb2IfStmt).TypeHandle;
-                FClassParent = gudusoft.gsqlparser._TDb2CustomStmt.amc.inc;
+                FClassParent = gudusoft.gsqlparser._TDb2CustomStmt._TDb2CustomStmtClass.Instance;
             }
 
             static IfStmtNodeMeta()

@@ -286,7 +286,7 @@ namespace gudusoft.gsqlparser
 		/// vendor.
 		/// </summary>
 		[ComVisible(false), CLSCompliant(false)]
-		public class MetaTDb2HandlerDeclaration : TCustomDb2Stmt.alz
+		public class MetaTDb2HandlerDeclaration : TCustomDb2Stmt.TCustomDb2StmtClass
 		{
 			public static TDb2HandlerDeclaration.MetaTDb2HandlerDeclaration Instance = new TDb2HandlerDeclaration.MetaTDb2HandlerDeclaration();
 			static MetaTDb2HandlerDeclaration()
@@ -299,7 +299,7 @@ namespace gudusoft.gsqlparser
 				var tmp0 = typeof(TDb2HandlerDeclaration).TypeHandle;
 				this.FInstanceTypeHandle = tmp0;
 
-				var tmp1 = gudusoft.gsqlparser.TCustomDb2Stmt.alz.imz;
+				var tmp1 = gudusoft.gsqlparser.TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
 				this.FClassParent = tmp1;
 			}
 

@@ -134,7 +134,7 @@ static TDb2HandlerDeclarationPP()
         [CLSCompliant(false)]
         [global::System.Runtime.InteropServices.ComVisible(false)]
         public class ams
-            : TCustomPP.wu
+            : TCustomPP.CustomPPMeta
         {
             
             public static TDb2HandlerDeclarationPP.ams inv;
@@ -143,7 +143,7 @@ static TDb2HandlerDeclarationPP()
                 : base()
             {
                 FInstanceTypeHandle = typeof(TDb2HandlerDeclarationPP).TypeHandle;
-                 FClassParent = TCustomPP.wu.hxx;
+                 FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
             
             static ams()

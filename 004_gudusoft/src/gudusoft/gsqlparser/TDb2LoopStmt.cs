@@ -177,7 +177,7 @@ namespace gudusoft.gsqlparser
 
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class MetaTDb2LoopStmt : TCustomDb2Stmt.alz
+		public class MetaTDb2LoopStmt : TCustomDb2Stmt.TCustomDb2StmtClass
 		{
 			
 			/// <summary>
@@ -188,7 +188,7 @@ namespace gudusoft.gsqlparser
 			public MetaTDb2LoopStmt()
 			{
 				FInstanceTypeHandle = typeof(TDb2LoopStmt).TypeHandle;
-				FClassParent = TCustomDb2Stmt.alz.imz;
+				FClassParent = TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
 			}
 
 			/// <summary>
@@ -227,7 +227,7 @@ namespace gudusoft.gsqlparser
 
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class Meta_TDb2LoopStmt : _TDb2CustomStmt.amc
+		public class Meta_TDb2LoopStmt : _TDb2CustomStmt._TDb2CustomStmtClass
 		{
 			
 			/// <summary>
@@ -238,7 +238,7 @@ namespace gudusoft.gsqlparser
 			public Meta_TDb2LoopStmt()
 			{
 				FInstanceTypeHandle = typeof(_TDb2LoopStmt).TypeHandle;
-				FClassParent = _TDb2CustomStmt.amc.inc;
+				FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
 			}
 
 			public override System.Object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -310,7 +310,7 @@ namespace gudusoft.gsqlparser
 
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class MetaTDb2LoopStmtPP : TCustomPP.wu
+		public class MetaTDb2LoopStmtPP : TCustomPP.CustomPPMeta
 		{
 			
 			/// <summary>
@@ -320,7 +320,7 @@ namespace gudusoft.gsqlparser
 			public MetaTDb2LoopStmtPP()
 			{
 				FInstanceTypeHandle = typeof(TDb2LoopStmtPP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 
 			public override System.Object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -434,7 +434,7 @@ namespace gudusoft.gsqlparser
 
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class MetaTDb2OpenCursorStmt : TCustomDb2Stmt.alz
+		public class MetaTDb2OpenCursorStmt : TCustomDb2Stmt.TCustomDb2StmtClass
 		{
 			
 			/// <summary>
@@ -445,7 +445,7 @@ namespace gudusoft.gsqlparser
 			public MetaTDb2OpenCursorStmt()
 			{
 				FInstanceTypeHandle = typeof(TDb2OpenCursorStmt).TypeHandle;
-				FClassParent = TCustomDb2Stmt.alz.imz;
+				FClassParent = TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
 			}
 
 			public override System.Object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(TDbVendor.DbVGeneric)]TDbVendor pDbVendor)
@@ -482,7 +482,7 @@ namespace gudusoft.gsqlparser
 
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class Meta_TDb2OpenCursorStmt : _TDb2CustomStmt.amc
+		public class Meta_TDb2OpenCursorStmt : _TDb2CustomStmt._TDb2CustomStmtClass
 		{
 			
 			/// <summary>
@@ -492,7 +492,7 @@ namespace gudusoft.gsqlparser
 			public Meta_TDb2OpenCursorStmt()
 			{
 				FInstanceTypeHandle = typeof(_TDb2OpenCursorStmt).TypeHandle;
-				FClassParent = _TDb2CustomStmt.amc.inc;
+				FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
 			}
 
 			public override System.Object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -559,7 +559,7 @@ namespace gudusoft.gsqlparser
 
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class MetaTDb2OpenCursorStmtPP : TCustomPP.wu
+		public class MetaTDb2OpenCursorStmtPP : TCustomPP.CustomPPMeta
 		{
 			
 			/// <summary>
@@ -569,7 +569,7 @@ namespace gudusoft.gsqlparser
 			public MetaTDb2OpenCursorStmtPP()
 			{
 				FInstanceTypeHandle = typeof(TDb2OpenCursorStmtPP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 
 			public override System.Object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -695,7 +695,7 @@ namespace gudusoft.gsqlparser
 
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class MetaTDb2SetVariableStatement : TCustomDb2Stmt.alz
+		public class MetaTDb2SetVariableStatement : TCustomDb2Stmt.TCustomDb2StmtClass
 		{
 			
 			/// <summary>
@@ -706,7 +706,7 @@ namespace gudusoft.gsqlparser
 			public MetaTDb2SetVariableStatement()
 			{
 				FInstanceTypeHandle = typeof(TDb2SetVariableStatement).TypeHandle;
-				FClassParent = TCustomDb2Stmt.alz.imz;
+				FClassParent = TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
 			}
 
 			public override System.Object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(TDbVendor.DbVGeneric)]TDbVendor pDbVendor)
@@ -744,7 +744,7 @@ namespace gudusoft.gsqlparser
 
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class Meta_TDb2SetVariableStatement : _TDb2CustomStmt.amc
+		public class Meta_TDb2SetVariableStatement : _TDb2CustomStmt._TDb2CustomStmtClass
 		{
 			
 			/// <summary>
@@ -754,7 +754,7 @@ namespace gudusoft.gsqlparser
 			public Meta_TDb2SetVariableStatement()
 			{
 				FInstanceTypeHandle = typeof(_TDb2SetVariableStatement).TypeHandle;
-				FClassParent = _TDb2CustomStmt.amc.inc;
+				FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
 			}
 
 			public override System.Object __n44d8890f883820620ec58307(TLzComponent AOwner)

@@ -301,14 +301,14 @@ namespace gudusoft.gsqlparser
 		/// </summary>
 		[ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		public class MetaTDb2ProcedureCompoundStatement : TCustomDb2Stmt.alz
+		public class MetaTDb2ProcedureCompoundStatement : TCustomDb2Stmt.TCustomDb2StmtClass
 		{
 			public static MetaTDb2ProcedureCompoundStatement Instance = new MetaTDb2ProcedureCompoundStatement();
 			
 			public MetaTDb2ProcedureCompoundStatement()
 			{
 				FInstanceTypeHandle = typeof(TDb2ProcedureCompoundStatement).TypeHandle;
-				FClassParent = TCustomDb2Stmt.alz.imz;
+				FClassParent = TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
 			}
 			
 			public override object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(TDbVendor.DbVGeneric)] TDbVendor pDbVendor)

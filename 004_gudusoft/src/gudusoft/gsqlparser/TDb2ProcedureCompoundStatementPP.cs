@@ -87,14 +87,14 @@ namespace gudusoft.gsqlparser
 		}
 		[ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		public class MetaTDb2ProcedureCompoundStatementPP : TCustomPP.wu
+		public class MetaTDb2ProcedureCompoundStatementPP : TCustomPP.CustomPPMeta
 		{
 			public static MetaTDb2ProcedureCompoundStatementPP Instance = new MetaTDb2ProcedureCompoundStatementPP();
 			
 			public MetaTDb2ProcedureCompoundStatementPP()
 			{
 				FInstanceTypeHandle = typeof(TDb2ProcedureCompoundStatementPP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 			
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)

@@ -270,14 +270,14 @@ namespace gudusoft.gsqlparser
 		/// </summary>
 		[ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		public class MetaTDb2RepeatStmt : TCustomDb2Stmt.alz
+		public class MetaTDb2RepeatStmt : TCustomDb2Stmt.TCustomDb2StmtClass
 		{
 			public static MetaTDb2RepeatStmt Instance = new MetaTDb2RepeatStmt();
 			
 			public MetaTDb2RepeatStmt()
 			{
 				FInstanceTypeHandle = typeof(TDb2RepeatStmt).TypeHandle;
-				FClassParent = TCustomDb2Stmt.alz.imz;
+				FClassParent = TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
 			}
 			
 			public override object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(TDbVendor.DbVGeneric)] TDbVendor pDbVendor)

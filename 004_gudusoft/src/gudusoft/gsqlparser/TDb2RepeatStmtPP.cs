@@ -83,14 +83,14 @@ namespace gudusoft.gsqlparser
 		}
 		[ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		public class MetaTDb2RepeatStmtPP : TCustomPP.wu
+		public class MetaTDb2RepeatStmtPP : TCustomPP.CustomPPMeta
 		{
 			public static MetaTDb2RepeatStmtPP Instance = new MetaTDb2RepeatStmtPP();
 			
 			public MetaTDb2RepeatStmtPP()
 			{
 				FInstanceTypeHandle = typeof(TDb2RepeatStmtPP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 			
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)

@@ -158,14 +158,14 @@ namespace gudusoft.gsqlparser
 
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public class MetaClass : TCustomDb2Stmt.alz
+		public class MetaClass : TCustomDb2Stmt.TCustomDb2StmtClass
 		{
 			public static TDb2ReturnCodesDeclaration.MetaClass Instance = null;
 			
 			public MetaClass()
 			{
 				FInstanceTypeHandle = typeof(TDb2ReturnCodesDeclaration).TypeHandle;
-				FClassParent = TCustomDb2Stmt.alz.imz;
+				FClassParent = TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
 			}
 			
 			static MetaClass()
@@ -218,14 +218,14 @@ namespace gudusoft.gsqlparser
 
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class MetaClass : _TDb2CustomStmt.amc
+		public class MetaClass : _TDb2CustomStmt._TDb2CustomStmtClass
 		{
 			public static _TDb2ReturnCodesDeclaration.MetaClass Instance = null;
 			
 			public MetaClass()
 			{
 				FInstanceTypeHandle = typeof(_TDb2ReturnCodesDeclaration).TypeHandle;
-				FClassParent = _TDb2CustomStmt.amc.inc;
+				FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
 			}
 			
 			static MetaClass()
@@ -325,14 +325,14 @@ namespace gudusoft.gsqlparser
 
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class MetaClass : TCustomPP.wu
+		public class MetaClass : TCustomPP.CustomPPMeta
         {
 			public static TDb2ReturnCodesDeclarationPP.MetaClass Instance = null;
 			
 			public MetaClass()
 			{
 				FInstanceTypeHandle = typeof(TDb2ReturnCodesDeclarationPP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 			
 			static MetaClass()

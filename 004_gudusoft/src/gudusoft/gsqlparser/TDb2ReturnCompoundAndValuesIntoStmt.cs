@@ -23,7 +23,7 @@ namespace gudusoft.gsqlparser
 
         [CLSCompliant( false )]
         [ComVisible( false )]
-        public class TDb2ReturnStmtClass : TCustomDb2Stmt.alz
+        public class TDb2ReturnStmtClass : TCustomDb2Stmt.TCustomDb2StmtClass
         {
             /// <summary>
             /// Single class-reference object for TDb2ReturnStmt. Its constructor links it to the
@@ -40,7 +40,7 @@ namespace gudusoft.gsqlparser
             public TDb2ReturnStmtClass()
             {
                 FInstanceTypeHandle = typeof( TDb2ReturnStmt ).TypeHandle;
-                FClassParent = TCustomDb2Stmt.alz.imz;
+                FClassParent = TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
             }
 
             public override object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue( TDbVendor.DbVGeneric )]TDbVendor pDbVendor)
@@ -219,7 +219,7 @@ namespace gudusoft.gsqlparser
 
         [CLSCompliant( false )]
         [ComVisible( false )]
-        public class _TDb2ReturnStmtClass : _TDb2CustomStmt.amc
+        public class _TDb2ReturnStmtClass : _TDb2CustomStmt._TDb2CustomStmtClass
         {
             /// <summary>
             /// Single class-reference object for the RETURN node; its factory override builds a
@@ -235,7 +235,7 @@ namespace gudusoft.gsqlparser
             public _TDb2ReturnStmtClass()
             {
                 FInstanceTypeHandle = typeof( _TDb2ReturnStmt ).TypeHandle;
-                FClassParent = _TDb2CustomStmt.amc.inc;
+                FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
             }
 
             public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -323,7 +323,7 @@ namespace gudusoft.gsqlparser
 
         [CLSCompliant( false )]
         [ComVisible( false )]
-        public class TDb2ReturnStmtPPClass : TCustomPP.wu
+        public class TDb2ReturnStmtPPClass : TCustomPP.CustomPPMeta
         {
             public static TDb2ReturnStmtPPClass Instance;
             static TDb2ReturnStmtPPClass()
@@ -335,7 +335,7 @@ namespace gudusoft.gsqlparser
             public TDb2ReturnStmtPPClass()
             {
                 FInstanceTypeHandle = typeof( TDb2ReturnStmtPP ).TypeHandle;
-                FClassParent = TCustomPP.wu.hxx;
+                FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -362,7 +362,7 @@ namespace gudusoft.gsqlparser
 
         [CLSCompliant( false )]
         [ComVisible( false )]
-        public class TDb2DynamicCompoundStatementClass : TCustomDb2Stmt.alz
+        public class TDb2DynamicCompoundStatementClass : TCustomDb2Stmt.TCustomDb2StmtClass
         {
             /// <summary>
             /// Single class-reference object for the compound statement; its factory override
@@ -378,7 +378,7 @@ namespace gudusoft.gsqlparser
             public TDb2DynamicCompoundStatementClass()
             {
                 FInstanceTypeHandle = typeof( TDb2DynamicCompoundStatement ).TypeHandle;
-                FClassParent = TCustomDb2Stmt.alz.imz;
+                FClassParent = TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
             }
 
             public override object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue( TDbVendor.DbVGeneric )]TDbVendor pDbVendor)
@@ -685,7 +685,7 @@ _TDb2DynamicCompoundStatement node;
 
         [ComVisible( false )]
         [CLSCompliant( false )]
-        public class _TDb2DynamicCompoundStatementClass : _TDb2CustomStmt.amc
+        public class _TDb2DynamicCompoundStatementClass : _TDb2CustomStmt._TDb2CustomStmtClass
         {
             public static _TDb2DynamicCompoundStatementClass Instance;
             static _TDb2DynamicCompoundStatementClass()
@@ -697,7 +697,7 @@ _TDb2DynamicCompoundStatement node;
             public _TDb2DynamicCompoundStatementClass()
             {
                 FInstanceTypeHandle = typeof( _TDb2DynamicCompoundStatement ).TypeHandle;
-                FClassParent = _TDb2CustomStmt.amc.inc;
+                FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
             }
 
             public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -805,7 +805,7 @@ _TDb2DynamicCompoundStatement node;
 
         [ComVisible( false )]
         [CLSCompliant( false )]
-        public class TDb2DynamicCompoundStatementPPClass : TCustomPP.wu
+        public class TDb2DynamicCompoundStatementPPClass : TCustomPP.CustomPPMeta
         {
             public static TDb2DynamicCompoundStatementPPClass Instance;
             static TDb2DynamicCompoundStatementPPClass()
@@ -817,7 +817,7 @@ _TDb2DynamicCompoundStatement node;
             public TDb2DynamicCompoundStatementPPClass()
             {
                 FInstanceTypeHandle = typeof( TDb2DynamicCompoundStatementPP ).TypeHandle;
-                FClassParent = TCustomPP.wu.hxx;
+                FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -843,7 +843,7 @@ _TDb2DynamicCompoundStatement node;
 
         [ComVisible( false )]
         [CLSCompliant( false )]
-        public class TDb2ValuesIntoStmtClass : TCustomDb2Stmt.alz
+        public class TDb2ValuesIntoStmtClass : TCustomDb2Stmt.TCustomDb2StmtClass
         {
             /// <summary>
             /// Single class-reference object for the values-into statement; its factory override
@@ -859,7 +859,7 @@ _TDb2DynamicCompoundStatement node;
             public TDb2ValuesIntoStmtClass()
             {
                 FInstanceTypeHandle = typeof( TDb2ValuesIntoStmt ).TypeHandle;
-                FClassParent = TCustomDb2Stmt.alz.imz;
+                FClassParent = TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
             }
 
             public override object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue( TDbVendor.DbVGeneric )]TDbVendor pDbVendor)
@@ -965,7 +965,7 @@ _TDb2DynamicCompoundStatement node;
 
         [CLSCompliant( false )]
         [ComVisible( false )]
-        public class _TDb2ValuesIntoStmtClass : _TDb2CustomStmt.amc
+        public class _TDb2ValuesIntoStmtClass : _TDb2CustomStmt._TDb2CustomStmtClass
         {
             public static _TDb2ValuesIntoStmtClass Instance;
             static _TDb2ValuesIntoStmtClass()
@@ -977,7 +977,7 @@ _TDb2DynamicCompoundStatement node;
             public _TDb2ValuesIntoStmtClass()
             {
                 FInstanceTypeHandle = typeof( _TDb2ValuesIntoStmt ).TypeHandle;
-                FClassParent = _TDb2CustomStmt.amc.inc;
+                FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
             }
 
             public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -1018,7 +1018,7 @@ _TDb2DynamicCompoundStatement node;
 
         [ComVisible( false )]
         [CLSCompliant( false )]
-        public class _TDb2DummyStmtClass : _TDb2CustomStmt.amc
+        public class _TDb2DummyStmtClass : _TDb2CustomStmt._TDb2CustomStmtClass
         {
             public static _TDb2DummyStmtClass Instance;
             static _TDb2DummyStmtClass()
@@ -1030,7 +1030,7 @@ _TDb2DynamicCompoundStatement node;
             public _TDb2DummyStmtClass()
             {
                 FInstanceTypeHandle = typeof( _TDb2DummyStmt ).TypeHandle;
-                FClassParent = _TDb2CustomStmt.amc.inc;
+                FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
             }
 
             public override object __n44d8890f883820620ec58307(TLzComponent AOwner)

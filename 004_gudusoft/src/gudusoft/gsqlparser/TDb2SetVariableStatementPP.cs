@@ -22,14 +22,14 @@ namespace gudusoft.gsqlparser {
 		/// </summary>
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public  class aoq : gudusoft.gsqlparser.TCustomPP.wu
+		public  class aoq : gudusoft.gsqlparser.TCustomPP.CustomPPMeta
 		{
 			public static gudusoft.gsqlparser.TDb2SetVariableStatementPP.aoq ips;
 
 			public  aoq ()
 			{
 				FInstanceTypeHandle = typeof(TDb2SetVariableStatementPP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 
 			/// <summary>

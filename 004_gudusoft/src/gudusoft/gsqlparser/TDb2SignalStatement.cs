@@ -23,14 +23,14 @@ namespace gudusoft.gsqlparser {
 		/// </summary>
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public  class aor : gudusoft.gsqlparser.TCustomDb2Stmt.alz
+		public  class aor : gudusoft.gsqlparser.TCustomDb2Stmt.TCustomDb2StmtClass
 		{
 			public static gudusoft.gsqlparser.TDb2SignalStatement.aor ipt;
 
 			public  aor ()
 			{
 				FInstanceTypeHandle = typeof(TDb2SignalStatement).TypeHandle;
-				FClassParent = TCustomDb2Stmt.alz.imz;
+				FClassParent = TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
 			}
 
 			static aor ()

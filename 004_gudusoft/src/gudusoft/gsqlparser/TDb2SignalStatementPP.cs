@@ -21,14 +21,14 @@ namespace gudusoft.gsqlparser {
 		/// </summary>
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public  class aot : gudusoft.gsqlparser.TCustomPP.wu
+		public  class aot : gudusoft.gsqlparser.TCustomPP.CustomPPMeta
 		{
 			public static gudusoft.gsqlparser.TDb2SignalStatementPP.aot ipv;
 
 			public  aot ()
 			{
 				FInstanceTypeHandle = typeof(TDb2SignalStatementPP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 
 			static aot ()

@@ -155,7 +155,7 @@ finally
         [global::System.Runtime.InteropServices.ComVisible(false)]
         [CLSCompliant(false)]
         public class amt
-            : TCustomDb2Stmt.alz
+            : TCustomDb2Stmt.TCustomDb2StmtClass
         {
             
             public static TDb2SqlProcedureStatement.amt inw;
@@ -164,7 +164,7 @@ finally
                 : base()
             {
                 FInstanceTypeHandle = typeof(TDb2SqlProcedureStatement).TypeHandle;
-                 FClassParent = TCustomDb2Stmt.alz.imz;
+                 FClassParent = TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
             }
             
             static amt()

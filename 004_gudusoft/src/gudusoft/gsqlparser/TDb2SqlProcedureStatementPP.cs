@@ -71,7 +71,7 @@ internal class TDb2SqlProcedureStatementPP : TCustomPP
         [CLSCompliant(false)]
         [global::System.Runtime.InteropServices.ComVisible(false)]
         public class amv
-            : TCustomPP.wu
+            : TCustomPP.CustomPPMeta
         {
             
             public static TDb2SqlProcedureStatementPP.amv iny;
@@ -80,7 +80,7 @@ internal class TDb2SqlProcedureStatementPP : TCustomPP
                 : base()
             {
                 FInstanceTypeHandle = typeof(TDb2SqlProcedureStatementPP).TypeHandle;
-                 FClassParent = TCustomPP.wu.hxx;
+                 FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
             
             static amv()

@@ -77,14 +77,14 @@ namespace gudusoft.gsqlparser
 
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public class MetaClass : TCustomPP.wu
+		public class MetaClass : TCustomPP.CustomPPMeta
         {
 			public static TDb2SqlVariableDeclarationPP.MetaClass Instance = null;
 			
 			public MetaClass()
 			{
 				FInstanceTypeHandle = typeof(TDb2SqlVariableDeclarationPP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 			
 			static MetaClass()

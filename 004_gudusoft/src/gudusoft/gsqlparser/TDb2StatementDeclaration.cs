@@ -106,14 +106,14 @@ namespace gudusoft.gsqlparser
 
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class MetaClass : TCustomDb2Stmt.alz
+		public class MetaClass : TCustomDb2Stmt.TCustomDb2StmtClass
 		{
 			public static TDb2StatementDeclaration.MetaClass Instance = null;
 			
 			public MetaClass()
 			{
 				FInstanceTypeHandle = typeof(TDb2StatementDeclaration).TypeHandle;
-				FClassParent = TCustomDb2Stmt.alz.imz;
+				FClassParent = TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
 			}
 			
 			static MetaClass()
@@ -160,14 +160,14 @@ namespace gudusoft.gsqlparser
 
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class MetaClass : _TDb2CustomStmt.amc
+		public class MetaClass : _TDb2CustomStmt._TDb2CustomStmtClass
 		{
 			public static _TDb2StatementDeclaration.MetaClass Instance = null;
 			
 			public MetaClass()
 			{
 				FInstanceTypeHandle = typeof(_TDb2StatementDeclaration).TypeHandle;
-				FClassParent = _TDb2CustomStmt.amc.inc;
+				FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
 			}
 			
 			static MetaClass()

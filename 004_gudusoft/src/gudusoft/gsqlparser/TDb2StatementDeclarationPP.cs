@@ -73,7 +73,7 @@ namespace gudusoft.gsqlparser
 		}
 
 		[ComVisible(false), CLSCompliant(false)]
-		public class MetaTDb2StatementDeclarationPP : TCustomPP.wu
+		public class MetaTDb2StatementDeclarationPP : TCustomPP.CustomPPMeta
 		{
 			public static TDb2StatementDeclarationPP.MetaTDb2StatementDeclarationPP Instance = new TDb2StatementDeclarationPP.MetaTDb2StatementDeclarationPP();
 			static MetaTDb2StatementDeclarationPP()
@@ -86,7 +86,7 @@ namespace gudusoft.gsqlparser
 				var tmp0 = typeof(TDb2StatementDeclarationPP).TypeHandle;
 				this.FInstanceTypeHandle = tmp0;
 
-				var tmp1 = gudusoft.gsqlparser.TCustomPP.wu.hxx;
+				var tmp1 = gudusoft.gsqlparser.TCustomPP.CustomPPMeta.CustomPPClass;
 				this.FClassParent = tmp1;
 			}
 

@@ -25,14 +25,14 @@ namespace gudusoft.gsqlparser {
 		/// </summary>
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public  class aou : gudusoft.gsqlparser.TCustomDb2Stmt.alz
+		public  class aou : gudusoft.gsqlparser.TCustomDb2Stmt.TCustomDb2StmtClass
 		{
 			public static gudusoft.gsqlparser.TDb2WhileStmt.aou ipw;
 
 			public  aou ()
 			{
 				FInstanceTypeHandle = typeof(TDb2WhileStmt).TypeHandle;
-				FClassParent = TCustomDb2Stmt.alz.imz;
+				FClassParent = TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
 			}
 
 			static aou ()

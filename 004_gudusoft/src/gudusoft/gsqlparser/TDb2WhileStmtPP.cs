@@ -21,14 +21,14 @@ namespace gudusoft.gsqlparser {
 		/// </summary>
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public  class aow : gudusoft.gsqlparser.TCustomPP.wu
+		public  class aow : gudusoft.gsqlparser.TCustomPP.CustomPPMeta
 		{
 			public static gudusoft.gsqlparser.TDb2WhileStmtPP.aow ipy;
 
 			public  aow ()
 			{
 				FInstanceTypeHandle = typeof(TDb2WhileStmtPP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 
 			static aow ()

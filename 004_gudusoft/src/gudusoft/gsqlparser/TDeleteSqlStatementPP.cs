@@ -202,13 +202,13 @@ namespace gudusoft.gsqlparser
 
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		public class MetaClass : TCustomPP.wu
+		public class MetaClass : TCustomPP.CustomPPMeta
 		{
 			public static TDeleteSqlStatementPP.MetaClass Instance;
 			public MetaClass()
 			{
 FInstanceTypeHandle = typeof(TDeleteSqlStatementPP).TypeHandle;
-FClassParent = TCustomPP.wu.hxx;
+FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 
 			static MetaClass()

@@ -129,14 +129,14 @@ namespace gudusoft.gsqlparser
 
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		public class ajs : TCustomPP.wu
+		public class ajs : TCustomPP.CustomPPMeta
 		{
 			public static TDropTableSqlStatementPP.ajs iks;
 
 			public ajs()
 			{
 				FInstanceTypeHandle = typeof(TDropTableSqlStatementPP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 
 			static ajs()

@@ -21,11 +21,11 @@ internal class TFmtOptPP : TCustomPP
 
 
       /// <summary>
-      /// Records TFmtOptPP's type handle with TCustomPP.wu.hxx as parent.
+      /// Records TFmtOptPP's type handle with TCustomPP.CustomPPMeta.CustomPPClass as parent.
       /// </summary>
       [ComVisible(false)]
       [System.CLSCompliant(false)]
-      public class wz : TCustomPP.wu 
+      public class wz : TCustomPP.CustomPPMeta 
       {
             public static wz hyc;
 
@@ -33,7 +33,7 @@ internal class TFmtOptPP : TCustomPP
             public wz()
             {
                   FInstanceTypeHandle = typeof(TFmtOptPP).TypeHandle;
-                  FClassParent = TCustomPP.wu.hxx;
+                  FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 
             }
 

@@ -31,7 +31,7 @@ namespace gudusoft.gsqlparser
 
         [System.Runtime.InteropServices.ComVisible(false)]
         [System.CLSCompliant(false)]
-        public class aax : TCustomGSqlParser.aay
+        public class aax : TCustomGSqlParser.ClassRef
         {
             /// <summary>
             /// The single metaclass instance, created in the static constructor. FClassParent links
@@ -42,7 +42,7 @@ namespace gudusoft.gsqlparser
             public aax() : base()
             {
                 this.FInstanceTypeHandle = typeof(gudusoft.gsqlparser.TGSqlParser).TypeHandle;
-                this.FClassParent = TCustomGSqlParser.aay.icc;
+                this.FClassParent = TCustomGSqlParser.ClassRef.Instance;
             }
 
             static aax()

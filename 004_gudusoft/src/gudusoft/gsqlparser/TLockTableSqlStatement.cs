@@ -16,13 +16,13 @@ namespace gudusoft.gsqlparser
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		public class TLockTableSqlStatementClass : TSavepointSqlStatement.acg
+		public class TLockTableSqlStatementClass : TSavepointSqlStatement.SavepointClass
 		{
 			public new static TLockTableSqlStatementClass Instance = new TLockTableSqlStatementClass();
 			public TLockTableSqlStatementClass()
 			{
 				FInstanceTypeHandle = typeof(TLockTableSqlStatement).TypeHandle;
-				FClassParent = TSavepointSqlStatement.acg.idk;
+				FClassParent = TSavepointSqlStatement.SavepointClass.Default;
 			}
 
 			public override object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(TDbVendor.DbVGeneric)] TDbVendor pDbVendor)

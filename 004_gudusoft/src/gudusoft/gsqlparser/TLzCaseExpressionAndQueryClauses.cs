@@ -379,14 +379,14 @@ namespace gudusoft.gsqlparser
 
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class MetaClass : gudusoft.gsqlparser._TMssqlElement.xn
+		public class MetaClass : gudusoft.gsqlparser._TMssqlElement._TMssqlElementClass
 		{
 			public static gudusoft.gsqlparser._TMssqlDropTable.MetaClass Instance;
 
 			public MetaClass()
 			{
 				base.FInstanceTypeHandle = typeof(gudusoft.gsqlparser._TMssqlDropTable).TypeHandle;
-				base.FClassParent = gudusoft.gsqlparser._TMssqlElement.xn.hyq;
+				base.FClassParent = gudusoft.gsqlparser._TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			static MetaClass()

@@ -13,7 +13,7 @@ namespace gudusoft.gsqlparser
                 case 120:
                     // The node is built first because every following line reaches it through
                     // a.yyval.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz,true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance,true);
                     (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 3 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_TableRef)._lstInsertColumns = a.yyv[a.yysp - 1 - 1].yyTLz_list;
                     (a.yyval.yyTLz_Node as TLz_TableRef)._haswith = false;
@@ -26,7 +26,7 @@ namespace gudusoft.gsqlparser
                 case 121:
                     // Table name followed by an alias clause. The insert-column fields keep
                     // whatever yaccmakenode gives them.
-                    a.yyval.yyTLz_Node = (Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef);
+                    a.yyval.yyTLz_Node = (Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef);
                     (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_TableRef)._newalias = ((a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause));
                     break;
@@ -35,7 +35,7 @@ namespace gudusoft.gsqlparser
                 case 122:
                     // The two trailing tokens fill the paren slots, while the column list stays
                     // null.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz,true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance,true);
                     (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 3 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_TableRef)._newalias = ((a.yyv[a.yysp - 2 - 1].yyTLz_Node as TLz_AliasClause));
                     (a.yyval.yyTLz_Node as TLz_TableRef)._lstInsertColumns = null;
@@ -56,7 +56,7 @@ namespace gudusoft.gsqlparser
                 case 123:
                     // This form has five symbols: name, alias, '(' , list, ')'. Like the other
                     // forms here, it sets _IsFunction to false.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz,true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance,true);
                     (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 4 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_TableRef)._newalias = ((a.yyv[a.yysp - 3 - 1].yyTLz_Node as TLz_AliasClause));
                     (a.yyval.yyTLz_Node as TLz_TableRef)._lstInsertColumns = a.yyv[a.yysp - 1 - 1].yyTLz_list;
@@ -68,7 +68,7 @@ namespace gudusoft.gsqlparser
             
                 // 124:
                 case 124:
-                    a.yyval.yyTLz_Node = (Self.yaccmakenode(TLzinsert_rest.za.iad,true) as TLzinsert_rest);
+                    a.yyval.yyTLz_Node = (Self.yaccmakenode(TLzinsert_rest._TLzVtblPtr.Instance,true) as TLzinsert_rest);
                     (a.yyval.yyTLz_Node as TLzinsert_rest).targetList = a.yyv[a.yysp - 1 - 1].yyTLz_list;
                     (a.yyval.yyTLz_Node as TLzinsert_rest).columnList = null;
                     (a.yyval.yyTLz_Node as TLzinsert_rest).selectStmt = null;
@@ -81,7 +81,7 @@ namespace gudusoft.gsqlparser
             
                 // 125:
                 case 125:
-                    a.yyval.yyTLz_Node = (Self.yaccmakenode(TLzinsert_rest.za.iad,true) as TLzinsert_rest);
+                    a.yyval.yyTLz_Node = (Self.yaccmakenode(TLzinsert_rest._TLzVtblPtr.Instance,true) as TLzinsert_rest);
                     (a.yyval.yyTLz_Node as TLzinsert_rest).targetList = null;
                     (a.yyval.yyTLz_Node as TLzinsert_rest).columnList = null;
                     (a.yyval.yyTLz_Node as TLzinsert_rest).selectStmt = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
@@ -130,7 +130,7 @@ namespace gudusoft.gsqlparser
             
                 // 130:
                 case 130:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_UpdateStmt.zh.iak,true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_UpdateStmt.MetaClass.Instance,true);
                     (a.yyval.yyTLz_Node as TLz_UpdateStmt)._tablerefs = a.yyv[a.yysp - 4 - 1].yyTLz_list;
                     (a.yyval.yyTLz_Node as TLz_UpdateStmt).targetList = a.yyv[a.yysp - 2 - 1].yyTLz_list;
                     (a.yyval.yyTLz_Node as TLz_UpdateStmt)._fromlist = a.yyv[a.yysp - 1 - 1].yyTLz_DummyNode.list1;
@@ -240,7 +240,7 @@ namespace gudusoft.gsqlparser
                 // 138:
                 case 138:
                     // ignorefrom is false because a FROM token is always consumed at k = 2.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.yk.hzn,true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.MetaClass.Instance,true);
                     (a.yyval.yyTLz_Node as TLz_DeleteStmt).alias = null;
                     (a.yyval.yyTLz_Node as TLz_DeleteStmt)._tableref = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_DeleteStmt).whereClause = a.yyv[a.yysp - 0 - 1].yyTLz_DummyNode.node1;
@@ -261,7 +261,7 @@ namespace gudusoft.gsqlparser
                 case 139:
                     // Unlike rule 138, a target list at k = 3 sits between DELETE (k = 4) and FROM
                     // (k = 2).
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.yk.hzn,true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.MetaClass.Instance,true);
                     (a.yyval.yyTLz_Node as TLz_DeleteStmt).alias = null;
                     (a.yyval.yyTLz_Node as TLz_DeleteStmt)._lstTargetList = a.yyv[a.yysp - 3 - 1].yyTLz_list;
                     (a.yyval.yyTLz_Node as TLz_DeleteStmt)._tableref = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
@@ -274,7 +274,7 @@ namespace gudusoft.gsqlparser
             
                 // 140:
                 case 140:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias,true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance,true);
                     (a.yyval.yyTLz_Node as TLz_CreateTableStmt).TempTableType = (TlzTempTableType)((byte)(a.yyv[a.yysp - 5 - 1].yyTLz_DummyNode.int1
                     ));
                     (a.yyval.yyTLz_Node as TLz_CreateTableStmt)._temptable = a.yyv[a.yysp - 5 - 1].yyTLz_DummyNode;
@@ -293,7 +293,7 @@ namespace gudusoft.gsqlparser
                     // The same temp-table wrapper as rule 140 sits one position closer here (k =
                     // 4), because this form has no element list. Its body comes from the SELECT at
                     // k = 0.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias,true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance,true);
                     (a.yyval.yyTLz_Node as TLz_CreateTableStmt)._temptable = a.yyv[a.yysp - 4 - 1].yyTLz_DummyNode;
                     (a.yyval.yyTLz_Node as TLz_CreateTableStmt).TempTableType = (TlzTempTableType)((byte)(a.yyv[a.yysp - 4 - 1].yyTLz_DummyNode.int1
                     ));
@@ -317,7 +317,7 @@ namespace gudusoft.gsqlparser
                 case 142:
                     // This rule has nine symbols. The column-name list at k = 3 sits between
                     // tokens at k = 4 and k = 2, and the SELECT follows the AS token at k = 1.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias,true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance,true);
                     (a.yyval.yyTLz_Node as TLz_CreateTableStmt).TempTableType = (TlzTempTableType)((byte)(a.yyv[a.yysp - 7 - 1].yyTLz_DummyNode.int1
                     ));
                     (a.yyval.yyTLz_Node as TLz_CreateTableStmt)._temptable = a.yyv[a.yysp - 7 - 1].yyTLz_DummyNode;
@@ -390,7 +390,7 @@ namespace gudusoft.gsqlparser
                 // 150:
                 case 150:
                     // The column name token is stored as ColumnName and also added to RawTokens.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzColumnDef.zx.ibb,true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzColumnDef.MetaClass.Instance,true);
                     (a.yyval.yyTLz_Node as TLzColumnDef).ColumnName = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLzColumnDef).ColumnType = a.yyv[a.yysp - 1 - 1].yyTLz_TypeName;
                     (a.yyval.yyTLz_Node as TLzColumnDef).RawColumnConstraintList = a.yyv[a.yysp - 0 - 1].yyTLz_list;
@@ -408,7 +408,7 @@ namespace gudusoft.gsqlparser
                 case 151:
                     // This form has no constraints, so RawColumnConstraintList is null rather than
                     // an empty list.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzColumnDef.zx.ibb,true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzColumnDef.MetaClass.Instance,true);
                     (a.yyval.yyTLz_Node as TLzColumnDef).ColumnName = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLzColumnDef).ColumnType = a.yyv[a.yysp - 0 - 1].yyTLz_TypeName;
                     (a.yyval.yyTLz_Node as TLzColumnDef).RawColumnConstraintList = null;
@@ -486,7 +486,7 @@ namespace gudusoft.gsqlparser
             
                 // 168:
                 case 168:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlDropTable.adh.iei,true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlDropTable.MetaClass.Instance,true);
                     (a.yyval.yyTLz_Node as _TMssqlDropTable)._stDrop = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as _TMssqlDropTable)._stTable = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as _TMssqlDropTable)._lstTableNames = a.yyv[a.yysp - 0 - 1].yyTLz_list;
@@ -496,7 +496,7 @@ namespace gudusoft.gsqlparser
                 case 169:
                     // Two trailing symbols follow the name list at k = 1 and k = 0. They are not
                     // stored, so only the list's position differs from rule 168.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlDropTable.adh.iei,true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlDropTable.MetaClass.Instance,true);
                     (a.yyval.yyTLz_Node as _TMssqlDropTable)._stDrop = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as _TMssqlDropTable)._stTable = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as _TMssqlDropTable)._lstTableNames = a.yyv[a.yysp - 2 - 1].yyTLz_list;
@@ -528,7 +528,7 @@ namespace gudusoft.gsqlparser
                 case 174:
                     // ConstraintLevel is clColumn for both null forms. Rule 175 leaves _stNot
                     // unset because no NOT token exists.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr,true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance,true);
                     (a.yyval.yyTLz_Node as TLzConstraint).ConstraintLevel = TLzConstraintLevel.clColumn;
                     (a.yyval.yyTLz_Node as TLzConstraint).ConstraintType = TLzConstraintType.ctNotnull;
                     (a.yyval.yyTLz_Node as TLzConstraint)._stNot = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
@@ -537,7 +537,7 @@ namespace gudusoft.gsqlparser
             
                 // 175:
                 case 175:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr,true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance,true);
                     (a.yyval.yyTLz_Node as TLzConstraint).ConstraintLevel = TLzConstraintLevel.clColumn;
                     (a.yyval.yyTLz_Node as TLzConstraint).ConstraintType = TLzConstraintType.ctNull;
                     (a.yyval.yyTLz_Node as TLzConstraint)._stNull = a.yyv[a.yysp - 0 - 1].yyTSourceToken;

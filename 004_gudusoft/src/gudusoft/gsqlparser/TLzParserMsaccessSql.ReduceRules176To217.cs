@@ -23,7 +23,7 @@ namespace gudusoft.gsqlparser
 					{
 					                                  // The constraint has no name here. Rule 181 adds one
 					                                  // later when a CONSTRAINT name prefix is present.
-					                                  a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr,  true) ;
+					                                  a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance,  true) ;
 					                                  ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clColumn;
 					                                  ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctUnique;
 					                                  ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint))._stUnique = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
@@ -33,7 +33,7 @@ namespace gudusoft.gsqlparser
 					{
 					                                        // The rule has two symbols: the primary token is at
 					                                        // k = 1 and the key token is at k = 0.
-					                                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr,  true) ;
+					                                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance,  true) ;
 					                                        ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clColumn;
 					                                        ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctPrimarykey;
 					                                        ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint))._stPrimary = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
@@ -45,7 +45,7 @@ namespace gudusoft.gsqlparser
 					                                  // The rule has four symbols, read right to left:
 					                                  // right paren at k = 0, expression at k = 1, left
 					                                  // paren at k = 2, check keyword at k = 3.
-					                                  a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr,  true) ;
+					                                  a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance,  true) ;
 					                                  ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clColumn;
 					                                  ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctCheck;
 					                                  ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ColExpr = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
@@ -60,7 +60,7 @@ namespace gudusoft.gsqlparser
 					                                      // and goes into ColExpr, the same field a check
 					                                      // constraint uses. ConstraintType is what tells the
 					                                      // two apart.
-					                                      a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr,  true) ;
+					                                      a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance,  true) ;
 					                                      ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clColumn;
 					                                      ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctDefault;
 					                                      ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ColExpr = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
@@ -84,10 +84,10 @@ namespace gudusoft.gsqlparser
 					                                                                                        // is at k = 4, the table name at k = 3, the optional
 					                                                                                        // column list at k = 2, the match option at k = 1
 					                                                                                        // and the action pair at k = 0.
-					                                                                                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr,  true) ;
+					                                                                                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance,  true) ;
 					                                                                                        ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clColumn;
 					                                                                                        ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctReference;
-					                                                                                        ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause = Self.yaccmakenode(TLzConstraintRefClause.wn.hxs,  true) as gudusoft.gsqlparser.TLzConstraintRefClause;
+					                                                                                        ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause = Self.yaccmakenode(TLzConstraintRefClause.RefClauseMeta.RefClauseClass,  true) as gudusoft.gsqlparser.TLzConstraintRefClause;
 					                                                                                        ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause._stReferences = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 					                                                                                        ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause.q_name = (a.yyv[a.yysp - 3 - 1].yyTLz_Node as TLz_Attr);
 					                                                                                        ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause.column_list = a.yyv[a.yysp - 2 - 1].yyTLz_DummyNode.list1;
@@ -132,7 +132,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 183:
 					{
-					                                  a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr,  true) ;
+					                                  a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance,  true) ;
 					                                  ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clTable;
 					                                  ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctCheck;
 					                                  ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ColExpr = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
@@ -143,7 +143,7 @@ namespace gudusoft.gsqlparser
 					break;
 				case 184:
 					{
-					                                  a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr,  true) ;
+					                                  a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance,  true) ;
 					                                  ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clTable;
 					                                  ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctUnique;
 					                                  ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ColumnList = a.yyv[a.yysp - 1 - 1].yyTLz_list;
@@ -154,7 +154,7 @@ namespace gudusoft.gsqlparser
 					break;
 				case 185:
 					{
-					                                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr,  true) ;
+					                                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance,  true) ;
 					                                        ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clTable;
 					                                        ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctPrimarykey;
 					                                        ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ColumnList = a.yyv[a.yysp - 1 - 1].yyTLz_list;
@@ -177,7 +177,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 186:
 					{
-					                                       a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr,  true) ;
+					                                       a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance,  true) ;
 					                                       ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clTable;
 					                                       ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctForeignkey;
 					                                       ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ColumnList = a.yyv[a.yysp - 1 - 1].yyTLz_list;
@@ -195,11 +195,11 @@ namespace gudusoft.gsqlparser
 					                                                                                                    // = 7, the local columns at k = 6, the right paren
 					                                                                                                    // at k = 5, and then the references part at k = 4 to
 					                                                                                                    // 0, laid out the same way as in rule 180.
-					                                                                                                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr,  true) ;
+					                                                                                                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance,  true) ;
 					                                                                                                    ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clTable;
 					                                                                                                    ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctForeignkey;
 					                                                                                                    ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ColumnList = a.yyv[a.yysp - 6 - 1].yyTLz_list;
-					                                                                                                    ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause = Self.yaccmakenode(TLzConstraintRefClause.wn.hxs,  true) as gudusoft.gsqlparser.TLzConstraintRefClause;
+					                                                                                                    ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause = Self.yaccmakenode(TLzConstraintRefClause.RefClauseMeta.RefClauseClass,  true) as gudusoft.gsqlparser.TLzConstraintRefClause;
 					                                                                                                    ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause._stReferences = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 					                                                                                                    ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause.q_name = (a.yyv[a.yysp - 3 - 1].yyTLz_Node as TLz_Attr);
 					                                                                                                    ((a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause.column_list = a.yyv[a.yysp - 2 - 1].yyTLz_DummyNode.list1;
@@ -514,7 +514,7 @@ namespace gudusoft.gsqlparser
 					{
 					                                           // Any type name without its own rule becomes
 					                                           // lfdGeneric, and only the name token is kept.
-					                                           a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd,  true) as TLz_TypeName;
+					                                           a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance,  true) as TLz_TypeName;
 					                                           a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdGeneric;
 					                                           a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
 					}
@@ -532,7 +532,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 215:
 					{
-					                       a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd,  true) as TLz_TypeName;
+					                       a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance,  true) as TLz_TypeName;
 					                       a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdFloat;
 					                       a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 					                       // The precision part is optional and comes as null when
@@ -551,7 +551,7 @@ namespace gudusoft.gsqlparser
 					break;
 				case 216:
 					{
-					                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd,  true) as TLz_TypeName;
+					                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance,  true) as TLz_TypeName;
 					                        a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdFloat4;
 					                        a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 					                        if (a.yyv[a.yysp - 0 - 1].yyTLz_DummyNode != null)
@@ -564,7 +564,7 @@ namespace gudusoft.gsqlparser
 					break;
 				case 217:
 					{
-					                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd,  true) as TLz_TypeName;
+					                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance,  true) as TLz_TypeName;
 					                        a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdFloat8;
 					                        a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 					                        if (a.yyv[a.yysp - 0 - 1].yyTLz_DummyNode != null)

@@ -266,7 +266,7 @@ namespace gudusoft.gsqlparser
 				{
 					// TOP without PERCENT. WITH TIES is not part of this grammar, so _stWith and
 					// _stTies stay null.
-					stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzTopClause.yi.hzl, true);
+					stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzTopClause.MetaClass.Instance, true);
 					(stack.yyval.yyTLz_Node as TLzTopClause)._stTop = stack.yyv[stack.yysp-1-1].yyTSourceToken;
 					(stack.yyval.yyTLz_Node as TLzTopClause).settopexpr(stack.yyv[stack.yysp-0-1].yyTLz_Node as TLz_DummyNode);
 					(stack.yyval.yyTLz_Node as TLzTopClause)._stPercent = null;
@@ -282,7 +282,7 @@ namespace gudusoft.gsqlparser
 			switch ( yyruleno ) {
 				case 43:
 				{
-					stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzTopClause.yi.hzl, true);
+					stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzTopClause.MetaClass.Instance, true);
 					(stack.yyval.yyTLz_Node as TLzTopClause)._stTop = stack.yyv[stack.yysp-2-1].yyTSourceToken;
 					(stack.yyval.yyTLz_Node as TLzTopClause).settopexpr(stack.yyv[stack.yysp-1-1].yyTLz_Node as TLz_DummyNode);
 					(stack.yyval.yyTLz_Node as TLzTopClause)._stPercent = stack.yyv[stack.yysp-0-1].yyTSourceToken;
@@ -341,7 +341,7 @@ namespace gudusoft.gsqlparser
 				case 49:
 				{
 					// Sort item: useOp is null when no direction is given (rule 52).
-					stack.yyval.yyTLz_Node = Self.yaccmakenode(TLz_SortGroupBy.wh.hxm, true);
+					stack.yyval.yyTLz_Node = Self.yaccmakenode(TLz_SortGroupBy.Meta.Instance, true);
 					(stack.yyval.yyTLz_Node as TLz_SortGroupBy).node = stack.yyv[stack.yysp-1-1].yyTLz_Node;
 					(stack.yyval.yyTLz_Node as TLz_SortGroupBy).useOp = stack.yyv[stack.yysp-0-1].yyTSourceToken;
 				}
@@ -373,7 +373,7 @@ namespace gudusoft.gsqlparser
 			switch ( yyruleno ) {
 				case 53:
 				{
-					stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzGroupByItem.wd.hxi, true);
+					stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzGroupByItem.GroupByItemMetaClass.ClassInstance, true);
 					(stack.yyval.yyTLz_Node as TLzGroupByItem)._ndExpr = stack.yyv[stack.yysp-0-1].yyTLz_Node;
 				}
 				break;
@@ -544,7 +544,7 @@ namespace gudusoft.gsqlparser
 					// The FOR UPDATE form with a column list has updatetype 1. Its three leading
 					// keywords are recorded, while the list and the wait option are kept as
 					// fields.
-					stack.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.adg.ieh, true);
+					stack.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.MetaClass.Instance, true);
 					(stack.yyval.yyTLz_Node as TLz_for_update_clause).updatelist = stack.yyv[stack.yysp-1-1].yyTLz_list;
 					(stack.yyval.yyTLz_Node as TLz_for_update_clause).waitoption = stack.yyv[stack.yysp-0-1].yyTLz_DummyNode;
 					(stack.yyval.yyTLz_Node as TLz_for_update_clause).updatetype = 1;
@@ -557,7 +557,7 @@ namespace gudusoft.gsqlparser
 				{
 					// updatetype 2 is a three-keyword form that carries no list and no wait
 					// option.
-					stack.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.adg.ieh, true);
+					stack.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.MetaClass.Instance, true);
 					(stack.yyval.yyTLz_Node as TLz_for_update_clause).updatetype = 2;
 					stack.yyval.yyTLz_Node.RawTokens.Add(stack.yyv[stack.yysp-2-1].yyTSourceToken);
 					stack.yyval.yyTLz_Node.RawTokens.Add(stack.yyv[stack.yysp-1-1].yyTSourceToken);
@@ -576,7 +576,7 @@ namespace gudusoft.gsqlparser
 			switch ( yyruleno ) {
 				case 69:
 				{
-					stack.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.adg.ieh, true);
+					stack.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.MetaClass.Instance, true);
 					(stack.yyval.yyTLz_Node as TLz_for_update_clause).waitoption = stack.yyv[stack.yysp-0-1].yyTLz_DummyNode;
 					(stack.yyval.yyTLz_Node as TLz_for_update_clause).updatetype = 3;
 					stack.yyval.yyTLz_Node.RawTokens.Add(stack.yyv[stack.yysp-2-1].yyTSourceToken);

@@ -20,7 +20,7 @@ namespace gudusoft.gsqlparser
             {
                 case 218:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdNumeric;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                         // A null node means no parenthesised part was written, because rules 239
@@ -53,7 +53,7 @@ namespace gudusoft.gsqlparser
                     break;
                 case 219:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdnumber;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                         // The null check and the token4 test follow the same rules as the NUMERIC
@@ -90,35 +90,35 @@ namespace gudusoft.gsqlparser
             {
                 case 220:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdIeeeDouble;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 221:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdInteger;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 222:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdInt;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 223:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdInteger1;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 224:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdInteger2;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
@@ -132,35 +132,35 @@ namespace gudusoft.gsqlparser
             {
                 case 225:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdInteger4;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 226:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdSmallint;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 227:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdReal;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 228:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdBit;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 229:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdBoolean;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
@@ -174,35 +174,35 @@ namespace gudusoft.gsqlparser
             {
                 case 230:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdlogical;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 231:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdlogical1;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 232:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdyesno;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 233:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdcurrency;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 234:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdmoney;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
@@ -216,21 +216,21 @@ namespace gudusoft.gsqlparser
             {
                 case 235:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdsingle;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 236:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdIeeesingle;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 237:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdshort;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
@@ -296,7 +296,7 @@ namespace gudusoft.gsqlparser
                         // The keyword node from rules 245 to 248 carries the data type code in
                         // int1 and the keyword in token1. It sits four symbols from the right,
                         // ahead of "(", the precision and ")".
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         // int1 is narrowed to byte before the enum cast. A code outside the byte
                         // range would wrap instead of failing, so the codes set in rules 245 to
                         // 248 must fit in a byte and match TLzFieldDataType members.
@@ -317,7 +317,7 @@ namespace gudusoft.gsqlparser
             {
                 case 244:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         // The same keyword node is used without parentheses, here as the only
                         // symbol. Type and keyword come from it in the same way as in rule 243.
                         a.yyval.yyTLz_TypeName.ft = (gudusoft.gsqlparser.TLzFieldDataType)((byte)(a.yyv[a.yysp - 0 - 1].yyTLz_DummyNode.int1));
@@ -367,14 +367,14 @@ namespace gudusoft.gsqlparser
             {
                 case 249:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStamp;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 250:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStamp;
                         // The precision form has four symbols: keyword, "(", precision and ")".
                         // The keyword is therefore at offset 3 from the right.
@@ -386,7 +386,7 @@ namespace gudusoft.gsqlparser
                     break;
                 case 251:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStampWithTZ;
                         // For "WITH TIME ZONE" each keyword token is kept in its own field. No
                         // precision is recorded in this alternative.
@@ -398,7 +398,7 @@ namespace gudusoft.gsqlparser
                     break;
                 case 252:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStampWithLTZ;
                         // The LOCAL variant has five symbols, so the type keyword is at offset 4.
                         // Apart from the data type, only the extra _stLocal field differs from
@@ -419,7 +419,7 @@ namespace gudusoft.gsqlparser
             {
                 case 253:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStampWithTZ;
 
                         // The precision form comes first, then the time zone words, seven symbols
@@ -435,7 +435,7 @@ namespace gudusoft.gsqlparser
                     break;
                 case 254:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStampWithLTZ;
 
                         // This is rule 253 with LOCAL inserted, eight symbols in all. Each offset
@@ -454,7 +454,7 @@ namespace gudusoft.gsqlparser
                     break;
                 case 255:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdDateWithFmt;
                         // Three symbols. The third one is stored in _stPrecision even though no
                         // parentheses are recorded for this form.
@@ -472,35 +472,35 @@ namespace gudusoft.gsqlparser
             {
                 case 256:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdDate;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 257:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTime;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 258:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdLong;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 259:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdlongtext;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 260:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdlongbinary;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
@@ -514,35 +514,35 @@ namespace gudusoft.gsqlparser
             {
                 case 261:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdmemo;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 262:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdgeneral;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 263:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdoleobject;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 264:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdtext;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 265:
                     {
-                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as gudusoft.gsqlparser.TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as gudusoft.gsqlparser.TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdguid;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }

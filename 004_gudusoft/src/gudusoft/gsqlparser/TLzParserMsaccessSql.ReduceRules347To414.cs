@@ -76,7 +76,7 @@ using Borland.Vcl;
 				{
 					// A bare name becomes an attribute node with only relname set. The other
 					// fields are nulled explicitly so no stale value is carried over.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 					((object)a.yyval.yyTLz_Node as TLz_Attr).relname = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
 					((object)a.yyval.yyTLz_Node as TLz_Attr).paramNo = null;
 					((object)a.yyval.yyTLz_Node as TLz_Attr).attrs = null;
@@ -94,7 +94,7 @@ using Borland.Vcl;
 				// columnref { [token:=name] }
 				case 355:
 				{
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 					((object)a.yyval.yyTLz_Node as TLz_Attr).relname = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
 					((object)a.yyval.yyTLz_Node as TLz_Attr).paramNo = null;
 					((object)a.yyval.yyTLz_Node as TLz_Attr).attrs = null;
@@ -239,7 +239,7 @@ using Borland.Vcl;
 				{
 					// The symbols are CASE ($1), the optional operand ($2), the WHEN list ($3),
 					// the optional ELSE ($4) and END ($5).
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzCaseExpression.adi.iej, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzCaseExpression.MetaClass.Instance, true);
 					// The simple-CASE operand is optional. ConditionExpr is only assigned when one
 					// was parsed.
 					if (a.yyv[a.yysp - 3 - 1].yyTLz_Node != null)
@@ -272,7 +272,7 @@ using Borland.Vcl;
 				{
 					// The symbols are WHEN, expression, THEN and expression. The two expressions
 					// are $2 and $4.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzCaseWhen.adk.iel, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzCaseWhen.TLzCaseWhenClass.Instance, true);
 					((object)a.yyval.yyTLz_Node as TLzCaseWhen).WhenExpr = (object)a.yyv[a.yysp - 2 - 1].yyTLz_Node as TLzCustomExpression;
 					((object)a.yyval.yyTLz_Node as TLzCaseWhen).ThenExpr = (object)a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLzCustomExpression;
 					// The WHEN and THEN keyword tokens are kept as raw tokens.
@@ -326,7 +326,7 @@ using Borland.Vcl;
 				// columnref { [token:=name] }
 				case 383:
 				{
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 					((object)a.yyval.yyTLz_Node as TLz_Attr).relname = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
 					((object)a.yyval.yyTLz_Node as TLz_Attr).paramNo = null;
 					((object)a.yyval.yyTLz_Node as TLz_Attr).attrs = null;
@@ -342,7 +342,7 @@ using Borland.Vcl;
 			{
 				case 384:
 				{
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 					((object)a.yyval.yyTLz_Node as TLz_Attr).relname = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
 					((object)a.yyval.yyTLz_Node as TLz_Attr).paramNo = null;
 					((object)a.yyval.yyTLz_Node as TLz_Attr).attrs = null;
@@ -353,7 +353,7 @@ using Borland.Vcl;
 				{
 					// The symbols are name ($1), separator ($2) and the attribute list ($3). The
 					// separator is stored in _tokensep.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 					((object)a.yyval.yyTLz_Node as TLz_Attr).relname = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 					((object)a.yyval.yyTLz_Node as TLz_Attr).paramNo = null;
 					((object)a.yyval.yyTLz_Node as TLz_Attr).attrs = a.yyv[a.yysp - 0 - 1].yyTLz_list;
@@ -367,7 +367,7 @@ using Borland.Vcl;
 				}
 				case 386:
 				{
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 					((object)a.yyval.yyTLz_Node as TLz_Attr).relname = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 					((object)a.yyval.yyTLz_Node as TLz_Attr).paramNo = null;
 					((object)a.yyval.yyTLz_Node as TLz_Attr).attrs = a.yyv[a.yysp - 0 - 1].yyTLz_list;
@@ -385,7 +385,7 @@ using Borland.Vcl;
 				case 387:
 				{
 					// indirection is not reset here, unlike in rules 384 to 389.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 					((object)a.yyval.yyTLz_Node as TLz_Attr).relname = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 					((object)a.yyval.yyTLz_Node as TLz_Attr).paramNo = null;
 					((object)a.yyval.yyTLz_Node as TLz_Attr)._tokensep = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
@@ -394,7 +394,7 @@ using Borland.Vcl;
 				}
 				case 388:
 				{
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 					((object)a.yyval.yyTLz_Node as TLz_Attr).relname = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 					((object)a.yyval.yyTLz_Node as TLz_Attr).paramNo = null;
 					((object)a.yyval.yyTLz_Node as TLz_Attr).attrs = a.yyv[a.yysp - 0 - 1].yyTLz_list;
@@ -404,7 +404,7 @@ using Borland.Vcl;
 				}
 				case 389:
 				{
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 					((object)a.yyval.yyTLz_Node as TLz_Attr).relname = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 					((object)a.yyval.yyTLz_Node as TLz_Attr).paramNo = null;
 					((object)a.yyval.yyTLz_Node as TLz_Attr).attrs = a.yyv[a.yysp - 0 - 1].yyTLz_list;
@@ -489,7 +489,7 @@ using Borland.Vcl;
 				{
 					// With empty parentheses there are no args and all three aggregate flags are
 					// false.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 					((object)a.yyval.yyTLz_Node as TLz_FuncCall).funcname = (object)a.yyv[a.yysp - 2 - 1].yyTLz_Node as TLz_Attr;
 					((object)a.yyval.yyTLz_Node as TLz_FuncCall).args = null;
 					((object)a.yyval.yyTLz_Node as TLz_FuncCall).agg_star = false;
@@ -502,7 +502,7 @@ using Borland.Vcl;
 				// func_name '(' expr_list ')' { [o:= funccall: funcname=$1: args=$3 : token1=$2 : token2=$4 ]}
 				case 399:
 				{
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 					((object)a.yyval.yyTLz_Node as TLz_FuncCall).funcname = (object)a.yyv[a.yysp - 3 - 1].yyTLz_Node as TLz_Attr;
 					((object)a.yyval.yyTLz_Node as TLz_FuncCall).args = a.yyv[a.yysp - 1 - 1].yyTLz_list;
 					((object)a.yyval.yyTLz_Node as TLz_FuncCall).agg_star = false;
@@ -517,7 +517,7 @@ using Borland.Vcl;
 				{
 					// This is the only call form that sets agg_all. _stArgPrefix keeps the token
 					// that precedes the arguments.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 					((object)a.yyval.yyTLz_Node as TLz_FuncCall).funcname = (object)a.yyv[a.yysp - 4 - 1].yyTLz_Node as TLz_Attr;
 					((object)a.yyval.yyTLz_Node as TLz_FuncCall).args = a.yyv[a.yysp - 1 - 1].yyTLz_list;
 					((object)a.yyval.yyTLz_Node as TLz_FuncCall).agg_star = false;
@@ -539,7 +539,7 @@ using Borland.Vcl;
 				{
 					// The DISTINCT form sets agg_distinct and stores the DISTINCT token as
 					// _stArgPrefix.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 					((object)a.yyval.yyTLz_Node as TLz_FuncCall).funcname = (object)a.yyv[a.yysp - 4 - 1].yyTLz_Node as TLz_Attr;
 					((object)a.yyval.yyTLz_Node as TLz_FuncCall).args = a.yyv[a.yysp - 1 - 1].yyTLz_list;
 					((object)a.yyval.yyTLz_Node as TLz_FuncCall).agg_star = false;
@@ -555,7 +555,7 @@ using Borland.Vcl;
 				{
 					// The star form has no args. The '*' token is kept as _stArgPrefix and
 					// agg_star is set.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 					((object)a.yyval.yyTLz_Node as TLz_FuncCall).funcname = (object)a.yyv[a.yysp - 3 - 1].yyTLz_Node as TLz_Attr;
 					((object)a.yyval.yyTLz_Node as TLz_FuncCall).args = null;
 					((object)a.yyval.yyTLz_Node as TLz_FuncCall).agg_star = true;
@@ -571,7 +571,7 @@ using Borland.Vcl;
 				{
 					// EXTRACT has no func_name node. Its keyword token becomes funcnametoken, and
 					// rule 523 builds the name from the same token.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 					((object)a.yyval.yyTLz_Node as TLz_FuncCall).funcnametoken = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 					((object)a.yyval.yyTLz_Node as TLz_FuncCall).FuncType = TLzFuncType.fntExtract;
 					// The argument list is built only when the extract list produced a node.
@@ -586,7 +586,7 @@ using Borland.Vcl;
 
 					// temp_node is a shared parser field reused across actions. Its value is only
 					// meaningful within this action.
-					Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+					Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 					((object)Self.temp_node as TLz_Attr).relname = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 
 					((object)a.yyval.yyTLz_Node as TLz_FuncCall).funcname = (object)Self.temp_node as TLz_Attr;
@@ -622,7 +622,7 @@ using Borland.Vcl;
 				{
 					// An explicit AS form: $1 is the value, $3 is the alias and withas records
 					// that AS was written.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ResTarget.yt.hzw, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ResTarget.rb___vtable.Instance, true);
 					((object)a.yyval.yyTLz_Node as TLz_ResTarget).aliascluase = (object)a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause;
 					((object)a.yyval.yyTLz_Node as TLz_ResTarget).indirection = null;
 					((object)a.yyval.yyTLz_Node as TLz_ResTarget).val = a.yyv[a.yysp - 2 - 1].yyTLz_Node;
@@ -632,7 +632,7 @@ using Borland.Vcl;
 				case 407:
 				{
 					// There is no alias, so aliascluase is null and withas is false.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ResTarget.yt.hzw, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ResTarget.rb___vtable.Instance, true);
 					((object)a.yyval.yyTLz_Node as TLz_ResTarget).aliascluase = null;
 					((object)a.yyval.yyTLz_Node as TLz_ResTarget).indirection = null;
 					((object)a.yyval.yyTLz_Node as TLz_ResTarget).val = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
@@ -644,7 +644,7 @@ using Borland.Vcl;
 					// A bare column id is turned into an attribute expression first. name is
 					// nulled, and withas and aliascluase are not assigned in this rule.
 					Self.temp_node1 = Self.yaccmakeAttrExprFromColId(a.yyv[a.yysp - 0 - 1].yyTSourceToken);
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ResTarget.yt.hzw, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ResTarget.rb___vtable.Instance, true);
 					((object)a.yyval.yyTLz_Node as TLz_ResTarget).name = null;
 					((object)a.yyval.yyTLz_Node as TLz_ResTarget).indirection = null;
 					((object)a.yyval.yyTLz_Node as TLz_ResTarget).val = Self.temp_node1;

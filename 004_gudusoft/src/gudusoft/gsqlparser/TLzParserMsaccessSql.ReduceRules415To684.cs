@@ -74,7 +74,7 @@ partial class TLzParserMsaccessSql
          // The node is asked for by its kind and then cast to TLz_Const below; if the factory
          // returned any other node type, each "as TLz_Const" would give null and the field writes
          // would throw a NullReferenceException.
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy,true);
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance,true);
         (((a.yyval.yyTLz_Node as TLz_Node)as object) as TLz_Const).valtype = TNodeTag.T_Integer;
         (((a.yyval.yyTLz_Node as TLz_Node)as object) as TLz_Const).valtoken = ((a.yyv[a.yysp-(0 + 1)].yyTSourceToken as TSourceToken) as TSourceToken);
        (((a.yyval.yyTLz_Node as TLz_Node)as object) as TLz_Node).RawTokens.Add((a.yyv[a.yysp-(0 + 1)].yyTSourceToken as TSourceToken));
@@ -82,7 +82,7 @@ partial class TLzParserMsaccessSql
   }
    case 423: 
   {
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy,true);
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance,true);
         (((a.yyval.yyTLz_Node as TLz_Node)as object) as TLz_Const).valtype = TNodeTag.T_Float;
         (((a.yyval.yyTLz_Node as TLz_Node)as object) as TLz_Const).valtoken = ((a.yyv[a.yysp-(0 + 1)].yyTSourceToken as TSourceToken) as TSourceToken);
        (((a.yyval.yyTLz_Node as TLz_Node)as object) as TLz_Node).RawTokens.Add((a.yyv[a.yysp-(0 + 1)].yyTSourceToken as TSourceToken));
@@ -90,7 +90,7 @@ partial class TLzParserMsaccessSql
   }
    case 424: 
   {
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy,true);
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance,true);
         (((a.yyval.yyTLz_Node as TLz_Node)as object) as TLz_Const).valtype = TNodeTag.T_String;
         (((a.yyval.yyTLz_Node as TLz_Node)as object) as TLz_Const).valtoken = ((a.yyv[a.yysp-(0 + 1)].yyTSourceToken as TSourceToken) as TSourceToken);
        (((a.yyval.yyTLz_Node as TLz_Node)as object) as TLz_Node).RawTokens.Add((a.yyv[a.yysp-(0 + 1)].yyTSourceToken as TSourceToken));
@@ -98,7 +98,7 @@ partial class TLzParserMsaccessSql
   }
    case 425: 
   {
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy,true);
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance,true);
         (((a.yyval.yyTLz_Node as TLz_Node)as object) as TLz_Const).valtype = TNodeTag.T_Null;
         (((a.yyval.yyTLz_Node as TLz_Node)as object) as TLz_Const).valtoken = ((a.yyv[a.yysp-(0 + 1)].yyTSourceToken as TSourceToken) as TSourceToken);
        (((a.yyval.yyTLz_Node as TLz_Node)as object) as TLz_Node).RawTokens.Add((a.yyv[a.yysp-(0 + 1)].yyTSourceToken as TSourceToken));

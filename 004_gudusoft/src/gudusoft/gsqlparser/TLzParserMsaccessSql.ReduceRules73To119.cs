@@ -37,7 +37,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is an alias introduced by a separator keyword with a single-token
                         // name. The keyword token is kept in _stAs and _withas is set to true.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                         ((TLz_AliasClause)state.yyval.yyTLz_Node)._aliastoken = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                         ((TLz_AliasClause)state.yyval.yyTLz_Node)._withas = true;
                         ((TLz_AliasClause)state.yyval.yyTLz_Node)._stAs = state.yyv[state.yysp - 1 - 1].yyTSourceToken; 
@@ -47,7 +47,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This has the same shape as rule 75, but the alias is a list (k = 0 is a
                         // list value), so it goes into _alias instead of _aliastoken.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                         ((TLz_AliasClause)state.yyval.yyTLz_Node)._alias = state.yyv[state.yysp - 0 - 1].yyTLz_list;
                         ((TLz_AliasClause)state.yyval.yyTLz_Node)._withas = true;
                         ((TLz_AliasClause)state.yyval.yyTLz_Node)._stAs = state.yyv[state.yysp - 1 - 1].yyTSourceToken; 
@@ -57,7 +57,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is an alias without the keyword, so _withas is false and _stAs
                         // stays unset.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                         ((TLz_AliasClause)state.yyval.yyTLz_Node)._aliastoken = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                         // The alias token is tagged as an alias object type here. Rules 75 and 76
                         // leave the token's DBObjType as it was.
@@ -81,7 +81,7 @@ namespace gudusoft.gsqlparser
 
                 case 78:
                     {
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                         // The token is tagged before it is attached. The order has no effect,
                         // because both statements touch the same token object.
                         state.yyv[state.yysp - 0 - 1].yyTSourceToken.DBObjType = TDBObjType.ttObjAlias;
@@ -91,7 +91,7 @@ namespace gudusoft.gsqlparser
                     };
                 case 79:
                     {
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                         ((TLz_AliasClause)state.yyval.yyTLz_Node)._aliastoken = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                         ((TLz_AliasClause)state.yyval.yyTLz_Node)._withas = true;
                         // This combines the keyword form (_withas with _stAs) with alias tagging,
@@ -102,7 +102,7 @@ namespace gudusoft.gsqlparser
                     };
                 case 80:
                     {
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                         ((TLz_AliasClause)state.yyval.yyTLz_Node)._aliastoken = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                         ((TLz_AliasClause)state.yyval.yyTLz_Node)._withas = false;
                         state.yyv[state.yysp - 0 - 1].yyTSourceToken.DBObjType = TDBObjType.ttObjAlias; 
@@ -110,7 +110,7 @@ namespace gudusoft.gsqlparser
                     };
                 case 81:
                     {
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                         ((TLz_AliasClause)state.yyval.yyTLz_Node)._alias = state.yyv[state.yysp - 0 - 1].yyTLz_list;
                         ((TLz_AliasClause)state.yyval.yyTLz_Node)._withas = true;
                         ((TLz_AliasClause)state.yyval.yyTLz_Node)._stAs = state.yyv[state.yysp - 1 - 1].yyTSourceToken; 
@@ -133,7 +133,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is a keyword-less alias built from a list. _withas is false and
                         // _stAs is never set.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                         ((TLz_AliasClause)state.yyval.yyTLz_Node)._alias = state.yyv[state.yysp - 0 - 1].yyTLz_list;
                         ((TLz_AliasClause)state.yyval.yyTLz_Node)._withas = false; 
                         break;
@@ -206,7 +206,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is a plain table reference: a name only, with no alias, parameters
                         // or hints.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         ((TLz_TableRef)state.yyval.yyTLz_Node).name = state.yyv[state.yysp - 0 - 1].yyTLz_Node; 
                         break;
                     };
@@ -214,7 +214,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is a table function called as name(params). The name is four
                         // symbols back and the parameter list sits between the two bracket tokens.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         ((TLz_TableRef)state.yyval.yyTLz_Node).name = state.yyv[state.yysp - 3 - 1].yyTLz_Node;
                         ((TLz_TableRef)state.yyval.yyTLz_Node)._funcparamslist = state.yyv[state.yysp - 1 - 1].yyTLz_list;
                         ((TLz_TableRef)state.yyval.yyTLz_Node)._haswith = false;
@@ -242,7 +242,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is a table function followed by an alias (k = 0). The name moves to
                         // k = 4 because of the trailing alias.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         ((TLz_TableRef)state.yyval.yyTLz_Node).name = state.yyv[state.yysp - 4 - 1].yyTLz_Node;
                         ((TLz_TableRef)state.yyval.yyTLz_Node)._newalias = state.yyv[state.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause;
                         ((TLz_TableRef)state.yyval.yyTLz_Node)._funcparamslist = state.yyv[state.yysp - 2 - 1].yyTLz_list;
@@ -256,7 +256,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is a hint form. _haswith is true and the hints go into mshintlist
                         // rather than _funcparamslist. _IsFunction is not set here.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         ((TLz_TableRef)state.yyval.yyTLz_Node).name = state.yyv[state.yysp - 4 - 1].yyTLz_Node;
                         ((TLz_TableRef)state.yyval.yyTLz_Node).mshintlist = state.yyv[state.yysp - 1 - 1].yyTLz_list;
                         ((TLz_TableRef)state.yyval.yyTLz_Node)._haswith = true;
@@ -271,7 +271,7 @@ namespace gudusoft.gsqlparser
                 case 94:
                     {
                         // This is a name followed by an alias, with no parameters.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
                         ((TLz_TableRef)state.yyval.yyTLz_Node).name = state.yyv[state.yysp - 1 - 1].yyTLz_Node;
                         ((TLz_TableRef)state.yyval.yyTLz_Node)._newalias = state.yyv[state.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause; 
                         break;
@@ -294,7 +294,7 @@ namespace gudusoft.gsqlparser
                         // Here the alias (k = 3) comes right after the name and before the
                         // bracketed parameters. In rule 92 the alias comes after the closing
                         // bracket.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
                         ((TLz_TableRef)state.yyval.yyTLz_Node).name = state.yyv[state.yysp - 4 - 1].yyTLz_Node;
                         ((TLz_TableRef)state.yyval.yyTLz_Node)._newalias = state.yyv[state.yysp - 3 - 1].yyTLz_Node as TLz_AliasClause;
                         ((TLz_TableRef)state.yyval.yyTLz_Node)._funcparamslist = state.yyv[state.yysp - 1 - 1].yyTLz_list;
@@ -313,13 +313,13 @@ namespace gudusoft.gsqlparser
                     };
                 case 97:
                     {
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         ((TLz_TableRef)state.yyval.yyTLz_Node).name = state.yyv[state.yysp - 0 - 1].yyTLz_Node; 
                         break;
                     };
                 case 98:
                     {
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         ((TLz_TableRef)state.yyval.yyTLz_Node).name = state.yyv[state.yysp - 1 - 1].yyTLz_Node;
                         ((TLz_TableRef)state.yyval.yyTLz_Node)._newalias = state.yyv[state.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause; 
                         break;
@@ -347,7 +347,7 @@ namespace gudusoft.gsqlparser
                         // In a nested join the bracketed expression is held only in larg, with
                         // rarg set to null. Code that walks joins must accept a null rarg for
                         // JOIN_NESTED.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true);
                         ((TLz_JoinExpr)state.yyval.yyTLz_Node).jointype = TJoinType.JOIN_NESTED;
                         ((TLz_JoinExpr)state.yyval.yyTLz_Node).larg = state.yyv[state.yysp - 2 - 1].yyTLz_Node;
                         ((TLz_JoinExpr)state.yyval.yyTLz_Node).rarg = null;
@@ -362,7 +362,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is the same nested form without an alias, so every position moves
                         // down by one and newalias stays unset.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true);
                         ((TLz_JoinExpr)state.yyval.yyTLz_Node).jointype = TJoinType.JOIN_NESTED;
                         ((TLz_JoinExpr)state.yyval.yyTLz_Node).larg = state.yyv[state.yysp - 1 - 1].yyTLz_Node;
                         ((TLz_JoinExpr)state.yyval.yyTLz_Node).rarg = null;
@@ -375,7 +375,7 @@ namespace gudusoft.gsqlparser
                         // This is an inner join without a type node. The left side is at k = 3,
                         // the right side at k = 1 and the qualifier at k = 0. The join keyword
                         // token at k = 2 is kept as a raw token.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true);
                         ((TLz_JoinExpr)state.yyval.yyTLz_Node).jointype = TJoinType.JOIN_INNER;
                         ((TLz_JoinExpr)state.yyval.yyTLz_Node).larg = state.yyv[state.yysp - 3 - 1].yyTLz_Node;
                         ((TLz_JoinExpr)state.yyval.yyTLz_Node).rarg = state.yyv[state.yysp - 1 - 1].yyTLz_Node;
@@ -400,7 +400,7 @@ namespace gudusoft.gsqlparser
                         // The join type comes from the int1 code set by rules 104 to 108. It is
                         // narrowed to byte and then cast to TJoinType, so those codes must stay
                         // within byte range and must match the enum ordinals.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true);
                         ((TLz_JoinExpr)state.yyval.yyTLz_Node).jointype = (TJoinType)(byte)state.yyv[state.yysp - 3 - 1].yyTLz_DummyNode.int1;
                         ((TLz_JoinExpr)state.yyval.yyTLz_Node)._join_type = state.yyv[state.yysp - 3 - 1].yyTLz_DummyNode;
                         ((TLz_JoinExpr)state.yyval.yyTLz_Node).larg = state.yyv[state.yysp - 4 - 1].yyTLz_Node;
@@ -498,7 +498,7 @@ namespace gudusoft.gsqlparser
                     {
                         // joinqualtype 1 means a bracketed name list held in namelist. expr stays
                         // unset.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinQual.zk.ian, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinQual.MetaClass.Instance, true);
                         ((TLz_JoinQual)state.yyval.yyTLz_Node).namelist = state.yyv[state.yysp - 1 - 1].yyTLz_list;
                         ((TLz_JoinQual)state.yyval.yyTLz_Node).joinqualtype = 1;
                         // Three tokens around the list are kept: k = 3, k = 2 and the closing
@@ -512,7 +512,7 @@ namespace gudusoft.gsqlparser
                     {
                         // joinqualtype 2 means a condition expression held in expr, with its
                         // leading keyword at k = 1. namelist stays unset.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinQual.zk.ian, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinQual.MetaClass.Instance, true);
                         ((TLz_JoinQual)state.yyval.yyTLz_Node).expr = state.yyv[state.yysp - 0 - 1].yyTLz_Node;
                         ((TLz_JoinQual)state.yyval.yyTLz_Node).joinqualtype = 2;
                         state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp - 1 - 1].yyTSourceToken); 
@@ -551,7 +551,7 @@ namespace gudusoft.gsqlparser
                 case 114:
                     {
                         // The target reference here is already built (k = 1) and is used as it is.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt.yz.iac, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt._TLzVtblPtr.Instance, true);
                         ((TLz_InsertStmt)state.yyval.yyTLz_Node)._tableref = state.yyv[state.yysp - 1 - 1].yyTLz_Node;
                         ((TLz_InsertStmt)state.yyval.yyTLz_Node)._insert_restnode = state.yyv[state.yysp - 0 - 1].yyTLz_Node as TLzinsert_rest;
                         ((TLz_InsertStmt)state.yyval.yyTLz_Node).targetList = ((TLzinsert_rest)state.yyv[state.yysp - 0 - 1].yyTLz_Node).targetList;
@@ -568,7 +568,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This form has one leading token fewer. WithInto is explicitly set to
                         // false.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt.yz.iac, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt._TLzVtblPtr.Instance, true);
                         ((TLz_InsertStmt)state.yyval.yyTLz_Node).WithInto = false;
                         ((TLz_InsertStmt)state.yyval.yyTLz_Node)._tableref = state.yyv[state.yysp - 1 - 1].yyTLz_Node;
                         ((TLz_InsertStmt)state.yyval.yyTLz_Node)._insert_restnode = state.yyv[state.yysp - 0 - 1].yyTLz_Node as TLzinsert_rest;
@@ -583,11 +583,11 @@ namespace gudusoft.gsqlparser
                     {
                         // Here the target is a bare name, so it is wrapped in a new TLz_TableRef
                         // before being stored in _tableref.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt.yz.iac, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt._TLzVtblPtr.Instance, true);
                         // temp_node is a parser-wide field that is overwritten on every use. Its
                         // value matters only until it is stored in _tableref on the following
                         // lines.
-                        Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         ((TLz_TableRef)Self.temp_node).name = state.yyv[state.yysp - 1 - 1].yyTLz_Node;
                         ((TLz_InsertStmt)state.yyval.yyTLz_Node)._tableref = Self.temp_node;
                         ((TLz_InsertStmt)state.yyval.yyTLz_Node)._insert_restnode = state.yyv[state.yysp - 0 - 1].yyTLz_Node as TLzinsert_rest;
@@ -612,9 +612,9 @@ namespace gudusoft.gsqlparser
                     {
                         // This combines the bare-name wrapping of rule 116 with the single-token,
                         // WithInto = false form of rule 115.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt.yz.iac, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt._TLzVtblPtr.Instance, true);
                         ((TLz_InsertStmt)state.yyval.yyTLz_Node).WithInto = false;
-                        Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         ((TLz_TableRef)Self.temp_node).name = state.yyv[state.yysp - 1 - 1].yyTLz_Node;
                         ((TLz_InsertStmt)state.yyval.yyTLz_Node)._tableref = Self.temp_node;
                         ((TLz_InsertStmt)state.yyval.yyTLz_Node)._insert_restnode = state.yyv[state.yysp - 0 - 1].yyTLz_Node as TLzinsert_rest;
@@ -628,7 +628,7 @@ namespace gudusoft.gsqlparser
                 case 118:
                     {
                         // This is an INSERT target given as a plain name.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         ((TLz_TableRef)state.yyval.yyTLz_Node).name = state.yyv[state.yysp - 0 - 1].yyTLz_Node; 
                         break;
                     };
@@ -637,7 +637,7 @@ namespace gudusoft.gsqlparser
                         // This is an INSERT target with an empty bracket pair. The bracket tokens
                         // are recorded, _lstInsertColumns is set to null, and the target is marked
                         // as neither a function nor hinted.
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         ((TLz_TableRef)state.yyval.yyTLz_Node).name = state.yyv[state.yysp - 2 - 1].yyTLz_Node;
                         ((TLz_TableRef)state.yyval.yyTLz_Node)._stInsertLparen = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
                         ((TLz_TableRef)state.yyval.yyTLz_Node)._stInsertRparen = state.yyv[state.yysp - 0 - 1].yyTSourceToken;

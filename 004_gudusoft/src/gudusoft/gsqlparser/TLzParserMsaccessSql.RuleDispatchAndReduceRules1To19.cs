@@ -295,7 +295,7 @@ namespace gudusoft.gsqlparser
 				// no WITH/AS part and always get the generic variable kind.
 				case 18:
 					{
-                        state.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_declare_var.acx.idz,true);
+                        state.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_declare_var.MetaClass.Instance,true);
                         ((_TMssql_declare_var)state.yyval.yyTLz_Node)._var_name=state.yyv[state.yysp-1-1].yyTSourceToken;
                         ((_TMssql_declare_var)state.yyval.yyTLz_Node)._withas=null;
                         ((_TMssql_declare_var)state.yyval.yyTLz_Node)._datatype=state.yyv[state.yysp-0-1].yyTLz_TypeName;

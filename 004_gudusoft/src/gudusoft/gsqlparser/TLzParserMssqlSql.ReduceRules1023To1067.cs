@@ -61,19 +61,19 @@ namespace gudusoft.gsqlparser {
                     // Rules 1028 to 1030 all produce TLz_CreateIndexOption_On and fill only the
                     // fields their alternative supplies. _stOn is always set, while the default,
                     // filegroup and partition fields stay unset unless their rule matches.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateIndexOption_On.afn.igo, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateIndexOption_On.MetaClass.Instance, true);
                     ((TLz_CreateIndexOption_On)(a.yyval.yyTLz_Node))._stOn = a.yyv[a.yysp-1-1].yyTSourceToken;
                     ((TLz_CreateIndexOption_On)(a.yyval.yyTLz_Node))._stDefault = a.yyv[a.yysp-0-1].yyTSourceToken;
                     break;
                 case 1029: 
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateIndexOption_On.afn.igo, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateIndexOption_On.MetaClass.Instance, true);
                     ((TLz_CreateIndexOption_On)(a.yyval.yyTLz_Node))._stOn = a.yyv[a.yysp-1-1].yyTSourceToken;
                     ((TLz_CreateIndexOption_On)(a.yyval.yyTLz_Node))._stFilegroup_name = a.yyv[a.yysp-0-1].yyTSourceToken;
                     break;
                 case 1030: 
                     // This is the five-symbol partition form: on token, scheme name, open paren,
                     // column list, close paren. The offsets run 4 down to 0 in that order.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateIndexOption_On.afn.igo, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateIndexOption_On.MetaClass.Instance, true);
                     ((TLz_CreateIndexOption_On)(a.yyval.yyTLz_Node))._stOn = a.yyv[a.yysp-4-1].yyTSourceToken;
                     ((TLz_CreateIndexOption_On)(a.yyval.yyTLz_Node))._stPartition_scheme_name = a.yyv[a.yysp-3-1].yyTSourceToken;
                     ((TLz_CreateIndexOption_On)(a.yyval.yyTLz_Node))._stLparen = a.yyv[a.yysp-2-1].yyTSourceToken;
@@ -128,7 +128,7 @@ namespace gudusoft.gsqlparser {
                     // This form of the view statement has six symbols. Offset 3 is the name, 2 is
                     // the column list holder, and 0 is the subquery. Offsets 5, 4 and 1 have no
                     // named field, so they go to RawTokens in source order.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateViewSqlStatement.aac.ibg, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateViewSqlStatement.TLz_CreateViewSqlStatementMeta.Instance, true);
                     ((TLz_CreateViewSqlStatement)(a.yyval.yyTLz_Node)).q_name = ((TLz_Attr)(a.yyv[a.yysp-3-1].yyTLz_Node));
                     ((TLz_CreateViewSqlStatement)(a.yyval.yyTLz_Node)).column_list = a.yyv[a.yysp-2-1].yyTLz_DummyNode.list1;
                     ((TLz_CreateViewSqlStatement)(a.yyval.yyTLz_Node))._column_listNode = a.yyv[a.yysp-2-1].yyTLz_DummyNode;
@@ -142,7 +142,7 @@ namespace gudusoft.gsqlparser {
                     // This form matches rule 1037 with a view attribute inserted at offset 2.
                     // Every other offset moves up by one: seven symbols in all, with raw tokens at
                     // 6, 5 and 1.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateViewSqlStatement.aac.ibg, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateViewSqlStatement.TLz_CreateViewSqlStatementMeta.Instance, true);
                     ((TLz_CreateViewSqlStatement)(a.yyval.yyTLz_Node)).q_name = ((TLz_Attr)(a.yyv[a.yysp-4-1].yyTLz_Node));
                     ((TLz_CreateViewSqlStatement)(a.yyval.yyTLz_Node)).column_list = a.yyv[a.yysp-3-1].yyTLz_DummyNode.list1;
                     ((TLz_CreateViewSqlStatement)(a.yyval.yyTLz_Node))._column_listNode = a.yyv[a.yysp-3-1].yyTLz_DummyNode;
@@ -163,7 +163,7 @@ namespace gudusoft.gsqlparser {
                     // statement's raw tokens. The last three tokens (2, 1, 0) are grouped into a
                     // separate dummy node held in _ViewRestrictionNode, so ViewRestriction and its
                     // source text stay together.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateViewSqlStatement.aac.ibg, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateViewSqlStatement.TLz_CreateViewSqlStatementMeta.Instance, true);
                     ((TLz_CreateViewSqlStatement)(a.yyval.yyTLz_Node)).q_name = ((TLz_Attr)(a.yyv[a.yysp-6-1].yyTLz_Node));
                     ((TLz_CreateViewSqlStatement)(a.yyval.yyTLz_Node)).column_list = a.yyv[a.yysp-5-1].yyTLz_DummyNode.list1;
                     ((TLz_CreateViewSqlStatement)(a.yyval.yyTLz_Node))._column_listNode = a.yyv[a.yysp-5-1].yyTLz_DummyNode;
@@ -183,7 +183,7 @@ namespace gudusoft.gsqlparser {
                 case 1040: 
                     // This combines an attribute with a check option: ten symbols, one more than
                     // rule 1039 at each leading offset.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateViewSqlStatement.aac.ibg, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateViewSqlStatement.TLz_CreateViewSqlStatementMeta.Instance, true);
                     ((TLz_CreateViewSqlStatement)(a.yyval.yyTLz_Node)).q_name = ((TLz_Attr)(a.yyv[a.yysp-7-1].yyTLz_Node));
                     ((TLz_CreateViewSqlStatement)(a.yyval.yyTLz_Node)).column_list = a.yyv[a.yysp-6-1].yyTLz_DummyNode.list1;
                     ((TLz_CreateViewSqlStatement)(a.yyval.yyTLz_Node))._column_listNode = a.yyv[a.yysp-6-1].yyTLz_DummyNode;
@@ -214,7 +214,7 @@ namespace gudusoft.gsqlparser {
                 case 1043: 
                     // The attribute node keeps its leading token separately from the attribute
                     // list built by rules 1044 and 1045.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateViewAttribute.aad.ibh, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateViewAttribute.TLz_CreateViewAttributeMeta.Instance, true);
                     ((TLz_CreateViewAttribute)(a.yyval.yyTLz_Node))._stWith = a.yyv[a.yysp-1-1].yyTSourceToken;
                     ((TLz_CreateViewAttribute)(a.yyval.yyTLz_Node))._lstViewAttributeList = a.yyv[a.yysp-0-1].yyTLz_list;
                     break;
@@ -371,7 +371,7 @@ namespace gudusoft.gsqlparser {
                     // Each column-level constraint rule builds a fresh TLzConstraint, fixes
                     // ConstraintLevel to clColumn, and sets ConstraintType from the rule, not from
                     // the token text.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
                     ((TLzConstraint)(a.yyval.yyTLz_Node)).ConstraintLevel = TLzConstraintLevel.clColumn;
                     ((TLzConstraint)(a.yyval.yyTLz_Node)).ConstraintType = TLzConstraintType.ctNotnull;
                     ((TLzConstraint)(a.yyval.yyTLz_Node))._stNot = a.yyv[a.yysp-1-1].yyTSourceToken;
@@ -383,7 +383,7 @@ namespace gudusoft.gsqlparser {
         private static void dov([System.Runtime.InteropServices.In] TLzParserMssqlSql Self, [System.Runtime.InteropServices.In] ref du a, int yyruleno) {
             switch (yyruleno) {
                 case 1065: 
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
                     ((TLzConstraint)(a.yyval.yyTLz_Node)).ConstraintLevel = TLzConstraintLevel.clColumn;
                     ((TLzConstraint)(a.yyval.yyTLz_Node)).ConstraintType = TLzConstraintType.ctNull;
                     ((TLzConstraint)(a.yyval.yyTLz_Node))._stNull = a.yyv[a.yysp-0-1].yyTSourceToken;
@@ -391,7 +391,7 @@ namespace gudusoft.gsqlparser {
                 case 1066: 
                     // Rule 1066 is the form without a filegroup. _opt_onfilegroup is set to null
                     // so it matches rule 1067 with that clause absent.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
                     ((TLzConstraint)(a.yyval.yyTLz_Node)).ConstraintLevel = TLzConstraintLevel.clColumn;
                     ((TLzConstraint)(a.yyval.yyTLz_Node)).ConstraintType = TLzConstraintType.ctUnique;
                     ((TLzConstraint)(a.yyval.yyTLz_Node))._stUnique = a.yyv[a.yysp-1-1].yyTSourceToken;
@@ -401,7 +401,7 @@ namespace gudusoft.gsqlparser {
                 case 1067: 
                     // Three symbols: unique token, cluster token, and the filegroup node at offset
                     // 0.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
                     ((TLzConstraint)(a.yyval.yyTLz_Node)).ConstraintLevel = TLzConstraintLevel.clColumn;
                     ((TLzConstraint)(a.yyval.yyTLz_Node)).ConstraintType = TLzConstraintType.ctUnique;
                     ((TLzConstraint)(a.yyval.yyTLz_Node))._stUnique = a.yyv[a.yysp-2-1].yyTSourceToken;

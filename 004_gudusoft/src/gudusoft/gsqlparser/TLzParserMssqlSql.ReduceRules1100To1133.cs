@@ -20,7 +20,7 @@ namespace gudusoft.gsqlparser
 				// reused node.
 				case 1100:
 					{
-					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clTable;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctUnique;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ColumnList = a.yyv[a.yysp-1-1].yyTLz_list;
@@ -35,7 +35,7 @@ namespace gudusoft.gsqlparser
 				// earlier offset therefore moves up by two compared with rule 1100.
 				case 1101:
 					{
-					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clTable;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctUnique;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ColumnList = a.yyv[a.yysp-3-1].yyTLz_list;
@@ -51,7 +51,7 @@ namespace gudusoft.gsqlparser
 				// filegroup at offset 0 pushes the column list to offset 2.
 				case 1102:
 					{
-					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clTable;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctPrimarykey;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ColumnList = a.yyv[a.yysp-2-1].yyTLz_list;
@@ -74,7 +74,7 @@ namespace gudusoft.gsqlparser
 				// parenthesis sits at offset 0 and the filegroup is set to null.
 				case 1103:
 					{
-					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clTable;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctPrimarykey;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ColumnList = a.yyv[a.yysp-1-1].yyTLz_list;
@@ -90,7 +90,7 @@ namespace gudusoft.gsqlparser
 				// symbols from PRIMARY at 7 to the filegroup at 0.
 				case 1104:
 					{
-					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clTable;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctPrimarykey;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ColumnList = a.yyv[a.yysp-3-1].yyTLz_list;
@@ -112,7 +112,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 1105:
 					{
-					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clTable;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctForeignkey;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ColumnList = a.yyv[a.yysp-1-1].yyTLz_list;
@@ -125,11 +125,11 @@ namespace gudusoft.gsqlparser
 					break;
 				case 1106:
 					{
-					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clTable;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctForeignkey;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ColumnList = a.yyv[a.yysp-3-1].yyTLz_list;
-					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause = Self.yaccmakenode( TLzConstraintRefClause.wn.hxs, true ) as TLzConstraintRefClause;
+					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause = Self.yaccmakenode( TLzConstraintRefClause.RefClauseMeta.RefClauseClass, true ) as TLzConstraintRefClause;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause._stReferences = a.yyv[a.yysp-1-1].yyTSourceToken;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause.q_name = a.yyv[a.yysp-0-1].yyTLz_Node as TLz_Attr;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint))._stForeign = a.yyv[a.yysp-6-1].yyTSourceToken;
@@ -147,11 +147,11 @@ namespace gudusoft.gsqlparser
 			{
 				case 1107:
 					{
-					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clTable;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctForeignkey;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ColumnList = a.yyv[a.yysp-4-1].yyTLz_list;
-					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause = Self.yaccmakenode( TLzConstraintRefClause.wn.hxs, true ) as TLzConstraintRefClause;
+					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause = Self.yaccmakenode( TLzConstraintRefClause.RefClauseMeta.RefClauseClass, true ) as TLzConstraintRefClause;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause._stReferences = a.yyv[a.yysp-2-1].yyTSourceToken;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause.q_name = a.yyv[a.yysp-1-1].yyTLz_Node as TLz_Attr;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause.column_list = a.yyv[a.yysp-0-1].yyTLz_DummyNode.list1;
@@ -164,11 +164,11 @@ namespace gudusoft.gsqlparser
 					break;
 				case 1108:
 					{
-					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clTable;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctForeignkey;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ColumnList = a.yyv[a.yysp-5-1].yyTLz_list;
-					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause = Self.yaccmakenode( TLzConstraintRefClause.wn.hxs, true ) as TLzConstraintRefClause;
+					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause = Self.yaccmakenode( TLzConstraintRefClause.RefClauseMeta.RefClauseClass, true ) as TLzConstraintRefClause;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause._stReferences = a.yyv[a.yysp-3-1].yyTSourceToken;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause.q_name = a.yyv[a.yysp-2-1].yyTLz_Node as TLz_Attr;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause.column_list = a.yyv[a.yysp-1-1].yyTLz_DummyNode.list1;
@@ -192,11 +192,11 @@ namespace gudusoft.gsqlparser
 			{
 				case 1109:
 					{
-					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clTable;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctForeignkey;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ColumnList = a.yyv[a.yysp-4-1].yyTLz_list;
-					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause = Self.yaccmakenode( TLzConstraintRefClause.wn.hxs, true ) as TLzConstraintRefClause;
+					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause = Self.yaccmakenode( TLzConstraintRefClause.RefClauseMeta.RefClauseClass, true ) as TLzConstraintRefClause;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause._stReferences = a.yyv[a.yysp-2-1].yyTSourceToken;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause.q_name = a.yyv[a.yysp-1-1].yyTLz_Node as TLz_Attr;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).RefClause.KeyAction = (TCRKeyActionType)(byte)a.yyv[a.yysp-0-1].yyTLz_DummyNode.int1;
@@ -213,7 +213,7 @@ namespace gudusoft.gsqlparser
 				// column is kept only as the raw token at offset 0, with no name node.
 				case 1110:
 					{
-					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clTable;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctDefault;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ColExpr = a.yyv[a.yysp-2-1].yyTLz_Node;
@@ -233,7 +233,7 @@ namespace gudusoft.gsqlparser
 				// so every earlier offset moves up by two.
 				case 1111:
 					{
-					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+					a.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintLevel = TLzConstraintLevel.clTable;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ConstraintType = TLzConstraintType.ctDefault;
 					((gudusoft.gsqlparser.TLzConstraint)(a.yyval.yyTLz_Node as gudusoft.gsqlparser.TLzConstraint)).ColExpr = a.yyv[a.yysp-4-1].yyTLz_Node;

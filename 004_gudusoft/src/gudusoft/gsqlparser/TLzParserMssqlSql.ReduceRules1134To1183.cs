@@ -69,17 +69,17 @@ namespace gudusoft.gsqlparser
 	        case 1144:
 	          // Every type-name action builds a fresh node and sets ft before the tokens. Fields a
 	          // rule does not assign keep whatever the node maker leaves in them.
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdGeoMetry ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1145:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdGeoGraphy ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1146:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          // ft starts as lfdGeneric and is only narrowed below. A name that matches none of
 	          // the four words stays generic.
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdGeneric ;
@@ -125,7 +125,7 @@ namespace gudusoft.gsqlparser
 	      
 	      switch (yyruleno) {
 	        case 1147:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdGeneric ;
 	          // In a four-symbol rule "name ( precision )", the name is at yysp-4 and the closing
 	          // parenthesis at yysp-1.
@@ -137,7 +137,7 @@ namespace gudusoft.gsqlparser
 	        // Has the same four-symbol shape and field mapping as rule 1147. The two rules differ
 	        // only in the grammar that reaches them.
 	        case 1148:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdGeneric ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(3)-(1)].yyTSourceToken;
 	          state.yyval.yyTLz_TypeName._stLparen = state.yyv[state.yysp-(2)-(1)].yyTSourceToken;
@@ -145,7 +145,7 @@ namespace gudusoft.gsqlparser
 	          state.yyval.yyTLz_TypeName._stRparen = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1149:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdGeneric ;
 	          // In the six-symbol form "name ( precision , scale )", the name sits at yysp-6 and
 	          // scale at yysp-2. The comma token is stored too, so the source text can be rebuilt.
@@ -169,7 +169,7 @@ namespace gudusoft.gsqlparser
 	      
 	      switch (yyruleno) {
 	        case 1150:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdpldt_userdef ;
 	          // The node's own type-name token is the last symbol. The three trailing symbols are
 	          // also kept as an attribute node, built in the parser's shared temp_node.
@@ -177,7 +177,7 @@ namespace gudusoft.gsqlparser
 	          // temp_node is a member of the parser, so this node must be fully filled and
 	          // attached before another action reuses the field. The next line after attaching is
 	          // the break, which keeps that ordering.
-	          Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+	          Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 	          ((object)Self.temp_node as TLz_Attr).relname = state.yyv[state.yysp-(2)-(1)].yyTSourceToken;
 	          ((object)Self.temp_node as TLz_Attr)._tokensep = state.yyv[state.yysp-(1)-(1)].yyTSourceToken;
 	          ((object)Self.temp_node as TLz_Attr).paramNo = null;
@@ -189,12 +189,12 @@ namespace gudusoft.gsqlparser
 	          state.yyval.yyTLz_TypeName._attrname = (TLz_Attr)((object)Self.temp_node as TLz_Attr);
 	          break;
 	        case 1151:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdFloat ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1152:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdFloat ;
 	          // Float with a precision uses the four-symbol "name ( precision )" layout, with no
 	          // comma or scale.
@@ -215,7 +215,7 @@ namespace gudusoft.gsqlparser
 	      
 	      switch (yyruleno) {
 	        case 1153:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdDoublePrecision ;
 	          // The type is written as two words. The first word goes to _stTypename and the
 	          // second to _stTypename2, and both are needed to reproduce the source.
@@ -223,12 +223,12 @@ namespace gudusoft.gsqlparser
 	          state.yyval.yyTLz_TypeName._stTypename2 = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1154:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfddecimal ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1155:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfddecimal ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(3)-(1)].yyTSourceToken;
 	          state.yyval.yyTLz_TypeName._stLparen = state.yyv[state.yysp-(2)-(1)].yyTSourceToken;
@@ -236,7 +236,7 @@ namespace gudusoft.gsqlparser
 	          state.yyval.yyTLz_TypeName._stRparen = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1156:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfddecimal ;
 	          // Six symbols: name, "(", precision, ",", scale, ")". The name is at yysp-6 and the
 	          // closing parenthesis at yysp-1.
@@ -260,12 +260,12 @@ namespace gudusoft.gsqlparser
 	      
 	      switch (yyruleno) {
 	        case 1157:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdDec ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1158:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdDec ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(3)-(1)].yyTSourceToken;
 	          state.yyval.yyTLz_TypeName._stLparen = state.yyv[state.yysp-(2)-(1)].yyTSourceToken;
@@ -273,7 +273,7 @@ namespace gudusoft.gsqlparser
 	          state.yyval.yyTLz_TypeName._stRparen = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1159:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdDec ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(5)-(1)].yyTSourceToken;
 	          state.yyval.yyTLz_TypeName._stLparen = state.yyv[state.yysp-(4)-(1)].yyTSourceToken;
@@ -283,7 +283,7 @@ namespace gudusoft.gsqlparser
 	          state.yyval.yyTLz_TypeName._stRparen = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1160:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdBit ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
@@ -299,12 +299,12 @@ namespace gudusoft.gsqlparser
 	      
 	      switch (yyruleno) {
 	        case 1161:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdNumeric ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1162:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdNumeric ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(3)-(1)].yyTSourceToken;
 	          state.yyval.yyTLz_TypeName._stLparen = state.yyv[state.yysp-(2)-(1)].yyTSourceToken;
@@ -312,7 +312,7 @@ namespace gudusoft.gsqlparser
 	          state.yyval.yyTLz_TypeName._stRparen = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1163:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdNumeric ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(5)-(1)].yyTSourceToken;
 	          state.yyval.yyTLz_TypeName._stLparen = state.yyv[state.yysp-(4)-(1)].yyTSourceToken;
@@ -322,7 +322,7 @@ namespace gudusoft.gsqlparser
 	          state.yyval.yyTLz_TypeName._stRparen = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1164:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdnumber ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
@@ -339,7 +339,7 @@ namespace gudusoft.gsqlparser
 	      
 	      switch (yyruleno) {
 	        case 1165:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdnumber ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(3)-(1)].yyTSourceToken;
 	          state.yyval.yyTLz_TypeName._stLparen = state.yyv[state.yysp-(2)-(1)].yyTSourceToken;
@@ -347,7 +347,7 @@ namespace gudusoft.gsqlparser
 	          state.yyval.yyTLz_TypeName._stRparen = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1166:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdnumber ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(5)-(1)].yyTSourceToken;
 	          state.yyval.yyTLz_TypeName._stLparen = state.yyv[state.yysp-(4)-(1)].yyTSourceToken;
@@ -357,12 +357,12 @@ namespace gudusoft.gsqlparser
 	          state.yyval.yyTLz_TypeName._stRparen = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1167:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdInteger ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1168:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdInt ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
@@ -378,7 +378,7 @@ namespace gudusoft.gsqlparser
 	      
 	      switch (yyruleno) {
 	        case 1169:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdInt ;
 	          // In the two-symbol form, the marker comes first at yysp-2 and the type name last at
 	          // yysp-1. The kind is the same as the unmarked rule, so only the presence of
@@ -387,18 +387,18 @@ namespace gudusoft.gsqlparser
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1170:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdSmallint ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1171:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdSmallint ;
 	          state.yyval.yyTLz_TypeName._stUnsigned_sybase = state.yyv[state.yysp-(1)-(1)].yyTSourceToken;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1172:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTinyInt ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
@@ -415,24 +415,24 @@ namespace gudusoft.gsqlparser
 	      
 	      switch (yyruleno) {
 	        case 1173:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTinyInt ;
 	          state.yyval.yyTLz_TypeName._stUnsigned_sybase = state.yyv[state.yysp-(1)-(1)].yyTSourceToken;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1174:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdBigInt ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1175:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdBigInt ;
 	          state.yyval.yyTLz_TypeName._stUnsigned_sybase = state.yyv[state.yysp-(1)-(1)].yyTSourceToken;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1176:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdReal ;
 	          state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
@@ -449,7 +449,7 @@ namespace gudusoft.gsqlparser
 	      
 	      switch (yyruleno) {
 	        case 1177:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          // The helper's int1 is narrowed to byte before the enum cast, so only its low eight
 	          // bits count. The values set in dqb all fit in a byte.
 	          state.yyval.yyTLz_TypeName.ft = (TLzFieldDataType)(byte)state.yyv[state.yysp-(3)-(1)].yyTLz_DummyNode.int1 ;
@@ -463,7 +463,7 @@ namespace gudusoft.gsqlparser
 	          state.yyval.yyTLz_TypeName._stRparen = state.yyv[state.yysp-(0)-(1)].yyTSourceToken;
 	          break;
 	        case 1178:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          // Bare form with no parentheses: only the four helper fields are copied, and the
 	          // size fields are left unset.
 	          state.yyval.yyTLz_TypeName.ft = (TLzFieldDataType)(byte)state.yyv[state.yysp-(0)-(1)].yyTLz_DummyNode.int1 ;
@@ -472,7 +472,7 @@ namespace gudusoft.gsqlparser
 	          state.yyval.yyTLz_TypeName._stVarying = state.yyv[state.yysp-(0)-(1)].yyTLz_DummyNode.token3;
 	          break;
 	        case 1179:
-	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+	          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 	          // Has the same layout and mapping as rule 1177: helper at yysp-4, then "(", size and
 	          // ")".
 	          state.yyval.yyTLz_TypeName.ft = (TLzFieldDataType)(byte)state.yyv[state.yysp-(3)-(1)].yyTLz_DummyNode.int1 ;

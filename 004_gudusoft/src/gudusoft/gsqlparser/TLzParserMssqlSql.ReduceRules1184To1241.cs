@@ -140,7 +140,7 @@ case 1194:
 
 case 1195: 
     {
-    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.xa.hyd, true) as TLz_TypeName));
+    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName));
     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStamp;
     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-0-1].yyTSourceToken;
     }
@@ -154,7 +154,7 @@ switch ( yyruleno )
 {
 case 1196: 
     {
-    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.xa.hyd, true) as TLz_TypeName));
+    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName));
     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStamp;
     // The precision token sits between the parentheses, four symbols from the type name to the
     // closing paren.
@@ -167,7 +167,7 @@ case 1196:
 
 case 1197: 
     {
-    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.xa.hyd, true) as TLz_TypeName));
+    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName));
     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStampWithTZ;
     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-3-1].yyTSourceToken;
     a.yyval.yyTLz_TypeName._stWith = a.yyv[a.yysp-2-1].yyTSourceToken;
@@ -178,7 +178,7 @@ case 1197:
 
 case 1198: 
     {
-    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.xa.hyd, true) as TLz_TypeName));
+    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName));
     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStampWithLTZ;
     // The LOCAL keyword adds one symbol, so the type name is five symbols back rather than four as
     // in rule 1197.
@@ -198,7 +198,7 @@ switch ( yyruleno )
 {
 case 1199: 
     {
-    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.xa.hyd, true) as TLz_TypeName));
+    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName));
     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStampWithTZ;
     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-6-1].yyTSourceToken;
     a.yyval.yyTLz_TypeName._stLparen = a.yyv[a.yysp-5-1].yyTSourceToken;
@@ -212,7 +212,7 @@ case 1199:
 
 case 1200: 
     {
-    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.xa.hyd, true) as TLz_TypeName));
+    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName));
     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStampWithLTZ;
     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-7-1].yyTSourceToken;
     a.yyval.yyTLz_TypeName._stLparen = a.yyv[a.yysp-6-1].yyTSourceToken;
@@ -227,7 +227,7 @@ case 1200:
 
 case 1201: 
     {
-    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.xa.hyd, true) as TLz_TypeName));
+    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName));
     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdDateWithFmt;
     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-2-1].yyTSourceToken;
     // The second type word and the trailing token are kept in _stTypename2 and _stPrecision, and
@@ -245,7 +245,7 @@ switch ( yyruleno )
 {
 case 1202: 
     {
-    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.xa.hyd, true) as TLz_TypeName));
+    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName));
     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdLong;
     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-0-1].yyTSourceToken;
     }
@@ -253,7 +253,7 @@ case 1202:
 
 case 1203: 
     {
-    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.xa.hyd, true) as TLz_TypeName));
+    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName));
     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdLongRaw;
     // The two-word type keeps both words so the type can be written back exactly as it was given.
     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-1-1].yyTSourceToken;
@@ -263,7 +263,7 @@ case 1203:
 
 case 1204: 
     {
-    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.xa.hyd, true) as TLz_TypeName));
+    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName));
     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdBlob;
     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-0-1].yyTSourceToken;
     }
@@ -271,7 +271,7 @@ case 1204:
 
 case 1205: 
     {
-    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.xa.hyd, true) as TLz_TypeName));
+    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName));
     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdClob;
     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-0-1].yyTSourceToken;
     }
@@ -279,7 +279,7 @@ case 1205:
 
 case 1206: 
     {
-    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.xa.hyd, true) as TLz_TypeName));
+    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName));
     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdNClob;
     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-0-1].yyTSourceToken;
     }
@@ -293,7 +293,7 @@ switch ( yyruleno )
 {
 case 1207: 
     {
-    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.xa.hyd, true) as TLz_TypeName));
+    a.yyval.yyTLz_TypeName = ((TLz_TypeName)(Self.yaccmakenode( TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName));
     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdBfile;
     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-0-1].yyTSourceToken;
     }

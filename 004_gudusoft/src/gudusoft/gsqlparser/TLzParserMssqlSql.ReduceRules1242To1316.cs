@@ -204,7 +204,7 @@ a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-(2+1)].yyTSourceToken);a.yyval.yyT
                case 1277:			/* expr_core : keyword '+' SQSCONST */
  // The string literal becomes a T_String constant node whose value token is also added to its
  // RawTokens, so the keyword + 'text' form gets a proper right operand.
- Self.temp_node = Self.yaccmakenode(TLz_Const.yv.hzy,true);
+ Self.temp_node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance,true);
 											(Self.temp_node as TLz_Const).valtype = TNodeTag.T_String;((Self.temp_node as TLz_Const).valtoken = a.yyv[a.yysp-(0+1)].yyTSourceToken);(Self.temp_node as TLz_Const).RawTokens.Add(a.yyv[a.yysp-(0+1)].yyTSourceToken);
 									a.yyval.yyTLz_Node = Self.yaccmakeA_Expr(TLzOpType.Expr_OP, a.yyv[a.yysp-(1+1)].yyTSourceToken,  a.yyv[a.yysp-(2+1)].yyTLz_Node, Self.temp_node);
 											break;
@@ -315,7 +315,7 @@ a.yyval.yyTLz_Node = Self.yaccmakeA_Expr(TLzOpType.Expr_Attr,null, a.yyv[a.yysp-
   // For "t.*" the star token becomes the single-element attribute list, the qualifier at yysp-2
   // becomes relname, and the dot is kept as the separator token.
   Self.temp_list = Self.yaccmakeList1((a.yyv[a.yysp-(0+1)].yyTSourceToken),true);
-	Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn,true);
+	Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance,true);
 	(Self.temp_node as TLz_Attr).relname = a.yyv[a.yysp-(2+1)].yyTSourceToken;(Self.temp_node as TLz_Attr).paramNo = null;(Self.temp_node as TLz_Attr).attrs = Self.temp_list;(Self.temp_node as TLz_Attr).indirection = null;
 	(Self.temp_node as TLz_Attr)._tokensep = a.yyv[a.yysp-(1+1)].yyTSourceToken;
 										 a.yyval.yyTLz_Node = Self.yaccmakeA_Expr(TLzOpType.Expr_Attr,null, Self.temp_node, null);

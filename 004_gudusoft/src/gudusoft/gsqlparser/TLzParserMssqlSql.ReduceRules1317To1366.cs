@@ -10,11 +10,11 @@ namespace gudusoft.gsqlparser {
           a.yyval = a.yyv[a.yysp - 0 - 1];
           break;
         case 1318:
-          Self.tmpnode = Self.yaccmakenode(TLzObjectAccess.afo.igp, true);
+          Self.tmpnode = Self.yaccmakenode(TLzObjectAccess.MetaClass.Instance, true);
           ((TLzObjectAccess)Self.tmpnode).expr = Self.yaccmakeA_Expr(TLzOpType.Expr_Parenthesis, (TSourceToken)null, a.yyv[a.yysp - 5 - 1].yyTLz_Node, (TLz_Node)null) as TLzCustomExpression;
           ((TLzObjectAccess)Self.tmpnode).expr._stLparen = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
           ((TLzObjectAccess)Self.tmpnode).expr._stRparen = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
-          Self.tmpnode3 = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+          Self.tmpnode3 = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
           // OR-ing in 4 sets one flag bit on the method-name token and keeps any bits already set
           // on it.
           a.yyv[a.yysp - 2 - 1].yyTSourceToken.MyTag |= 4;
@@ -33,11 +33,11 @@ namespace gudusoft.gsqlparser {
         // Same shape as rule 1318, but with an argument list, so each offset is one higher. Offset
         // 1 is the argument list and offsets 2 and 0 are its parentheses.
         case 1319:
-          Self.tmpnode = Self.yaccmakenode(TLzObjectAccess.afo.igp, true);
+          Self.tmpnode = Self.yaccmakenode(TLzObjectAccess.MetaClass.Instance, true);
           ((TLzObjectAccess)Self.tmpnode).expr = Self.yaccmakeA_Expr(TLzOpType.Expr_Parenthesis, (TSourceToken)null, a.yyv[a.yysp - 6 - 1].yyTLz_Node, (TLz_Node)null) as TLzCustomExpression;
           ((TLzObjectAccess)Self.tmpnode).expr._stLparen = a.yyv[a.yysp - 7 - 1].yyTSourceToken;
           ((TLzObjectAccess)Self.tmpnode).expr._stRparen = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
-          Self.tmpnode3 = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+          Self.tmpnode3 = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
           a.yyv[a.yysp - 3 - 1].yyTSourceToken.MyTag |= 4;
           ((TLz_FuncCall)Self.tmpnode3).funcname = Self.yaccmakeAttrFromSourceToken(a.yyv[a.yysp - 3 - 1].yyTSourceToken) as TLz_Attr;
           ((TLz_FuncCall)Self.tmpnode3).args = a.yyv[a.yysp - 1 - 1].yyTLz_list;
@@ -57,9 +57,9 @@ namespace gudusoft.gsqlparser {
     private static void drc([System.Runtime.InteropServices.In] ref du a, [System.Runtime.InteropServices.In] TLzParserMssqlSql Self, int yyruleno) {
       switch (yyruleno) {
         case 1320:
-          Self.tmpnode = Self.yaccmakenode(TLzObjectAccess.afo.igp, true);
+          Self.tmpnode = Self.yaccmakenode(TLzObjectAccess.MetaClass.Instance, true);
           ((TLzObjectAccess)Self.tmpnode).expr = Self.yaccmakeA_Expr(TLzOpType.Expr_FuncCall, (TSourceToken)null, a.yyv[a.yysp - 4 - 1].yyTLz_Node, (TLz_Node)null) as TLzCustomExpression;
-          Self.tmpnode3 = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+          Self.tmpnode3 = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
           a.yyv[a.yysp - 2 - 1].yyTSourceToken.MyTag |= 4;
           ((TLz_FuncCall)Self.tmpnode3).funcname = Self.yaccmakeAttrFromSourceToken(a.yyv[a.yysp - 2 - 1].yyTSourceToken) as TLz_Attr;
           ((TLz_FuncCall)Self.tmpnode3).args = (List<TLz_Node>)null;
@@ -70,10 +70,10 @@ namespace gudusoft.gsqlparser {
           a.yyval.yyTLz_Node = Self.yaccmakeA_Expr(TLzOpType.Expr_ObjectAccess, (TSourceToken)null, Self.tmpnode, (TLz_Node)null);
           break;
         case 1321:
-          Self.tmpnode = Self.yaccmakenode(TLzObjectAccess.afo.igp, true);
+          Self.tmpnode = Self.yaccmakenode(TLzObjectAccess.MetaClass.Instance, true);
           ((TLzObjectAccess)Self.tmpnode).expr = Self.yaccmakeA_Expr(TLzOpType.Expr_FuncCall, (TSourceToken)null, a.yyv[a.yysp - 5 - 1].yyTLz_Node, (TLz_Node)null) as TLzCustomExpression;
           ((TLzObjectAccess)Self.tmpnode)._stDot = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
-          Self.tmpnode3 = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+          Self.tmpnode3 = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
           a.yyv[a.yysp - 3 - 1].yyTSourceToken.MyTag |= 4;
           ((TLz_FuncCall)Self.tmpnode3).funcname = Self.yaccmakeAttrFromSourceToken(a.yyv[a.yysp - 3 - 1].yyTSourceToken) as TLz_Attr;
           ((TLz_FuncCall)Self.tmpnode3).args = a.yyv[a.yysp - 1 - 1].yyTLz_list;
@@ -99,7 +99,7 @@ namespace gudusoft.gsqlparser {
       switch (yyruleno) {
         case 1322:
           Self.tmpnode = (a.yyv[a.yysp - 4 - 1].yyTLz_Node as TLzCustomExpression).lexpr;
-          Self.tmpnode3 = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+          Self.tmpnode3 = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
           a.yyv[a.yysp - 2 - 1].yyTSourceToken.MyTag |= 4;
           ((TLz_FuncCall)Self.tmpnode3).funcname = Self.yaccmakeAttrFromSourceToken(a.yyv[a.yysp - 2 - 1].yyTSourceToken) as TLz_Attr;
           ((TLz_FuncCall)Self.tmpnode3).args = (List<TLz_Node>)null;
@@ -113,7 +113,7 @@ namespace gudusoft.gsqlparser {
           break;
         case 1323:
           Self.tmpnode = (a.yyv[a.yysp - 5 - 1].yyTLz_Node as TLzCustomExpression).lexpr;
-          Self.tmpnode3 = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+          Self.tmpnode3 = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
           a.yyv[a.yysp - 3 - 1].yyTSourceToken.MyTag |= 4;
           ((TLz_FuncCall)Self.tmpnode3).funcname = Self.yaccmakeAttrFromSourceToken(a.yyv[a.yysp - 3 - 1].yyTSourceToken) as TLz_Attr;
           ((TLz_FuncCall)Self.tmpnode3).args = a.yyv[a.yysp - 1 - 1].yyTLz_list;
@@ -195,7 +195,7 @@ namespace gudusoft.gsqlparser {
     private static void drg([System.Runtime.InteropServices.In] ref du a, [System.Runtime.InteropServices.In] TLzParserMssqlSql Self, int yyruleno) {
       switch (yyruleno) {
         case 1340:
-          Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((TLz_Attr)Self.temp_node).relname = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
           ((TLz_Attr)Self.temp_node)._tokensep = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
           ((TLz_Attr)Self.temp_node).paramNo = (object)null;
@@ -241,7 +241,7 @@ namespace gudusoft.gsqlparser {
           ((TLzCustomExpression)a.yyval.yyTLz_Node)._stRparen = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
           break;
         case 1348:
-          a.yyval.yyTLz_Node = Self.yaccmakenode(TLzCaseExpression.adi.iej, true);
+          a.yyval.yyTLz_Node = Self.yaccmakenode(TLzCaseExpression.MetaClass.Instance, true);
           // The optional operand after CASE comes back as null when absent. The searched form,
           // with no operand, then leaves ConditionExpr unset.
           if (a.yyv[a.yysp - 3 - 1].yyTLz_Node != null) {
@@ -268,7 +268,7 @@ namespace gudusoft.gsqlparser {
           a.yyval.yyTLz_list = Self.yaccmakeList1(a.yyv[a.yysp - 0 - 1].yyTLz_Node, true);
           break;
         case 1351:
-          a.yyval.yyTLz_Node = Self.yaccmakenode(TLzCaseWhen.adk.iel, true);
+          a.yyval.yyTLz_Node = Self.yaccmakenode(TLzCaseWhen.TLzCaseWhenClass.Instance, true);
           ((TLzCaseWhen)a.yyval.yyTLz_Node).WhenExpr = a.yyv[a.yysp - 2 - 1].yyTLz_Node as TLzCustomExpression;
           ((TLzCaseWhen)a.yyval.yyTLz_Node).ThenExpr = a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLzCustomExpression;
           // The two keyword tokens of a WHEN branch (offsets 3 and 1) are stored in source order
@@ -300,7 +300,7 @@ namespace gudusoft.gsqlparser {
           break;
         case 1356:
           // A bare name: relname is the only part set, with no separator and no attribute list.
-          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((TLz_Attr)a.yyval.yyTLz_Node).relname = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
           ((TLz_Attr)a.yyval.yyTLz_Node).paramNo = (object)null;
           ((TLz_Attr)a.yyval.yyTLz_Node)._tokensep = (TSourceToken)null;
@@ -308,7 +308,7 @@ namespace gudusoft.gsqlparser {
           ((TLz_Attr)a.yyval.yyTLz_Node).indirection = (List<TLz_Node>)null;
           break;
         case 1357:
-          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((TLz_Attr)a.yyval.yyTLz_Node).relname = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
           ((TLz_Attr)a.yyval.yyTLz_Node).paramNo = (object)null;
           ((TLz_Attr)a.yyval.yyTLz_Node)._tokensep = (TSourceToken)null;
@@ -321,7 +321,7 @@ namespace gudusoft.gsqlparser {
     private static void drk([System.Runtime.InteropServices.In] TLzParserMssqlSql Self, [System.Runtime.InteropServices.In] ref du a, int yyruleno) {
       switch (yyruleno) {
         case 1358:
-          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((TLz_Attr)a.yyval.yyTLz_Node).relname = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
           ((TLz_Attr)a.yyval.yyTLz_Node)._tokensep = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
           ((TLz_Attr)a.yyval.yyTLz_Node).paramNo = (object)null;
@@ -329,7 +329,7 @@ namespace gudusoft.gsqlparser {
           ((TLz_Attr)a.yyval.yyTLz_Node).indirection = (List<TLz_Node>)null;
           break;
         case 1359:
-          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((TLz_Attr)a.yyval.yyTLz_Node).relname = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
           ((TLz_Attr)a.yyval.yyTLz_Node)._tokensep = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
           ((TLz_Attr)a.yyval.yyTLz_Node).paramNo = (object)null;
@@ -337,7 +337,7 @@ namespace gudusoft.gsqlparser {
           ((TLz_Attr)a.yyval.yyTLz_Node).indirection = (List<TLz_Node>)null;
           break;
         case 1360:
-          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((TLz_Attr)a.yyval.yyTLz_Node).relname = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
           ((TLz_Attr)a.yyval.yyTLz_Node)._tokensep = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
           ((TLz_Attr)a.yyval.yyTLz_Node).paramNo = (object)null;
@@ -351,7 +351,7 @@ namespace gudusoft.gsqlparser {
     private static void drl([System.Runtime.InteropServices.In] TLzParserMssqlSql Self, [System.Runtime.InteropServices.In] ref du a, int yyruleno) {
       switch (yyruleno) {
         case 1361:
-          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((TLz_Attr)a.yyval.yyTLz_Node).relname = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
           ((TLz_Attr)a.yyval.yyTLz_Node)._tokensep = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
           ((TLz_Attr)a.yyval.yyTLz_Node).paramNo = (object)null;
@@ -362,7 +362,7 @@ namespace gudusoft.gsqlparser {
           ((TLz_Attr)a.yyval.yyTLz_Node).indirection = (List<TLz_Node>)null;
           break;
         case 1362:
-          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((TLz_Attr)a.yyval.yyTLz_Node).relname = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
           ((TLz_Attr)a.yyval.yyTLz_Node)._tokensep = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
           ((TLz_Attr)a.yyval.yyTLz_Node).paramNo = (object)null;
@@ -371,7 +371,7 @@ namespace gudusoft.gsqlparser {
           ((TLz_Attr)a.yyval.yyTLz_Node).indirection = (List<TLz_Node>)null;
           break;
         case 1363:
-          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((TLz_Attr)a.yyval.yyTLz_Node).AttrFormType = 8;
           ((TLz_Attr)a.yyval.yyTLz_Node).relname = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
           ((TLz_Attr)a.yyval.yyTLz_Node)._stDot1 = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
@@ -386,7 +386,7 @@ namespace gudusoft.gsqlparser {
     private static void drm([System.Runtime.InteropServices.In] TLzParserMssqlSql Self, [System.Runtime.InteropServices.In] ref du a, int yyruleno) {
       switch (yyruleno) {
         case 1364:
-          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((TLz_Attr)a.yyval.yyTLz_Node).AttrFormType = 2;
           ((TLz_Attr)a.yyval.yyTLz_Node)._stDot1 = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
           ((TLz_Attr)a.yyval.yyTLz_Node).relname = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
@@ -396,7 +396,7 @@ namespace gudusoft.gsqlparser {
           ((TLz_Attr)a.yyval.yyTLz_Node).indirection = (List<TLz_Node>)null;
           break;
         case 1365:
-          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((TLz_Attr)a.yyval.yyTLz_Node).AttrFormType = 2;
           ((TLz_Attr)a.yyval.yyTLz_Node)._stDot1 = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
           ((TLz_Attr)a.yyval.yyTLz_Node).relname = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
@@ -406,7 +406,7 @@ namespace gudusoft.gsqlparser {
           ((TLz_Attr)a.yyval.yyTLz_Node).indirection = (List<TLz_Node>)null;
           break;
         case 1366:
-          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((TLz_Attr)a.yyval.yyTLz_Node).AttrFormType = 3;
           ((TLz_Attr)a.yyval.yyTLz_Node)._stDot1 = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
           ((TLz_Attr)a.yyval.yyTLz_Node).relname = a.yyv[a.yysp - 2 - 1].yyTSourceToken;

@@ -22,7 +22,7 @@ namespace gudusoft.gsqlparser
         // relname is set to null explicitly. The node's other members are not relied on to start
         // out cleared.
         case 1367:
-          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((object)state.yyval.yyTLz_Node as TLz_Attr).AttrFormType = 4;
           ((object)state.yyval.yyTLz_Node as TLz_Attr)._stDot1 = state.yyv[state.yysp - 2
               - 1].yyTSourceToken;
@@ -40,7 +40,7 @@ namespace gudusoft.gsqlparser
         // Four symbols: relname, two dot tokens, attribute list. For example, with yysp = 10 the
         // relname sits at yyv[6] and the list at yyv[9].
         case 1368:
-          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((object)state.yyval.yyTLz_Node as TLz_Attr).AttrFormType = 5;
           ((object)state.yyval.yyTLz_Node as TLz_Attr).relname = state.yyv[state.yysp - 3
               - 1].yyTSourceToken;
@@ -59,7 +59,7 @@ namespace gudusoft.gsqlparser
         // Five symbols: relname, three dot tokens, attribute list. The form number 6 is the only
         // thing that tells this shape apart from form 5 once the node is built.
         case 1369:
-          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((object)state.yyval.yyTLz_Node as TLz_Attr).AttrFormType = 6;
           ((object)state.yyval.yyTLz_Node as TLz_Attr).relname = state.yyv[state.yysp - 4
               - 1].yyTSourceToken;
@@ -97,7 +97,7 @@ namespace gudusoft.gsqlparser
         // opendatasource rather than relname. Here relname holds the final name token, not the
         // leading qualifier. Readers of AttrFormType 9 must take that swap into account.
         case 1370:
-          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((object)state.yyval.yyTLz_Node as TLz_Attr).AttrFormType = 9;
           ((object)state.yyval.yyTLz_Node as TLz_Attr).opendatasource = state.yyv[state.yysp
               - 4 - 1].yyTLz_Node;
@@ -194,7 +194,7 @@ namespace gudusoft.gsqlparser
         // Three symbols: relname, separator, attribute list. Only this variant also puts the name
         // and separator into RawTokens, in source order; the list is not added there.
         case 1380:
-          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((object)state.yyval.yyTLz_Node as TLz_Attr).relname = state.yyv[state.yysp - 2
               - 1].yyTSourceToken;
           ((object)state.yyval.yyTLz_Node as TLz_Attr).paramNo = null;
@@ -213,7 +213,7 @@ namespace gudusoft.gsqlparser
 
         // Same shape as 1380, but indirection is not set and no RawTokens are recorded.
         case 1381:
-          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((object)state.yyval.yyTLz_Node as TLz_Attr).relname = state.yyv[state.yysp - 2
               - 1].yyTSourceToken;
           ((object)state.yyval.yyTLz_Node as TLz_Attr).paramNo = null;
@@ -242,7 +242,7 @@ namespace gudusoft.gsqlparser
         // Same layout as 1380 without the RawTokens step. Cases 1382 and 1383 differ only by rule
         // number.
         case 1382:
-          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((object)state.yyval.yyTLz_Node as TLz_Attr).relname = state.yyv[state.yysp - 2
               - 1].yyTSourceToken;
           ((object)state.yyval.yyTLz_Node as TLz_Attr).paramNo = null;
@@ -255,7 +255,7 @@ namespace gudusoft.gsqlparser
           break;
 
         case 1383:
-          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((object)state.yyval.yyTLz_Node as TLz_Attr).relname = state.yyv[state.yysp - 2
               - 1].yyTSourceToken;
           ((object)state.yyval.yyTLz_Node as TLz_Attr).paramNo = null;
@@ -312,7 +312,7 @@ namespace gudusoft.gsqlparser
         // an empty list. The window node comes from an "as" cast, so it is null when the clause is
         // absent or has another type.
         case 1386:
-          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).funcname = (object)state.yyv[state.yysp
               - 3 - 1].yyTLz_Node as TLz_Attr;
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).args = null;
@@ -330,7 +330,7 @@ namespace gudusoft.gsqlparser
 
         // Five symbols: name, "(", argument list, ")", window clause.
         case 1387:
-          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).funcname = (object)state.yyv[state.yysp
               - 4 - 1].yyTLz_Node as TLz_Attr;
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).args = state.yyv[state.yysp
@@ -350,7 +350,7 @@ namespace gudusoft.gsqlparser
         // Six symbols. The ALL keyword at yysp - 4 is kept as _stArgPrefix, and only agg_all is
         // set to true.
         case 1388:
-          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).funcname = (object)state.yyv[state.yysp
               - 5 - 1].yyTLz_Node as TLz_Attr;
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).args = state.yyv[state.yysp
@@ -387,7 +387,7 @@ namespace gudusoft.gsqlparser
         // Same as 1388 with DISTINCT as the prefix token. At most one of agg_star, agg_distinct
         // and agg_all is ever true.
         case 1389:
-          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).funcname = (object)state.yyv[state.yysp
               - 5 - 1].yyTLz_Node as TLz_Attr;
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).args = state.yyv[state.yysp
@@ -409,7 +409,7 @@ namespace gudusoft.gsqlparser
         // Five symbols: name, "(", "*", ")", window clause. The star token is stored as
         // _stArgPrefix, and args stays null.
         case 1390:
-          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).funcname = (object)state.yyv[state.yysp
               - 4 - 1].yyTLz_Node as TLz_Attr;
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).args = null;
@@ -430,7 +430,7 @@ namespace gudusoft.gsqlparser
         // OVER ( ): only the three tokens are set. The partition list and sort clause are left
         // unset.
         case 1391:
-          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.xh.hyk, true);
+          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.MetaTLz_AnalyticFunction.Instance, true);
           ((object)state.yyval.yyTLz_Node as TLz_AnalyticFunction)._stOver = state.yyv[state.yysp
               - 2 - 1].yyTSourceToken;
           ((object)state.yyval.yyTLz_Node as TLz_AnalyticFunction)._stLparen = state.yyv[state.yysp
@@ -458,7 +458,7 @@ namespace gudusoft.gsqlparser
         // Six symbols: OVER ( PARTITION BY list ). OVER is the deepest symbol at yysp - 6, so it
         // is assigned after the inner parts.
         case 1392:
-          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.xh.hyk, true);
+          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.MetaTLz_AnalyticFunction.Instance, true);
           ((object)state.yyval.yyTLz_Node as TLz_AnalyticFunction)._stPartition = state.yyv[state.yysp
               - 3 - 1].yyTSourceToken;
           ((object)state.yyval.yyTLz_Node as TLz_AnalyticFunction)._stBy = state.yyv[state.yysp
@@ -477,7 +477,7 @@ namespace gudusoft.gsqlparser
         // Seven symbols: OVER ( PARTITION BY list sort ). The sort clause is read through
         // yyTLz_DummyNode, not yyTLz_Node.
         case 1393:
-          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.xh.hyk, true);
+          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.MetaTLz_AnalyticFunction.Instance, true);
           ((object)state.yyval.yyTLz_Node as TLz_AnalyticFunction)._stPartition = state.yyv[state.yysp
               - 4 - 1].yyTSourceToken;
           ((object)state.yyval.yyTLz_Node as TLz_AnalyticFunction)._stBy = state.yyv[state.yysp
@@ -497,7 +497,7 @@ namespace gudusoft.gsqlparser
 
         // Four symbols: OVER ( sort ), with no partition list.
         case 1394:
-          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.xh.hyk, true);
+          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.MetaTLz_AnalyticFunction.Instance, true);
           ((object)state.yyval.yyTLz_Node as TLz_AnalyticFunction)._sortclause = state.yyv[state.yysp
               - 1 - 1].yyTLz_DummyNode;
           ((object)state.yyval.yyTLz_Node as TLz_AnalyticFunction)._stOver = state.yyv[state.yysp
@@ -534,7 +534,7 @@ namespace gudusoft.gsqlparser
         // Four symbols: EXTRACT, "(", optional argument, ")". When the argument is null, args and
         // the aggregate flags are not touched.
         case 1396:
-          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).funcnametoken = state.yyv[state.yysp
               - 3 - 1].yyTSourceToken;
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).FuncType = TLzFuncType.fntExtract;
@@ -549,7 +549,7 @@ namespace gudusoft.gsqlparser
           // temp_node is a shared parser field, overwritten by every CAST, CONVERT or EXTRACT
           // reduction. It is only a staging slot for the funcname attribute, which takes its
           // relname from the keyword token.
-          Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((object)Self.temp_node as TLz_Attr).relname = state.yyv[state.yysp - 3 - 1].yyTSourceToken;
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).funcname = (object)Self.temp_node as TLz_Attr;
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall)._stLparen = state.yyv[state.yysp
@@ -563,7 +563,7 @@ namespace gudusoft.gsqlparser
         // also wrapped into one Expr_Other argument. That argument has the AS token as its
         // operator, expr on the left, and a typename expression on the right.
         case 1397:
-          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).funcnametoken = state.yyv[state.yysp
               - 5 - 1].yyTSourceToken;
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).FuncType = TLzFuncType.fntCast;
@@ -571,7 +571,7 @@ namespace gudusoft.gsqlparser
               - 3 - 1].yyTLz_Node;
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).FuncTypename = state.yyv[state.yysp
               - 1 - 1].yyTLz_TypeName;
-          Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((object)Self.temp_node as TLz_Attr).relname = state.yyv[state.yysp - 5
               - 1].yyTSourceToken;
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).funcname = (object)Self.temp_node as TLz_Attr;
@@ -603,7 +603,7 @@ namespace gudusoft.gsqlparser
         // Six symbols. The operand order is the reverse of CAST: the type is at yysp - 4 and the
         // expression at yysp - 2. args stays null, so consumers must read _ndExpr and _ndTypename.
         case 1398:
-          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).funcnametoken = state.yyv[state.yysp
               - 5 - 1].yyTSourceToken;
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).FuncType = TLzFuncType.fntConvert;
@@ -613,7 +613,7 @@ namespace gudusoft.gsqlparser
               - 3 - 1].yyTLz_TypeName;
           // The comma token becomes TokenBefore of the expression node. If the reduced expression
           // is null, this assignment throws.
-          Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((object)Self.temp_node as TLz_Attr).relname = state.yyv[state.yysp - 5
               - 1].yyTSourceToken;
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).funcname = (object)Self.temp_node as TLz_Attr;
@@ -638,7 +638,7 @@ namespace gudusoft.gsqlparser
         // 1398, and the NULL token is kept in _stNull. _stNot stays null because no NOT token
         // appears in this rule.
         case 1399:
-          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+          state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).funcnametoken = state.yyv[state.yysp
               - 6 - 1].yyTSourceToken;
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).FuncType = TLzFuncType.fntConvert;
@@ -647,7 +647,7 @@ namespace gudusoft.gsqlparser
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).FuncTypename = state.yyv[state.yysp
               - 4 - 1].yyTLz_TypeName;
           // Rebuilds funcname from the keyword at yysp - 7, the deepest symbol of this rule.
-          Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+          Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
           ((object)Self.temp_node as TLz_Attr).relname = state.yyv[state.yysp - 6
               - 1].yyTSourceToken;
           ((object)state.yyval.yyTLz_Node as TLz_FuncCall).funcname = (object)Self.temp_node as TLz_Attr;

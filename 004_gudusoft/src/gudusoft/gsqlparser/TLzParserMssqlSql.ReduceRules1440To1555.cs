@@ -23,7 +23,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 				// Float literal. The cast after creation assumes yaccmakenode returns a TLz_Const
 				// for this tag; if it does not, the "as" gives null and the next line throws.
 				case 1440:
-				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 				(_.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Float;
 				(_.yyval.yyTLz_Node as TLz_Const).valtoken = _.yyv[_.yysp - 0 - 1].yyTSourceToken;
 				_.yyval.yyTLz_Node.RawTokens.Add(_.yyv[_.yysp - 0 - 1].yyTSourceToken);
@@ -31,7 +31,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 
 				// String literal. The token is stored as scanned; no unquoting is done here.
 				case 1441:
-				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 				(_.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_String;
 				(_.yyval.yyTLz_Node as TLz_Const).valtoken = _.yyv[_.yysp - 0 - 1].yyTSourceToken;
 				_.yyval.yyTLz_Node.RawTokens.Add(_.yyv[_.yysp - 0 - 1].yyTSourceToken);
@@ -40,14 +40,14 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 				// Rules 1442, 1443 and 1444 are separate grammar alternatives that all produce
 				// T_Null. Only valtoken tells them apart, so keep it if you merge these cases.
 				case 1442:
-				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 				(_.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Null;
 				(_.yyval.yyTLz_Node as TLz_Const).valtoken = _.yyv[_.yysp - 0 - 1].yyTSourceToken;
 				_.yyval.yyTLz_Node.RawTokens.Add(_.yyv[_.yysp - 0 - 1].yyTSourceToken);
 				break;
 
 				case 1443:
-				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 				(_.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Null;
 				(_.yyval.yyTLz_Node as TLz_Const).valtoken = _.yyv[_.yysp - 0 - 1].yyTSourceToken;
 				_.yyval.yyTLz_Node.RawTokens.Add(_.yyv[_.yysp - 0 - 1].yyTSourceToken);
@@ -65,7 +65,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 			switch (yyruleno)
 			{
 				case 1444:
-				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 				(_.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Null;
 				(_.yyval.yyTLz_Node as TLz_Const).valtoken = _.yyv[_.yysp - 0 - 1].yyTSourceToken;
 				_.yyval.yyTLz_Node.RawTokens.Add(_.yyv[_.yysp - 0 - 1].yyTSourceToken);
@@ -74,7 +74,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 				// A system variable is stored as a constant node rather than an identifier, so
 				// name resolution will not treat it as a column.
 				case 1445:
-				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 				(_.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Mssql_SystemVariable;
 				(_.yyval.yyTLz_Node as TLz_Const).valtoken = _.yyv[_.yysp - 0 - 1].yyTSourceToken;
 				_.yyval.yyTLz_Node.RawTokens.Add(_.yyv[_.yysp - 0 - 1].yyTSourceToken);
@@ -276,7 +276,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 				_.yyval.yyTLz_DummyNode = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true) as TLz_DummyNode;
 				// temp_node is a parser field that every call-building reduction overwrites. It is
 				// only meaningful inside this case and must not be kept.
-				Self.temp_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+				Self.temp_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 				(Self.temp_node as TLz_FuncCall).funcname = _.yyv[_.yysp - 2 - 1].yyTLz_Node as TLz_Attr;
 				(Self.temp_node as TLz_FuncCall).args = null;
 				(Self.temp_node as TLz_FuncCall).agg_star = false;
@@ -294,7 +294,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 				// reordered, these offsets must move together.
 				case 1480:
 				_.yyval.yyTLz_DummyNode = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true) as TLz_DummyNode;
-				Self.temp_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+				Self.temp_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 				(Self.temp_node as TLz_FuncCall).funcname = _.yyv[_.yysp - 3 - 1].yyTLz_Node as TLz_Attr;
 				(Self.temp_node as TLz_FuncCall).args = null;
 				(Self.temp_node as TLz_FuncCall).agg_star = false;
@@ -322,7 +322,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 				// node slot, so the argument rule must have filled yyTLz_list.
 				case 1481:
 				_.yyval.yyTLz_DummyNode = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true) as TLz_DummyNode;
-				Self.temp_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+				Self.temp_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 				(Self.temp_node as TLz_FuncCall).funcname = _.yyv[_.yysp - 3 - 1].yyTLz_Node as TLz_Attr;
 				(Self.temp_node as TLz_FuncCall).args = _.yyv[_.yysp - 1 - 1].yyTLz_list;
 				(Self.temp_node as TLz_FuncCall).agg_star = false;
@@ -339,7 +339,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 				// yysp - 3.
 				case 1482:
 				_.yyval.yyTLz_DummyNode = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true) as TLz_DummyNode;
-				Self.temp_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+				Self.temp_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 				(Self.temp_node as TLz_FuncCall).funcname = _.yyv[_.yysp - 4 - 1].yyTLz_Node as TLz_Attr;
 				(Self.temp_node as TLz_FuncCall).args = _.yyv[_.yysp - 2 - 1].yyTLz_list;
 				(Self.temp_node as TLz_FuncCall).agg_star = false;
@@ -367,7 +367,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 				// _stArgPrefix, and the agg_* flags stay false whatever that token is.
 				case 1483:
 				_.yyval.yyTLz_DummyNode = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true) as TLz_DummyNode;
-				Self.temp_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+				Self.temp_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 				(Self.temp_node as TLz_FuncCall).funcname = _.yyv[_.yysp - 4 - 1].yyTLz_Node as TLz_Attr;
 				(Self.temp_node as TLz_FuncCall)._stArgPrefix = _.yyv[_.yysp - 2 - 1].yyTSourceToken;
 				(Self.temp_node as TLz_FuncCall).args = _.yyv[_.yysp - 1 - 1].yyTLz_list;
@@ -412,13 +412,13 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 				// and later reductions overwrite them.
 				case 1486:
 				_.yyval.yyTLz_DummyNode = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true) as TLz_DummyNode;
-				Self.temp_node1 = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+				Self.temp_node1 = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 				(Self.temp_node1 as TLz_Attr).relname = _.yyv[_.yysp - 3 - 1].yyTSourceToken;
 				(Self.temp_node1 as TLz_Attr).paramNo = null;
 				(Self.temp_node1 as TLz_Attr)._tokensep = null;
 				(Self.temp_node1 as TLz_Attr).attrs = null;
 				(Self.temp_node1 as TLz_Attr).indirection = null;
-				Self.temp_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+				Self.temp_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 				(Self.temp_node as TLz_FuncCall).funcname = Self.temp_node1 as TLz_Attr;
 				(Self.temp_node as TLz_FuncCall).args = _.yyv[_.yysp - 1 - 1].yyTLz_list;
 				(Self.temp_node as TLz_FuncCall).agg_star = false;
@@ -435,13 +435,13 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 				// trailing clause is at the top.
 				case 1487:
 				_.yyval.yyTLz_DummyNode = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true) as TLz_DummyNode;
-				Self.temp_node1 = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+				Self.temp_node1 = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 				(Self.temp_node1 as TLz_Attr).relname = _.yyv[_.yysp - 4 - 1].yyTSourceToken;
 				(Self.temp_node1 as TLz_Attr).paramNo = null;
 				(Self.temp_node1 as TLz_Attr)._tokensep = null;
 				(Self.temp_node1 as TLz_Attr).attrs = null;
 				(Self.temp_node1 as TLz_Attr).indirection = null;
-				Self.temp_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+				Self.temp_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 				(Self.temp_node as TLz_FuncCall).funcname = Self.temp_node1 as TLz_Attr;
 				(Self.temp_node as TLz_FuncCall).args = _.yyv[_.yysp - 2 - 1].yyTLz_list;
 				(Self.temp_node as TLz_FuncCall).agg_star = false;
@@ -468,7 +468,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 			{
 				// Single-part name: attrs and indirection stay null.
 				case 1488:
-				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 				(_.yyval.yyTLz_Node as TLz_Attr).relname = _.yyv[_.yysp - 0 - 1].yyTSourceToken;
 				(_.yyval.yyTLz_Node as TLz_Attr).paramNo = null;
 				(_.yyval.yyTLz_Node as TLz_Attr).attrs = null;
@@ -477,7 +477,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 
 				// relname sep part gives three symbols: yysp - 3, yysp - 2 and yysp - 1.
 				case 1489:
-				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 				(_.yyval.yyTLz_Node as TLz_Attr).relname = _.yyv[_.yysp - 2 - 1].yyTSourceToken;
 				(_.yyval.yyTLz_Node as TLz_Attr)._tokensep = _.yyv[_.yysp - 1 - 1].yyTSourceToken;
 				(_.yyval.yyTLz_Node as TLz_Attr).paramNo = null;
@@ -492,7 +492,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 				// Same shape as 1489 for another token alternative. Keep the MyTag marking
 				// consistent across 1489, 1490, 1491 and 1495.
 				case 1490:
-				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 				(_.yyval.yyTLz_Node as TLz_Attr).relname = _.yyv[_.yysp - 2 - 1].yyTSourceToken;
 				(_.yyval.yyTLz_Node as TLz_Attr)._tokensep = _.yyv[_.yysp - 1 - 1].yyTSourceToken;
 				(_.yyval.yyTLz_Node as TLz_Attr).paramNo = null;
@@ -515,7 +515,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 			{
 				// Two-part name. The last part is marked and then wrapped, as in 1489.
 				case 1491:
-				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 				(_.yyval.yyTLz_Node as TLz_Attr).relname = _.yyv[_.yysp - 2 - 1].yyTSourceToken;
 				(_.yyval.yyTLz_Node as TLz_Attr)._tokensep = _.yyv[_.yysp - 1 - 1].yyTSourceToken;
 				(_.yyval.yyTLz_Node as TLz_Attr).paramNo = null;
@@ -533,7 +533,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 
 				// Single-token name, as in 1488.
 				case 1494:
-				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 				(_.yyval.yyTLz_Node as TLz_Attr).relname = _.yyv[_.yysp - 0 - 1].yyTSourceToken;
 				(_.yyval.yyTLz_Node as TLz_Attr).paramNo = null;
 				(_.yyval.yyTLz_Node as TLz_Attr).attrs = null;
@@ -542,7 +542,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 
 				// Two-part name, as in 1489.
 				case 1495:
-				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+				_.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 				(_.yyval.yyTLz_Node as TLz_Attr).relname = _.yyv[_.yysp - 2 - 1].yyTSourceToken;
 				(_.yyval.yyTLz_Node as TLz_Attr)._tokensep = _.yyv[_.yysp - 1 - 1].yyTSourceToken;
 				(_.yyval.yyTLz_Node as TLz_Attr).paramNo = null;

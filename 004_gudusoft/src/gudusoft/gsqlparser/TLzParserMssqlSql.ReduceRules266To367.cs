@@ -453,7 +453,7 @@ namespace gudusoft.gsqlparser
                         // SET of a local variable, with four symbols: SET at offset 3, the
                         // variable token at 2, "=" at 1 and the expression at 0. For example, SET
                         // @n = 1 maps to 3=SET, 2=@n, 1='=', 0=1.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlSet.xv.hyy, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlSet.Meta.Instance, true);
                         ((_TMssqlSet)(a.yyval.yyTLz_Node))._setType = TLzMssqlSetType.mstLocalVar;
                         ((_TMssqlSet)(a.yyval.yyTLz_Node))._kwset = a.yyv[a.yysp - (3) - 1].yyTSourceToken;
                         ((_TMssqlSet)(a.yyval.yyTLz_Node))._kwEqual = a.yyv[a.yysp - (1) - 1].yyTSourceToken;
@@ -462,7 +462,7 @@ namespace gudusoft.gsqlparser
                         // overwrites. The attribute node must be attached to _ndVar before the
                         // action ends. Reading tmpnode later would give whatever node the next
                         // rule put there.
-                        Self.tmpnode = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                        Self.tmpnode = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                         ((TLz_Attr)(Self.tmpnode)).relname = a.yyv[a.yysp - (2) - 1].yyTSourceToken;
                         ((TLz_Attr)(Self.tmpnode)).paramNo = null;
                         ((TLz_Attr)(Self.tmpnode)).attrs = null;
@@ -487,7 +487,7 @@ namespace gudusoft.gsqlparser
                         // Six symbols, offsets 5 down to 0: SET, variable, separator, member name,
                         // "=", expression. Offset 0 is always the expression and offset 5 is
                         // always SET.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlSet.xv.hyy, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlSet.Meta.Instance, true);
                         ((_TMssqlSet)(a.yyval.yyTLz_Node))._setType = TLzMssqlSetType.mstLocalVar;
                         ((_TMssqlSet)(a.yyval.yyTLz_Node))._kwset = a.yyv[a.yysp - (5) - 1].yyTSourceToken;
                         ((_TMssqlSet)(a.yyval.yyTLz_Node))._kwEqual = a.yyv[a.yysp - (1) - 1].yyTSourceToken;
@@ -495,7 +495,7 @@ namespace gudusoft.gsqlparser
                         // This variable node differs from rule 324 in two ways. It keeps the
                         // separator token, and attrs holds a one-item list with the member name at
                         // offset 2. Rule 324 leaves attrs null.
-                        Self.tmpnode = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                        Self.tmpnode = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                         ((TLz_Attr)(Self.tmpnode)).relname = a.yyv[a.yysp - (4) - 1].yyTSourceToken;
                         ((TLz_Attr)(Self.tmpnode))._tokensep = a.yyv[a.yysp - (3) - 1].yyTSourceToken;
                         ((TLz_Attr)(Self.tmpnode)).paramNo = null;
@@ -512,7 +512,7 @@ namespace gudusoft.gsqlparser
                         // CURSOR, the local/global token, four option tokens, FOR, then the
                         // subquery node. Offset 9, the variable, is filled in below from the
                         // attribute node.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlSet.xv.hyy, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlSet.Meta.Instance, true);
                         ((_TMssqlSet)(a.yyval.yyTLz_Node))._setType = TLzMssqlSetType.mstLocalVarCursor;
                         ((_TMssqlSet)(a.yyval.yyTLz_Node))._kwset = a.yyv[a.yysp - (10) - 1].yyTSourceToken;
                         ((_TMssqlSet)(a.yyval.yyTLz_Node))._kwEqual = a.yyv[a.yysp - (8) - 1].yyTSourceToken;
@@ -526,7 +526,7 @@ namespace gudusoft.gsqlparser
                         ((_TMssqlSet)(a.yyval.yyTLz_Node))._ndSubquery = a.yyv[a.yysp - (0) - 1].yyTLz_Node;
                         // The variable node is built last and reads offset 9. Changing the rule's
                         // length moves every offset in this action, including this one.
-                        Self.tmpnode = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                        Self.tmpnode = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                         ((TLz_Attr)(Self.tmpnode)).relname = a.yyv[a.yysp - (9) - 1].yyTSourceToken;
                         ((TLz_Attr)(Self.tmpnode)).paramNo = null;
                         ((TLz_Attr)(Self.tmpnode)).attrs = null;
@@ -550,7 +550,7 @@ namespace gudusoft.gsqlparser
                     {
                         // Only the two reduced tokens, at offsets 1 and 0, are stored. No clause
                         // fields are filled for this form. _setType is set after make_stmt.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlSet.xv.hyy, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlSet.Meta.Instance, true);
                         ((_TMssqlSet)(a.yyval.yyTLz_Node)).RawTokens.Add(a.yyv[a.yysp - (1) - 1].yyTSourceToken);
                         ((_TMssqlSet)(a.yyval.yyTLz_Node)).RawTokens.Add(a.yyv[a.yysp - (0) - 1].yyTSourceToken);
                         Self.make_stmt(a.yyval.yyTLz_Node, a.yyv[a.yysp - (0) - 1].yyTSourceToken)
@@ -563,14 +563,14 @@ namespace gudusoft.gsqlparser
                     {
                         // Seven symbols, offsets 6 down to 0. The order is SET, variable,
                         // separator, method name, "(", string literal, ")".
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlSet.xv.hyy, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlSet.Meta.Instance, true);
                         ((_TMssqlSet)(a.yyval.yyTLz_Node))._setType = TLzMssqlSetType.mstXmlMethod;
                         ((_TMssqlSet)(a.yyval.yyTLz_Node))._kwset = a.yyv[a.yysp - (6) - 1].yyTSourceToken;
                         // Two scratch fields are used here. temp_node holds the function call and
                         // temp_node1 holds its name. Both are overwritten by any later rule that
                         // uses them, so the call is attached to _ndFunc before the action ends.
-                        Self.temp_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
-                        Self.temp_node1 = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                        Self.temp_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
+                        Self.temp_node1 = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                         ((TLz_Attr)(Self.temp_node1)).relname = a.yyv[a.yysp - (5) - 1].yyTSourceToken;
                         ((TLz_Attr)(Self.temp_node1))._tokensep = a.yyv[a.yysp - (4) - 1].yyTSourceToken;
                         ((TLz_Attr)(Self.temp_node1)).paramNo = null;

@@ -102,13 +102,13 @@ namespace gudusoft.gsqlparser {
       case 376 :
             // _declaretype 1 marks a declaration of variables held in _vars; the cursor rules
             // below use 2.
-            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlDeclare.acz.ieb, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlDeclare.MetaClass.Instance, true);
             ((_TMssqlDeclare)a.yyval.yyTLz_Node)._vars = a.yyv[a.yysp - 0 - 1].yyTLz_list;
             ((_TMssqlDeclare)a.yyval.yyTLz_Node)._declaretype = 1;
             a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 1 - 1].yyTSourceToken);
       break;
       case 377 :
-            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlDeclare.acz.ieb, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlDeclare.MetaClass.Instance, true);
             ((_TMssqlDeclare)a.yyval.yyTLz_Node)._cursorname = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
             ((_TMssqlDeclare)a.yyval.yyTLz_Node)._declaretype = 2;
             ((_TMssqlDeclare)a.yyval.yyTLz_Node)._selectstmt = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
@@ -121,7 +121,7 @@ namespace gudusoft.gsqlparser {
       case 378 :
             // Same as 377 with one extra symbol: the option token at k = 3 moves each index up by
             // one, which puts the leading keyword at k = 5.
-            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlDeclare.acz.ieb, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlDeclare.MetaClass.Instance, true);
             ((_TMssqlDeclare)a.yyval.yyTLz_Node)._cursorname = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
             ((_TMssqlDeclare)a.yyval.yyTLz_Node)._ansicursoroption = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
             ((_TMssqlDeclare)a.yyval.yyTLz_Node)._declaretype = 2;
@@ -138,7 +138,7 @@ namespace gudusoft.gsqlparser {
       case 379 :
             // This matches rule 378 field for field. It is another grammar alternative with the
             // same shape.
-            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlDeclare.acz.ieb, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlDeclare.MetaClass.Instance, true);
             ((_TMssqlDeclare)a.yyval.yyTLz_Node)._cursorname = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
             ((_TMssqlDeclare)a.yyval.yyTLz_Node)._ansicursoroption = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
             ((_TMssqlDeclare)a.yyval.yyTLz_Node)._declaretype = 2;
@@ -150,7 +150,7 @@ namespace gudusoft.gsqlparser {
       case 380 :
             // The option at k = 2 is a list, not a single token, so _ansicursoroption is left
             // unset here and _cursoroption is set instead.
-            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlDeclare.acz.ieb, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlDeclare.MetaClass.Instance, true);
             ((_TMssqlDeclare)a.yyval.yyTLz_Node)._cursorname = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
             ((_TMssqlDeclare)a.yyval.yyTLz_Node)._cursoroption = a.yyv[a.yysp - 2 - 1].yyTLz_list;
             ((_TMssqlDeclare)a.yyval.yyTLz_Node)._declaretype = 2;
@@ -179,7 +179,7 @@ namespace gudusoft.gsqlparser {
       case 383 :
             // _withas is set to null on purpose in the forms without that token, so readers can
             // tell the two shapes apart by null.
-            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_declare_var.acx.idz, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_declare_var.MetaClass.Instance, true);
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._var_name = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._withas = null;
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._datatype = a.yyv[a.yysp - 0 - 1].yyTLz_TypeName;
@@ -194,7 +194,7 @@ namespace gudusoft.gsqlparser {
             }
       break;
       case 384 :
-            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_declare_var.acx.idz, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_declare_var.MetaClass.Instance, true);
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._var_name = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._withas = null;
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._datatype = a.yyv[a.yysp - 2 - 1].yyTLz_TypeName;
@@ -208,7 +208,7 @@ namespace gudusoft.gsqlparser {
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._ndValue = a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLzCustomExpression;
       break;
       case 385 :
-            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_declare_var.acx.idz, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_declare_var.MetaClass.Instance, true);
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._var_name = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._withas = null;
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._datatype = a.yyv[a.yysp - 0 - 1].yyTLz_TypeName;
@@ -225,7 +225,7 @@ namespace gudusoft.gsqlparser {
     static void dih([In]TLzParserMssqlSql Self, [In]ref du a, int yyruleno) {
     switch (yyruleno) {
       case 386 :
-            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_declare_var.acx.idz, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_declare_var.MetaClass.Instance, true);
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._var_name = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._withas = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._datatype = a.yyv[a.yysp - 0 - 1].yyTLz_TypeName;
@@ -237,7 +237,7 @@ namespace gudusoft.gsqlparser {
             }
       break;
       case 387 :
-            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_declare_var.acx.idz, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_declare_var.MetaClass.Instance, true);
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._var_name = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._withas = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._datatype = a.yyv[a.yysp - 2 - 1].yyTLz_TypeName;
@@ -251,7 +251,7 @@ namespace gudusoft.gsqlparser {
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._ndValue = a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLzCustomExpression;
       break;
       case 388 :
-            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_declare_var.acx.idz, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_declare_var.MetaClass.Instance, true);
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._var_name = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._withas = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._datatype = a.yyv[a.yysp - 0 - 1].yyTLz_TypeName;
@@ -270,7 +270,7 @@ namespace gudusoft.gsqlparser {
       case 389 :
             // Table variable: _datatype is not set. The column list between the parentheses is at
             // k = 1 and goes to _lstTableElement.
-            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_declare_var.acx.idz, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_declare_var.MetaClass.Instance, true);
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._var_name = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._withas = null;
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._stTable = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -280,7 +280,7 @@ namespace gudusoft.gsqlparser {
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._lstTableElement = a.yyv[a.yysp - 1 - 1].yyTLz_list;
       break;
       case 390 :
-            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_declare_var.acx.idz, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_declare_var.MetaClass.Instance, true);
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._var_name = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._withas = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
             ((_TMssql_declare_var)a.yyval.yyTLz_Node)._stTable = a.yyv[a.yysp - 3 - 1].yyTSourceToken;

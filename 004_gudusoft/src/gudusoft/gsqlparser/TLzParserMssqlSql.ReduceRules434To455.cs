@@ -102,9 +102,9 @@ namespace gudusoft.gsqlparser {
                     // temp_node1 and temp_node are fields on the parser, not locals, so every
                     // reduction that uses them overwrites the previous value. Only the tree built
                     // from them in this case holds on to the nodes.
-                    Self.temp_node1 = Self.yaccmakenode(gudusoft.gsqlparser.TLz_Attr.wi.hxn, true);
+                    Self.temp_node1 = Self.yaccmakenode(gudusoft.gsqlparser.TLz_Attr.MetaClass.Instance, true);
                     (Self.temp_node1 as gudusoft.gsqlparser.TLz_Attr).relname = a.yyv[(a.yysp - 3) - 1].yyTSourceToken;
-                    Self.temp_node = Self.yaccmakenode(gudusoft.gsqlparser.TLz_FuncCall.wx.hya, true);
+                    Self.temp_node = Self.yaccmakenode(gudusoft.gsqlparser.TLz_FuncCall.FuncCallClass.Instance, true);
                     (Self.temp_node as gudusoft.gsqlparser.TLz_FuncCall).funcname = Self.temp_node1 as gudusoft.gsqlparser.TLz_Attr;
                     (Self.temp_node as gudusoft.gsqlparser.TLz_FuncCall).args = Self.yaccmakeList1(Self.yaccmakeAttrExprFromColId(a.yyv[(a.yysp - 1) - 1].yyTSourceToken), true);
                     (Self.temp_node as gudusoft.gsqlparser.TLz_FuncCall).agg_star = false;
@@ -115,9 +115,9 @@ namespace gudusoft.gsqlparser {
                     a.yyval.yyTLz_Node = Self.yaccmakeA_Expr(gudusoft.gsqlparser.TLzOpType.Expr_FuncCall, null, Self.temp_node, null);
                     break;
                 case 443:
-                    Self.temp_node1 = Self.yaccmakenode(gudusoft.gsqlparser.TLz_Attr.wi.hxn, true);
+                    Self.temp_node1 = Self.yaccmakenode(gudusoft.gsqlparser.TLz_Attr.MetaClass.Instance, true);
                     (Self.temp_node1 as gudusoft.gsqlparser.TLz_Attr).relname = a.yyv[(a.yysp - 3) - 1].yyTSourceToken;
-                    Self.temp_node = Self.yaccmakenode(gudusoft.gsqlparser.TLz_FuncCall.wx.hya, true);
+                    Self.temp_node = Self.yaccmakenode(gudusoft.gsqlparser.TLz_FuncCall.FuncCallClass.Instance, true);
                     (Self.temp_node as gudusoft.gsqlparser.TLz_FuncCall).funcname = Self.temp_node1 as gudusoft.gsqlparser.TLz_Attr;
                     (Self.temp_node as gudusoft.gsqlparser.TLz_FuncCall).args = Self.yaccmakeList1(Self.yaccmakeAttrExprFromColId(a.yyv[(a.yysp - 1) - 1].yyTSourceToken), true);
                     (Self.temp_node as gudusoft.gsqlparser.TLz_FuncCall).agg_star = false;
@@ -141,9 +141,9 @@ namespace gudusoft.gsqlparser {
         private static void div([System.Runtime.InteropServices.InAttribute()] ref du a, [System.Runtime.InteropServices.InAttribute()] gudusoft.gsqlparser.TLzParserMssqlSql Self, int yyruleno) {
             switch (yyruleno) {
                 case 444:
-                    Self.temp_node1 = Self.yaccmakenode(gudusoft.gsqlparser.TLz_Attr.wi.hxn, true);
+                    Self.temp_node1 = Self.yaccmakenode(gudusoft.gsqlparser.TLz_Attr.MetaClass.Instance, true);
                     (Self.temp_node1 as gudusoft.gsqlparser.TLz_Attr).relname = a.yyv[(a.yysp - 3) - 1].yyTSourceToken;
-                    Self.temp_node = Self.yaccmakenode(gudusoft.gsqlparser.TLz_FuncCall.wx.hya, true);
+                    Self.temp_node = Self.yaccmakenode(gudusoft.gsqlparser.TLz_FuncCall.FuncCallClass.Instance, true);
                     (Self.temp_node as gudusoft.gsqlparser.TLz_FuncCall).funcname = Self.temp_node1 as gudusoft.gsqlparser.TLz_Attr;
                     (Self.temp_node as gudusoft.gsqlparser.TLz_FuncCall).args = Self.yaccmakeList1(Self.yaccmakeAttrExprFromColId(a.yyv[(a.yysp - 1) - 1].yyTSourceToken), true);
                     (Self.temp_node as gudusoft.gsqlparser.TLz_FuncCall).agg_star = false;
@@ -154,9 +154,9 @@ namespace gudusoft.gsqlparser {
                     a.yyval.yyTLz_Node = Self.yaccmakeA_Expr(gudusoft.gsqlparser.TLzOpType.Expr_AND, a.yyv[(a.yysp - 4) - 1].yyTSourceToken, a.yyv[(a.yysp - 5) - 1].yyTLz_Node, Self.yaccmakeA_Expr(gudusoft.gsqlparser.TLzOpType.Expr_FuncCall, null, Self.temp_node, null));
                     break;
                 case 445:
-                    Self.temp_node1 = Self.yaccmakenode(gudusoft.gsqlparser.TLz_Attr.wi.hxn, true);
+                    Self.temp_node1 = Self.yaccmakenode(gudusoft.gsqlparser.TLz_Attr.MetaClass.Instance, true);
                     (Self.temp_node1 as gudusoft.gsqlparser.TLz_Attr).relname = a.yyv[(a.yysp - 3) - 1].yyTSourceToken;
-                    Self.temp_node = Self.yaccmakenode(gudusoft.gsqlparser.TLz_FuncCall.wx.hya, true);
+                    Self.temp_node = Self.yaccmakenode(gudusoft.gsqlparser.TLz_FuncCall.FuncCallClass.Instance, true);
                     (Self.temp_node as gudusoft.gsqlparser.TLz_FuncCall).funcname = Self.temp_node1 as gudusoft.gsqlparser.TLz_Attr;
                     (Self.temp_node as gudusoft.gsqlparser.TLz_FuncCall).args = Self.yaccmakeList1(Self.yaccmakeAttrExprFromColId(a.yyv[(a.yysp - 1) - 1].yyTSourceToken), true);
                     (Self.temp_node as gudusoft.gsqlparser.TLz_FuncCall).agg_star = false;
@@ -177,9 +177,9 @@ namespace gudusoft.gsqlparser {
         private static void diw([System.Runtime.InteropServices.InAttribute()] ref du a, [System.Runtime.InteropServices.InAttribute()] gudusoft.gsqlparser.TLzParserMssqlSql Self, int yyruleno) {
             switch (yyruleno) {
                 case 446:
-                    Self.temp_node1 = Self.yaccmakenode(gudusoft.gsqlparser.TLz_Attr.wi.hxn, true);
+                    Self.temp_node1 = Self.yaccmakenode(gudusoft.gsqlparser.TLz_Attr.MetaClass.Instance, true);
                     (Self.temp_node1 as gudusoft.gsqlparser.TLz_Attr).relname = a.yyv[(a.yysp - 3) - 1].yyTSourceToken;
-                    Self.temp_node = Self.yaccmakenode(gudusoft.gsqlparser.TLz_FuncCall.wx.hya, true);
+                    Self.temp_node = Self.yaccmakenode(gudusoft.gsqlparser.TLz_FuncCall.FuncCallClass.Instance, true);
                     (Self.temp_node as gudusoft.gsqlparser.TLz_FuncCall).funcname = Self.temp_node1 as gudusoft.gsqlparser.TLz_Attr;
                     (Self.temp_node as gudusoft.gsqlparser.TLz_FuncCall).args = Self.yaccmakeList1(Self.yaccmakeAttrExprFromColId(a.yyv[(a.yysp - 1) - 1].yyTSourceToken), true);
                     (Self.temp_node as gudusoft.gsqlparser.TLz_FuncCall).agg_star = false;
@@ -191,9 +191,9 @@ namespace gudusoft.gsqlparser {
                     a.yyval.yyTLz_Node = Self.yaccmakeA_Expr(gudusoft.gsqlparser.TLzOpType.Expr_AND, a.yyv[(a.yysp - 5) - 1].yyTSourceToken, a.yyv[(a.yysp - 6) - 1].yyTLz_Node, Self.yaccmakeA_Expr(gudusoft.gsqlparser.TLzOpType.Expr_NOT, a.yyv[(a.yysp - 4) - 1].yyTSourceToken, null, Self.yaccmakeA_Expr(gudusoft.gsqlparser.TLzOpType.Expr_FuncCall, null, Self.temp_node, null)));
                     break;
                 case 447:
-                    Self.temp_node1 = Self.yaccmakenode(gudusoft.gsqlparser.TLz_Attr.wi.hxn, true);
+                    Self.temp_node1 = Self.yaccmakenode(gudusoft.gsqlparser.TLz_Attr.MetaClass.Instance, true);
                     (Self.temp_node1 as gudusoft.gsqlparser.TLz_Attr).relname = a.yyv[(a.yysp - 3) - 1].yyTSourceToken;
-                    Self.temp_node = Self.yaccmakenode(gudusoft.gsqlparser.TLz_FuncCall.wx.hya, true);
+                    Self.temp_node = Self.yaccmakenode(gudusoft.gsqlparser.TLz_FuncCall.FuncCallClass.Instance, true);
                     (Self.temp_node as gudusoft.gsqlparser.TLz_FuncCall).funcname = Self.temp_node1 as gudusoft.gsqlparser.TLz_Attr;
                     (Self.temp_node as gudusoft.gsqlparser.TLz_FuncCall).args = Self.yaccmakeList1(Self.yaccmakeAttrExprFromColId(a.yyv[(a.yysp - 1) - 1].yyTSourceToken), true);
                     (Self.temp_node as gudusoft.gsqlparser.TLz_FuncCall).agg_star = false;

@@ -343,7 +343,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
         break;
     case 71:
         // Five-symbol form: begin token at depth 3, statement list at 1, end token on top.
-        yy.yyval.yyTLz_Node = Self.yaccmakenode( _TMssqlBlock.xs.hyv, true);
+        yy.yyval.yyTLz_Node = Self.yaccmakenode( _TMssqlBlock.MetaClass.Instance, true);
         ((_TMssqlBlock)yy.yyval.yyTLz_Node)._procSect = yy.yyv[yy.yysp-1-1].yyTLz_list;
         ((_TMssqlBlock)yy.yyval.yyTLz_Node)._stBegin = yy.yyv[yy.yysp-3-1].yyTSourceToken;
         ((_TMssqlBlock)yy.yyval.yyTLz_Node)._stSemiColon = yy.yyv[yy.yysp-2-1].yyTSourceToken;
@@ -352,7 +352,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
     case 72:
         // Same shape with no statement list, so _procSect is null and callers must handle an empty
         // block.
-        yy.yyval.yyTLz_Node = Self.yaccmakenode( _TMssqlBlock.xs.hyv, true);
+        yy.yyval.yyTLz_Node = Self.yaccmakenode( _TMssqlBlock.MetaClass.Instance, true);
         ((_TMssqlBlock)yy.yyval.yyTLz_Node)._procSect = null;
         ((_TMssqlBlock)yy.yyval.yyTLz_Node)._stBegin = yy.yyv[yy.yysp-2-1].yyTSourceToken;
         ((_TMssqlBlock)yy.yyval.yyTLz_Node)._stSemiColon = yy.yyv[yy.yysp-1-1].yyTSourceToken;
@@ -361,7 +361,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
     case 73:
         // Try form: the end token is one below the top and the second try token is on top, so the
         // order of the stack slots differs from the field order.
-        yy.yyval.yyTLz_Node = Self.yaccmakenode( _TMssqlBlock.xs.hyv, true);
+        yy.yyval.yyTLz_Node = Self.yaccmakenode( _TMssqlBlock.MetaClass.Instance, true);
         ((_TMssqlBlock)yy.yyval.yyTLz_Node)._procSect = yy.yyv[yy.yysp-2-1].yyTLz_list;
         ((_TMssqlBlock)yy.yyval.yyTLz_Node)._stBegin = yy.yyv[yy.yysp-5-1].yyTSourceToken;
         ((_TMssqlBlock)yy.yyval.yyTLz_Node)._stTry1 = yy.yyv[yy.yysp-4-1].yyTSourceToken;
@@ -378,7 +378,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
     {
       case 74:
         // Catch form mirrors rule 73 with the catch token fields.
-        yy.yyval.yyTLz_Node = Self.yaccmakenode( _TMssqlBlock.xs.hyv, true);
+        yy.yyval.yyTLz_Node = Self.yaccmakenode( _TMssqlBlock.MetaClass.Instance, true);
         ((_TMssqlBlock)yy.yyval.yyTLz_Node)._stBegin = yy.yyv[yy.yysp-5-1].yyTSourceToken;
         ((_TMssqlBlock)yy.yyval.yyTLz_Node)._procSect = yy.yyv[yy.yysp-2-1].yyTLz_list;
         ((_TMssqlBlock)yy.yyval.yyTLz_Node)._stCatch1 = yy.yyv[yy.yysp-4-1].yyTSourceToken;
@@ -388,7 +388,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
         break;
     case 75:
         // Empty try block: _procSect stays null.
-        yy.yyval.yyTLz_Node = Self.yaccmakenode( _TMssqlBlock.xs.hyv, true);
+        yy.yyval.yyTLz_Node = Self.yaccmakenode( _TMssqlBlock.MetaClass.Instance, true);
         ((_TMssqlBlock)yy.yyval.yyTLz_Node)._procSect = null;
         ((_TMssqlBlock)yy.yyval.yyTLz_Node)._stBegin = yy.yyv[yy.yysp-4-1].yyTSourceToken;
         ((_TMssqlBlock)yy.yyval.yyTLz_Node)._stTry1 = yy.yyv[yy.yysp-3-1].yyTSourceToken;
@@ -398,7 +398,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
         break;
     case 76:
         // Empty catch block: _procSect stays null.
-        yy.yyval.yyTLz_Node = Self.yaccmakenode( _TMssqlBlock.xs.hyv, true);
+        yy.yyval.yyTLz_Node = Self.yaccmakenode( _TMssqlBlock.MetaClass.Instance, true);
         ((_TMssqlBlock)yy.yyval.yyTLz_Node)._procSect = null;
         ((_TMssqlBlock)yy.yyval.yyTLz_Node)._stBegin = yy.yyv[yy.yysp-4-1].yyTSourceToken;
         ((_TMssqlBlock)yy.yyval.yyTLz_Node)._stCatch1 = yy.yyv[yy.yysp-3-1].yyTSourceToken;

@@ -13,7 +13,7 @@ namespace gudusoft.gsqlparser {
 				// Rule 471 has ten right-hand symbols (k=0..9); the function type code and the
 				// table node both come from slot k=3, so a change to the returns clause rule
 				// affects both fields.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlCreateFunction.aen.ifo, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlCreateFunction.ClassRef.Instance, true);
 				((_TMssqlCreateFunction)(a.yyval.yyTLz_Node))._functiontype = (TLzUDFType)((a.yyv[a.yysp-(3+1)].yyTLz_DummyNode).int1);
 				((_TMssqlCreateFunction)(a.yyval.yyTLz_Node))._bodytype = 2;
 				((_TMssqlCreateFunction)(a.yyval.yyTLz_Node))._col = a.yyv[a.yysp-(9+1)].yyTSourceToken;
@@ -34,7 +34,7 @@ namespace gudusoft.gsqlparser {
 			// Rule 472 has one more symbol than 471 because the parameter list sits at k=6, which
 			// moves every slot left of it up by one: the first token is k=10 and the name is k=8.
 			case 472:
-				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlCreateFunction.aen.ifo, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlCreateFunction.ClassRef.Instance, true);
 				((_TMssqlCreateFunction)(a.yyval.yyTLz_Node))._functiontype = (TLzUDFType)((a.yyv[a.yysp-(3+1)].yyTLz_DummyNode).int1);
 				((_TMssqlCreateFunction)(a.yyval.yyTLz_Node))._bodytype = 2;
 				((_TMssqlCreateFunction)(a.yyval.yyTLz_Node))._col = a.yyv[a.yysp-(10+1)].yyTSourceToken;
@@ -109,7 +109,7 @@ namespace gudusoft.gsqlparser {
 				// A parameter declaration: the name is at k=3, the optional AS token at k=2, the
 				// type at k=1, and the default/VARYING/OUTPUT node at k=0, which rule 487 may
 				// leave null.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_ParameterDecl.aeo.ifp, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_ParameterDecl.ClassRef.Instance, true);
 				((_TMssql_ParameterDecl)(a.yyval.yyTLz_Node))._parameter_name = a.yyv[a.yysp-(3+1)].yyTSourceToken;
 				((_TMssql_ParameterDecl)(a.yyval.yyTLz_Node))._stAs = a.yyv[a.yysp-(2+1)].yyTSourceToken;
 				((_TMssql_ParameterDecl)(a.yyval.yyTLz_Node))._datatype = a.yyv[a.yysp-(1+1)].yyTLz_TypeName;
@@ -119,7 +119,7 @@ namespace gudusoft.gsqlparser {
 			// VARYING, "= default" and OUTPUT. A part that is absent is set to null so the node's
 			// shape does not depend on which rule matched.
 			case 480:
-				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_opt_declaration_expr.aep.ifq, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_opt_declaration_expr.ClassRef.Instance, true);
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._stVarying = a.yyv[a.yysp-(1+1)].yyTSourceToken;
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._ndVaryingPrecison = a.yyv[a.yysp-(0+1)].yyTLz_DummyNode;
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._expr = null;
@@ -128,7 +128,7 @@ namespace gudusoft.gsqlparser {
 			case 481:
 				// Rule 481 has VARYING followed by "= default", so VARYING and its precision move
 				// two slots left compared with rule 480.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_opt_declaration_expr.aep.ifq, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_opt_declaration_expr.ClassRef.Instance, true);
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._stVarying = a.yyv[a.yysp-(3+1)].yyTSourceToken;
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._ndVaryingPrecison = a.yyv[a.yysp-(2+1)].yyTLz_DummyNode;
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._equal = a.yyv[a.yysp-(1+1)].yyTSourceToken;
@@ -141,14 +141,14 @@ namespace gudusoft.gsqlparser {
 		private static void ruleaction482to485(TLzParserMssqlSql Self, ref du a, int yyruleno){
 			switch (yyruleno) {
 			case 482:
-				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_opt_declaration_expr.aep.ifq, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_opt_declaration_expr.ClassRef.Instance, true);
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._stVarying = a.yyv[a.yysp-(2+1)].yyTSourceToken;
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._ndVaryingPrecison = a.yyv[a.yysp-(1+1)].yyTLz_DummyNode;
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._expr = null;
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._stOut = a.yyv[a.yysp-(0+1)].yyTSourceToken;
 				break;
 			case 483:
-				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_opt_declaration_expr.aep.ifq, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_opt_declaration_expr.ClassRef.Instance, true);
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._stVarying = a.yyv[a.yysp-(4+1)].yyTSourceToken;
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._ndVaryingPrecison = a.yyv[a.yysp-(3+1)].yyTLz_DummyNode;
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._equal = a.yyv[a.yysp-(2+1)].yyTSourceToken;
@@ -158,14 +158,14 @@ namespace gudusoft.gsqlparser {
 			case 484:
 				// In rules 484 and 485 _ndVaryingPrecison is never assigned, so it holds whatever
 				// yaccmakenode gives it.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_opt_declaration_expr.aep.ifq, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_opt_declaration_expr.ClassRef.Instance, true);
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._stVarying = null;
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._equal = a.yyv[a.yysp-(1+1)].yyTSourceToken;
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._expr = (a.yyv[a.yysp-(0+1)].yyTLz_Node);
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._stOut = null;
 				break;
 			case 485:
-				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_opt_declaration_expr.aep.ifq, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_opt_declaration_expr.ClassRef.Instance, true);
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._stVarying = null;
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._equal = a.yyv[a.yysp-(2+1)].yyTSourceToken;
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._expr = (a.yyv[a.yysp-(1+1)].yyTLz_Node);
@@ -177,7 +177,7 @@ namespace gudusoft.gsqlparser {
 		private static void ruleaction486to490(TLzParserMssqlSql Self, ref du a, int yyruleno){
 			switch (yyruleno) {
 			case 486:
-				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_opt_declaration_expr.aep.ifq, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssql_opt_declaration_expr.ClassRef.Instance, true);
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._stVarying = null;
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._equal = null;
 				((_TMssql_opt_declaration_expr)(a.yyval.yyTLz_Node))._expr = null;
@@ -215,7 +215,7 @@ namespace gudusoft.gsqlparser {
 			case 493:
 				// A WITH clause of function options: the WITH token is at k=1, and k=0 holds the
 				// option list built by rules 495 and 496.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlWithFunctionOption.aes.ift, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlWithFunctionOption.ClassRef.Instance, true);
 				((_TMssqlWithFunctionOption)(a.yyval.yyTLz_Node))._stWith = a.yyv[a.yysp-(1+1)].yyTSourceToken;
 				((_TMssqlWithFunctionOption)(a.yyval.yyTLz_Node))._lstOptions = a.yyv[a.yysp-(0+1)].yyTLz_list;
 				break;
@@ -315,7 +315,7 @@ namespace gudusoft.gsqlparser {
 				// CREATE TRIGGER has fourteen right-hand symbols, from CREATE at k=13 down to the
 				// statement list at k=0. Every optional part (encryption, WITH APPEND, NOT FOR
 				// REPLICATION, the IF UPDATE forms) may be null through its empty rule.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlCreatetrigger.xm.hyp, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlCreatetrigger._TMssqlCreatetriggerClass.CreatetriggerNodeClassRef, true);
 				((_TMssqlCreatetrigger)(a.yyval.yyTLz_Node))._stCreate = a.yyv[a.yysp-(13+1)].yyTSourceToken;
 				((_TMssqlCreatetrigger)(a.yyval.yyTLz_Node))._stTrigger = a.yyv[a.yysp-(12+1)].yyTSourceToken;
 				((_TMssqlCreatetrigger)(a.yyval.yyTLz_Node))._ndTriggername = (a.yyv[a.yysp-(11+1)].yyTLz_Node) as TLz_Attr;

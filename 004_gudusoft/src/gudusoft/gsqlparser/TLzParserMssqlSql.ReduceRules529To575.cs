@@ -81,13 +81,13 @@ namespace gudusoft.gsqlparser
       // never read, so this form has no column name list.
       case 536 : /* common_table_expression ::= name opt_name_list SP2 as SP2 select_with_parens */
 {
-     a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Common_table_expression.ys.hzv, true );  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._ndTablename = a.yyv[a.yysp - 3 - 1].yyTLz_Node as TLz_Attr ;  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._stAs = a.yyv[a.yysp - 1 - 1].yyTSourceToken ;  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._ndSelect_with_parens = a.yyv[a.yysp - 0 - 1].yyTLz_Node ;
+     a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Common_table_expression.rb___vtable.Instance, true );  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._ndTablename = a.yyv[a.yysp - 3 - 1].yyTLz_Node as TLz_Attr ;  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._stAs = a.yyv[a.yysp - 1 - 1].yyTSourceToken ;  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._ndSelect_with_parens = a.yyv[a.yysp - 0 - 1].yyTLz_Node ;
 }
 
         break;
       case 537 : /* common_table_expression ::= name LPAREN name_list RPAREN SP2 as SP2 select_w... */
 {
-     a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Common_table_expression.ys.hzv, true );  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._ndTablename = a.yyv[a.yysp - 5 - 1].yyTLz_Node as TLz_Attr ;  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._stlparen = a.yyv[a.yysp - 4 - 1].yyTSourceToken ;  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._lstNamelist = a.yyv[a.yysp - 3 - 1].yyTLz_list ;  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._strparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken ;  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._stAs = a.yyv[a.yysp - 1 - 1].yyTSourceToken ;  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._ndSelect_with_parens = a.yyv[a.yysp - 0 - 1].yyTLz_Node ;
+     a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Common_table_expression.rb___vtable.Instance, true );  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._ndTablename = a.yyv[a.yysp - 5 - 1].yyTLz_Node as TLz_Attr ;  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._stlparen = a.yyv[a.yysp - 4 - 1].yyTSourceToken ;  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._lstNamelist = a.yyv[a.yysp - 3 - 1].yyTLz_list ;  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._strparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken ;  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._stAs = a.yyv[a.yysp - 1 - 1].yyTSourceToken ;  ((TLz_Common_table_expression)(a.yyval.yyTLz_Node))._ndSelect_with_parens = a.yyv[a.yysp - 0 - 1].yyTLz_Node ;
 }
 
         break;
@@ -204,14 +204,14 @@ namespace gudusoft.gsqlparser
 {
      // The OPTION clause node is built into Self.temp_node and attached to the select taken from
      // the q_hints slot. That select, not the option node, becomes the value of this reduction.
-     a.yyval.yyTLz_Node = a.yyv[a.yysp - 4 - 1].yyTLz_Node;  Self.temp_node = Self.yaccmakenode(TLz_MssqlOptionClause.yj.hzm, true );  ((TLz_MssqlOptionClause)(Self.temp_node))._stOption = a.yyv[a.yysp - 3 - 1].yyTSourceToken ;  ((TLz_MssqlOptionClause)(Self.temp_node))._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken ;  ((TLz_MssqlOptionClause)(Self.temp_node))._stRparen = a.yyv[a.yysp - 0 - 1].yyTSourceToken ;  ((TLz_MssqlOptionClause)(Self.temp_node))._ndQuery_hints = a.yyv[a.yysp - 1 - 1].yyTLz_list ;  ((TLz_SelectStmt)a.yyval.yyTLz_Node)._selectOption = Self.temp_node as TLz_MssqlOptionClause ;  ((TLz_SelectStmt)a.yyval.yyTLz_Node).subqueryNestedBeforeOrderby = (a.yyv[a.yysp - 4 - 1].yyTLz_Node as TLz_SelectStmt).subqueryNested;  ((TLz_SelectStmt)a.yyval.yyTLz_Node).subqueryNested = 0;
+     a.yyval.yyTLz_Node = a.yyv[a.yysp - 4 - 1].yyTLz_Node;  Self.temp_node = Self.yaccmakenode(TLz_MssqlOptionClause.MetaClass.Instance, true );  ((TLz_MssqlOptionClause)(Self.temp_node))._stOption = a.yyv[a.yysp - 3 - 1].yyTSourceToken ;  ((TLz_MssqlOptionClause)(Self.temp_node))._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken ;  ((TLz_MssqlOptionClause)(Self.temp_node))._stRparen = a.yyv[a.yysp - 0 - 1].yyTSourceToken ;  ((TLz_MssqlOptionClause)(Self.temp_node))._ndQuery_hints = a.yyv[a.yysp - 1 - 1].yyTLz_list ;  ((TLz_SelectStmt)a.yyval.yyTLz_Node)._selectOption = Self.temp_node as TLz_MssqlOptionClause ;  ((TLz_SelectStmt)a.yyval.yyTLz_Node).subqueryNestedBeforeOrderby = (a.yyv[a.yysp - 4 - 1].yyTLz_Node as TLz_SelectStmt).subqueryNested;  ((TLz_SelectStmt)a.yyval.yyTLz_Node).subqueryNested = 0;
 }
 
         break;
       // This rule has the same shape as rule 545, but it returns the option node on its own, for
       // callers that attach it themselves.
       case 546 : /* query_hints ::= q_hints SP1 q_option SP1 LPAREN query_hintList RPAREN */
-{ a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MssqlOptionClause.yj.hzm, true ); ((TLz_MssqlOptionClause)(a.yyval.yyTLz_Node))._stOption = a.yyv[a.yysp - 3 - 1].yyTSourceToken ;  ((TLz_MssqlOptionClause)(a.yyval.yyTLz_Node))._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken ;  ((TLz_MssqlOptionClause)(a.yyval.yyTLz_Node))._stRparen = a.yyv[a.yysp - 0 - 1].yyTSourceToken ;  ((TLz_MssqlOptionClause)(a.yyval.yyTLz_Node))._ndQuery_hints = a.yyv[a.yysp - 1 - 1].yyTLz_list ;
+{ a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MssqlOptionClause.MetaClass.Instance, true ); ((TLz_MssqlOptionClause)(a.yyval.yyTLz_Node))._stOption = a.yyv[a.yysp - 3 - 1].yyTSourceToken ;  ((TLz_MssqlOptionClause)(a.yyval.yyTLz_Node))._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken ;  ((TLz_MssqlOptionClause)(a.yyval.yyTLz_Node))._stRparen = a.yyv[a.yysp - 0 - 1].yyTSourceToken ;  ((TLz_MssqlOptionClause)(a.yyval.yyTLz_Node))._ndQuery_hints = a.yyv[a.yysp - 1 - 1].yyTLz_list ;
 }
 
         break;

@@ -285,7 +285,7 @@ namespace gudusoft.gsqlparser
 					a.yyval.yyTLz_Node = null;
 					break;
 				case 657: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.adg.ieh, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.MetaClass.Instance, true);
 					(a.yyval.yyTLz_Node as TLz_for_update_clause).updatelist = a.yyv[a.yysp-1 
 						 -1].yyTLz_list;
 					(a.yyval.yyTLz_Node as TLz_for_update_clause).waitoption = a.yyv[a.yysp-0 
@@ -302,7 +302,7 @@ namespace gudusoft.gsqlparser
 						 -1].yyTSourceToken);
 					break;
 				case 658: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.adg.ieh, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.MetaClass.Instance, true);
 					(a.yyval.yyTLz_Node as TLz_for_update_clause).updatetype = 2;
 					// Form 2 consumes exactly three tokens and leaves updatelist and waitoption
 					// unset.
@@ -314,7 +314,7 @@ namespace gudusoft.gsqlparser
 						 -1].yyTSourceToken);
 					break;
 				case 659: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.adg.ieh, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.MetaClass.Instance, true);
 					(a.yyval.yyTLz_Node as TLz_for_update_clause).waitoption = a.yyv[a.yysp-0 
 						 -1].yyTLz_DummyNode;
 					(a.yyval.yyTLz_Node as TLz_for_update_clause).updatetype = 3;
@@ -345,7 +345,7 @@ namespace gudusoft.gsqlparser
 			switch(yyruleno)
 			{
 				case 660: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForClause.aev.ifw, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForClause.MetaClass.Instance, true);
 					(a.yyval.yyTLz_Node as _TMssqlForClause)._stFor = a.yyv[a.yysp-1 
 						 -1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as _TMssqlForClause)._stBrowse = a.yyv[a.yysp-0 
@@ -354,7 +354,7 @@ namespace gudusoft.gsqlparser
 				case 661: 
 					// FOR XML keeps both keywords and hangs the mode-specific clause node under
 					// _ndForxmlclause.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForClause.aev.ifw, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForClause.MetaClass.Instance, true);
 					(a.yyval.yyTLz_Node as _TMssqlForClause)._stFor = a.yyv[a.yysp-2 
 						 -1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as _TMssqlForClause)._stXml = a.yyv[a.yysp-1 
@@ -363,13 +363,13 @@ namespace gudusoft.gsqlparser
 						 -1].yyTLz_Node;
 					break;
 				case 662: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.aew.ifx, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.MetaClass.Instance, true);
 					(a.yyval.yyTLz_Node as _TMssqlForXmlClause)._stRaw = a.yyv[a.yysp-0 
 						 -1].yyTSourceToken;
 					break;
 				case 663: 
 					// The trailing list holds the directives that follow the mode.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.aew.ifx, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.MetaClass.Instance, true);
 					(a.yyval.yyTLz_Node as _TMssqlForXmlClause)._stRaw = a.yyv[a.yysp-1 
 						 -1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as _TMssqlForXmlClause)._lstItems = a.yyv[a.yysp-0 
@@ -378,7 +378,7 @@ namespace gudusoft.gsqlparser
 				case 664: 
 					// With an element name the four tokens are stored one by one, parentheses
 					// included, so the source can be rebuilt exactly.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.aew.ifx, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.MetaClass.Instance, true);
 					(a.yyval.yyTLz_Node as _TMssqlForXmlClause)._stRaw = a.yyv[a.yysp-3 
 						 -1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as _TMssqlForXmlClause)._stLparen = a.yyv[a.yysp-2 
@@ -408,7 +408,7 @@ namespace gudusoft.gsqlparser
 			switch(yyruleno)
 			{
 				case 665: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.aew.ifx, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.MetaClass.Instance, true);
 					(a.yyval.yyTLz_Node as _TMssqlForXmlClause)._stRaw = a.yyv[a.yysp-4 
 						 -1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as _TMssqlForXmlClause)._stLparen = a.yyv[a.yysp-3 
@@ -421,24 +421,24 @@ namespace gudusoft.gsqlparser
 						 -1].yyTLz_list;
 					break;
 				case 666: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.aew.ifx, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.MetaClass.Instance, true);
 					(a.yyval.yyTLz_Node as _TMssqlForXmlClause)._stAuto = a.yyv[a.yysp-0 
 						 -1].yyTSourceToken;
 					break;
 				case 667: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.aew.ifx, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.MetaClass.Instance, true);
 					(a.yyval.yyTLz_Node as _TMssqlForXmlClause)._stAuto = a.yyv[a.yysp-1 
 						 -1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as _TMssqlForXmlClause)._lstItems = a.yyv[a.yysp-0 
 						 -1].yyTLz_list;
 					break;
 				case 668: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.aew.ifx, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.MetaClass.Instance, true);
 					(a.yyval.yyTLz_Node as _TMssqlForXmlClause)._stExplicit = a.yyv[a.yysp-0 
 						 -1].yyTSourceToken;
 					break;
 				case 669: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.aew.ifx, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.MetaClass.Instance, true);
 					(a.yyval.yyTLz_Node as _TMssqlForXmlClause)._stExplicit = a.yyv[a.yysp-1 
 						 -1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as _TMssqlForXmlClause)._lstItems = a.yyv[a.yysp-0 
@@ -464,12 +464,12 @@ namespace gudusoft.gsqlparser
 			switch(yyruleno)
 			{
 				case 670: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.aew.ifx, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.MetaClass.Instance, true);
 					(a.yyval.yyTLz_Node as _TMssqlForXmlClause)._stPath = a.yyv[a.yysp-0 
 						 -1].yyTSourceToken;
 					break;
 				case 671: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.aew.ifx, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.MetaClass.Instance, true);
 					(a.yyval.yyTLz_Node as _TMssqlForXmlClause)._stPath = a.yyv[a.yysp-3 
 						 -1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as _TMssqlForXmlClause)._stLparen = a.yyv[a.yysp-2 
@@ -480,14 +480,14 @@ namespace gudusoft.gsqlparser
 						 -1].yyTSourceToken;
 					break;
 				case 672: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.aew.ifx, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.MetaClass.Instance, true);
 					(a.yyval.yyTLz_Node as _TMssqlForXmlClause)._stPath = a.yyv[a.yysp-1 
 						 -1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as _TMssqlForXmlClause)._lstItems = a.yyv[a.yysp-0 
 						 -1].yyTLz_list;
 					break;
 				case 673: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.aew.ifx, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlForXmlClause.MetaClass.Instance, true);
 					(a.yyval.yyTLz_Node as _TMssqlForXmlClause)._stPath = a.yyv[a.yysp-4 
 						 -1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as _TMssqlForXmlClause)._stLparen = a.yyv[a.yysp-3 

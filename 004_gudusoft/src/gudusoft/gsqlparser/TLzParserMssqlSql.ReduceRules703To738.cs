@@ -96,7 +96,7 @@ namespace gudusoft.gsqlparser
 		      // The six-symbol form has no SYSTEM keyword, so _stSystem is set to null explicitly.
 		      // The sample token is the fifth symbol from the end (k = 5).
 		      case 713: 
-		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.yx.iaa, true);
+		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.Meta.Instance, true);
 			   (yy.yyval.yyTLz_Node as TLz_TableSample).DBVendor = TDbVendor.DbVMssql;
 			   (yy.yyval.yyTLz_Node as TLz_TableSample)._stTableSample = yy.yyv[yy.yysp-5-1].yyTSourceToken;
 			   (yy.yyval.yyTLz_Node as TLz_TableSample)._stSystem = null;
@@ -129,7 +129,7 @@ namespace gudusoft.gsqlparser
 		      // This is the same layout as rule 713 with SYSTEM inserted. Every offset therefore
 		      // shifts by one, and the sample token is at k = 6.
 		      case 714: 
-		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.yx.iaa, true);
+		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.Meta.Instance, true);
 			   (yy.yyval.yyTLz_Node as TLz_TableSample).DBVendor = TDbVendor.DbVMssql;
 			   (yy.yyval.yyTLz_Node as TLz_TableSample)._stTableSample = yy.yyv[yy.yysp-6-1].yyTSourceToken;
 			   (yy.yyval.yyTLz_Node as TLz_TableSample)._stSystem = yy.yyv[yy.yysp-5-1].yyTSourceToken;
@@ -151,7 +151,7 @@ namespace gudusoft.gsqlparser
 		      // The child is a dummy node that carries the name in node1 and an optional alias
 		      // clause in node2.
 		      case 715: 
-		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 			   (yy.yyval.yyTLz_Node as TLz_TableRef).name = yy.yyv[yy.yysp-0-1].yyTLz_DummyNode.node1;
 			   // The alias is assigned only when present, so _newalias keeps its default when no
 			   // alias was written.
@@ -162,7 +162,7 @@ namespace gudusoft.gsqlparser
 		        break;
 
 		      case 716: 
-		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 			   (yy.yyval.yyTLz_Node as TLz_TableRef).name = yy.yyv[yy.yysp-1-1].yyTLz_DummyNode.node1;
 			   if ( yy.yyv[yy.yysp-1-1].yyTLz_DummyNode.node2 != null )
 			   {(yy.yyval.yyTLz_Node as TLz_TableRef)._newalias = yy.yyv[yy.yysp-1-1].yyTLz_DummyNode.node2 as TLz_AliasClause;
@@ -185,7 +185,7 @@ namespace gudusoft.gsqlparser
 		      // The name/alias node sits six symbols back (k = 5) and the sample at k = 4. The
 		      // hint list is at k = 1, between the tokens at k = 2 and k = 0.
 		      case 717: 
-		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 			   (yy.yyval.yyTLz_Node as TLz_TableRef).name = yy.yyv[yy.yysp-5-1].yyTLz_DummyNode.node1;
 			   if ( yy.yyv[yy.yysp-5-1].yyTLz_DummyNode.node2 != null )
 			   {(yy.yyval.yyTLz_Node as TLz_TableRef)._newalias = yy.yyv[yy.yysp-5-1].yyTLz_DummyNode.node2 as TLz_AliasClause;
@@ -204,7 +204,7 @@ namespace gudusoft.gsqlparser
 		      // This is the same as rule 717 but without a table sample, so every offset is one
 		      // smaller and _ndTableSample is not set.
 		      case 718: 
-		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 			   (yy.yyval.yyTLz_Node as TLz_TableRef).name = yy.yyv[yy.yysp-4-1].yyTLz_DummyNode.node1;
 			   if ( yy.yyv[yy.yysp-4-1].yyTLz_DummyNode.node2 != null )
 			   {(yy.yyval.yyTLz_Node as TLz_TableRef)._newalias = yy.yyv[yy.yysp-4-1].yyTLz_DummyNode.node2 as TLz_AliasClause;
@@ -220,7 +220,7 @@ namespace gudusoft.gsqlparser
 		      // The hint list appears without the WITH keyword. _haswith is set to false, and only
 		      // the two tokens around the list are kept.
 		      case 719: 
-		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
 			   (yy.yyval.yyTLz_Node as TLz_TableRef).name = yy.yyv[yy.yysp-3-1].yyTLz_DummyNode.node1;
 			   if ( yy.yyv[yy.yysp-3-1].yyTLz_DummyNode.node2 != null )
 			   {(yy.yyval.yyTLz_Node as TLz_TableRef)._newalias = yy.yyv[yy.yysp-3-1].yyTLz_DummyNode.node2 as TLz_AliasClause;
@@ -244,7 +244,7 @@ namespace gudusoft.gsqlparser
 		    switch (yyruleno)
 		    {
 		      case 720: 
-		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
 			   (yy.yyval.yyTLz_Node as TLz_TableRef).name = yy.yyv[yy.yysp-0-1].yyTLz_Node;
 			   (yy.yyval.yyTLz_Node as TLz_TableRef).alias = null;
 			      } 
@@ -253,7 +253,7 @@ namespace gudusoft.gsqlparser
 		      // Here the alias comes in as its own symbol (k = 0) rather than inside a dummy node.
 		      // The legacy alias field is cleared and _newalias is used instead.
 		      case 721: 
-		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
 			   (yy.yyval.yyTLz_Node as TLz_TableRef).name = yy.yyv[yy.yysp-1-1].yyTLz_Node;
 			   (yy.yyval.yyTLz_Node as TLz_TableRef).alias = null;
 			   (yy.yyval.yyTLz_Node as TLz_TableRef)._newalias = yy.yyv[yy.yysp-0-1].yyTLz_Node as TLz_AliasClause;
@@ -261,14 +261,14 @@ namespace gudusoft.gsqlparser
 		        break;
 
 		      case 722: 
-		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
 			   (yy.yyval.yyTLz_Node as TLz_TableRef).name = yy.yyv[yy.yysp-0-1].yyTLz_Node;
 			   (yy.yyval.yyTLz_Node as TLz_TableRef).alias = null;
 			      } 
 		        break;
 
 		      case 723: 
-		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
 			   (yy.yyval.yyTLz_Node as TLz_TableRef).name = yy.yyv[yy.yysp-1-1].yyTLz_Node;
 			   (yy.yyval.yyTLz_Node as TLz_TableRef).alias = null;
 			   (yy.yyval.yyTLz_Node as TLz_TableRef)._newalias = yy.yyv[yy.yysp-0-1].yyTLz_Node as TLz_AliasClause;
@@ -287,14 +287,14 @@ namespace gudusoft.gsqlparser
 		    switch (yyruleno)
 		    {
 		      case 724: 
-		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
 			   (yy.yyval.yyTLz_Node as TLz_TableRef).name = yy.yyv[yy.yysp-0-1].yyTLz_Node;
 			   (yy.yyval.yyTLz_Node as TLz_TableRef).alias = null;
 			      } 
 		        break;
 
 		      case 725: 
-		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
 			   (yy.yyval.yyTLz_Node as TLz_TableRef).name = yy.yyv[yy.yysp-1-1].yyTLz_Node;
 			   (yy.yyval.yyTLz_Node as TLz_TableRef).alias = null;
 			   (yy.yyval.yyTLz_Node as TLz_TableRef)._newalias = yy.yyv[yy.yysp-0-1].yyTLz_Node as TLz_AliasClause;
@@ -302,10 +302,10 @@ namespace gudusoft.gsqlparser
 		        break;
 
 		      case 726: 
-		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
 			   // temp_node is shared parser state. It is overwritten on each such reduction, and
 			   // it is only valid until it is assigned to name below.
-			   Self.temp_node = Self.yaccmakenode(TLz_TableValueConstructor.aex.ify, true);
+			   Self.temp_node = Self.yaccmakenode(TLz_TableValueConstructor.MetaClass.Instance, true);
 			   (Self.temp_node as TLz_TableValueConstructor).row_value_expression_list = yy.yyv[yy.yysp-1-1].yyTLz_list;
 			   (Self.temp_node as TLz_TableValueConstructor)._stLparen = yy.yyv[yy.yysp-3-1].yyTSourceToken;
 			   (Self.temp_node as TLz_TableValueConstructor)._stValues = yy.yyv[yy.yysp-2-1].yyTSourceToken;
@@ -318,8 +318,8 @@ namespace gudusoft.gsqlparser
 		      // This is the same as rule 726 with a trailing alias at k = 0, so each token offset
 		      // moves up by one.
 		      case 727: 
-		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
-			   Self.temp_node = Self.yaccmakenode(TLz_TableValueConstructor.aex.ify, true);
+		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
+			   Self.temp_node = Self.yaccmakenode(TLz_TableValueConstructor.MetaClass.Instance, true);
 			   (Self.temp_node as TLz_TableValueConstructor).row_value_expression_list = yy.yyv[yy.yysp-2-1].yyTLz_list;
 			   (Self.temp_node as TLz_TableValueConstructor)._stLparen = yy.yyv[yy.yysp-4-1].yyTSourceToken;
 			   (Self.temp_node as TLz_TableValueConstructor)._stValues = yy.yyv[yy.yysp-3-1].yyTSourceToken;
@@ -358,7 +358,7 @@ namespace gudusoft.gsqlparser
 		        break;
 
 		      case 731: 
-		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlTableHintItem.ym.hzp, true);
+		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlTableHintItem.MetaClass.Instance, true);
 			  (yy.yyval.yyTLz_Node as _TMssqlTableHintItem)._stOption = yy.yyv[yy.yysp-0-1].yyTSourceToken;
 			} 
 		        break;
@@ -366,7 +366,7 @@ namespace gudusoft.gsqlparser
 		      // This is the INDEX ( list ) form of a hint. The index values are kept as a list in
 		      // _lstIndexVal.
 		      case 732: 
-		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlTableHintItem.ym.hzp, true);
+		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlTableHintItem.MetaClass.Instance, true);
 			  (yy.yyval.yyTLz_Node as _TMssqlTableHintItem)._stIndex = yy.yyv[yy.yysp-3-1].yyTSourceToken;
 			  (yy.yyval.yyTLz_Node as _TMssqlTableHintItem)._stLparen = yy.yyv[yy.yysp-2-1].yyTSourceToken;
 			  (yy.yyval.yyTLz_Node as _TMssqlTableHintItem)._lstIndexVal = yy.yyv[yy.yysp-1-1].yyTLz_list;
@@ -386,7 +386,7 @@ namespace gudusoft.gsqlparser
 		    switch (yyruleno)
 		    {
 		      case 733: 
-		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlTableHintItem.ym.hzp, true);
+		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlTableHintItem.MetaClass.Instance, true);
 			  (yy.yyval.yyTLz_Node as _TMssqlTableHintItem)._stIndex = yy.yyv[yy.yysp-2-1].yyTSourceToken;
 			  (yy.yyval.yyTLz_Node as _TMssqlTableHintItem)._stAssign = yy.yyv[yy.yysp-1-1].yyTSourceToken;
 			  (yy.yyval.yyTLz_Node as _TMssqlTableHintItem)._stIndexVal = yy.yyv[yy.yysp-0-1].yyTSourceToken;
@@ -394,7 +394,7 @@ namespace gudusoft.gsqlparser
 		        break;
 
 		      case 734: 
-		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlTableHintItem.ym.hzp, true);
+		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlTableHintItem.MetaClass.Instance, true);
 			  (yy.yyval.yyTLz_Node as _TMssqlTableHintItem)._stIndex = yy.yyv[yy.yysp-2-1].yyTSourceToken;
 			  (yy.yyval.yyTLz_Node as _TMssqlTableHintItem)._stAssign = yy.yyv[yy.yysp-1-1].yyTSourceToken;
 			  (yy.yyval.yyTLz_Node as _TMssqlTableHintItem)._stIndexVal = yy.yyv[yy.yysp-0-1].yyTSourceToken;
@@ -404,7 +404,7 @@ namespace gudusoft.gsqlparser
 		      // This form has no assignment token, so _stAssign is null and the index value
 		      // directly follows the keyword.
 		      case 735: 
-		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlTableHintItem.ym.hzp, true);
+		    {yy.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlTableHintItem.MetaClass.Instance, true);
 			  (yy.yyval.yyTLz_Node as _TMssqlTableHintItem)._stIndex = yy.yyv[yy.yysp-1-1].yyTSourceToken;
 			  (yy.yyval.yyTLz_Node as _TMssqlTableHintItem)._stAssign = null;
 			  (yy.yyval.yyTLz_Node as _TMssqlTableHintItem)._stIndexVal = yy.yyv[yy.yysp-0-1].yyTSourceToken;

@@ -68,14 +68,14 @@ switch(yyruleno){
 {
         // This form has 6 symbols: OPENXML, the document token and the row pattern, with no flags
         // and no WITH clause.
-        state.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenXml.aez.iga,true);
+        state.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenXml.MetaTMssqlOpenXml.Instance,true);
         ((TMssqlOpenXml)state.yyval.yyTLz_Node)._stOpenXml = state.yyv[state.yysp - 6].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stLparen = state.yyv[state.yysp - 5].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stidoc = state.yyv[state.yysp - 4].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stComma1 = state.yyv[state.yysp - 3].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._strowpattern = state.yyv[state.yysp - 2].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stRparen = state.yyv[state.yysp - 1].yyTSourceToken;
   }
   break;
   case 745:
 {
         // This form has 8 symbols and adds the flags token after a second comma.
-        state.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenXml.aez.iga,true);
+        state.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenXml.MetaTMssqlOpenXml.Instance,true);
         ((TMssqlOpenXml)state.yyval.yyTLz_Node)._stOpenXml = state.yyv[state.yysp - 8].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stLparen = state.yyv[state.yysp - 7].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stidoc = state.yyv[state.yysp - 6].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stComma1 = state.yyv[state.yysp - 5].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._strowpattern = state.yyv[state.yysp - 4].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stComma2 = state.yyv[state.yysp - 3].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stflags = state.yyv[state.yysp - 2].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stRparen = state.yyv[state.yysp - 1].yyTSourceToken;
   }
   break;
@@ -90,7 +90,7 @@ switch(yyruleno){
         // The first closing parenthesis, at yysp - 5, ends the OPENXML arguments. The WITH clause
         // follows, and its list of schema declarations is read from the list slot, not the node
         // slot.
-        state.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenXml.aez.iga,true);
+        state.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenXml.MetaTMssqlOpenXml.Instance,true);
         ((TMssqlOpenXml)state.yyval.yyTLz_Node)._stOpenXml = state.yyv[state.yysp - 10].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stLparen = state.yyv[state.yysp - 9].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stidoc = state.yyv[state.yysp - 8].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stComma1 = state.yyv[state.yysp - 7].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._strowpattern = state.yyv[state.yysp - 6].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stRparen = state.yyv[state.yysp - 5].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stWith = state.yyv[state.yysp - 4].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stLparen2 = state.yyv[state.yysp - 3].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._lstSchemaDeclaration = state.yyv[state.yysp - 2].yyTLz_list;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stRparen2 = state.yyv[state.yysp - 1].yyTSourceToken;
   }
   break;
@@ -99,7 +99,7 @@ switch(yyruleno){
         // This has the same layout as the rule above, but the WITH clause names a table.
         // _ndTablename is set and _lstSchemaDeclaration is not, so at most one of the two is
         // filled for any node.
-        state.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenXml.aez.iga,true);
+        state.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenXml.MetaTMssqlOpenXml.Instance,true);
         ((TMssqlOpenXml)state.yyval.yyTLz_Node)._stOpenXml = state.yyv[state.yysp - 10].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stLparen = state.yyv[state.yysp - 9].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stidoc = state.yyv[state.yysp - 8].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stComma1 = state.yyv[state.yysp - 7].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._strowpattern = state.yyv[state.yysp - 6].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stRparen = state.yyv[state.yysp - 5].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stWith = state.yyv[state.yysp - 4].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stLparen2 = state.yyv[state.yysp - 3].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._ndTablename = state.yyv[state.yysp - 2].yyTLz_Node;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stRparen2 = state.yyv[state.yysp - 1].yyTSourceToken;
   }
   break;
@@ -113,7 +113,7 @@ switch(yyruleno){
 {
         // This form has 12 symbols: flags plus a WITH schema list. The offsets shift by two
         // compared with the form without flags.
-        state.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenXml.aez.iga,true);
+        state.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenXml.MetaTMssqlOpenXml.Instance,true);
         ((TMssqlOpenXml)state.yyval.yyTLz_Node)._stOpenXml = state.yyv[state.yysp - 12].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stLparen = state.yyv[state.yysp - 11].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stidoc = state.yyv[state.yysp - 10].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stComma1 = state.yyv[state.yysp - 9].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._strowpattern = state.yyv[state.yysp - 8].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stComma2 = state.yyv[state.yysp - 7].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stflags = state.yyv[state.yysp - 6].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stRparen = state.yyv[state.yysp - 5].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stWith = state.yyv[state.yysp - 4].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stLparen2 = state.yyv[state.yysp - 3].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._lstSchemaDeclaration = state.yyv[state.yysp - 2].yyTLz_list;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stRparen2 = state.yyv[state.yysp - 1].yyTSourceToken;
   }
   break;
@@ -121,7 +121,7 @@ switch(yyruleno){
 {
         // This body is the same as the rule above, with the same offsets and fields. The two rule
         // numbers build identical nodes.
-        state.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenXml.aez.iga,true);
+        state.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenXml.MetaTMssqlOpenXml.Instance,true);
         ((TMssqlOpenXml)state.yyval.yyTLz_Node)._stOpenXml = state.yyv[state.yysp - 12].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stLparen = state.yyv[state.yysp - 11].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stidoc = state.yyv[state.yysp - 10].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stComma1 = state.yyv[state.yysp - 9].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._strowpattern = state.yyv[state.yysp - 8].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stComma2 = state.yyv[state.yysp - 7].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stflags = state.yyv[state.yysp - 6].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stRparen = state.yyv[state.yysp - 5].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stWith = state.yyv[state.yysp - 4].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stLparen2 = state.yyv[state.yysp - 3].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._lstSchemaDeclaration = state.yyv[state.yysp - 2].yyTLz_list;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stRparen2 = state.yyv[state.yysp - 1].yyTSourceToken;
   }
   break;
@@ -135,7 +135,7 @@ switch(yyruleno){
 {
         // This form has 12 symbols: flags plus a WITH table name. Only _ndTablename is set, not
         // the schema list.
-        state.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenXml.aez.iga,true);
+        state.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenXml.MetaTMssqlOpenXml.Instance,true);
         ((TMssqlOpenXml)state.yyval.yyTLz_Node)._stOpenXml = state.yyv[state.yysp - 12].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stLparen = state.yyv[state.yysp - 11].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stidoc = state.yyv[state.yysp - 10].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stComma1 = state.yyv[state.yysp - 9].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._strowpattern = state.yyv[state.yysp - 8].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stComma2 = state.yyv[state.yysp - 7].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stflags = state.yyv[state.yysp - 6].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stRparen = state.yyv[state.yysp - 5].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stWith = state.yyv[state.yysp - 4].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stLparen2 = state.yyv[state.yysp - 3].yyTSourceToken;((TMssqlOpenXml)state.yyval.yyTLz_Node)._ndTablename = state.yyv[state.yysp - 2].yyTLz_Node;((TMssqlOpenXml)state.yyval.yyTLz_Node)._stRparen2 = state.yyv[state.yysp - 1].yyTSourceToken;
   }
   break;
@@ -164,7 +164,7 @@ switch(yyruleno){
 {
         // This schema item has a column name and a type. The type is read from the type-name slot
         // of the stack entry, not the node slot. _stColPattern is not assigned.
-        state.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlSchemaDeclarationItem.afa.igb,true);
+        state.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlSchemaDeclarationItem.Meta_TMssqlSchemaDeclarationItem.Instance,true);
         ((_TMssqlSchemaDeclarationItem)state.yyval.yyTLz_Node)._stColName = state.yyv[state.yysp - 2].yyTSourceToken;((_TMssqlSchemaDeclarationItem)state.yyval.yyTLz_Node)._ndColType = state.yyv[state.yysp - 1].yyTLz_TypeName;
   }
   break;
@@ -172,7 +172,7 @@ switch(yyruleno){
 {
         // This variant adds a column pattern token after the type. Every offset shifts by one
         // compared with the two-symbol form.
-        state.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlSchemaDeclarationItem.afa.igb,true);
+        state.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlSchemaDeclarationItem.Meta_TMssqlSchemaDeclarationItem.Instance,true);
         ((_TMssqlSchemaDeclarationItem)state.yyval.yyTLz_Node)._stColName = state.yyv[state.yysp - 3].yyTSourceToken;((_TMssqlSchemaDeclarationItem)state.yyval.yyTLz_Node)._ndColType = state.yyv[state.yysp - 2].yyTLz_TypeName;((_TMssqlSchemaDeclarationItem)state.yyval.yyTLz_Node)._stColPattern = state.yyv[state.yysp - 1].yyTSourceToken;
   }
   break;
@@ -180,7 +180,7 @@ switch(yyruleno){
 {
         // This rule has 12 symbols, from OPENROWSET at yysp - 12 to the closing parenthesis at
         // yysp - 1.
-        state.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenRowSet.afb.igc,true);
+        state.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenRowSet.MetaTMssqlOpenRowSet.Instance,true);
         ((TMssqlOpenRowSet)state.yyval.yyTLz_Node)._stOpenRowSet = state.yyv[state.yysp - 12].yyTSourceToken;((TMssqlOpenRowSet)state.yyval.yyTLz_Node)._stLparen = state.yyv[state.yysp - 11].yyTSourceToken;((TMssqlOpenRowSet)state.yyval.yyTLz_Node)._stProviderName = state.yyv[state.yysp - 10].yyTSourceToken;((TMssqlOpenRowSet)state.yyval.yyTLz_Node)._stProviderNameComa = state.yyv[state.yysp - 9].yyTSourceToken;((TMssqlOpenRowSet)state.yyval.yyTLz_Node)._stDataSource = state.yyv[state.yysp - 8].yyTSourceToken;state.yyv[state.yysp - 7].yyTSourceToken.TokenType = TTokenType.ttSemicolon2;((TMssqlOpenRowSet)state.yyval.yyTLz_Node)._stDataSourceSemiColon = state.yyv[state.yysp - 7].yyTSourceToken;((TMssqlOpenRowSet)state.yyval.yyTLz_Node)._stUserId = state.yyv[state.yysp - 6].yyTSourceToken;state.yyv[state.yysp - 5].yyTSourceToken.TokenType = TTokenType.ttSemicolon2;((TMssqlOpenRowSet)state.yyval.yyTLz_Node)._stUserIdSemiColon = state.yyv[state.yysp - 5].yyTSourceToken;((TMssqlOpenRowSet)state.yyval.yyTLz_Node)._stPassword = state.yyv[state.yysp - 4].yyTSourceToken;((TMssqlOpenRowSet)state.yyval.yyTLz_Node)._stPasswordComa = state.yyv[state.yysp - 3].yyTSourceToken;((TMssqlOpenRowSet)state.yyval.yyTLz_Node)._ndObject = state.yyv[state.yysp - 2].yyTLz_Node;((TMssqlOpenRowSet)state.yyval.yyTLz_Node)._stRparen = state.yyv[state.yysp - 1].yyTSourceToken;
   }
   break;

@@ -15,7 +15,7 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 		{
 	case 758: 
 		{
-			yy.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenRowSet.afb.igc, true); 
+			yy.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenRowSet.MetaTMssqlOpenRowSet.Instance, true); 
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stOpenRowSet = yy.yyv[yy.yysp - 11 - 1].yyTSourceToken;
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stLparen = yy.yyv[yy.yysp - 10 - 1].yyTSourceToken;
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stProviderName = yy.yyv[yy.yysp - 9 - 1].yyTSourceToken;
@@ -37,7 +37,7 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 		break;
 	case 759: 
 		{
-			yy.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenRowSet.afb.igc, true); 
+			yy.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenRowSet.MetaTMssqlOpenRowSet.Instance, true); 
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stOpenRowSet = yy.yyv[yy.yysp - 7 - 1].yyTSourceToken;
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stLparen = yy.yyv[yy.yysp - 6 - 1].yyTSourceToken;
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stProviderName = yy.yyv[yy.yysp - 5 - 1].yyTSourceToken;
@@ -57,7 +57,7 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 		{
 	case 760: 
 		{
-			yy.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenRowSet.afb.igc, true); 
+			yy.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenRowSet.MetaTMssqlOpenRowSet.Instance, true); 
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stOpenRowSet = yy.yyv[yy.yysp - 7 - 1].yyTSourceToken;
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stLparen = yy.yyv[yy.yysp - 6 - 1].yyTSourceToken;
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stProviderName = yy.yyv[yy.yysp - 5 - 1].yyTSourceToken;
@@ -70,7 +70,7 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 		break;
 	case 761: 
 		{
-			yy.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenRowSet.afb.igc, true); 
+			yy.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenRowSet.MetaTMssqlOpenRowSet.Instance, true); 
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stOpenRowSet = yy.yyv[yy.yysp - 8 - 1].yyTSourceToken;
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stLparen = yy.yyv[yy.yysp - 7 - 1].yyTSourceToken;
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stBulk = yy.yyv[yy.yysp - 6 - 1].yyTSourceToken;
@@ -84,7 +84,7 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 		break;
 	case 762: 
 		{
-			yy.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenRowSet.afb.igc, true); 
+			yy.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenRowSet.MetaTMssqlOpenRowSet.Instance, true); 
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stOpenRowSet = yy.yyv[yy.yysp - 9 - 1].yyTSourceToken;
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stLparen = yy.yyv[yy.yysp - 8 - 1].yyTSourceToken;
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stBulk = yy.yyv[yy.yysp - 7 - 1].yyTSourceToken;
@@ -106,7 +106,7 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 		{
 	case 763: 
 		{
-			yy.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenRowSet.afb.igc, true); 
+			yy.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOpenRowSet.MetaTMssqlOpenRowSet.Instance, true); 
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stOpenRowSet = yy.yyv[yy.yysp - 6 - 1].yyTSourceToken;
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stLparen = yy.yyv[yy.yysp - 5 - 1].yyTSourceToken;
 			(yy.yyval.yyTLz_Node as TMssqlOpenRowSet)._stBulk = yy.yyv[yy.yysp - 4 - 1].yyTSourceToken;
@@ -200,13 +200,13 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 		{
 	case 773: 
 		{
-			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true); 
+			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true); 
 			(yy.yyval.yyTLz_Node as TLz_TableRef).name = yy.yyv[yy.yysp - 0 - 1].yyTLz_Node;
 		}
 		break;
 	case 774: 
 		{
-			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true); 
+			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true); 
 			(yy.yyval.yyTLz_Node as TLz_TableRef).name = yy.yyv[yy.yysp - 1 - 1].yyTLz_Node;
 			(yy.yyval.yyTLz_Node as TLz_TableRef)._newalias = yy.yyv[yy.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause;
 		}
@@ -220,7 +220,7 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 		{
 			// A nested join wraps one parenthesised reference. It has only larg, and rarg stays
 			// null; callers must not assume both sides are set.
-			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true); 
+			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true); 
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr).jointype = TJoinType.JOIN_NESTED;
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr).larg = yy.yyv[yy.yysp - 2 - 1].yyTLz_Node;
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr).rarg = null;
@@ -234,13 +234,13 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 		break;
 	case 777: 
 		{
-			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef; 
+			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef; 
 			(yy.yyval.yyTLz_Node as TLz_TableRef).name = yy.yyv[yy.yysp - 4 - 1].yyTLz_Node;
 			(yy.yyval.yyTLz_Node as TLz_TableRef)._newalias = yy.yyv[yy.yysp - 3 - 1].yyTLz_Node as TLz_AliasClause;
 			// temp_node is one field shared by all rules. It holds only the pivot node being built
 			// now, and the next pivot rule overwrites it. The table reference keeps its own link
 			// through _ndPivotTable.
-			Self.temp_node = Self.yaccmakenode(TLz_MssqlPivotTable.afc.igd, true);
+			Self.temp_node = Self.yaccmakenode(TLz_MssqlPivotTable.comparerclass.instance, true);
 			(Self.temp_node as TLz_MssqlPivotTable)._ndAlias = yy.yyv[yy.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause;
 			(Self.temp_node as TLz_MssqlPivotTable)._stPivot = yy.yyv[yy.yysp - 2 - 1].yyTSourceToken;
 			(Self.temp_node as TLz_MssqlPivotTable)._ndPivotclause = yy.yyv[yy.yysp - 1 - 1].yyTLz_Node;
@@ -256,12 +256,12 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 		{
 	case 778: 
 		{
-			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef; 
+			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef; 
 			(yy.yyval.yyTLz_Node as TLz_TableRef).name = yy.yyv[yy.yysp - 4 - 1].yyTLz_Node;
 			(yy.yyval.yyTLz_Node as TLz_TableRef)._newalias = yy.yyv[yy.yysp - 3 - 1].yyTLz_Node as TLz_AliasClause;
 			// This is the same shape as rule 777. The alias is assigned last here, but the order
 			// of the field stores does not change the result.
-			Self.temp_node = Self.yaccmakenode(TLz_MssqlPivotTable.afc.igd, true);
+			Self.temp_node = Self.yaccmakenode(TLz_MssqlPivotTable.comparerclass.instance, true);
 			(Self.temp_node as TLz_MssqlPivotTable)._stPivot = yy.yyv[yy.yysp - 2 - 1].yyTSourceToken;
 			(Self.temp_node as TLz_MssqlPivotTable)._ndPivotclause = yy.yyv[yy.yysp - 1 - 1].yyTLz_Node;
 			(Self.temp_node as TLz_MssqlPivotTable)._ndAlias = yy.yyv[yy.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause;
@@ -274,7 +274,7 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 			// The cast below needs that node to be a TLz_TableRef; any other node type yields null
 			// and the pivot assignment throws.
 			yy.yyval.yyTLz_Node = yy.yyv[yy.yysp - 3 - 1].yyTLz_Node; 
-			Self.temp_node = Self.yaccmakenode(TLz_MssqlPivotTable.afc.igd, true);
+			Self.temp_node = Self.yaccmakenode(TLz_MssqlPivotTable.comparerclass.instance, true);
 			(Self.temp_node as TLz_MssqlPivotTable)._stPivot = yy.yyv[yy.yysp - 2 - 1].yyTSourceToken;
 			(Self.temp_node as TLz_MssqlPivotTable)._ndPivotclause = yy.yyv[yy.yysp - 1 - 1].yyTLz_Node;
 			(Self.temp_node as TLz_MssqlPivotTable)._ndAlias = yy.yyv[yy.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause;
@@ -284,7 +284,7 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 	case 780: 
 		{
 			yy.yyval.yyTLz_Node = yy.yyv[yy.yysp - 3 - 1].yyTLz_Node; 
-			Self.temp_node = Self.yaccmakenode(TLz_MssqlPivotTable.afc.igd, true);
+			Self.temp_node = Self.yaccmakenode(TLz_MssqlPivotTable.comparerclass.instance, true);
 			(Self.temp_node as TLz_MssqlPivotTable)._stPivot = yy.yyv[yy.yysp - 2 - 1].yyTSourceToken;
 			(Self.temp_node as TLz_MssqlPivotTable)._ndPivotclause = yy.yyv[yy.yysp - 1 - 1].yyTLz_Node;
 			(Self.temp_node as TLz_MssqlPivotTable)._ndAlias = yy.yyv[yy.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause;
@@ -303,7 +303,7 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 			// This form stores an aggregate function node in _ndFunc. Rule 782 stores a plain
 			// column in _stValueColumn at the same offset, so exactly one of the two fields is
 			// set.
-			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MssqlPivotClause.afd.ige, true); 
+			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MssqlPivotClause.comparerclass.instance, true); 
 			(yy.yyval.yyTLz_Node as TLz_MssqlPivotClause)._stLparen = yy.yyv[yy.yysp - 8 - 1].yyTSourceToken;
 			(yy.yyval.yyTLz_Node as TLz_MssqlPivotClause)._ndFunc = yy.yyv[yy.yysp - 7 - 1].yyTLz_Node;
 			(yy.yyval.yyTLz_Node as TLz_MssqlPivotClause)._stFor = yy.yyv[yy.yysp - 6 - 1].yyTSourceToken;
@@ -317,7 +317,7 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 		break;
 	case 782: 
 		{
-			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MssqlPivotClause.afd.ige, true); 
+			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MssqlPivotClause.comparerclass.instance, true); 
 			(yy.yyval.yyTLz_Node as TLz_MssqlPivotClause)._stLparen = yy.yyv[yy.yysp - 8 - 1].yyTSourceToken;
 			(yy.yyval.yyTLz_Node as TLz_MssqlPivotClause)._stValueColumn = yy.yyv[yy.yysp - 7 - 1].yyTLz_Node as TLz_Attr;
 			(yy.yyval.yyTLz_Node as TLz_MssqlPivotClause)._stFor = yy.yyv[yy.yysp - 6 - 1].yyTSourceToken;
@@ -333,7 +333,7 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 		{
 			// This is the nested form without an alias. The wrapped reference is at k = 1 and the
 			// surrounding tokens are at k = 2 and k = 0, so the offsets differ from rule 776.
-			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true); 
+			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true); 
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr).jointype = TJoinType.JOIN_NESTED;
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr).larg = yy.yyv[yy.yysp - 1 - 1].yyTLz_Node;
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr).rarg = null;
@@ -350,7 +350,7 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 		{
 	case 784: 
 		{
-			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true); 
+			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true); 
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr).jointype = TJoinType.JOIN_CROSS;
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr).larg = yy.yyv[yy.yysp - 3 - 1].yyTLz_Node;
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr).rarg = yy.yyv[yy.yysp - 0 - 1].yyTLz_Node;
@@ -362,7 +362,7 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 		break;
 	case 785: 
 		{
-			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true); 
+			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true); 
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr).jointype = TJoinType.JOIN_NATURAL;
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr).larg = yy.yyv[yy.yysp - 3 - 1].yyTLz_Node;
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr).rarg = yy.yyv[yy.yysp - 0 - 1].yyTLz_Node;
@@ -372,7 +372,7 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 		break;
 	case 786: 
 		{
-			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true); 
+			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true); 
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr).jointype = TJoinType.JOIN_INNER;
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr).larg = yy.yyv[yy.yysp - 3 - 1].yyTLz_Node;
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr)._join_hint = null;
@@ -392,7 +392,7 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 		{
 	case 787: 
 		{
-			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true); 
+			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true); 
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr).jointype = (TJoinType)(byte)yy.yyv[yy.yysp - 3 - 1].yyTLz_DummyNode.int1;
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr)._join_type = yy.yyv[yy.yysp - 3 - 1].yyTLz_DummyNode;
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr)._join_hint = yy.yyv[yy.yysp - 3 - 1].yyTLz_DummyNode.token3;
@@ -404,7 +404,7 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 		break;
 	case 788: 
 		{
-			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true); 
+			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true); 
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr).jointype = TJoinType.JOIN_INNER;
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr).larg = yy.yyv[yy.yysp - 4 - 1].yyTLz_Node;
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr)._join_hint = yy.yyv[yy.yysp - 3 - 1].yyTSourceToken;
@@ -415,7 +415,7 @@ internal partial class TLzParserMssqlSql: TLzCustomParser
 		break;
 	case 789: 
 		{
-			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true); 
+			yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true); 
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr).jointype = (TJoinType)(byte)yy.yyv[yy.yysp - 4 - 1].yyTLz_DummyNode.int1;
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr)._join_hint = yy.yyv[yy.yysp - 3 - 1].yyTSourceToken;
 			(yy.yyval.yyTLz_Node as TLz_JoinExpr)._join_type = yy.yyv[yy.yysp - 4 - 1].yyTLz_DummyNode;

@@ -14,7 +14,7 @@ namespace gudusoft.gsqlparser {
                 case 790:
                     // CROSS APPLY reduction: the four symbols are left operand, two keywords and
                     // right operand, and jointype marks this join as CROSS APPLY.
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_JoinExpr.zj.iam, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_JoinExpr).jointype = TJoinType.JOIN_CROSSAPPLY;
                     (a.yyval.yyTLz_Node as TLz_JoinExpr).larg = a.yyv[((int)a.yysp - 3) - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_JoinExpr).rarg = a.yyv[((int)a.yysp - 0) - 1].yyTLz_Node;
@@ -27,7 +27,7 @@ namespace gudusoft.gsqlparser {
                 case 791:
                     // OUTER APPLY has the same layout as the CROSS APPLY rule above and differs
                     // only in the join type it records.
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_JoinExpr.zj.iam, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_JoinExpr).jointype = TJoinType.JOIN_OUTERAPPLY;
                     (a.yyval.yyTLz_Node as TLz_JoinExpr).larg = a.yyv[((int)a.yysp - 3) - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_JoinExpr).rarg = a.yyv[((int)a.yysp - 0) - 1].yyTLz_Node;
@@ -125,7 +125,7 @@ namespace gudusoft.gsqlparser {
                     // Join condition with a parenthesised name list, joinqualtype 1. Positions 3,
                     // 2 and 0 are the keyword, "(" and ")", which go in as raw tokens. The list at
                     // position 1 is stored as namelist.
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_JoinQual.zk.ian, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_JoinQual.MetaClass.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_JoinQual).namelist = a.yyv[((int)a.yysp - 1) - 1].yyTLz_list;
                     (a.yyval.yyTLz_Node as TLz_JoinQual).joinqualtype = 1;
                     a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[((int)a.yysp - 3) - 1].yyTSourceToken);
@@ -140,7 +140,7 @@ namespace gudusoft.gsqlparser {
                 case 803:
                     // Join condition with an expression, joinqualtype 2. Only the keyword before
                     // the expression is kept as a raw token.
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_JoinQual.zk.ian, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_JoinQual.MetaClass.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_JoinQual).expr = a.yyv[((int)a.yysp - 0) - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_JoinQual).joinqualtype = 2;
                     a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[((int)a.yysp - 1) - 1].yyTSourceToken);
@@ -152,7 +152,7 @@ namespace gudusoft.gsqlparser {
                     // "AS name-list ( columns )" form. _alias holds a list rather than a single
                     // token, so this form never sets _aliastoken, and no token is marked as an
                     // alias object.
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.we.hxj, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._alias = a.yyv[((int)a.yysp - 3) - 1].yyTLz_list;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._withas = true;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._stAs = a.yyv[((int)a.yysp - 4) - 1].yyTSourceToken;
@@ -161,7 +161,7 @@ namespace gudusoft.gsqlparser {
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._stRParen = a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken;
                     return;
                 case 806:
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.we.hxj, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._aliastoken = a.yyv[((int)a.yysp - 3) - 1].yyTSourceToken;
                     // Marking the token as ttObjAlias lets later passes treat this name as an
                     // alias and not as a table or column reference. Every single-token alias rule
@@ -181,7 +181,7 @@ namespace gudusoft.gsqlparser {
                     // Alias followed by a parenthesised index hint. The alias and index hint share
                     // one clause, so _lstAliasColumns is cleared explicitly to keep the hint list
                     // from being read as column aliases.
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.we.hxj, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._aliastoken = a.yyv[((int)a.yysp - 4) - 1].yyTSourceToken;
                     a.yyv[((int)a.yysp - 4) - 1].yyTSourceToken.DBObjType = TDBObjType.ttObjAlias;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._withas = false;
@@ -194,7 +194,7 @@ namespace gudusoft.gsqlparser {
                 case 808:
                     // "AS alias" form: the AS token is kept in _stAs with _withas = true. The
                     // alias token is the top symbol.
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.we.hxj, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._aliastoken = a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken;
                     a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken.DBObjType = TDBObjType.ttObjAlias;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._withas = true;
@@ -202,7 +202,7 @@ namespace gudusoft.gsqlparser {
                     return;
                 case 809:
                     // Bare alias without AS, so _withas is false and _stAs is never assigned.
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.we.hxj, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                     a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken.DBObjType = TDBObjType.ttObjAlias;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._aliastoken = a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._withas = false;
@@ -213,20 +213,20 @@ namespace gudusoft.gsqlparser {
         private static void dmh([In] TLzParserMssqlSql Self, [In] ref du a, int yyruleno) {
             switch (yyruleno) {
                 case 810:
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.we.hxj, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                     a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken.DBObjType = TDBObjType.ttObjAlias;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._aliastoken = a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._withas = false;
                     return;
                 case 811:
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.we.hxj, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._aliastoken = a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken;
                     a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken.DBObjType = TDBObjType.ttObjAlias;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._withas = true;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._stAs = a.yyv[((int)a.yysp - 1) - 1].yyTSourceToken;
                     return;
                 case 812:
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.we.hxj, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._aliastoken = a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken;
                     a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken.DBObjType = TDBObjType.ttObjAlias;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._withas = true;
@@ -235,7 +235,7 @@ namespace gudusoft.gsqlparser {
                 case 813:
                     // "AS" followed by an alias list instead of a single token, so _aliastoken is
                     // left unset.
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.we.hxj, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._alias = a.yyv[((int)a.yysp - 0) - 1].yyTLz_list;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._withas = true;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._stAs = a.yyv[((int)a.yysp - 1) - 1].yyTSourceToken;
@@ -246,26 +246,26 @@ namespace gudusoft.gsqlparser {
         private static void dmi([In] TLzParserMssqlSql Self, [In] ref du a, int yyruleno) {
             switch (yyruleno) {
                 case 814:
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.we.hxj, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._aliastoken = a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken;
                     a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken.DBObjType = TDBObjType.ttObjAlias;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._withas = false;
                     return;
                 case 815:
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.we.hxj, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._aliastoken = a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._withas = true;
                     a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken.DBObjType = TDBObjType.ttObjAlias;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._stAs = a.yyv[((int)a.yysp - 1) - 1].yyTSourceToken;
                     return;
                 case 816:
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.we.hxj, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._aliastoken = a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._withas = false;
                     a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken.DBObjType = TDBObjType.ttObjAlias;
                     return;
                 case 817:
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.we.hxj, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._alias = a.yyv[((int)a.yysp - 0) - 1].yyTLz_list;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._withas = true;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._stAs = a.yyv[((int)a.yysp - 1) - 1].yyTSourceToken;
@@ -277,19 +277,19 @@ namespace gudusoft.gsqlparser {
             switch (yyruleno) {
                 case 818:
                     // Alias list without AS. Neither _aliastoken nor _stAs is set.
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.we.hxj, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._alias = a.yyv[((int)a.yysp - 0) - 1].yyTLz_list;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._withas = false;
                     return;
                 case 819:
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.we.hxj, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._aliastoken = a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._withas = true;
                     a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken.DBObjType = TDBObjType.ttObjAlias;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._stAs = a.yyv[((int)a.yysp - 1) - 1].yyTSourceToken;
                     return;
                 case 820:
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.we.hxj, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._aliastoken = a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_AliasClause)._withas = false;
                     a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken.DBObjType = TDBObjType.ttObjAlias;
@@ -335,7 +335,7 @@ namespace gudusoft.gsqlparser {
                     // BULK INSERT without a WITH clause. The WITH token, both parentheses and the
                     // option list are set to null so that consumers can tell this form apart from
                     // the one with options.
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(_TMssqlBulkInsert.afe.igf, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(_TMssqlBulkInsert.comparerclass.instance, true);
                     (a.yyval.yyTLz_Node as _TMssqlBulkInsert)._kwBulk = a.yyv[((int)a.yysp - 4) - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as _TMssqlBulkInsert)._kwInsert = a.yyv[((int)a.yysp - 3) - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as _TMssqlBulkInsert)._ndTableName = a.yyv[((int)a.yysp - 2) - 1].yyTLz_Node as TLz_Attr;
@@ -354,7 +354,7 @@ namespace gudusoft.gsqlparser {
                 case 827:
                     // BULK INSERT with a WITH ( options ) clause: nine symbols, from BULK at
                     // position 8 to ")" at position 0.
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(_TMssqlBulkInsert.afe.igf, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(_TMssqlBulkInsert.comparerclass.instance, true);
                     (a.yyval.yyTLz_Node as _TMssqlBulkInsert)._kwBulk = a.yyv[((int)a.yysp - 8) - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as _TMssqlBulkInsert)._kwInsert = a.yyv[((int)a.yysp - 7) - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as _TMssqlBulkInsert)._ndTableName = a.yyv[((int)a.yysp - 6) - 1].yyTLz_Node as TLz_Attr;
@@ -376,7 +376,7 @@ namespace gudusoft.gsqlparser {
                     return;
                 case 830:
                     // Option in the form "name = value".
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(_TMssqlBulkInsertOption.aff.igg, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(_TMssqlBulkInsertOption.comparerclass.instance, true);
                     (a.yyval.yyTLz_Node as _TMssqlBulkInsertOption)._kwOptionName = a.yyv[((int)a.yysp - 2) - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as _TMssqlBulkInsertOption)._stEqual = a.yyv[((int)a.yysp - 1) - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as _TMssqlBulkInsertOption)._kwOptionValue = a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken;
@@ -387,7 +387,7 @@ namespace gudusoft.gsqlparser {
         private static void dmm([In] TLzParserMssqlSql Self, [In] ref du a, int yyruleno) {
             switch (yyruleno) {
                 case 831:
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(_TMssqlBulkInsertOption.aff.igg, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(_TMssqlBulkInsertOption.comparerclass.instance, true);
                     (a.yyval.yyTLz_Node as _TMssqlBulkInsertOption)._kwOptionName = a.yyv[((int)a.yysp - 2) - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as _TMssqlBulkInsertOption)._stEqual = a.yyv[((int)a.yysp - 1) - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as _TMssqlBulkInsertOption)._kwOptionValue = a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken;
@@ -395,7 +395,7 @@ namespace gudusoft.gsqlparser {
                 case 832:
                     // Option with a name only. The equals and value fields are nulled so that this
                     // flag form can be told apart from "name = value".
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(_TMssqlBulkInsertOption.aff.igg, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(_TMssqlBulkInsertOption.comparerclass.instance, true);
                     (a.yyval.yyTLz_Node as _TMssqlBulkInsertOption)._kwOptionName = a.yyv[((int)a.yysp - 0) - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as _TMssqlBulkInsertOption)._stEqual = null;
                     (a.yyval.yyTLz_Node as _TMssqlBulkInsertOption)._kwOptionValue = null;
@@ -403,7 +403,7 @@ namespace gudusoft.gsqlparser {
                 case 833:
                     // Option with a parenthesised column list. The equals and value fields are
                     // left unset.
-                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(_TMssqlBulkInsertOption.aff.igg, true);
+                    a.yyval.yyTLz_Node = ((TLzCustomParser)Self).yaccmakenode(_TMssqlBulkInsertOption.comparerclass.instance, true);
                     (a.yyval.yyTLz_Node as _TMssqlBulkInsertOption)._kwOptionName = a.yyv[((int)a.yysp - 3) - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as _TMssqlBulkInsertOption)._stLparen = a.yyv[((int)a.yysp - 2) - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as _TMssqlBulkInsertOption)._lstColumns = a.yyv[((int)a.yysp - 1) - 1].yyTLz_list;

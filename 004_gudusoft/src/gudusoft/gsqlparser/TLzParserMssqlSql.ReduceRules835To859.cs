@@ -48,7 +48,7 @@ namespace gudusoft.gsqlparser
                     // otherwise every cast copy below throws a NullReferenceException. Its fields
                     // are copied onto the statement so readers need not go through
                     // _insert_restnode. The rest node's execstmt becomes the statement's execStmt.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt.yz.iac, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt._TLzVtblPtr.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_InsertStmt)._ndTopClause = a.yyv[a.yysp - 5 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_InsertStmt)._tableref = a.yyv[a.yysp - 3 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_InsertStmt)._ndOutputClause = a.yyv[a.yysp - 2 - 1].yyTLz_Node;
@@ -76,7 +76,7 @@ namespace gudusoft.gsqlparser
                     // Six-symbol form with a single leading token (k = 5) and no second token. For
                     // that reason WithInto is cleared explicitly, unlike the seven-symbol form
                     // above.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt.yz.iac, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt._TLzVtblPtr.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_InsertStmt).WithInto = false;
                     (a.yyval.yyTLz_Node as TLz_InsertStmt)._ndTopClause = a.yyv[a.yysp - 4 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_InsertStmt)._tableref = a.yyv[a.yysp - 3 - 1].yyTLz_Node;
@@ -93,13 +93,13 @@ namespace gudusoft.gsqlparser
                     a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 5 - 1].yyTSourceToken);
                     break;
                 case 841:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt.yz.iac, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt._TLzVtblPtr.Instance, true);
                     // Here the target is a bare name at k = 2. It is wrapped in a fresh
                     // TLz_TableRef through the shared Self.temp_node, so _tableref always holds a
                     // table reference, never the raw name. This form has no output clause, so
                     // _ndOutputClause keeps its default. temp_node is overwritten by later actions
                     // and must be attached to the tree within this same action.
-                    Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_InsertStmt)._ndTopClause = a.yyv[a.yysp - 4 - 1].yyTLz_Node;
                     (Self.temp_node as TLz_TableRef).name = a.yyv[a.yysp - 2 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_InsertStmt)._tableref = Self.temp_node;
@@ -127,11 +127,11 @@ namespace gudusoft.gsqlparser
                 case 842:
                     // Five-symbol variant of rule 841 with one leading token (k = 4), so WithInto
                     // is cleared explicitly here as well.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt.yz.iac, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt._TLzVtblPtr.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_InsertStmt).WithInto = false;
                     // The table name at k = 2 is wrapped the same way as in rule 841, through the
                     // shared temp_node.
-                    Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_InsertStmt)._ndTopClause = a.yyv[a.yysp - 3 - 1].yyTLz_Node;
                     (Self.temp_node as TLz_TableRef).name = a.yyv[a.yysp - 2 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_InsertStmt)._tableref = Self.temp_node;
@@ -147,11 +147,11 @@ namespace gudusoft.gsqlparser
                     a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 4 - 1].yyTSourceToken);
                     break;
                 case 843:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt.yz.iac, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt._TLzVtblPtr.Instance, true);
                     // Like rule 841, but with an alias clause after the name. The alias is stored
                     // as _newalias on the new table reference rather than on the statement, whose
                     // own alias stays null.
-                    Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_InsertStmt)._ndTopClause = a.yyv[a.yysp - 5 - 1].yyTLz_Node;
                     (Self.temp_node as TLz_TableRef).name = a.yyv[a.yysp - 3 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_InsertStmt)._tableref = Self.temp_node;
@@ -179,12 +179,12 @@ namespace gudusoft.gsqlparser
                 case 844:
                     // Six-symbol variant of rule 843 with a single leading token (k = 5), so
                     // WithInto is cleared here.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt.yz.iac, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt._TLzVtblPtr.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_InsertStmt).WithInto = false;
                     (a.yyval.yyTLz_Node as TLz_InsertStmt)._ndTopClause = a.yyv[a.yysp - 4 - 1].yyTLz_Node;
                     // The table reference must be created before _newalias is set through
                     // _tableref below; otherwise the cast would yield null.
-                    Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                     (Self.temp_node as TLz_TableRef).name = a.yyv[a.yysp - 3 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_InsertStmt)._tableref = Self.temp_node;
                     ((a.yyval.yyTLz_Node as TLz_InsertStmt)._tableref as TLz_TableRef)._newalias = a.yyv[a.yysp - 2 - 1].yyTLz_Node as TLz_AliasClause;
@@ -203,7 +203,7 @@ namespace gudusoft.gsqlparser
                     // The child is a dummy node carrying the name in node1 and an optional alias
                     // in node2. When node2 is null, _newalias keeps whatever default the node
                     // factory gave it. The same rule applies in the cases below.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 0 - 1].yyTLz_DummyNode.node1;
                     // node2 is cast with "as", so any node that is not a TLz_AliasClause also
                     // leaves _newalias null.
@@ -222,7 +222,7 @@ namespace gudusoft.gsqlparser
                 case 846:
                     // Name followed by an empty parenthesised column list. Both parenthesis tokens
                     // are kept, but the column list is null, not an empty list.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 2 - 1].yyTLz_DummyNode.node1;
                     if (a.yyv[a.yysp - 2 - 1].yyTLz_DummyNode.node2 != null)
                     {
@@ -237,7 +237,7 @@ namespace gudusoft.gsqlparser
                 case 847:
                     // Name with a parenthesised column list. The list sits between the parentheses
                     // at k = 2 and k = 0.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 3 - 1].yyTLz_DummyNode.node1;
                     if (a.yyv[a.yysp - 3 - 1].yyTLz_DummyNode.node2 != null)
                     {
@@ -253,7 +253,7 @@ namespace gudusoft.gsqlparser
                     // Name with a hint list and no column list (eight symbols counting back to k =
                     // 6). _haswith marks that hints were given. The parenthesis tokens stored at
                     // the end are the last two symbols, not the ones around the hints.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 6 - 1].yyTLz_DummyNode.node1;
                     if (a.yyv[a.yysp - 6 - 1].yyTLz_DummyNode.node2 != null)
                     {
@@ -280,7 +280,7 @@ namespace gudusoft.gsqlparser
                 case 849:
                     // Same as rule 848, but with a column list at k = 1 between the last two
                     // parenthesis tokens, so every offset is one greater.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 7 - 1].yyTLz_DummyNode.node1;
                     if (a.yyv[a.yysp - 7 - 1].yyTLz_DummyNode.node2 != null)
                     {
@@ -299,14 +299,14 @@ namespace gudusoft.gsqlparser
                     break;
                 case 850:
                     // A plain name target. alias is cleared and _newalias is left at its default.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
                     (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_TableRef).alias = null;
                     break;
                 case 851:
                     // Name with an alias clause at k = 0. The alias goes into _newalias, not
                     // alias.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
                     (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_TableRef).alias = null;
                     (a.yyval.yyTLz_Node as TLz_TableRef)._newalias = a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause;
@@ -319,23 +319,23 @@ namespace gudusoft.gsqlparser
             switch (yyruleno)
             {
                 case 852:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
                     (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_TableRef).alias = null;
                     break;
                 case 853:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
                     (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_TableRef).alias = null;
                     (a.yyval.yyTLz_Node as TLz_TableRef)._newalias = a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause;
                     break;
                 case 854:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
                     (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_TableRef).alias = null;
                     break;
                 case 855:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
                     (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_TableRef).alias = null;
                     (a.yyval.yyTLz_Node as TLz_TableRef)._newalias = a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause;
@@ -351,7 +351,7 @@ namespace gudusoft.gsqlparser
                     // Multi-target source. Only _lstMultiTarget is filled. The token before it (k
                     // = 1) is kept in RawTokens, and the other sources are nulled so that exactly
                     // one source is set.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest.za.iad, true) as TLzinsert_rest;
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest._TLzVtblPtr.Instance, true) as TLzinsert_rest;
                     (a.yyval.yyTLz_Node as TLzinsert_rest)._lstMultiTarget = a.yyv[a.yysp - 0 - 1].yyTLz_list;
                     (a.yyval.yyTLz_Node as TLzinsert_rest).targetList = null;
                     (a.yyval.yyTLz_Node as TLzinsert_rest).columnList = null;
@@ -361,7 +361,7 @@ namespace gudusoft.gsqlparser
                 case 857:
                     // SELECT source. Only selectStmt is set; _lstMultiTarget, execstmt and the
                     // default-values flag keep their defaults.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest.za.iad, true) as TLzinsert_rest;
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest._TLzVtblPtr.Instance, true) as TLzinsert_rest;
                     (a.yyval.yyTLz_Node as TLzinsert_rest).targetList = null;
                     (a.yyval.yyTLz_Node as TLzinsert_rest).columnList = null;
                     (a.yyval.yyTLz_Node as TLzinsert_rest).selectStmt = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
@@ -369,7 +369,7 @@ namespace gudusoft.gsqlparser
                 case 858:
                     // DEFAULT VALUES source. No subnodes exist, so the flag alone marks it, and
                     // both keyword tokens go into RawTokens to keep the text.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest.za.iad, true) as TLzinsert_rest;
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest._TLzVtblPtr.Instance, true) as TLzinsert_rest;
                     (a.yyval.yyTLz_Node as TLzinsert_rest).targetList = null;
                     (a.yyval.yyTLz_Node as TLzinsert_rest).selectStmt = null;
                     (a.yyval.yyTLz_Node as TLzinsert_rest).columnList = null;
@@ -378,7 +378,7 @@ namespace gudusoft.gsqlparser
                     a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 0 - 1].yyTSourceToken);
                     break;
                 case 859:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest.za.iad, true) as TLzinsert_rest;
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest._TLzVtblPtr.Instance, true) as TLzinsert_rest;
                     // EXEC source. The parsed statement is wrapped in a _TMssqlStmt through the
                     // shared temp_node before it is stored as execstmt, which rules 839 to 844
                     // then copy to execStmt.

@@ -18,7 +18,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 		switch(yyruleno)
 		{
 		case 905:
-			a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_UpdateStmt.zh.iak, true);
+			a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_UpdateStmt.MetaClass.Instance, true);
 			((TLz_UpdateStmt)a.yyval.yyTLz_Node)._ndTopClause = a.yyv[a.yysp - 8 - 1].yyTLz_Node;
 			((TLz_UpdateStmt)a.yyval.yyTLz_Node)._tablerefs = a.yyv[a.yysp - 7 - 1].yyTLz_list;
 			((TLz_UpdateStmt)a.yyval.yyTLz_Node).targetList = a.yyv[a.yysp - 5 - 1].yyTLz_list;
@@ -108,19 +108,19 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 		case 914:
 			// A plain OUTPUT list fills only the first set of fields. The INTO forms use the "2"
 			// fields, so a clause carries both sets when both appear.
-			a.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOutputClause.zc.iaf, true);
+			a.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOutputClause._TLzVtblPtr.Instance, true);
 			((TMssqlOutputClause)a.yyval.yyTLz_Node)._stOutput = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 			((TMssqlOutputClause)a.yyval.yyTLz_Node)._lstdml_select_list = a.yyv[a.yysp - 0 - 1].yyTLz_list;
 			break;
 		case 915:
-			a.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOutputClause.zc.iaf, true);
+			a.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOutputClause._TLzVtblPtr.Instance, true);
 			((TMssqlOutputClause)a.yyval.yyTLz_Node)._stOutput2 = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 			((TMssqlOutputClause)a.yyval.yyTLz_Node)._lstdml_select_list2 = a.yyv[a.yysp - 2 - 1].yyTLz_list;
 			((TMssqlOutputClause)a.yyval.yyTLz_Node)._stInto = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 			((TMssqlOutputClause)a.yyval.yyTLz_Node)._ndOutputTable = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
 			break;
 		case 916:
-			a.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOutputClause.zc.iaf, true);
+			a.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOutputClause._TLzVtblPtr.Instance, true);
 			((TMssqlOutputClause)a.yyval.yyTLz_Node)._stOutput2 = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
 			((TMssqlOutputClause)a.yyval.yyTLz_Node)._lstdml_select_list2 = a.yyv[a.yysp - 5 - 1].yyTLz_list;
 			((TMssqlOutputClause)a.yyval.yyTLz_Node)._stInto = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
@@ -140,7 +140,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 		switch(yyruleno)
 		{
 		case 917:
-			a.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOutputClause.zc.iaf, true);
+			a.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOutputClause._TLzVtblPtr.Instance, true);
 			((TMssqlOutputClause)a.yyval.yyTLz_Node)._stOutput2 = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
 			((TMssqlOutputClause)a.yyval.yyTLz_Node)._lstdml_select_list2 = a.yyv[a.yysp - 4 - 1].yyTLz_list;
 			((TMssqlOutputClause)a.yyval.yyTLz_Node)._stInto = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -149,7 +149,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 			((TMssqlOutputClause)a.yyval.yyTLz_Node)._lstdml_select_list = a.yyv[a.yysp - 0 - 1].yyTLz_list;
 			break;
 		case 918:
-			a.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOutputClause.zc.iaf, true);
+			a.yyval.yyTLz_Node = Self.yaccmakenode(TMssqlOutputClause._TLzVtblPtr.Instance, true);
 			((TMssqlOutputClause)a.yyval.yyTLz_Node)._stOutput2 = a.yyv[a.yysp - 8 - 1].yyTSourceToken;
 			((TMssqlOutputClause)a.yyval.yyTLz_Node)._lstdml_select_list2 = a.yyv[a.yysp - 7 - 1].yyTLz_list;
 			((TMssqlOutputClause)a.yyval.yyTLz_Node)._stInto = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
@@ -185,19 +185,19 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 		case 922:
 			// The alias is cleared explicitly in the no-alias form so that a node reused from
 			// yaccmakenode never keeps one.
-			a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlOutputClauseSelectItem.zd.iag, true);
+			a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlOutputClauseSelectItem._TLzVtblPtr.Instance, true);
 			((_TMssqlOutputClauseSelectItem)a.yyval.yyTLz_Node)._ndScalarExpr = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
 			((_TMssqlOutputClauseSelectItem)a.yyval.yyTLz_Node)._ndAlias = null;
 			break;
 		case 923:
-			a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlOutputClauseSelectItem.zd.iag, true);
+			a.yyval.yyTLz_Node = Self.yaccmakenode(_TMssqlOutputClauseSelectItem._TLzVtblPtr.Instance, true);
 			((_TMssqlOutputClauseSelectItem)a.yyval.yyTLz_Node)._ndScalarExpr = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
 			((_TMssqlOutputClauseSelectItem)a.yyval.yyTLz_Node)._ndAlias = a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause;
 			break;
 		case 924:
 			// The FROM list and WHERE each come as a dummy holder. Both its payload (list1 or
 			// node1) and the holder itself are stored, so the keyword tokens stay available.
-			a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.yk.hzn, true);
+			a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.MetaClass.Instance, true);
 			((TLz_DeleteStmt)a.yyval.yyTLz_Node).alias = null;
 			((TLz_DeleteStmt)a.yyval.yyTLz_Node)._ndTopClause = a.yyv[a.yysp - 7 - 1].yyTLz_Node;
 			((TLz_DeleteStmt)a.yyval.yyTLz_Node)._tableref = a.yyv[a.yysp - 5 - 1].yyTLz_Node;
@@ -223,7 +223,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 		switch(yyruleno)
 		{
 		case 925:
-			a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.yk.hzn, true);
+			a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.MetaClass.Instance, true);
 			((TLz_DeleteStmt)a.yyval.yyTLz_Node)._ndTopClause = a.yyv[a.yysp - 6 - 1].yyTLz_Node;
 			((TLz_DeleteStmt)a.yyval.yyTLz_Node)._tableref = a.yyv[a.yysp - 5 - 1].yyTLz_Node;
 			((TLz_DeleteStmt)a.yyval.yyTLz_Node)._ndOutputClause = a.yyv[a.yysp - 4 - 1].yyTLz_Node;
@@ -246,7 +246,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 		case 926:
 			// IntoType 1 marks a plain INTO target list. Four symbols are used: RETURNING, rows,
 			// INTO, names.
-			a.yyval.yyTLz_Node = Self.yaccmakenode(TLzReturningClause.yf.hzi, true);
+			a.yyval.yyTLz_Node = Self.yaccmakenode(TLzReturningClause.MetaClass.Instance, true);
 			((TLzReturningClause)a.yyval.yyTLz_Node).RowList = a.yyv[a.yysp - 2 - 1].yyTLz_list;
 			((TLzReturningClause)a.yyval.yyTLz_Node).NameList = a.yyv[a.yysp - 0 - 1].yyTLz_list;
 			((TLzReturningClause)a.yyval.yyTLz_Node).IntoType = 1;
@@ -256,7 +256,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 		case 927:
 			// IntoType 2 marks BULK COLLECT INTO. Six symbols are used, with BULK and COLLECT
 			// sitting between the row list and INTO.
-			a.yyval.yyTLz_Node = Self.yaccmakenode(TLzReturningClause.yf.hzi, true);
+			a.yyval.yyTLz_Node = Self.yaccmakenode(TLzReturningClause.MetaClass.Instance, true);
 			((TLzReturningClause)a.yyval.yyTLz_Node).RowList = a.yyv[a.yysp - 4 - 1].yyTLz_list;
 			((TLzReturningClause)a.yyval.yyTLz_Node).NameList = a.yyv[a.yysp - 0 - 1].yyTLz_list;
 			((TLzReturningClause)a.yyval.yyTLz_Node).IntoType = 2;
@@ -325,7 +325,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 			((TLz_alterTableStmt)a.yyval.yyTLz_Node)._ndTablename = a.yyv[a.yysp - 1 - 1].yyTLz_Node as TLz_Attr;
 			// The last symbol is only a dummy node, so an option node is created around it.
 			// atOption tells consumers which of the option's fields is filled.
-			Self.temp_node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+			Self.temp_node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 			((TLzAlterTableOption)Self.temp_node).atOption = TLzAlterTableOptionType.atoCheckConstraint;
 			((TLzAlterTableOption)Self.temp_node)._MssqlCheckConstraint = a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_DummyNode;
 			((TLz_alterTableStmt)a.yyval.yyTLz_Node)._ndAlterOptionList = Self.yaccmakeList1((TLz_Node)Self.temp_node, true);
@@ -335,7 +335,7 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 			((TLz_alterTableStmt)a.yyval.yyTLz_Node)._kwAlter = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 			((TLz_alterTableStmt)a.yyval.yyTLz_Node)._kwTable = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 			((TLz_alterTableStmt)a.yyval.yyTLz_Node)._ndTablename = a.yyv[a.yysp - 1 - 1].yyTLz_Node as TLz_Attr;
-			Self.temp_node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+			Self.temp_node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 			((TLzAlterTableOption)Self.temp_node).atOption = TLzAlterTableOptionType.atoMssqlEnableTrigger;
 			((TLzAlterTableOption)Self.temp_node)._MssqlEnableTrigger = a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_DummyNode;
 			((TLz_alterTableStmt)a.yyval.yyTLz_Node)._ndAlterOptionList = Self.yaccmakeList1((TLz_Node)Self.temp_node, true);
@@ -351,14 +351,14 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 		switch(yyruleno)
 		{
 		case 935:
-			a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+			a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 			((TLzAlterTableOption)a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoAlterColumn;
 			((TLzAlterTableOption)a.yyval.yyTLz_Node)._stAlter = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
 			((TLzAlterTableOption)a.yyval.yyTLz_Node)._stColumn = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 			((TLzAlterTableOption)a.yyval.yyTLz_Node)._stColumnName = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 			// The column name token is kept twice, both as the raw token and inside a new
 			// attribute node whose relname holds it.
-			Self.tmpnode = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+			Self.tmpnode = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 			((TLz_Attr)Self.tmpnode).relname = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 			((TLzAlterTableOption)a.yyval.yyTLz_Node)._ndColumnName = Self.tmpnode as TLz_Attr;
 			((TLzAlterTableOption)a.yyval.yyTLz_Node)._ndTypename = a.yyv[a.yysp - 2 - 1].yyTLz_TypeName;
@@ -366,14 +366,14 @@ internal partial class TLzParserMssqlSql : TLzCustomParser
 			((TLzAlterTableOption)a.yyval.yyTLz_Node)._ndNotNull = a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_DummyNode;
 			break;
 		case 936:
-			a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+			a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 			((TLzAlterTableOption)a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoAlterColumn;
 			((TLzAlterTableOption)a.yyval.yyTLz_Node)._stAlter = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 			((TLzAlterTableOption)a.yyval.yyTLz_Node)._stColumn = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 			((TLzAlterTableOption)a.yyval.yyTLz_Node)._stColumnName = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 			// The ADD form has no type name, so _ndTypename, _ndCollate and _ndNotNull are not set
 			// by this action.
-			Self.tmpnode = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+			Self.tmpnode = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 			((TLz_Attr)Self.tmpnode).relname = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 			((TLzAlterTableOption)a.yyval.yyTLz_Node)._ndColumnName = Self.tmpnode as TLz_Attr;
 			((TLzAlterTableOption)a.yyval.yyTLz_Node)._stAdd = a.yyv[a.yysp - 1 - 1].yyTSourceToken;

@@ -17,14 +17,14 @@ namespace gudusoft.gsqlparser
             {
                 case 937: 
                 {
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
   ((a.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoAlterColumn;
   (a.yyval.yyTLz_Node as TLzAlterTableOption)._stAlter = a.yyv[a.yysp-4-1].yyTSourceToken;
   (a.yyval.yyTLz_Node as TLzAlterTableOption)._stColumn = a.yyv[a.yysp-3-1].yyTSourceToken;
   (a.yyval.yyTLz_Node as TLzAlterTableOption)._stColumnName = a.yyv[a.yysp-2-1].yyTSourceToken;
   // A separate attribute node is built from the same token as _stColumnName, so the column name
   // exists both as a raw token and as a name node.
-  Self.tmpnode = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+  Self.tmpnode = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
   (Self.tmpnode as TLz_Attr).relname = a.yyv[a.yysp-2-1].yyTSourceToken;
   (a.yyval.yyTLz_Node as TLzAlterTableOption)._ndColumnName = Self.tmpnode as TLz_Attr;
   (a.yyval.yyTLz_Node as TLzAlterTableOption)._stDrop = a.yyv[a.yysp-1-1].yyTSourceToken;
@@ -33,7 +33,7 @@ namespace gudusoft.gsqlparser
                 break;
                 case 938: 
                 {
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
   ((a.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoAddColumn;
   (a.yyval.yyTLz_Node as TLzAlterTableOption)._stAdd = a.yyv[a.yysp-1-1].yyTSourceToken;
   (a.yyval.yyTLz_Node as TLzAlterTableOption).TableElementList = a.yyv[a.yysp-0-1].yyTLz_list;
@@ -83,7 +83,7 @@ namespace gudusoft.gsqlparser
                 break;
                 case 944: 
                 {
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
   ((a.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoAddColumn;
   (a.yyval.yyTLz_Node as TLzAlterTableOption)._stAdd = a.yyv[a.yysp-1-1].yyTSourceToken;
   (a.yyval.yyTLz_Node as TLzAlterTableOption).TableElementList = a.yyv[a.yysp-0-1].yyTLz_list;
@@ -116,7 +116,7 @@ namespace gudusoft.gsqlparser
                 break;
                 case 947: 
                 {
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
   ((a.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoAddConstraint;
   (a.yyval.yyTLz_Node as TLzAlterTableOption)._stAdd = a.yyv[a.yysp-1-1].yyTSourceToken;
   (a.yyval.yyTLz_Node as TLzAlterTableOption)._ndTableConstraintList = a.yyv[a.yysp-0-1].yyTLz_list;
@@ -124,7 +124,7 @@ namespace gudusoft.gsqlparser
                 break;
                 case 948: 
                 {
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
   ((a.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoAddConstraint;
   (a.yyval.yyTLz_Node as TLzAlterTableOption)._stWith = a.yyv[a.yysp-3-1].yyTSourceToken;
   (a.yyval.yyTLz_Node as TLzAlterTableOption)._stCheck = a.yyv[a.yysp-2-1].yyTSourceToken;
@@ -134,7 +134,7 @@ namespace gudusoft.gsqlparser
                 break;
                 case 949: 
                 {
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
   ((a.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoAddConstraint;
   (a.yyval.yyTLz_Node as TLzAlterTableOption)._stWith = a.yyv[a.yysp-3-1].yyTSourceToken;
   (a.yyval.yyTLz_Node as TLzAlterTableOption)._stCheck = a.yyv[a.yysp-2-1].yyTSourceToken;
@@ -164,7 +164,7 @@ namespace gudusoft.gsqlparser
                 break;
                 case 952: 
                 {
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
   ((a.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoDropColumn;
   (a.yyval.yyTLz_Node as TLzAlterTableOption)._stDrop = a.yyv[a.yysp-1-1].yyTSourceToken;
   (a.yyval.yyTLz_Node as TLzAlterTableOption)._MssqlDropColumnOrConstraintList = a.yyv[a.yysp-0-1].yyTLz_list;
@@ -172,7 +172,7 @@ namespace gudusoft.gsqlparser
                 break;
                 case 953: 
                 {
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
   ((a.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoDropConstraint;
   (a.yyval.yyTLz_Node as TLzAlterTableOption)._stDrop = a.yyv[a.yysp-2-1].yyTSourceToken;
   (a.yyval.yyTLz_Node as TLzAlterTableOption)._stConstraint = a.yyv[a.yysp-1-1].yyTSourceToken;
@@ -206,7 +206,7 @@ namespace gudusoft.gsqlparser
   (a.yyval.yyTLz_Node as TLz_DummyNode).token2 = a.yyv[a.yysp-0-1].yyTSourceToken;
                   // A name node is built from the second token, so that the name also appears as
                   // node1 beside the raw token.
-                  Self.tmpnode = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                  Self.tmpnode = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
   (Self.tmpnode as TLz_Attr).relname = a.yyv[a.yysp-0-1].yyTSourceToken;
   (a.yyval.yyTLz_Node as TLz_DummyNode).node1 = Self.tmpnode;
                 }
@@ -215,7 +215,7 @@ namespace gudusoft.gsqlparser
                 {
                     a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true);
   (a.yyval.yyTLz_Node as TLz_DummyNode).token2 = a.yyv[a.yysp-0-1].yyTSourceToken;
-                  Self.tmpnode = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                  Self.tmpnode = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
   (Self.tmpnode as TLz_Attr).relname = a.yyv[a.yysp-0-1].yyTSourceToken;
   (a.yyval.yyTLz_Node as TLz_DummyNode).node1 = Self.tmpnode;
                 }
@@ -340,7 +340,7 @@ namespace gudusoft.gsqlparser
                 break;
                 case 970: 
                 {
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance, true);
   (a.yyval.yyTLz_Node as TLz_CreateTableStmt).TempTableType = (TlzTempTableType)((byte)a.yyv[a.yysp-7-1].yyTLz_DummyNode.int1);
   (a.yyval.yyTLz_Node as TLz_CreateTableStmt)._temptable = a.yyv[a.yysp-7-1].yyTLz_DummyNode;
   (a.yyval.yyTLz_Node as TLz_CreateTableStmt).q_name = a.yyv[a.yysp-5-1].yyTLz_Node as TLz_Attr;
@@ -375,7 +375,7 @@ namespace gudusoft.gsqlparser
             {
                 case 971: 
                 {
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance, true);
   (a.yyval.yyTLz_Node as TLz_CreateTableStmt).TempTableType = (TlzTempTableType)((byte)a.yyv[a.yysp-8-1].yyTLz_DummyNode.int1);
   (a.yyval.yyTLz_Node as TLz_CreateTableStmt)._temptable = a.yyv[a.yysp-8-1].yyTLz_DummyNode;
   (a.yyval.yyTLz_Node as TLz_CreateTableStmt).q_name = a.yyv[a.yysp-6-1].yyTLz_Node as TLz_Attr;
@@ -399,7 +399,7 @@ namespace gudusoft.gsqlparser
                 break;
                 case 972: 
                 {
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance, true);
   (a.yyval.yyTLz_Node as TLz_CreateTableStmt)._temptable = a.yyv[a.yysp-4-1].yyTLz_DummyNode;
   (a.yyval.yyTLz_Node as TLz_CreateTableStmt).TempTableType = (TlzTempTableType)((byte)a.yyv[a.yysp-4-1].yyTLz_DummyNode.int1);
   (a.yyval.yyTLz_Node as TLz_CreateTableStmt).q_name = a.yyv[a.yysp-2-1].yyTLz_Node as TLz_Attr;
@@ -422,7 +422,7 @@ namespace gudusoft.gsqlparser
             {
                 case 973: 
                 {
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance, true);
   (a.yyval.yyTLz_Node as TLz_CreateTableStmt).TempTableType = (TlzTempTableType)((byte)a.yyv[a.yysp-7-1].yyTLz_DummyNode.int1);
   (a.yyval.yyTLz_Node as TLz_CreateTableStmt)._temptable = a.yyv[a.yysp-7-1].yyTLz_DummyNode;
   (a.yyval.yyTLz_Node as TLz_CreateTableStmt).q_name = a.yyv[a.yysp-5-1].yyTLz_Node as TLz_Attr;

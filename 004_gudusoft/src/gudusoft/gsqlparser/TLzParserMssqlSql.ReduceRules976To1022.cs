@@ -21,20 +21,20 @@ switch(yyruleno) {
  {
           // Kind 1: ON followed by a file group name; only _stOn and _stFileGroup are filled, the
           // other clause fields stay at their defaults.
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_MssqlOnFileGroupClause.afi.igj , true );( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._type = 1;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._stOn = state.yyv[ state.yysp - 1 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._stFileGroup = state.yyv[ state.yysp - 0 - 1 ].yyTLz_Node as TLz_Attr;
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_MssqlOnFileGroupClause.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._type = 1;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._stOn = state.yyv[ state.yysp - 1 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._stFileGroup = state.yyv[ state.yysp - 0 - 1 ].yyTLz_Node as TLz_Attr;
         }
         break;
       case 979 :
  {
           // Kind 2: ON followed by a bare keyword token kept in _stDefault instead of a name node.
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_MssqlOnFileGroupClause.afi.igj , true );( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._type = 2;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._stOn = state.yyv[ state.yysp - 1 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._stDefault = state.yyv[ state.yysp - 0 - 1 ].yyTSourceToken;
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_MssqlOnFileGroupClause.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._type = 2;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._stOn = state.yyv[ state.yysp - 1 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._stDefault = state.yyv[ state.yysp - 0 - 1 ].yyTSourceToken;
         }
         break;
       case 980 :
  {
           // Kind 3: five symbols, ON, scheme name, parenthesis, column name, parenthesis; ON is
           // the first symbol at offset 4.
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_MssqlOnFileGroupClause.afi.igj , true );( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._type = 3;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._stOn = state.yyv[ state.yysp - 4 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._ndPartitionSchemeName = state.yyv[ state.yysp - 3 - 1 ].yyTLz_Node as TLz_Attr;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._stLparen = state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._ndpartitionColumnName = state.yyv[ state.yysp - 1 - 1 ].yyTLz_Node as TLz_Attr;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._stRparen = state.yyv[ state.yysp - 0 - 1 ].yyTSourceToken;
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_MssqlOnFileGroupClause.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._type = 3;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._stOn = state.yyv[ state.yysp - 4 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._ndPartitionSchemeName = state.yyv[ state.yysp - 3 - 1 ].yyTLz_Node as TLz_Attr;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._stLparen = state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._ndpartitionColumnName = state.yyv[ state.yysp - 1 - 1 ].yyTLz_Node as TLz_Attr;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._stRparen = state.yyv[ state.yysp - 0 - 1 ].yyTSourceToken;
         }
         break;
 }
@@ -45,7 +45,7 @@ switch(yyruleno) {
  {
           // Kind 4 reuses the same clause class but fills only the lock token pair, leaving _stOn
           // null.
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_MssqlOnFileGroupClause.afi.igj , true );( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._type = 4;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._stLock = state.yyv[ state.yysp - 1 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._stLockIdent = state.yyv[ state.yysp - 0 - 1 ].yyTSourceToken;
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_MssqlOnFileGroupClause.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._type = 4;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._stLock = state.yyv[ state.yysp - 1 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_MssqlOnFileGroupClause)._stLockIdent = state.yyv[ state.yysp - 0 - 1 ].yyTSourceToken;
         }
         break;
       case 982 :
@@ -161,13 +161,13 @@ switch(yyruleno) {
  {
           // Plain column: name, type, constraint list. The name token is also added to RawTokens;
           // the type and constraints are not.
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLzColumnDef.zx.ibb , true );( state.yyval.yyTLz_Node as TLzColumnDef).ColumnName = state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef).ColumnType = state.yyv[ state.yysp - 1 - 1 ].yyTLz_TypeName;( state.yyval.yyTLz_Node as TLzColumnDef).RawColumnConstraintList = state.yyv[ state.yysp - 0 - 1 ].yyTLz_list;state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken);
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLzColumnDef.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLzColumnDef).ColumnName = state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef).ColumnType = state.yyv[ state.yysp - 1 - 1 ].yyTLz_TypeName;( state.yyval.yyTLz_Node as TLzColumnDef).RawColumnConstraintList = state.yyv[ state.yysp - 0 - 1 ].yyTLz_list;state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken);
         }
         break;
       case 999 :
  {
           // Four symbols with the sparse keyword between the type and the constraint list.
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLzColumnDef.zx.ibb , true );( state.yyval.yyTLz_Node as TLzColumnDef).ColumnName = state.yyv[ state.yysp - 3 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef).ColumnType = state.yyv[ state.yysp - 2 - 1 ].yyTLz_TypeName;( state.yyval.yyTLz_Node as TLzColumnDef)._stSparse = state.yyv[ state.yysp - 1 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef).RawColumnConstraintList = state.yyv[ state.yysp - 0 - 1 ].yyTLz_list;state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[ state.yysp - 3 - 1 ].yyTSourceToken);
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLzColumnDef.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLzColumnDef).ColumnName = state.yyv[ state.yysp - 3 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef).ColumnType = state.yyv[ state.yysp - 2 - 1 ].yyTLz_TypeName;( state.yyval.yyTLz_Node as TLzColumnDef)._stSparse = state.yyv[ state.yysp - 1 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef).RawColumnConstraintList = state.yyv[ state.yysp - 0 - 1 ].yyTLz_list;state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[ state.yysp - 3 - 1 ].yyTSourceToken);
         }
         break;
 }
@@ -178,27 +178,27 @@ switch(yyruleno) {
  {
           // Sparse column with no constraints; the constraint list is set to null rather than an
           // empty list.
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLzColumnDef.zx.ibb , true );( state.yyval.yyTLz_Node as TLzColumnDef).ColumnName = state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef).ColumnType = state.yyv[ state.yysp - 1 - 1 ].yyTLz_TypeName;( state.yyval.yyTLz_Node as TLzColumnDef)._stSparse = state.yyv[ state.yysp - 0 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef).RawColumnConstraintList = null;state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken);
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLzColumnDef.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLzColumnDef).ColumnName = state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef).ColumnType = state.yyv[ state.yysp - 1 - 1 ].yyTLz_TypeName;( state.yyval.yyTLz_Node as TLzColumnDef)._stSparse = state.yyv[ state.yysp - 0 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef).RawColumnConstraintList = null;state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken);
         }
         break;
       case 1001 :
  {
           // Name and type only; RawColumnConstraintList is null, so consumers must handle a column
           // with no constraint list.
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLzColumnDef.zx.ibb , true );( state.yyval.yyTLz_Node as TLzColumnDef).ColumnName = state.yyv[ state.yysp - 1 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef).ColumnType = state.yyv[ state.yysp - 0 - 1 ].yyTLz_TypeName;( state.yyval.yyTLz_Node as TLzColumnDef).RawColumnConstraintList = null;state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[ state.yysp - 1 - 1 ].yyTSourceToken);
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLzColumnDef.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLzColumnDef).ColumnName = state.yyv[ state.yysp - 1 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef).ColumnType = state.yyv[ state.yysp - 0 - 1 ].yyTLz_TypeName;( state.yyval.yyTLz_Node as TLzColumnDef).RawColumnConstraintList = null;state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[ state.yysp - 1 - 1 ].yyTSourceToken);
         }
         break;
       case 1002 :
  {
           // Computed column: name, AS, expression. No type is set, and the name is not added to
           // RawTokens, unlike the typed column forms.
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLzColumnDef.zx.ibb , true );( state.yyval.yyTLz_Node as TLzColumnDef).ColumnName = state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef)._stAs = state.yyv[ state.yysp - 1 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef)._ndExpr = state.yyv[ state.yysp - 0 - 1 ].yyTLz_Node;
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLzColumnDef.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLzColumnDef).ColumnName = state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef)._stAs = state.yyv[ state.yysp - 1 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef)._ndExpr = state.yyv[ state.yysp - 0 - 1 ].yyTLz_Node;
         }
         break;
       case 1003 :
  {
           // Computed column followed by a trailing keyword kept in _stPersisted.
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLzColumnDef.zx.ibb , true );( state.yyval.yyTLz_Node as TLzColumnDef).ColumnName = state.yyv[ state.yysp - 3 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef)._stAs = state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef)._ndExpr = state.yyv[ state.yysp - 1 - 1 ].yyTLz_Node;( state.yyval.yyTLz_Node as TLzColumnDef)._stPersisted = state.yyv[ state.yysp - 0 - 1 ].yyTSourceToken;
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLzColumnDef.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLzColumnDef).ColumnName = state.yyv[ state.yysp - 3 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef)._stAs = state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef)._ndExpr = state.yyv[ state.yysp - 1 - 1 ].yyTLz_Node;( state.yyval.yyTLz_Node as TLzColumnDef)._stPersisted = state.yyv[ state.yysp - 0 - 1 ].yyTSourceToken;
         }
         break;
 }
@@ -209,7 +209,7 @@ switch(yyruleno) {
  {
           // Six symbols: name at offset 5, then AS, expression, the _stPersisted token, and the
           // NOT and NULL tokens last.
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLzColumnDef.zx.ibb , true );( state.yyval.yyTLz_Node as TLzColumnDef).ColumnName = state.yyv[ state.yysp - 5 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef)._stAs = state.yyv[ state.yysp - 4 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef)._ndExpr = state.yyv[ state.yysp - 3 - 1 ].yyTLz_Node;( state.yyval.yyTLz_Node as TLzColumnDef)._stPersisted = state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef)._stNot = state.yyv[ state.yysp - 1 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef)._stNull = state.yyv[ state.yysp - 0 - 1 ].yyTSourceToken;
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLzColumnDef.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLzColumnDef).ColumnName = state.yyv[ state.yysp - 5 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef)._stAs = state.yyv[ state.yysp - 4 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef)._ndExpr = state.yyv[ state.yysp - 3 - 1 ].yyTLz_Node;( state.yyval.yyTLz_Node as TLzColumnDef)._stPersisted = state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef)._stNot = state.yyv[ state.yysp - 1 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLzColumnDef)._stNull = state.yyv[ state.yysp - 0 - 1 ].yyTSourceToken;
         }
         break;
       case 1005 :
@@ -231,7 +231,7 @@ switch(yyruleno) {
           // CREATE first and the closing parenthesis last. The option node's int1 is narrowed to
           // byte before becoming a TCreateIndexOption, so only values 0 to 255 survive that cast;
           // the producing rules here only set 0, 1 or 2.
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexSqlStatement.afj.igk , true );( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement).CreateIndexOption = (TCreateIndexOption)(byte)state.yyv[ state.yysp - 8 - 1 ].yyTLz_DummyNode.int1;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stCreate = state.yyv[ state.yysp - 9 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stIndex = state.yyv[ state.yysp - 6 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._TokenIndex = state.yyv[ state.yysp - 8 - 1 ].yyTLz_DummyNode.token1;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stCluster = state.yyv[ state.yysp - 7 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement).qi_name = state.yyv[ state.yysp - 5 - 1 ].yyTLz_Node as TLz_Attr;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stOn = state.yyv[ state.yysp - 4 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement).qt_name = state.yyv[ state.yysp - 3 - 1 ].yyTLz_Node as TLz_Attr;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement).column_list = state.yyv[ state.yysp - 1 - 1 ].yyTLz_list;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stLparen = state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stRparen = state.yyv[ state.yysp - 0 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._ndMssqlCreateIndexOption =  null;;
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexSqlStatement.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement).CreateIndexOption = (TCreateIndexOption)(byte)state.yyv[ state.yysp - 8 - 1 ].yyTLz_DummyNode.int1;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stCreate = state.yyv[ state.yysp - 9 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stIndex = state.yyv[ state.yysp - 6 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._TokenIndex = state.yyv[ state.yysp - 8 - 1 ].yyTLz_DummyNode.token1;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stCluster = state.yyv[ state.yysp - 7 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement).qi_name = state.yyv[ state.yysp - 5 - 1 ].yyTLz_Node as TLz_Attr;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stOn = state.yyv[ state.yysp - 4 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement).qt_name = state.yyv[ state.yysp - 3 - 1 ].yyTLz_Node as TLz_Attr;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement).column_list = state.yyv[ state.yysp - 1 - 1 ].yyTLz_list;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stLparen = state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stRparen = state.yyv[ state.yysp - 0 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._ndMssqlCreateIndexOption =  null;;
         }
         break;
 }
@@ -244,7 +244,7 @@ switch(yyruleno) {
           // offset is one higher: CREATE sits at 10 and the option node at 0. Changing the rule
           // length means shifting all these offsets together, or fields pick up the wrong stack
           // entries.
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexSqlStatement.afj.igk , true );( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement).CreateIndexOption = (TCreateIndexOption)(byte)state.yyv[ state.yysp - 9 - 1 ].yyTLz_DummyNode.int1;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stCreate = state.yyv[ state.yysp - 10 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stIndex = state.yyv[ state.yysp - 7 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._TokenIndex = state.yyv[ state.yysp - 9 - 1 ].yyTLz_DummyNode.token1;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stCluster = state.yyv[ state.yysp - 8 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement).qi_name = state.yyv[ state.yysp - 6 - 1 ].yyTLz_Node as TLz_Attr;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stOn = state.yyv[ state.yysp - 5 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement).qt_name = state.yyv[ state.yysp - 4 - 1 ].yyTLz_Node as TLz_Attr;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement).column_list = state.yyv[ state.yysp - 2 - 1 ].yyTLz_list;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._ndWhereClause =  null;;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stLparen = state.yyv[ state.yysp - 3 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stRparen = state.yyv[ state.yysp - 1 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._ndMssqlCreateIndexOption = state.yyv[ state.yysp - 0 - 1 ].yyTLz_Node;
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexSqlStatement.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement).CreateIndexOption = (TCreateIndexOption)(byte)state.yyv[ state.yysp - 9 - 1 ].yyTLz_DummyNode.int1;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stCreate = state.yyv[ state.yysp - 10 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stIndex = state.yyv[ state.yysp - 7 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._TokenIndex = state.yyv[ state.yysp - 9 - 1 ].yyTLz_DummyNode.token1;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stCluster = state.yyv[ state.yysp - 8 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement).qi_name = state.yyv[ state.yysp - 6 - 1 ].yyTLz_Node as TLz_Attr;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stOn = state.yyv[ state.yysp - 5 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement).qt_name = state.yyv[ state.yysp - 4 - 1 ].yyTLz_Node as TLz_Attr;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement).column_list = state.yyv[ state.yysp - 2 - 1 ].yyTLz_list;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._ndWhereClause =  null;;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stLparen = state.yyv[ state.yysp - 3 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._stRparen = state.yyv[ state.yysp - 1 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._ndMssqlCreateIndexOption = state.yyv[ state.yysp - 0 - 1 ].yyTLz_Node;
         }
         break;
       case 1009 :
@@ -274,17 +274,17 @@ switch(yyruleno) {
  {
           // Each option-block alternative sets all three parts, leaving the unmatched ones null,
           // so readers can test each part on its own.
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexOption.afk.igl , true );( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_include = state.yyv[ state.yysp - 0 - 1 ].yyTLz_Node as TLz_CreateIndexOption_Include;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_with =  null;;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_on =  null;;
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexOption.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_include = state.yyv[ state.yysp - 0 - 1 ].yyTLz_Node as TLz_CreateIndexOption_Include;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_with =  null;;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_on =  null;;
         }
         break;
       case 1013 :
  {
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexOption.afk.igl , true );( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_include =  null;;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_with = state.yyv[ state.yysp - 0 - 1 ].yyTLz_Node as TLz_CreateIndexOption_With;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_on =  null;;
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexOption.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_include =  null;;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_with = state.yyv[ state.yysp - 0 - 1 ].yyTLz_Node as TLz_CreateIndexOption_With;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_on =  null;;
         }
         break;
       case 1014 :
  {
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexOption.afk.igl , true );( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_include =  null;;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_with =  null;;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_on = state.yyv[ state.yysp - 0 - 1 ].yyTLz_Node as TLz_CreateIndexOption_On;
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexOption.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_include =  null;;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_with =  null;;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_on = state.yyv[ state.yysp - 0 - 1 ].yyTLz_Node as TLz_CreateIndexOption_On;
         }
         break;
 }
@@ -295,23 +295,23 @@ switch(yyruleno) {
  {
           // The parts appear in a fixed order: include, then with, then on. Offsets depend on
           // which of them are present.
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexOption.afk.igl , true );( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_include = state.yyv[ state.yysp - 1 - 1 ].yyTLz_Node as TLz_CreateIndexOption_Include;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_with = state.yyv[ state.yysp - 0 - 1 ].yyTLz_Node as TLz_CreateIndexOption_With;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_on =  null;;
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexOption.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_include = state.yyv[ state.yysp - 1 - 1 ].yyTLz_Node as TLz_CreateIndexOption_Include;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_with = state.yyv[ state.yysp - 0 - 1 ].yyTLz_Node as TLz_CreateIndexOption_With;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_on =  null;;
         }
         break;
       case 1016 :
  {
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexOption.afk.igl , true );( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_include = state.yyv[ state.yysp - 1 - 1 ].yyTLz_Node as TLz_CreateIndexOption_Include;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_with =  null;;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_on = state.yyv[ state.yysp - 0 - 1 ].yyTLz_Node as TLz_CreateIndexOption_On;
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexOption.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_include = state.yyv[ state.yysp - 1 - 1 ].yyTLz_Node as TLz_CreateIndexOption_Include;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_with =  null;;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_on = state.yyv[ state.yysp - 0 - 1 ].yyTLz_Node as TLz_CreateIndexOption_On;
         }
         break;
       case 1017 :
  {
           // All three parts present: include at offset 2, with at 1, on at 0.
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexOption.afk.igl , true );( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_include = state.yyv[ state.yysp - 2 - 1 ].yyTLz_Node as TLz_CreateIndexOption_Include;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_with = state.yyv[ state.yysp - 1 - 1 ].yyTLz_Node as TLz_CreateIndexOption_With;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_on = state.yyv[ state.yysp - 0 - 1 ].yyTLz_Node as TLz_CreateIndexOption_On;
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexOption.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_include = state.yyv[ state.yysp - 2 - 1 ].yyTLz_Node as TLz_CreateIndexOption_Include;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_with = state.yyv[ state.yysp - 1 - 1 ].yyTLz_Node as TLz_CreateIndexOption_With;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_on = state.yyv[ state.yysp - 0 - 1 ].yyTLz_Node as TLz_CreateIndexOption_On;
         }
         break;
       case 1018 :
  {
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexOption.afk.igl , true );( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_include =  null;;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_with = state.yyv[ state.yysp - 1 - 1 ].yyTLz_Node as TLz_CreateIndexOption_With;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_on = state.yyv[ state.yysp - 0 - 1 ].yyTLz_Node as TLz_CreateIndexOption_On;
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexOption.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_include =  null;;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_with = state.yyv[ state.yysp - 1 - 1 ].yyTLz_Node as TLz_CreateIndexOption_With;( state.yyval.yyTLz_Node as TLz_CreateIndexOption)._ndCreateindex_option_on = state.yyv[ state.yysp - 0 - 1 ].yyTLz_Node as TLz_CreateIndexOption_On;
         }
         break;
 }
@@ -321,19 +321,19 @@ switch(yyruleno) {
       case 1019 :
  {
           // Four symbols: keyword, parenthesis, name list, parenthesis.
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexOption_Include.afl.igm , true );( state.yyval.yyTLz_Node as TLz_CreateIndexOption_Include)._stInclude = state.yyv[ state.yysp - 3 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexOption_Include)._stLparen = state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexOption_Include)._lstNamelist = state.yyv[ state.yysp - 1 - 1 ].yyTLz_list;( state.yyval.yyTLz_Node as TLz_CreateIndexOption_Include)._stRparen = state.yyv[ state.yysp - 0 - 1 ].yyTSourceToken;
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexOption_Include.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLz_CreateIndexOption_Include)._stInclude = state.yyv[ state.yysp - 3 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexOption_Include)._stLparen = state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexOption_Include)._lstNamelist = state.yyv[ state.yysp - 1 - 1 ].yyTLz_list;( state.yyval.yyTLz_Node as TLz_CreateIndexOption_Include)._stRparen = state.yyv[ state.yysp - 0 - 1 ].yyTSourceToken;
         }
         break;
       case 1020 :
  {
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexOption_With.afm.ign , true );( state.yyval.yyTLz_Node as TLz_CreateIndexOption_With)._stWith = state.yyv[ state.yysp - 3 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexOption_With)._stLparen = state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexOption_With)._lstItemlist = state.yyv[ state.yysp - 1 - 1 ].yyTLz_list;( state.yyval.yyTLz_Node as TLz_CreateIndexOption_With)._stRparen = state.yyv[ state.yysp - 0 - 1 ].yyTSourceToken;
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexOption_With.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLz_CreateIndexOption_With)._stWith = state.yyv[ state.yysp - 3 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexOption_With)._stLparen = state.yyv[ state.yysp - 2 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexOption_With)._lstItemlist = state.yyv[ state.yysp - 1 - 1 ].yyTLz_list;( state.yyval.yyTLz_Node as TLz_CreateIndexOption_With)._stRparen = state.yyv[ state.yysp - 0 - 1 ].yyTSourceToken;
         }
         break;
       case 1021 :
  {
           // Form without parentheses: _stLparen and _stRparen stay null, so code that rebuilds
           // text must not assume they exist.
-          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexOption_With.afm.ign , true );( state.yyval.yyTLz_Node as TLz_CreateIndexOption_With)._stWith = state.yyv[ state.yysp - 1 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexOption_With)._stLparen =  null;;( state.yyval.yyTLz_Node as TLz_CreateIndexOption_With)._lstItemlist = state.yyv[ state.yysp - 0 - 1 ].yyTLz_list;( state.yyval.yyTLz_Node as TLz_CreateIndexOption_With)._stRparen =  null;;
+          state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexOption_With.MetaClass.Instance , true );( state.yyval.yyTLz_Node as TLz_CreateIndexOption_With)._stWith = state.yyv[ state.yysp - 1 - 1 ].yyTSourceToken;( state.yyval.yyTLz_Node as TLz_CreateIndexOption_With)._stLparen =  null;;( state.yyval.yyTLz_Node as TLz_CreateIndexOption_With)._lstItemlist = state.yyv[ state.yysp - 0 - 1 ].yyTLz_list;( state.yyval.yyTLz_Node as TLz_CreateIndexOption_With)._stRparen =  null;;
         }
         break;
       case 1022 :

@@ -698,7 +698,7 @@ namespace gudusoft.gsqlparser
 					case 102 : 
 						// Sort item: offset 1 is the expression, and offset 0 is an optional
 						// direction or operator token, which may be null per rule 106.
-						state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_SortGroupBy.wh.hxm, true);
+						state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_SortGroupBy.Meta.Instance, true);
 						(state.yyval.yyTLz_Node as TLz_SortGroupBy).node = state.yyv[state.yysp - 1 - 1].yyTLz_Node;
 						(state.yyval.yyTLz_Node as TLz_SortGroupBy).useOp = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 						break;
@@ -730,21 +730,21 @@ namespace gudusoft.gsqlparser
 					case 107 : 
 						// Group-by item with an optional alias. A value that is not an alias
 						// clause, including null, leaves _ndAlias null.
-						state.yyval.yyTLz_Node = Self.yaccmakenode(TLzGroupByItem.wd.hxi, true);
+						state.yyval.yyTLz_Node = Self.yaccmakenode(TLzGroupByItem.GroupByItemMetaClass.ClassInstance, true);
 						(state.yyval.yyTLz_Node as TLzGroupByItem)._ndExpr = state.yyv[state.yysp - 1 - 1].yyTLz_Node;
 						(state.yyval.yyTLz_Node as TLzGroupByItem)._ndAlias = (state.yyv[state.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause);
 						break;
 #line 896 "mysql.y"
 					case 108 : 
 						// Rules 108 and 109 also record the trailing direction token in _stAsc.
-						state.yyval.yyTLz_Node = Self.yaccmakenode(TLzGroupByItem.wd.hxi, true);
+						state.yyval.yyTLz_Node = Self.yaccmakenode(TLzGroupByItem.GroupByItemMetaClass.ClassInstance, true);
 						(state.yyval.yyTLz_Node as TLzGroupByItem)._ndExpr = state.yyv[state.yysp - 2 - 1].yyTLz_Node;
 						(state.yyval.yyTLz_Node as TLzGroupByItem)._ndAlias = (state.yyv[state.yysp - 1 - 1].yyTLz_Node as TLz_AliasClause);
 						(state.yyval.yyTLz_Node as TLzGroupByItem)._stAsc = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 						break;
 #line 902 "mysql.y"
 					case 109 : 
-						state.yyval.yyTLz_Node = Self.yaccmakenode(TLzGroupByItem.wd.hxi, true);
+						state.yyval.yyTLz_Node = Self.yaccmakenode(TLzGroupByItem.GroupByItemMetaClass.ClassInstance, true);
 						(state.yyval.yyTLz_Node as TLzGroupByItem)._ndExpr = state.yyv[state.yysp - 2 - 1].yyTLz_Node;
 						(state.yyval.yyTLz_Node as TLzGroupByItem)._ndAlias = (state.yyv[state.yysp - 1 - 1].yyTLz_Node as TLz_AliasClause);
 						(state.yyval.yyTLz_Node as TLzGroupByItem)._stAsc = state.yyv[state.yysp - 0 - 1].yyTSourceToken;

@@ -156,7 +156,7 @@ namespace gudusoft.gsqlparser
 			case 125:
 				// The one-number form sets only the row count. _offset and the comma stay unset,
 				// which marks that no offset was given.
-				state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_SelectLimitClause.yg.hzj, true);
+				state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_SelectLimitClause.MetaClass.Instance, true);
 				(state.yyval.yyTLz_Node as TLz_SelectLimitClause)._limitToken = state.yyv[(int)(state.yysp-1)-1].yyTSourceToken;
 				(state.yyval.yyTLz_Node as TLz_SelectLimitClause)._rowcount = state.yyv[(int)(state.yysp-0)-1].yyTSourceToken;;
 				break;
@@ -164,7 +164,7 @@ namespace gudusoft.gsqlparser
 				// The comma form takes four symbols. Counting from the top: 3 is LIMIT, 2 is the
 				// offset, 1 is the comma and 0 is the row count. The first number is the offset,
 				// not the count.
-				state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_SelectLimitClause.yg.hzj, true);
+				state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_SelectLimitClause.MetaClass.Instance, true);
 				(state.yyval.yyTLz_Node as TLz_SelectLimitClause)._limitToken = state.yyv[(int)(state.yysp-3)-1].yyTSourceToken;
 				(state.yyval.yyTLz_Node as TLz_SelectLimitClause)._offset = state.yyv[(int)(state.yysp-2)-1].yyTSourceToken;
 				(state.yyval.yyTLz_Node as TLz_SelectLimitClause)._commaToken = state.yyv[(int)(state.yysp-1)-1].yyTSourceToken;
@@ -179,7 +179,7 @@ namespace gudusoft.gsqlparser
 			{
 			case 127:
 					{
-						state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_SelectLimitClause.yg.hzj, true);
+						state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_SelectLimitClause.MetaClass.Instance, true);
 						(state.yyval.yyTLz_Node as TLz_SelectLimitClause)._limitToken = state.yyv[(int)(state.yysp-3)-1].yyTSourceToken;
 						(state.yyval.yyTLz_Node as TLz_SelectLimitClause)._offset = state.yyv[(int)(state.yysp-0)-1].yyTSourceToken;
 						(state.yyval.yyTLz_Node as TLz_SelectLimitClause)._offsetToken = state.yyv[(int)(state.yysp-1)-1].yyTSourceToken;
@@ -200,7 +200,7 @@ namespace gudusoft.gsqlparser
 				break;
 			case 132:
 					{
-						state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.adg.ieh, true) as TLz_for_update_clause;
+						state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.MetaClass.Instance, true) as TLz_for_update_clause;
 						(state.yyval.yyTLz_Node as TLz_for_update_clause).updatetype = 3;
 						state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[(int)(state.yysp-1)-1].yyTSourceToken);
 						state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[(int)(state.yysp-0)-1].yyTSourceToken);
@@ -216,7 +216,7 @@ namespace gudusoft.gsqlparser
 			{
 			case 133:
 					{
-						state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.adg.ieh, true) as TLz_for_update_clause;
+						state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.MetaClass.Instance, true) as TLz_for_update_clause;
 						(state.yyval.yyTLz_Node as TLz_for_update_clause).updatetype = 4;
 						state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[(int)(state.yysp-3)-1].yyTSourceToken);
 						state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[(int)(state.yysp-2)-1].yyTSourceToken);
@@ -326,19 +326,19 @@ namespace gudusoft.gsqlparser
 				state.yyv[(int)(state.yysp-0)-1].yyTLz_Node.TokenBefore = null;;
 				break;
 			case 152:
-				state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+				state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
 				(state.yyval.yyTLz_Node as TLz_TableRef).name = state.yyv[(int)(state.yysp-0)-1].yyTLz_Attr;
 				break;
 			case 153:
 					{
-						state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+						state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
 						(state.yyval.yyTLz_Node as TLz_TableRef).name = state.yyv[(int)(state.yysp-1)-1].yyTLz_Attr;
 						(state.yyval.yyTLz_Node as TLz_TableRef)._lstMySQLHints = state.yyv[(int)(state.yysp-0)-1].yyTLz_list;
 					}
 					;
 				break;
 			case 154:
-				state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+				state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
 				(state.yyval.yyTLz_Node as TLz_TableRef).name = state.yyv[(int)(state.yysp-1)-1].yyTLz_Attr;
 				(state.yyval.yyTLz_Node as TLz_TableRef).alias = null;
 				(state.yyval.yyTLz_Node as TLz_TableRef)._newalias = state.yyv[(int)(state.yysp-0)-1].yyTLz_Node as TLz_AliasClause;
@@ -352,7 +352,7 @@ namespace gudusoft.gsqlparser
 			{
 			case 155:
 					{
-						state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+						state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
 						(state.yyval.yyTLz_Node as TLz_TableRef).name = state.yyv[(int)(state.yysp-2)-1].yyTLz_Attr;
 						(state.yyval.yyTLz_Node as TLz_TableRef).alias = null;
 						(state.yyval.yyTLz_Node as TLz_TableRef)._newalias = state.yyv[(int)(state.yysp-1)-1].yyTLz_Node as TLz_AliasClause;
@@ -362,7 +362,7 @@ namespace gudusoft.gsqlparser
 				break;
 			case 156:
 					{
-						Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+						Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 						(Self.temp_node as TLz_TableRef).name = state.yyv[(int)(state.yysp-0)-1].yyTLz_Node;
 						state.yyval.yyTLz_Node = Self.temp_node;
 					}
@@ -370,7 +370,7 @@ namespace gudusoft.gsqlparser
 				break;
 			case 157:
 					{
-						Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+						Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 						(Self.temp_node as TLz_TableRef).name = state.yyv[(int)(state.yysp-1)-1].yyTLz_Node;
 						(Self.temp_node as TLz_TableRef)._newalias = state.yyv[(int)(state.yysp-0)-1].yyTLz_Node as TLz_AliasClause;
 						state.yyval.yyTLz_Node = Self.temp_node;
@@ -387,7 +387,7 @@ namespace gudusoft.gsqlparser
 				break;
 			case 159:
 					{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_JoinExpr).jointype = TJoinType.JOIN_NESTED;
 					(state.yyval.yyTLz_Node as TLz_JoinExpr).larg = state.yyv[(int)(state.yysp-2)-1].yyTLz_Node;
 					(state.yyval.yyTLz_Node as TLz_JoinExpr).rarg = null;
@@ -406,7 +406,7 @@ namespace gudusoft.gsqlparser
 			{
 			case 160:
 					{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_JoinExpr).jointype = TJoinType.JOIN_NESTED;
 					(state.yyval.yyTLz_Node as TLz_JoinExpr).larg = state.yyv[(int)(state.yysp-1)-1].yyTLz_Node;
 					(state.yyval.yyTLz_Node as TLz_JoinExpr).rarg = null;
@@ -419,7 +419,7 @@ namespace gudusoft.gsqlparser
 				break;
 			case 161:
 					{
-						Self.temp_node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true);
+						Self.temp_node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true);
 						(Self.temp_node as TLz_JoinExpr).jointype = TJoinType.JOIN_CROSS;
 						(Self.temp_node as TLz_JoinExpr).larg = state.yyv[(int)(state.yysp-3)-1].yyTLz_Node;
 						(Self.temp_node as TLz_JoinExpr).rarg = state.yyv[(int)(state.yysp-0)-1].yyTLz_Node;
@@ -431,7 +431,7 @@ namespace gudusoft.gsqlparser
 				break;
 			case 162:
 					{
-						Self.temp_node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true);
+						Self.temp_node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true);
 						(Self.temp_node as TLz_JoinExpr).jointype = TJoinType.JOIN_NATURAL;
 						(Self.temp_node as TLz_JoinExpr).larg = state.yyv[(int)(state.yysp-3)-1].yyTLz_Node;
 						(Self.temp_node as TLz_JoinExpr).rarg = state.yyv[(int)(state.yysp-0)-1].yyTLz_Node;
@@ -450,7 +450,7 @@ namespace gudusoft.gsqlparser
 			{
 			case 163:
 					{
-						Self.temp_node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true);
+						Self.temp_node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true);
 						(Self.temp_node as TLz_JoinExpr).jointype = TJoinType.JOIN_INNER;
 						(Self.temp_node as TLz_JoinExpr).larg = state.yyv[(int)(state.yysp-3)-1].yyTLz_Node;
 						(Self.temp_node as TLz_JoinExpr).rarg = state.yyv[(int)(state.yysp-1)-1].yyTLz_Node;
@@ -464,7 +464,7 @@ namespace gudusoft.gsqlparser
 				break;
 			case 164:
 					{
-						Self.temp_node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true);
+						Self.temp_node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true);
 						(Self.temp_node as TLz_JoinExpr).jointype = (TJoinType)state.yyv[(int)(state.yysp-3)-1].yyTLz_DummyNode.int1;
 						(Self.temp_node as TLz_JoinExpr)._join_type = state.yyv[(int)(state.yysp-3)-1].yyTLz_DummyNode;
 						(Self.temp_node as TLz_JoinExpr).larg = state.yyv[(int)(state.yysp-4)-1].yyTLz_Node;

@@ -30,7 +30,7 @@ namespace gudusoft.gsqlparser
 				case 171:
 					// The name list sits between two tokens at yysp-3 and yysp-1. joinqualtype 1
 					// marks the name-list form, and rule 172 uses 2 for the expression form.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinQual.zk.ian, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinQual.MetaClass.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_JoinQual).namelist = state.yyv[state.yysp - 2].yyTLz_list;
 					(state.yyval.yyTLz_Node as TLz_JoinQual).joinqualtype = 1;
 					state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp - 4].yyTSourceToken);
@@ -40,7 +40,7 @@ namespace gudusoft.gsqlparser
 					break;
 
 				case 172:
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinQual.zk.ian, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinQual.MetaClass.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_JoinQual).expr = state.yyv[state.yysp - 1].yyTLz_Node;
 					(state.yyval.yyTLz_Node as TLz_JoinQual).joinqualtype = 2;
 					// Only the leading keyword is kept; the condition expression at yysp-1 is
@@ -51,7 +51,7 @@ namespace gudusoft.gsqlparser
 				case 173:
 					// The alias token comes after the keyword token at yysp-2, so _withas is true
 					// and that keyword is kept in _stAs.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
 					(state.yyval.yyTLz_Node as TLz_AliasClause)._aliastoken = state.yyv[state.yysp - 1].yyTSourceToken;
 					(state.yyval.yyTLz_Node as TLz_AliasClause)._withas = true;
 					(state.yyval.yyTLz_Node as TLz_AliasClause)._stAs = state.yyv[state.yysp - 2].yyTSourceToken;
@@ -69,7 +69,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 174:
 					// Like rule 173, but the alias is a list rather than a single token.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
 					(state.yyval.yyTLz_Node as TLz_AliasClause)._alias = state.yyv[state.yysp - 1].yyTLz_list;
 					(state.yyval.yyTLz_Node as TLz_AliasClause)._withas = true;
 					(state.yyval.yyTLz_Node as TLz_AliasClause)._stAs = state.yyv[state.yysp - 2].yyTSourceToken;
@@ -78,14 +78,14 @@ namespace gudusoft.gsqlparser
 				case 175:
 					// Alias without the keyword, so _withas is false and _stAs is left unset. Rule
 					// 176 builds an identical node from a different right-hand side.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
 					(state.yyval.yyTLz_Node as TLz_AliasClause)._aliastoken = state.yyv[state.yysp - 1].yyTSourceToken;
 					(state.yyval.yyTLz_Node as TLz_AliasClause)._withas = false;
 
 					break;
 
 				case 176:
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
 					(state.yyval.yyTLz_Node as TLz_AliasClause)._aliastoken = state.yyv[state.yysp - 1].yyTSourceToken;
 					(state.yyval.yyTLz_Node as TLz_AliasClause)._withas = false;
 
@@ -115,7 +115,7 @@ namespace gudusoft.gsqlparser
 			switch (yyruleno)
 			{
 				case 179:
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt.yz.iac, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt._TLzVtblPtr.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_InsertStmt)._tableref = state.yyv[state.yysp - 2].yyTLz_Node;
 					(state.yyval.yyTLz_Node as TLz_InsertStmt)._insert_restnode = state.yyv[state.yysp - 1].yyTLz_Node as TLzinsert_rest;
 
@@ -135,7 +135,7 @@ namespace gudusoft.gsqlparser
 
 					break;
 				case 180:
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt.yz.iac, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt._TLzVtblPtr.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_InsertStmt).WithInto = false;
 					(state.yyval.yyTLz_Node as TLz_InsertStmt)._tableref = state.yyv[state.yysp - 2].yyTLz_Node;
 					(state.yyval.yyTLz_Node as TLz_InsertStmt)._insert_restnode = state.yyv[state.yysp - 1].yyTLz_Node as TLzinsert_rest;
@@ -162,12 +162,12 @@ namespace gudusoft.gsqlparser
 			switch (yyruleno)
 			{
 				case 181:
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_TableRef).name = state.yyv[state.yysp - 1].yyTLz_Attr;
 					break;
 
 				case 182:
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_TableRef).name = state.yyv[state.yysp - 2].yyTLz_Attr;
 					(state.yyval.yyTLz_Node as TLz_TableRef)._newalias = state.yyv[state.yysp - 1].yyTLz_Node as TLz_AliasClause;
 
@@ -176,7 +176,7 @@ namespace gudusoft.gsqlparser
 				case 183:
 					// The name is followed by parenthesised column names. The parentheses are kept
 					// as separate tokens around the list at yysp-2.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_TableRef).name = state.yyv[state.yysp - 4].yyTLz_Attr;
 					(state.yyval.yyTLz_Node as TLz_TableRef)._stInsertLparen = state.yyv[state.yysp - 3].yyTSourceToken;
 					(state.yyval.yyTLz_Node as TLz_TableRef)._stInsertRparen = state.yyv[state.yysp - 1].yyTSourceToken;
@@ -188,7 +188,7 @@ namespace gudusoft.gsqlparser
 				case 184:
 					// Same as rule 183 with an alias between the name and the parentheses, which
 					// shifts the name to yysp-5.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_TableRef).name = state.yyv[state.yysp - 5].yyTLz_Attr;
 					(state.yyval.yyTLz_Node as TLz_TableRef)._newalias = state.yyv[state.yysp - 4].yyTLz_Node as TLz_AliasClause;
 					(state.yyval.yyTLz_Node as TLz_TableRef)._stInsertLparen = state.yyv[state.yysp - 3].yyTSourceToken;
@@ -210,7 +210,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 185:
 					// Empty parentheses: the column list is set to null rather than an empty list.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_TableRef).name = state.yyv[state.yysp - 3].yyTLz_Attr;
 					(state.yyval.yyTLz_Node as TLz_TableRef)._stInsertLparen = state.yyv[state.yysp - 2].yyTSourceToken;
 					(state.yyval.yyTLz_Node as TLz_TableRef)._stInsertRparen = state.yyv[state.yysp - 1].yyTSourceToken;
@@ -220,7 +220,7 @@ namespace gudusoft.gsqlparser
 					break;
 
 				case 186:
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_TableRef).name = state.yyv[state.yysp - 4].yyTLz_Attr;
 					(state.yyval.yyTLz_Node as TLz_TableRef)._newalias = state.yyv[state.yysp - 3].yyTLz_Node as TLz_AliasClause;
 					(state.yyval.yyTLz_Node as TLz_TableRef)._stInsertLparen = state.yyv[state.yysp - 2].yyTSourceToken;
@@ -233,7 +233,7 @@ namespace gudusoft.gsqlparser
 				case 187:
 					// The list field receives the result from the 'as' cast. A value of any other
 					// type gives null here without an error.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest.za.iad, true) as TLzinsert_rest;
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest._TLzVtblPtr.Instance, true) as TLzinsert_rest;
 					(state.yyval.yyTLz_Node as TLzinsert_rest)._lstMultiTarget = state.yyv[state.yysp - 1].yyTLz_list;
 					(state.yyval.yyTLz_Node as TLzinsert_rest).targetList = null;
 					(state.yyval.yyTLz_Node as TLzinsert_rest).columnList = null;
@@ -255,7 +255,7 @@ namespace gudusoft.gsqlparser
 			switch (yyruleno)
 			{
 				case 188:
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest.za.iad, true) as TLzinsert_rest;
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest._TLzVtblPtr.Instance, true) as TLzinsert_rest;
 					(state.yyval.yyTLz_Node as TLzinsert_rest).targetList = null;
 					(state.yyval.yyTLz_Node as TLzinsert_rest).columnList = null;
 					(state.yyval.yyTLz_Node as TLzinsert_rest).selectStmt = null;
@@ -267,7 +267,7 @@ namespace gudusoft.gsqlparser
 					break;
 
 				case 189:
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest.za.iad, true) as TLzinsert_rest;
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest._TLzVtblPtr.Instance, true) as TLzinsert_rest;
 					(state.yyval.yyTLz_Node as TLzinsert_rest).targetList = null;
 					(state.yyval.yyTLz_Node as TLzinsert_rest).columnList = null;
 					(state.yyval.yyTLz_Node as TLzinsert_rest).selectStmt = state.yyv[state.yysp - 1].yyTLz_Node;
@@ -275,7 +275,7 @@ namespace gudusoft.gsqlparser
 					break;
 
 				case 190:
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest.za.iad, true) as TLzinsert_rest;
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest._TLzVtblPtr.Instance, true) as TLzinsert_rest;
 					(state.yyval.yyTLz_Node as TLzinsert_rest).targetList = null;
 					(state.yyval.yyTLz_Node as TLzinsert_rest).columnList = null;
 					(state.yyval.yyTLz_Node as TLzinsert_rest).selectStmt = null;
@@ -310,7 +310,7 @@ namespace gudusoft.gsqlparser
 				case 193:
 					// The row values at yysp-2 lie between the parenthesis tokens, which are kept
 					// in their own fields.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_RowValueExpressionListNode.aey.ifz, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_RowValueExpressionListNode.MetaClass.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_RowValueExpressionListNode)._stLparen = state.yyv[state.yysp - 3].yyTSourceToken;
 					(state.yyval.yyTLz_Node as TLz_RowValueExpressionListNode)._stRparen = state.yyv[state.yysp - 1].yyTSourceToken;
 					(state.yyval.yyTLz_Node as TLz_RowValueExpressionListNode).RowValueExpressionList = state.yyv[state.yysp - 2].yyTLz_list;
@@ -353,7 +353,7 @@ namespace gudusoft.gsqlparser
 					break;
 
 				case 198:
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_UpdateStmt.zh.iak, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_UpdateStmt.MetaClass.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_UpdateStmt)._tablerefs = state.yyv[state.yysp - 6].yyTLz_list;
 					(state.yyval.yyTLz_Node as TLz_UpdateStmt).targetList = state.yyv[state.yysp - 4].yyTLz_list;
 					(state.yyval.yyTLz_Node as TLz_UpdateStmt).whereClause = state.yyv[state.yysp - 3].yyTLz_DummyNode.node1;
@@ -423,7 +423,7 @@ namespace gudusoft.gsqlparser
 					// The where value at yysp-3 is read through its node1 field. The dummy node
 					// itself is also kept as _whereClauseNode, so the clause keeps its own raw
 					// tokens.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.yk.hzn, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.MetaClass.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_DeleteStmt).@alias = null;
 					(state.yyval.yyTLz_Node as TLz_DeleteStmt)._lstDeletedTables = state.yyv[state.yysp - 4].yyTLz_list;
 					(state.yyval.yyTLz_Node as TLz_DeleteStmt).whereClause = state.yyv[state.yysp - 3].yyTLz_DummyNode.node1;
@@ -450,7 +450,7 @@ namespace gudusoft.gsqlparser
 					// Multi-table delete: deleted tables come from yysp-4 and referenced tables
 					// from yysp-2. The keyword tokens are stored in their own fields instead of
 					// RawTokens.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.yk.hzn, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.MetaClass.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_DeleteStmt)._lstDeletedTables = state.yyv[state.yysp - 4].yyTLz_list;
 
 					(state.yyval.yyTLz_Node as TLz_DeleteStmt)._lstRefTables = state.yyv[state.yysp - 2].yyTLz_list;
@@ -466,7 +466,7 @@ namespace gudusoft.gsqlparser
 				case 206:
 					// Same as rule 205, plus one more keyword token stored as _stUsing. Every
 					// offset therefore shifts by one compared with rule 205.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.yk.hzn, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.MetaClass.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_DeleteStmt)._lstDeletedTables = state.yyv[state.yysp - 4].yyTLz_list;
 
 					(state.yyval.yyTLz_Node as TLz_DeleteStmt)._lstRefTables = state.yyv[state.yysp - 2].yyTLz_list;
@@ -537,7 +537,7 @@ namespace gudusoft.gsqlparser
 					state.yyval.yyTLz_list = Self.yacclappend(state.yyv[state.yysp - 3].yyTLz_list, state.yyv[state.yysp - 1].yyTLz_Node, true);
 					break;
 				case 216:
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_TableRef).name = state.yyv[state.yysp - 1].yyTLz_Attr;
 
 					break;

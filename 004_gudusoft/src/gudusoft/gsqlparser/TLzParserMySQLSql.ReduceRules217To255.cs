@@ -13,12 +13,12 @@ namespace gudusoft.gsqlparser
             // This reduction has two symbols: the name is second from the end and the alias clause
             // is last. Offsets here are counted from the top of the value stack, so yysp-0-1 is
             // the rightmost symbol.
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_TableRef).name = yy.yyv[yy.yysp-1-1].yyTLz_Attr;
             ((object)yy.yyval.yyTLz_Node as TLz_TableRef)._newalias = (object)yy.yyv[yy.yysp-0-1].yyTLz_Node as TLz_AliasClause;
             break;
             case 218:
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_CreateTableStmt).dbvendor = TDbVendor.DbVMysql;
             ((object)yy.yyval.yyTLz_Node as TLz_CreateTableStmt).TempTableType = (TlzTempTableType)(byte)yy.yyv[yy.yysp-4-1].yyTLz_DummyNode.int1;
             ((object)yy.yyval.yyTLz_Node as TLz_CreateTableStmt)._temptable = yy.yyv[yy.yysp-4-1].yyTLz_DummyNode;
@@ -41,7 +41,7 @@ namespace gudusoft.gsqlparser
             // This is the same form as the one above with an options list inserted before the
             // trailing SELECT. Every left-hand symbol therefore sits one slot deeper, which shifts
             // each offset by one.
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_CreateTableStmt).dbvendor = TDbVendor.DbVMysql;
             ((object)yy.yyval.yyTLz_Node as TLz_CreateTableStmt).TempTableType = (TlzTempTableType)(byte)yy.yyv[yy.yysp-5-1].yyTLz_DummyNode.int1;
             ((object)yy.yyval.yyTLz_Node as TLz_CreateTableStmt)._temptable = yy.yyv[yy.yysp-5-1].yyTLz_DummyNode;
@@ -67,7 +67,7 @@ namespace gudusoft.gsqlparser
             // This is the column-list form, with ten symbols. The element list is fourth from the
             // end and the options list second from the end. The tokens around the element list are
             // kept only as raw tokens.
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_CreateTableStmt).dbvendor = TDbVendor.DbVMysql;
             ((object)yy.yyval.yyTLz_Node as TLz_CreateTableStmt).TempTableType = (TlzTempTableType)(byte)yy.yyv[yy.yysp-8-1].yyTLz_DummyNode.int1;
             ((object)yy.yyval.yyTLz_Node as TLz_CreateTableStmt)._temptable = yy.yyv[yy.yysp-8-1].yyTLz_DummyNode;
@@ -89,7 +89,7 @@ namespace gudusoft.gsqlparser
             case 221:
             // In the LIKE form no trailing SELECT clause is parsed, so
             // _opt_mysql_createtable_SelectStmt and RawSelectStmt stay unset.
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_CreateTableStmt).dbvendor = TDbVendor.DbVMysql;
             ((object)yy.yyval.yyTLz_Node as TLz_CreateTableStmt).TempTableType = (TlzTempTableType)(byte)yy.yyv[yy.yysp-5-1].yyTLz_DummyNode.int1;
             ((object)yy.yyval.yyTLz_Node as TLz_CreateTableStmt)._temptable = yy.yyv[yy.yysp-5-1].yyTLz_DummyNode;
@@ -110,7 +110,7 @@ namespace gudusoft.gsqlparser
             // This is the parenthesised LIKE form. The two bracket tokens are stored in their own
             // fields, so RawTokens gets the same two tokens as the unbracketed form, at offsets
             // shifted by two.
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_CreateTableStmt).dbvendor = TDbVendor.DbVMysql;
             ((object)yy.yyval.yyTLz_Node as TLz_CreateTableStmt).TempTableType = (TlzTempTableType)(byte)yy.yyv[yy.yysp-7-1].yyTLz_DummyNode.int1;
             ((object)yy.yyval.yyTLz_Node as TLz_CreateTableStmt)._temptable = yy.yyv[yy.yysp-7-1].yyTLz_DummyNode;
@@ -237,19 +237,19 @@ namespace gudusoft.gsqlparser
             // Every option rule from here on builds the same three-part node: a name token, an
             // equals token and a value token. The cases differ only in the grammar alternative
             // that matched, and all of them write the same fields.
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndName.token1 = yy.yyv[yy.yysp-2-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._stEqual = yy.yyv[yy.yysp-1-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndValue.token1 = yy.yyv[yy.yysp-0-1].yyTSourceToken;
             break;
             case 238:
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndName.token1 = yy.yyv[yy.yysp-2-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._stEqual = yy.yyv[yy.yysp-1-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndValue.token1 = yy.yyv[yy.yysp-0-1].yyTSourceToken;
             break;
             case 239:
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndName.token1 = yy.yyv[yy.yysp-2-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._stEqual = yy.yyv[yy.yysp-1-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndValue.token1 = yy.yyv[yy.yysp-0-1].yyTSourceToken;
@@ -261,25 +261,25 @@ namespace gudusoft.gsqlparser
         switch(yyruleno)
         {
             case 240:
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndName.token1 = yy.yyv[yy.yysp-2-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._stEqual = yy.yyv[yy.yysp-1-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndValue.token1 = yy.yyv[yy.yysp-0-1].yyTSourceToken;
             break;
             case 241:
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndName.token1 = yy.yyv[yy.yysp-2-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._stEqual = yy.yyv[yy.yysp-1-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndValue.token1 = yy.yyv[yy.yysp-0-1].yyTSourceToken;
             break;
             case 242:
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndName.token1 = yy.yyv[yy.yysp-2-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._stEqual = yy.yyv[yy.yysp-1-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndValue.token1 = yy.yyv[yy.yysp-0-1].yyTSourceToken;
             break;
             case 243:
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndName.token1 = yy.yyv[yy.yysp-2-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._stEqual = yy.yyv[yy.yysp-1-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndValue.token1 = yy.yyv[yy.yysp-0-1].yyTSourceToken;
@@ -291,25 +291,25 @@ namespace gudusoft.gsqlparser
         switch(yyruleno)
         {
             case 244:
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndName.token1 = yy.yyv[yy.yysp-2-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._stEqual = yy.yyv[yy.yysp-1-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndValue.token1 = yy.yyv[yy.yysp-0-1].yyTSourceToken;
             break;
             case 245:
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndName.token1 = yy.yyv[yy.yysp-2-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._stEqual = yy.yyv[yy.yysp-1-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndValue.token1 = yy.yyv[yy.yysp-0-1].yyTSourceToken;
             break;
             case 246:
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndName.token1 = yy.yyv[yy.yysp-2-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._stEqual = yy.yyv[yy.yysp-1-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndValue.token1 = yy.yyv[yy.yysp-0-1].yyTSourceToken;
             break;
             case 247:
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndName.token1 = yy.yyv[yy.yysp-2-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._stEqual = yy.yyv[yy.yysp-1-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndValue.token1 = yy.yyv[yy.yysp-0-1].yyTSourceToken;
@@ -321,25 +321,25 @@ namespace gudusoft.gsqlparser
         switch(yyruleno)
         {
             case 248:
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndName.token1 = yy.yyv[yy.yysp-2-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._stEqual = yy.yyv[yy.yysp-1-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndValue.token1 = yy.yyv[yy.yysp-0-1].yyTSourceToken;
             break;
             case 249:
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndName.token1 = yy.yyv[yy.yysp-2-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._stEqual = yy.yyv[yy.yysp-1-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndValue.token1 = yy.yyv[yy.yysp-0-1].yyTSourceToken;
             break;
             case 250:
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndName.token1 = yy.yyv[yy.yysp-2-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._stEqual = yy.yyv[yy.yysp-1-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndValue.token1 = yy.yyv[yy.yysp-0-1].yyTSourceToken;
             break;
             case 251:
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndName.token1 = yy.yyv[yy.yysp-2-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._stEqual = yy.yyv[yy.yysp-1-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndValue.token1 = yy.yyv[yy.yysp-0-1].yyTSourceToken;
@@ -351,7 +351,7 @@ namespace gudusoft.gsqlparser
         switch(yyruleno)
         {
             case 252:
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndName.token1 = yy.yyv[yy.yysp-2-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._stEqual = yy.yyv[yy.yysp-1-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndValue.token1 = yy.yyv[yy.yysp-0-1].yyTSourceToken;
@@ -360,7 +360,7 @@ namespace gudusoft.gsqlparser
             // In this option form the value has an opening token, a list and a closing token. They
             // are stored as _ndValue.token1, list1 and token2, and the name and equals move two
             // slots deeper to offsets 4 and 3.
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndName.token1 = yy.yyv[yy.yysp-4-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._stEqual = yy.yyv[yy.yysp-3-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndValue.token1 = yy.yyv[yy.yysp-2-1].yyTSourceToken;
@@ -368,14 +368,14 @@ namespace gudusoft.gsqlparser
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndValue.token2 = yy.yyv[yy.yysp-0-1].yyTSourceToken;
             break;
             case 254:
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndName.token1 = yy.yyv[yy.yysp-3-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndName.token2 = yy.yyv[yy.yysp-2-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._stEqual = yy.yyv[yy.yysp-1-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndValue.token1 = yy.yyv[yy.yysp-0-1].yyTSourceToken;
             break;
             case 255:
-            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba,true);
+            yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance,true);
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndName.token1 = yy.yyv[yy.yysp-3-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._ndName.token2 = yy.yyv[yy.yysp-2-1].yyTSourceToken;
             ((object)yy.yyval.yyTLz_Node as TLz_MySQLCreateTableOption)._stEqual = yy.yyv[yy.yysp-1-1].yyTSourceToken;

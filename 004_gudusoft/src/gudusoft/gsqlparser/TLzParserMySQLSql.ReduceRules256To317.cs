@@ -13,19 +13,19 @@ namespace gudusoft.gsqlparser {
 					// A three-symbol table option is split into name, '=' token and value token.
 					// The offsets must match the rule's length exactly, or each field takes a
 					// neighbouring token.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance, true);
 					((TLz_MySQLCreateTableOption)state.yyval.yyTLz_Node).@_ndName.token1 = state.yyv[state.yysp-2-1].yyTSourceToken;
 					((TLz_MySQLCreateTableOption)state.yyval.yyTLz_Node)._stEqual = state.yyv[state.yysp-1-1].yyTSourceToken;
 					((TLz_MySQLCreateTableOption)state.yyval.yyTLz_Node).@_ndValue.token1 = state.yyv[state.yysp-0-1].yyTSourceToken;
 				break;
 				case 257 :
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance, true);
 					((TLz_MySQLCreateTableOption)state.yyval.yyTLz_Node).@_ndName.token1 = state.yyv[state.yysp-2-1].yyTSourceToken;
 					((TLz_MySQLCreateTableOption)state.yyval.yyTLz_Node)._stEqual = state.yyv[state.yysp-1-1].yyTSourceToken;
 					((TLz_MySQLCreateTableOption)state.yyval.yyTLz_Node).@_ndValue.token1 = state.yyv[state.yysp-0-1].yyTSourceToken;
 				break;
 				case 258 :
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance, true);
 					((TLz_MySQLCreateTableOption)state.yyval.yyTLz_Node).@_ndName.token1 = state.yyv[state.yysp-2-1].yyTSourceToken;
 					((TLz_MySQLCreateTableOption)state.yyval.yyTLz_Node)._stEqual = state.yyv[state.yysp-1-1].yyTSourceToken;
 					((TLz_MySQLCreateTableOption)state.yyval.yyTLz_Node).@_ndValue.token1 = state.yyv[state.yysp-0-1].yyTSourceToken;
@@ -52,7 +52,7 @@ namespace gudusoft.gsqlparser {
 					// A five-symbol rule gives a three-token option name (yysp-5 to yysp-3), then
 					// the '=' at yysp-2 and the value at yysp-1. Changing the rule's length means
 					// shifting every one of these offsets together.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance, true);
 					((TLz_MySQLCreateTableOption)state.yyval.yyTLz_Node).@_ndName.token1 = state.yyv[state.yysp-4-1].yyTSourceToken;
 					((TLz_MySQLCreateTableOption)state.yyval.yyTLz_Node).@_ndName.token2 = state.yyv[state.yysp-3-1].yyTSourceToken;
 					((TLz_MySQLCreateTableOption)state.yyval.yyTLz_Node).@_ndName.token3 = state.yyv[state.yysp-2-1].yyTSourceToken;
@@ -60,7 +60,7 @@ namespace gudusoft.gsqlparser {
 					((TLz_MySQLCreateTableOption)state.yyval.yyTLz_Node).@_ndValue.token1 = state.yyv[state.yysp-0-1].yyTSourceToken;
 				break;
 				case 262 :
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance, true);
 					((TLz_MySQLCreateTableOption)state.yyval.yyTLz_Node).@_ndName.token1 = state.yyv[state.yysp-3-1].yyTSourceToken;
 					((TLz_MySQLCreateTableOption)state.yyval.yyTLz_Node).@_ndName.token2 = state.yyv[state.yysp-2-1].yyTSourceToken;
 					((TLz_MySQLCreateTableOption)state.yyval.yyTLz_Node)._stEqual = state.yyv[state.yysp-1-1].yyTSourceToken;
@@ -91,7 +91,7 @@ namespace gudusoft.gsqlparser {
 				break;
 				case 267 :
 					// A four-symbol rule gives a two-token option name, then '=' and the value.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.zw.iba, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLCreateTableOption.MetaClass.Instance, true);
 					((TLz_MySQLCreateTableOption)state.yyval.yyTLz_Node).@_ndName.token1 = state.yyv[state.yysp-3-1].yyTSourceToken;
 					((TLz_MySQLCreateTableOption)state.yyval.yyTLz_Node).@_ndName.token2 = state.yyv[state.yysp-2-1].yyTSourceToken;
 					((TLz_MySQLCreateTableOption)state.yyval.yyTLz_Node)._stEqual = state.yyv[state.yysp-1-1].yyTSourceToken;
@@ -188,7 +188,7 @@ namespace gudusoft.gsqlparser {
 				break;
 				case 286 :
 					// Column with a constraint list: name, type, constraints.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzColumnDef.zx.ibb, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzColumnDef.MetaClass.Instance, true);
 					((TLzColumnDef)state.yyval.yyTLz_Node).ColumnName = state.yyv[state.yysp-2-1].yyTSourceToken;
 					((TLzColumnDef)state.yyval.yyTLz_Node).ColumnType = state.yyv[state.yysp-1-1].yyTLz_TypeName;
 					((TLzColumnDef)state.yyval.yyTLz_Node).RawColumnConstraintList = state.yyv[state.yysp-0-1].yyTLz_list;
@@ -209,7 +209,7 @@ namespace gudusoft.gsqlparser {
 					// Column without constraints. RawColumnConstraintList is set to null
 					// explicitly, so a column with no constraints is stored as null, not as an
 					// empty list.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzColumnDef.zx.ibb, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzColumnDef.MetaClass.Instance, true);
 					((TLzColumnDef)state.yyval.yyTLz_Node).ColumnName = state.yyv[state.yysp-1-1].yyTSourceToken;
 					((TLzColumnDef)state.yyval.yyTLz_Node).ColumnType = state.yyv[state.yysp-0-1].yyTLz_TypeName;
 					((TLzColumnDef)state.yyval.yyTLz_Node).RawColumnConstraintList = null;

@@ -57,7 +57,7 @@ switch (yyruleno) {
 case 320: {
 	// In this form the body is a single statement at offset 0, with no parameter list. Seven
 	// symbols in total.
-	a.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCreateProcedure.aga.iha /* _TMySQLCreateProcedure */, true);
+	a.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCreateProcedure.MetaClass.Instance /* _TMySQLCreateProcedure */, true);
 	((object)(a.yyval.yyTLz_Node) as _TMySQLCreateProcedure)._stCreate = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
 	((object)(a.yyval.yyTLz_Node) as _TMySQLCreateProcedure)._stProcedure = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
 	((object)(a.yyval.yyTLz_Node) as _TMySQLCreateProcedure)._ndProcedureName = a.yyv[a.yysp - 4 - 1].yyTLz_Attr;
@@ -73,7 +73,7 @@ case 320: {
 case 321: {
 	// This is the single-statement body with a parameter list at offset 3. Each earlier offset is
 	// one higher than in rule 320.
-	a.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCreateProcedure.aga.iha /* _TMySQLCreateProcedure */, true);
+	a.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCreateProcedure.MetaClass.Instance /* _TMySQLCreateProcedure */, true);
 	((object)(a.yyval.yyTLz_Node) as _TMySQLCreateProcedure)._stCreate = a.yyv[a.yysp - 7 - 1].yyTSourceToken;
 	((object)(a.yyval.yyTLz_Node) as _TMySQLCreateProcedure)._stProcedure = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
 	((object)(a.yyval.yyTLz_Node) as _TMySQLCreateProcedure)._ndProcedureName = a.yyv[a.yysp - 5 - 1].yyTLz_Attr;
@@ -89,7 +89,7 @@ case 321: {
 case 322: {
 	// This has the same layout as rule 320, but the final symbol is a BEGIN…END block, stored in
 	// _ndSqlBlock instead of _ndSingleStmt.
-	a.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCreateProcedure.aga.iha /* _TMySQLCreateProcedure */, true);
+	a.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCreateProcedure.MetaClass.Instance /* _TMySQLCreateProcedure */, true);
 	((object)(a.yyval.yyTLz_Node) as _TMySQLCreateProcedure)._stCreate = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
 	((object)(a.yyval.yyTLz_Node) as _TMySQLCreateProcedure)._stProcedure = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
 	((object)(a.yyval.yyTLz_Node) as _TMySQLCreateProcedure)._ndProcedureName = a.yyv[a.yysp - 4 - 1].yyTLz_Attr;
@@ -108,7 +108,7 @@ private static void dyb([System.Runtime.InteropServices.In]TLzParserMySQLSql Sel
 switch (yyruleno) {
 case 323: {
 	// This is the block body with a parameter list. Its offsets match rule 321.
-	a.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCreateProcedure.aga.iha /* _TMySQLCreateProcedure */, true);
+	a.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCreateProcedure.MetaClass.Instance /* _TMySQLCreateProcedure */, true);
 	((object)(a.yyval.yyTLz_Node) as _TMySQLCreateProcedure)._stCreate = a.yyv[a.yysp - 7 - 1].yyTSourceToken;
 	((object)(a.yyval.yyTLz_Node) as _TMySQLCreateProcedure)._stProcedure = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
 	((object)(a.yyval.yyTLz_Node) as _TMySQLCreateProcedure)._ndProcedureName = a.yyv[a.yysp - 5 - 1].yyTLz_Attr;
@@ -124,7 +124,7 @@ case 323: {
 case 324: {
 	// A trigger form has eleven symbols, from CREATE at offset 10 to the body at offset 0. Unlike
 	// routines it has no parameters or characteristic. Here the body is a single statement.
-	a.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCreateTrigger.agb.ihb /* _TMySQLCreateTrigger */, true);
+	a.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCreateTrigger.MetaClass.Instance /* _TMySQLCreateTrigger */, true);
 	((object)(a.yyval.yyTLz_Node) as _TMySQLCreateTrigger)._stCreate = a.yyv[a.yysp - 10 - 1].yyTSourceToken;
 	((object)(a.yyval.yyTLz_Node) as _TMySQLCreateTrigger)._stTrigger = a.yyv[a.yysp - 9 - 1].yyTSourceToken;
 	((object)(a.yyval.yyTLz_Node) as _TMySQLCreateTrigger)._ndTriggerName = a.yyv[a.yysp - 8 - 1].yyTLz_Attr;
@@ -149,7 +149,7 @@ private static void dyc([System.Runtime.InteropServices.In]TLzParserMySQLSql Sel
 switch (yyruleno) {
 case 325: {
 	// This has the same layout as rule 324, but the body is a block, so _ndSingleStmt stays null.
-	a.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCreateTrigger.agb.ihb /* _TMySQLCreateTrigger */, true);
+	a.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCreateTrigger.MetaClass.Instance /* _TMySQLCreateTrigger */, true);
 	((object)(a.yyval.yyTLz_Node) as _TMySQLCreateTrigger)._stCreate = a.yyv[a.yysp - 10 - 1].yyTSourceToken;
 	((object)(a.yyval.yyTLz_Node) as _TMySQLCreateTrigger)._stTrigger = a.yyv[a.yysp - 9 - 1].yyTSourceToken;
 	((object)(a.yyval.yyTLz_Node) as _TMySQLCreateTrigger)._ndTriggerName = a.yyv[a.yysp - 8 - 1].yyTLz_Attr;
@@ -268,7 +268,7 @@ case 339: {
 case 340: {
 	// This is a parameter with no direction keyword: a name at offset 1 and a type at offset 0,
 	// with _stInOut null.
-	a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLFuncParam.agc.ihc /* TLz_MySQLFuncParam */, true);
+	a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLFuncParam.MetaClass.Instance /* TLz_MySQLFuncParam */, true);
 	((object)(a.yyval.yyTLz_Node) as TLz_MySQLFuncParam)._stparameter_name = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 	((object)(a.yyval.yyTLz_Node) as TLz_MySQLFuncParam)._ndTypename = a.yyv[a.yysp - 0 - 1].yyTLz_TypeName;
 	((object)(a.yyval.yyTLz_Node) as TLz_MySQLFuncParam)._stInOut = null;
@@ -283,7 +283,7 @@ switch (yyruleno) {
 case 341: {
 	// Rules 341 to 343 differ only in which direction keyword precedes the name. The keyword at
 	// offset 2 is stored as a token in _stInOut.
-	a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLFuncParam.agc.ihc /* TLz_MySQLFuncParam */, true);
+	a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLFuncParam.MetaClass.Instance /* TLz_MySQLFuncParam */, true);
 	((object)(a.yyval.yyTLz_Node) as TLz_MySQLFuncParam)._stparameter_name = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 	((object)(a.yyval.yyTLz_Node) as TLz_MySQLFuncParam)._ndTypename = a.yyv[a.yysp - 0 - 1].yyTLz_TypeName;
 	((object)(a.yyval.yyTLz_Node) as TLz_MySQLFuncParam)._stInOut = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
@@ -291,7 +291,7 @@ case 341: {
 	break;
 }
 case 342: {
-	a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLFuncParam.agc.ihc /* TLz_MySQLFuncParam */, true);
+	a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLFuncParam.MetaClass.Instance /* TLz_MySQLFuncParam */, true);
 	((object)(a.yyval.yyTLz_Node) as TLz_MySQLFuncParam)._stparameter_name = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 	((object)(a.yyval.yyTLz_Node) as TLz_MySQLFuncParam)._ndTypename = a.yyv[a.yysp - 0 - 1].yyTLz_TypeName;
 	((object)(a.yyval.yyTLz_Node) as TLz_MySQLFuncParam)._stInOut = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
@@ -299,7 +299,7 @@ case 342: {
 	break;
 }
 case 343: {
-	a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLFuncParam.agc.ihc /* TLz_MySQLFuncParam */, true);
+	a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLFuncParam.MetaClass.Instance /* TLz_MySQLFuncParam */, true);
 	((object)(a.yyval.yyTLz_Node) as TLz_MySQLFuncParam)._stparameter_name = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 	((object)(a.yyval.yyTLz_Node) as TLz_MySQLFuncParam)._ndTypename = a.yyv[a.yysp - 0 - 1].yyTLz_TypeName;
 	((object)(a.yyval.yyTLz_Node) as TLz_MySQLFuncParam)._stInOut = a.yyv[a.yysp - 2 - 1].yyTSourceToken;

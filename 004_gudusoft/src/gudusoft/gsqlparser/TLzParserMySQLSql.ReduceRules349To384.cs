@@ -15,7 +15,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 		switch (yyruleno)
 		{
 			case 349 : {
-				a.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateDatabaseStmt.agd.ihd, true );
+				a.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateDatabaseStmt.MetaClass.Instance, true );
 				((TLz_CreateDatabaseStmt) a.yyval.yyTLz_Node as TLz_CreateDatabaseStmt)._stCreate = (TSourceToken) a.yyv[a.yysp-(3)-1].yyTSourceToken;
 				((TLz_CreateDatabaseStmt) a.yyval.yyTLz_Node as TLz_CreateDatabaseStmt)._stDatabase = (TSourceToken) a.yyv[a.yysp-(2)-1].yyTSourceToken;
 				// The IF NOT EXISTS slot may be empty. In that case it carries a null node, so
@@ -32,7 +32,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 			// This form adds a trailing charset/collate option node after the database name. That
 			// shifts every earlier offset up by one compared with rule 349.
 			case 350 : {
-				a.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateDatabaseStmt.agd.ihd, true );
+				a.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateDatabaseStmt.MetaClass.Instance, true );
 				((TLz_CreateDatabaseStmt) a.yyval.yyTLz_Node as TLz_CreateDatabaseStmt)._stCreate = (TSourceToken) a.yyv[a.yysp-(4)-1].yyTSourceToken;
 				((TLz_CreateDatabaseStmt) a.yyval.yyTLz_Node as TLz_CreateDatabaseStmt)._stDatabase = (TSourceToken) a.yyv[a.yysp-(3)-1].yyTSourceToken;
 				if (((TLz_DummyNode) a.yyv[a.yysp-(2)-1].yyTLz_DummyNode) != null)
@@ -125,7 +125,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 			case 355 : {
 				// The option node's int1 is cast straight to TCreateIndexOption. The numbers used
 				// in rules 356 to 359 must therefore match that enum's values.
-				a.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexSqlStatement.afj.igk, true );
+				a.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateIndexSqlStatement.MetaClass.Instance, true );
 				((TLz_CreateIndexSqlStatement) a.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement).CreateIndexOption = (TCreateIndexOption)((TLz_DummyNode) a.yyv[a.yysp-(8)-1].yyTLz_DummyNode).int1;
 				((TLz_CreateIndexSqlStatement) a.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)._TokenIndex = (TSourceToken) a.yyv[a.yysp-(8)-1].yyTLz_DummyNode.token1;
 				((TLz_CreateIndexSqlStatement) a.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement).qi_name = a.yyv[a.yysp-(6)-1].yyTLz_Attr;
@@ -226,7 +226,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 				// Plain CREATE VIEW: the ReplaceOption is none. The view restriction int1 is cast
 				// to TViewRestrictionType, so codes 0 to 4 from rules 368 to 371 must line up with
 				// that enum.
-				a.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateViewSqlStatement.aac.ibg, true );
+				a.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateViewSqlStatement.TLz_CreateViewSqlStatementMeta.Instance, true );
 				((TLz_CreateViewSqlStatement) a.yyval.yyTLz_Node as TLz_CreateViewSqlStatement).ReplaceOption = TReplaceOptionType.rotNone;
 				((TLz_CreateViewSqlStatement) a.yyval.yyTLz_Node as TLz_CreateViewSqlStatement)._ndAlgo = (TLz_DummyNode) a.yyv[a.yysp-(6)-1].yyTLz_Node as TLz_DummyNode;
 				((TLz_CreateViewSqlStatement) a.yyval.yyTLz_Node as TLz_CreateViewSqlStatement).q_name = a.yyv[a.yysp-(4)-1].yyTLz_Attr;
@@ -253,7 +253,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 			case 367 : {
 				// Same as rule 366 with OR REPLACE inserted after the leading keyword. That shifts
 				// the ALGORITHM offset from 7 to 9.
-				a.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateViewSqlStatement.aac.ibg, true );
+				a.yyval.yyTLz_Node = Self.yaccmakenode( TLz_CreateViewSqlStatement.TLz_CreateViewSqlStatementMeta.Instance, true );
 				((TLz_CreateViewSqlStatement) a.yyval.yyTLz_Node as TLz_CreateViewSqlStatement).ReplaceOption = TReplaceOptionType.rotReplace;
 				((TLz_CreateViewSqlStatement) a.yyval.yyTLz_Node as TLz_CreateViewSqlStatement)._ndAlgo = (TLz_DummyNode) a.yyv[a.yysp-(6)-1].yyTLz_Node as TLz_DummyNode;
 				((TLz_CreateViewSqlStatement) a.yyval.yyTLz_Node as TLz_CreateViewSqlStatement).q_name = a.yyv[a.yysp-(4)-1].yyTLz_Attr;
@@ -351,7 +351,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 			case 376 : {
 				// The temporary-table option int1 is cast to TlzTempTableType. The option slot
 				// must be non-null, because it is dereferenced here.
-				a.yyval.yyTLz_Node = Self.yaccmakenode( TLz_DropTableStmt.age.ihe, true );
+				a.yyval.yyTLz_Node = Self.yaccmakenode( TLz_DropTableStmt.MetaClass.Instance, true );
 				((TLz_DropTableStmt) a.yyval.yyTLz_Node as TLz_DropTableStmt).TempTableType = (TlzTempTableType)((TLz_DummyNode) a.yyv[a.yysp-(4)-1].yyTLz_DummyNode).int1;
 				((TLz_DropTableStmt) a.yyval.yyTLz_Node as TLz_DropTableStmt)._TempTable = (TLz_DummyNode) a.yyv[a.yysp-(4)-1].yyTLz_DummyNode;
 				((TLz_DropTableStmt) a.yyval.yyTLz_Node as TLz_DropTableStmt)._if_exists = (TLz_DummyNode) a.yyv[a.yysp-(2)-1].yyTLz_DummyNode;
@@ -393,7 +393,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 					break;
 			}
 			case 382 : {
-				a.yyval.yyTLz_Node = Self.yaccmakenode( TLz_DropIndexSqlStatement.agf.ihf, true );
+				a.yyval.yyTLz_Node = Self.yaccmakenode( TLz_DropIndexSqlStatement.MetaClass.Instance, true );
 				((TLz_DropIndexSqlStatement) a.yyval.yyTLz_Node as TLz_DropIndexSqlStatement).qi_name = a.yyv[a.yysp-(0)-1].yyTLz_Attr;
 					a.yyval.yyTLz_Node.RawTokens.Add ( a.yyv[a.yysp-(2)-1].yyTSourceToken );//DROP
 					a.yyval.yyTLz_Node.RawTokens.Add ( a.yyv[a.yysp-(1)-1].yyTSourceToken );
@@ -402,7 +402,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 			case 383 : {
 				// DROP INDEX ... FORCE: the name sits one slot further left than in rule 382,
 				// because FORCE is the last symbol.
-				a.yyval.yyTLz_Node = Self.yaccmakenode( TLz_DropIndexSqlStatement.agf.ihf, true );
+				a.yyval.yyTLz_Node = Self.yaccmakenode( TLz_DropIndexSqlStatement.MetaClass.Instance, true );
 				((TLz_DropIndexSqlStatement) a.yyval.yyTLz_Node as TLz_DropIndexSqlStatement).qi_name = a.yyv[a.yysp-(1)-1].yyTLz_Attr;
 				((TLz_DropIndexSqlStatement) a.yyval.yyTLz_Node as TLz_DropIndexSqlStatement).WithForce = true;
 					a.yyval.yyTLz_Node.RawTokens.Add ( a.yyv[a.yysp-(3)-1].yyTSourceToken );//DROP
@@ -418,7 +418,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 		// Only rule 384 is handled here. Any other rule number leaves yyval untouched.
 		if (yyruleno == 384)
 		{
-			a.yyval.yyTLz_Node = Self.yaccmakenode( TLz_DropViewSqlStatement.agh.ihg, true );
+			a.yyval.yyTLz_Node = Self.yaccmakenode( TLz_DropViewSqlStatement.MetaClass.Instance, true );
 			((TLz_DropViewSqlStatement) a.yyval.yyTLz_Node as TLz_DropViewSqlStatement).qv_name = a.yyv[a.yysp-(0)-1].yyTLz_Attr;
 				a.yyval.yyTLz_Node.RawTokens.Add ( a.yyv[a.yysp-(2)-1].yyTSourceToken );//DROP
 				a.yyval.yyTLz_Node.RawTokens.Add ( a.yyv[a.yysp-(1)-1].yyTSourceToken );//VIEW

@@ -97,7 +97,7 @@ namespace gudusoft.gsqlparser
                 // single definition is wrapped in a one-element TableElementList, so the
                 // unparenthesised and parenthesised ADD forms both expose a list.
                 // _withparens=false marks the form without brackets.
-                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).atOption = TLzAlterTableOptionType.atoAddColumn;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).opt_rw_column = stack.yyv[(stack.yysp - 2) - 1].yyTSourceToken;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).TableElementList = Self.yaccmakeList1(stack.yyv[(stack.yysp - 1) - 1].yyTLz_Node, true);
@@ -114,7 +114,7 @@ namespace gudusoft.gsqlparser
             case 0x193:
                 // This handles ADD [COLUMN] ( element-list ), five symbols long. The list is taken
                 // as is, and both bracket tokens are kept. _withparens=true is set for consumers.
-                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).atOption = TLzAlterTableOptionType.atoAddColumn;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).opt_rw_column = stack.yyv[(stack.yysp - 3) - 1].yyTSourceToken;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).TableElementList = stack.yyv[(stack.yysp - 1) - 1].yyTLz_list;
@@ -127,7 +127,7 @@ namespace gudusoft.gsqlparser
             case 0x194:
                 // This handles ADD INDEX [name] ( columns ), six symbols long. opt_name is null
                 // when the index is unnamed.
-                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).atOption = TLzAlterTableOptionType.atoAddConstraintIndex;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).opt_name = stack.yyv[(stack.yysp - 3) - 1].yyTSourceToken;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).columnList = stack.yyv[(stack.yysp - 1) - 1].yyTLz_list;
@@ -141,7 +141,7 @@ namespace gudusoft.gsqlparser
                 // This handles ADD [CONSTRAINT [name]] PRIMARY KEY x ( columns ), seven symbols
                 // long. The symbol at k=5 is the optional constraint-name node and may be null.
                 // The symbol between KEY and the bracket at k=1's left is not stored.
-                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).atOption = TLzAlterTableOptionType.atoAddConstraintPK;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).opt_constraint_with_name = stack.yyv[(stack.yysp - 5) - 1].yyTLz_DummyNode;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).columnList = stack.yyv[(stack.yysp - 1) - 1].yyTLz_list;
@@ -160,7 +160,7 @@ namespace gudusoft.gsqlparser
             case 0x196:
                 // This handles ADD [CONSTRAINT] UNIQUE x [name] ( columns ), seven symbols long.
                 // Both opt_constraint_with_name and opt_name may be null.
-                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).atOption = TLzAlterTableOptionType.atoAddConstraintUnique;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).opt_constraint_with_name = stack.yyv[(stack.yysp - 5) - 1].yyTLz_DummyNode;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).opt_name = stack.yyv[(stack.yysp - 3) - 1].yyTSourceToken;
@@ -174,7 +174,7 @@ namespace gudusoft.gsqlparser
             case 0x197:
                 // This handles ADD [CONSTRAINT] FOREIGN KEY ( columns ) with no REFERENCES clause,
                 // seven symbols long. refclause is left unset here.
-                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).atOption = TLzAlterTableOptionType.atoAddConstraintFK;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).opt_constraint_with_name = stack.yyv[(stack.yysp - 5) - 1].yyTLz_DummyNode;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).columnList = stack.yyv[(stack.yysp - 1) - 1].yyTLz_list;
@@ -189,11 +189,11 @@ namespace gudusoft.gsqlparser
                 // This handles the twelve-symbol FOREIGN KEY form with a REFERENCES clause.
                 // Offsets run from k=11 (ADD) to k=0 (the match node). The referenced column list
                 // comes from a dummy node's list1, and the node is also kept for token positions.
-                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).atOption = TLzAlterTableOptionType.atoAddConstraintFK;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).opt_constraint_with_name = stack.yyv[(stack.yysp - 10) - 1].yyTLz_DummyNode;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).columnList = stack.yyv[(stack.yysp - 6) - 1].yyTLz_list;
-                (stack.yyval.yyTLz_Node as TLzAlterTableOption).refclause = Self.yaccmakenode(TLzConstraintRefClause.wn.hxs, true) as TLzConstraintRefClause;
+                (stack.yyval.yyTLz_Node as TLzAlterTableOption).refclause = Self.yaccmakenode(TLzConstraintRefClause.RefClauseMeta.RefClauseClass, true) as TLzConstraintRefClause;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).refclause._stReferences = stack.yyv[(stack.yysp - 4) - 1].yyTSourceToken;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).refclause.q_name = stack.yyv[(stack.yysp - 3) - 1].yyTLz_Attr;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).refclause.column_list = stack.yyv[(stack.yysp - 2) - 1].yyTLz_DummyNode.list1;
@@ -220,7 +220,7 @@ namespace gudusoft.gsqlparser
                 // This handles a four-symbol column redefinition. The leading keyword is stored in
                 // _stAdd, not a dedicated field, so _stAdd holds the first keyword of the option
                 // whatever its text.
-                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).atOption = TLzAlterTableOptionType.atoModifyColumn;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).opt_rw_column = stack.yyv[(stack.yysp - 2) - 1].yyTSourceToken;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).columnDef = stack.yyv[(stack.yysp - 1) - 1].yyTLz_Node as TLzColumnDef;
@@ -233,7 +233,7 @@ namespace gudusoft.gsqlparser
                 // This handles a five-symbol column rename-and-redefine: keyword, [COLUMN], old
                 // name, new definition, position. The old name goes into both _stColName and
                 // _ndColumnName.
-                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).atOption = TLzAlterTableOptionType.atoChangeColumn;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).opt_rw_column = stack.yyv[(stack.yysp - 3) - 1].yyTSourceToken;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption)._stColName = stack.yyv[(stack.yysp - 2) - 1].yyTLz_Attr;
@@ -247,7 +247,7 @@ namespace gudusoft.gsqlparser
             case 0x19b:
                 // This is a two-symbol rename with no TO/AS keyword. _stToAs is null here and is
                 // filled in 0x19c and 0x19d.
-                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).atOption = TLzAlterTableOptionType.atoRenameTable;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption)._stAdd = stack.yyv[(stack.yysp - 1) - 1].yyTSourceToken;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption)._stColName = stack.yyv[(stack.yysp - 0) - 1].yyTLz_Attr;
@@ -263,7 +263,7 @@ namespace gudusoft.gsqlparser
             case 0x19c:
                 // This is a three-symbol rename whose middle token is kept as _stToAs. 0x19d
                 // builds an identical node for the other keyword spelling.
-                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).atOption = TLzAlterTableOptionType.atoRenameTable;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption)._stAdd = stack.yyv[(stack.yysp - 2) - 1].yyTSourceToken;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption)._stColName = stack.yyv[(stack.yysp - 0) - 1].yyTLz_Attr;
@@ -272,7 +272,7 @@ namespace gudusoft.gsqlparser
                 return;
 
             case 0x19d:
-                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).atOption = TLzAlterTableOptionType.atoRenameTable;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption)._stAdd = stack.yyv[(stack.yysp - 2) - 1].yyTSourceToken;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption)._stColName = stack.yyv[(stack.yysp - 0) - 1].yyTLz_Attr;
@@ -281,7 +281,7 @@ namespace gudusoft.gsqlparser
                 return;
 
             case 0x19e:
-                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).atOption = TLzAlterTableOptionType.atoAlterColumn;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption)._stAlter = stack.yyv[(stack.yysp - 5) - 1].yyTSourceToken;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).opt_rw_column = stack.yyv[(stack.yysp - 4) - 1].yyTSourceToken;
@@ -298,7 +298,7 @@ namespace gudusoft.gsqlparser
         {
             switch (yyruleno) {
             case 0x19f:
-                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).atOption = TLzAlterTableOptionType.atoAlterColumn;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption)._stAlter = stack.yyv[(stack.yysp - 4) - 1].yyTSourceToken;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).opt_rw_column = stack.yyv[(stack.yysp - 3) - 1].yyTSourceToken;
@@ -309,7 +309,7 @@ namespace gudusoft.gsqlparser
                 return;
 
             case 0x1a0:
-                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).atOption = TLzAlterTableOptionType.atoDropColumn;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption)._stDrop = stack.yyv[(stack.yysp - 2) - 1].yyTSourceToken;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).opt_rw_column = stack.yyv[(stack.yysp - 1) - 1].yyTSourceToken;
@@ -318,7 +318,7 @@ namespace gudusoft.gsqlparser
                 return;
 
             case 0x1a1:
-                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).atOption = TLzAlterTableOptionType.atoDropConstraintPK;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption)._stDrop = stack.yyv[(stack.yysp - 2) - 1].yyTSourceToken;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption)._stPrimary = stack.yyv[(stack.yysp - 1) - 1].yyTSourceToken;
@@ -331,7 +331,7 @@ namespace gudusoft.gsqlparser
         {
             switch (yyruleno) {
             case 0x1a2:
-                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).atOption = TLzAlterTableOptionType.atoDropConstraintIndex;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption)._stDrop = stack.yyv[(stack.yysp - 2) - 1].yyTSourceToken;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption)._stIndex = stack.yyv[(stack.yysp - 1) - 1].yyTSourceToken;
@@ -339,7 +339,7 @@ namespace gudusoft.gsqlparser
                 return;
 
             case 0x1a3:
-                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).atOption = TLzAlterTableOptionType.atoDropConstraintKey;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption)._stDrop = stack.yyv[(stack.yysp - 2) - 1].yyTSourceToken;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption)._stKey = stack.yyv[(stack.yysp - 1) - 1].yyTSourceToken;
@@ -347,7 +347,7 @@ namespace gudusoft.gsqlparser
                 return;
 
             case 420:
-                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                stack.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption).atOption = TLzAlterTableOptionType.atoDropConstraintFK;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption)._stDrop = stack.yyv[(stack.yysp - 3) - 1].yyTSourceToken;
                 (stack.yyval.yyTLz_Node as TLzAlterTableOption)._stForeign = stack.yyv[(stack.yysp - 2) - 1].yyTSourceToken;

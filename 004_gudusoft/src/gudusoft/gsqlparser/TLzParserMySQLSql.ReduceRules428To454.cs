@@ -49,7 +49,7 @@ namespace gudusoft.gsqlparser
 		  // be traced back to its source text.
 		  case 430: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clColumn ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctNotnull ;
 				( frame.yyval.yyTLz_Node as TLzConstraint )._stNot = frame.yyv[frame.yysp-1-1].yyTSourceToken;
@@ -61,7 +61,7 @@ namespace gudusoft.gsqlparser
 		  // token.
 		  case 431: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clColumn ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctNull ;
 				( frame.yyval.yyTLz_Node as TLzConstraint )._stNull = frame.yyv[frame.yysp-0-1].yyTSourceToken;
@@ -72,7 +72,7 @@ namespace gudusoft.gsqlparser
 		  // from the UNIQUE KEY form in the next rule.
 		  case 432: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clColumn ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctUnique ;
 				( frame.yyval.yyTLz_Node as TLzConstraint )._stUnique = frame.yyv[frame.yysp-0-1].yyTSourceToken;
@@ -94,7 +94,7 @@ namespace gudusoft.gsqlparser
 		  // _stMySQLUniqueKey being non-null separates the two.
 		  case 433: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clColumn ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctUnique ;
 				( frame.yyval.yyTLz_Node as TLzConstraint )._stUnique = frame.yyv[frame.yysp-1-1].yyTSourceToken;
@@ -104,7 +104,7 @@ namespace gudusoft.gsqlparser
 
 		  case 434: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clColumn ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctPrimarykey ;
 				( frame.yyval.yyTLz_Node as TLzConstraint )._stPrimary = frame.yyv[frame.yysp-1-1].yyTSourceToken;
@@ -116,7 +116,7 @@ namespace gudusoft.gsqlparser
 		  // 1.
 		  case 435: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clColumn ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctDefault ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ColExpr = frame.yyv[frame.yysp-0-1].yyTLz_Node;
@@ -129,10 +129,10 @@ namespace gudusoft.gsqlparser
 		  // is the reverse of the table-level rule.
 		  case 436: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clColumn ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctReference ;
-				( frame.yyval.yyTLz_Node as TLzConstraint ).RefClause = Self.yaccmakenode( TLzConstraintRefClause.wn.hxs, true ) as TLzConstraintRefClause ;
+				( frame.yyval.yyTLz_Node as TLzConstraint ).RefClause = Self.yaccmakenode( TLzConstraintRefClause.RefClauseMeta.RefClauseClass, true ) as TLzConstraintRefClause ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).RefClause._stReferences = frame.yyv[frame.yysp-4-1].yyTSourceToken;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).RefClause.q_name = frame.yyv[frame.yysp-3-1].yyTLz_Attr;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).RefClause.column_list = frame.yyv[frame.yysp-2-1].yyTLz_DummyNode.list1;
@@ -159,7 +159,7 @@ namespace gudusoft.gsqlparser
 		  // AUTO_INCREMENT as a column constraint, kept as a single token.
 		  case 437: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clColumn ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctMySQLAutoIncrement ;
 				( frame.yyval.yyTLz_Node as TLzConstraint )._stAutoIncrement = frame.yyv[frame.yysp-0-1].yyTSourceToken;
@@ -170,7 +170,7 @@ namespace gudusoft.gsqlparser
 		  // 0.
 		  case 438: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clColumn ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctMySQLComment ;
 				( frame.yyval.yyTLz_Node as TLzConstraint )._stMySQLCommentKeyWord = frame.yyv[frame.yysp-1-1].yyTSourceToken;
@@ -211,7 +211,7 @@ namespace gudusoft.gsqlparser
 		  // at offsets 2 and 0.
 		  case 441: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clTable ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctCheck ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ColExpr = frame.yyv[frame.yysp-1-1].yyTLz_Node;
@@ -225,7 +225,7 @@ namespace gudusoft.gsqlparser
 		  // record that.
 		  case 442: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clTable ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctUnique ;
 				( frame.yyval.yyTLz_Node as TLzConstraint )._stKey = null;
@@ -242,7 +242,7 @@ namespace gudusoft.gsqlparser
 		  // _stKey.
 		  case 443: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clTable ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctUnique ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ColumnList = frame.yyv[frame.yysp-1-1].yyTLz_list;
@@ -269,7 +269,7 @@ namespace gudusoft.gsqlparser
 		  // _stMySQLUniqueKey instead of _stKey, so the two forms stay distinct.
 		  case 444: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clTable ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctUnique ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ColumnList = frame.yyv[frame.yysp-1-1].yyTLz_list;
@@ -285,7 +285,7 @@ namespace gudusoft.gsqlparser
 		  // PRIMARY KEY name using ( cols ): PRIMARY is at offset 6 and KEY is at offset 5.
 		  case 445: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clTable ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctPrimarykey ;
 				( frame.yyval.yyTLz_Node as TLzConstraint )._stMySQLIndexName = frame.yyv[frame.yysp-4-1].yyTSourceToken;
@@ -302,7 +302,7 @@ namespace gudusoft.gsqlparser
 		  // purpose, so consumers must check for null before using it.
 		  case 446: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clTable ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctForeignkey ;
 				( frame.yyval.yyTLz_Node as TLzConstraint )._stMySQLIndexName = frame.yyv[frame.yysp-3-1].yyTSourceToken;
@@ -330,12 +330,12 @@ namespace gudusoft.gsqlparser
 		  // is not read in this rule.
 		  case 447: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clTable ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctForeignkey ;
 				( frame.yyval.yyTLz_Node as TLzConstraint )._stMySQLIndexName = frame.yyv[frame.yysp-9-1].yyTSourceToken;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ColumnList = frame.yyv[frame.yysp-7-1].yyTLz_list;
-				( frame.yyval.yyTLz_Node as TLzConstraint ).RefClause = Self.yaccmakenode( TLzConstraintRefClause.wn.hxs, true ) as TLzConstraintRefClause ;
+				( frame.yyval.yyTLz_Node as TLzConstraint ).RefClause = Self.yaccmakenode( TLzConstraintRefClause.RefClauseMeta.RefClauseClass, true ) as TLzConstraintRefClause ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).RefClause._stReferences = frame.yyv[frame.yysp-5-1].yyTSourceToken;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).RefClause.q_name = frame.yyv[frame.yysp-4-1].yyTLz_Attr;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).RefClause.column_list = frame.yyv[frame.yysp-3-1].yyTLz_DummyNode.list1;
@@ -356,7 +356,7 @@ namespace gudusoft.gsqlparser
 		  // KEY name using ( cols ): a plain MySQL key with no uniqueness.
 		  case 448: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clTable ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctMySQLKey ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ColumnList = frame.yyv[frame.yysp-1-1].yyTLz_list;
@@ -382,7 +382,7 @@ namespace gudusoft.gsqlparser
 		  // _stIndex.
 		  case 449: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clTable ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctMySQLIndex ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ColumnList = frame.yyv[frame.yysp-1-1].yyTLz_list;
@@ -397,7 +397,7 @@ namespace gudusoft.gsqlparser
 		  // FULLTEXT KEY name ( cols ): no USING part, so _ndMySQLUsingName is not set.
 		  case 450: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clTable ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctMySQLFullText ;
 				( frame.yyval.yyTLz_Node as TLzConstraint )._stMySQLIndexName = frame.yyv[frame.yysp-3-1].yyTSourceToken;
@@ -413,7 +413,7 @@ namespace gudusoft.gsqlparser
 		  // The resulting node matches.
 		  case 451: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clTable ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctMySQLFullText ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ColumnList = frame.yyv[frame.yysp-1-1].yyTLz_list;
@@ -438,7 +438,7 @@ namespace gudusoft.gsqlparser
 		  // SPATIAL KEY name ( cols ): no USING part. The layout mirrors FULLTEXT.
 		  case 452: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clTable ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctMySQLSpatial ;
 				( frame.yyval.yyTLz_Node as TLzConstraint )._stMySQLIndexName = frame.yyv[frame.yysp-3-1].yyTSourceToken;
@@ -453,7 +453,7 @@ namespace gudusoft.gsqlparser
 		  // Has the same offsets as the rule above, so it yields an identical node shape.
 		  case 453: 
 			{
-				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.wm.hxr, true ) ;
+				 frame.yyval.yyTLz_Node = Self.yaccmakenode( TLzConstraint.Meta.Instance, true ) ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintLevel = TLzConstraintLevel.clTable ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ConstraintType = TLzConstraintType.ctMySQLSpatial ;
 				( frame.yyval.yyTLz_Node as TLzConstraint ).ColumnList = frame.yyv[frame.yysp-1-1].yyTLz_list;

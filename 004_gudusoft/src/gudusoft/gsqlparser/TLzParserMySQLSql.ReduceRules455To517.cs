@@ -303,7 +303,7 @@ namespace gudusoft.gsqlparser {
 				        // ENUM(...) and SET(...) share the same five-symbol layout: type keyword,
 				        // '(', value list, ')', optional trailing node. Only ft differs between
 				        // rules 482 and 483.
-				        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd,true) as TLz_TypeName;
+				        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance,true) as TLz_TypeName;
 				        a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-4 - 1].yyTSourceToken;
 				        a.yyval.yyTLz_TypeName._stLparen = a.yyv[a.yysp-3 - 1].yyTSourceToken;
 				        a.yyval.yyTLz_TypeName._ndList = a.yyv[a.yysp-2 - 1].yyTLz_list;
@@ -317,7 +317,7 @@ namespace gudusoft.gsqlparser {
 				    };
 				case 483 : 
 				    {
-				        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd,true) as TLz_TypeName;
+				        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance,true) as TLz_TypeName;
 				        a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-4 - 1].yyTSourceToken;
 				        a.yyval.yyTLz_TypeName._stLparen = a.yyv[a.yysp-3 - 1].yyTSourceToken;
 				        a.yyval.yyTLz_TypeName._ndList = a.yyv[a.yysp-2 - 1].yyTLz_list;
@@ -335,7 +335,7 @@ namespace gudusoft.gsqlparser {
 			{
 				case 484 : 
 				    {
-				        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd,true) as TLz_TypeName;
+				        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance,true) as TLz_TypeName;
 				        // A bare type keyword with no arguments is marked as the generic type, and
 				        // every other field keeps its default.
 				        a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdGeneric;
@@ -516,7 +516,7 @@ namespace gudusoft.gsqlparser {
 				    };
 				case 505 : 
 				    {
-				        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd,true) as TLz_TypeName;
+				        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance,true) as TLz_TypeName;
 				        // The type code comes from the keyword node built by rules 485 to 504, and
 				        // int1 is narrowed through byte. The four-symbol layout is keyword node,
 				        // optional length/scale node, UNSIGNED token, ZEROFILL token.
@@ -559,7 +559,7 @@ namespace gudusoft.gsqlparser {
 			{
 				case 506 : 
 				    {
-				        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd,true) as TLz_TypeName;
+				        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance,true) as TLz_TypeName;
 				        // Rule 506 is the same as rule 505 except that only "(p)" is accepted. The
 				        // node is read as the three-token form, so it must come from rule 508 or
 				        // 510 and never from rule 507.
@@ -656,7 +656,7 @@ namespace gudusoft.gsqlparser {
 				    };
 				case 516 : 
 				    {
-				        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd,true) as TLz_TypeName;
+				        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance,true) as TLz_TypeName;
 				        // Character types always get lfdChar, whatever the keyword was. The
 				        // keyword token itself is kept in _stTypename.
 				        a.yyval.yyTLz_TypeName .ft = TLzFieldDataType.lfdChar;
@@ -674,7 +674,7 @@ namespace gudusoft.gsqlparser {
 				    };
 				case 517 : 
 				    {
-				        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd,true) as TLz_TypeName;
+				        a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance,true) as TLz_TypeName;
 				        a.yyval.yyTLz_TypeName .ft = TLzFieldDataType.lfdChar;
 				        // Rule 517 is rule 516 with a leading NATIONAL token, so every other
 				        // operand sits one stack position lower.

@@ -14,7 +14,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 		{
 		case 518: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdChar;
 				a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-3].yyTSourceToken;
 				// The optional length clause reduces to null when absent, so the paren and
@@ -33,7 +33,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 			break;
 		case 519: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdVarchar;
 				a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-3].yyTSourceToken;
 				if ( a.yyv[a.yysp-2].yyTLz_DummyNode != null )
@@ -47,7 +47,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 			break;
 		case 520: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdlongvarchar;
 				// This form has two name tokens and no length, so the second word goes to
 				// _stTypename2 and the paren fields stay unset.
@@ -67,7 +67,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 		{
 		case 521: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdlongvarbinary;
 				a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-2].yyTSourceToken;
 				a.yyval.yyTLz_TypeName._stTypename2 = a.yyv[a.yysp-1].yyTSourceToken;
@@ -75,7 +75,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 			break;
 		case 522: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdChar;
 				// Five symbols: the type word, the varying word, then "(", length and ")", each
 				// stored as a raw token instead of through an optional length node, because the
@@ -89,7 +89,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 			break;
 		case 523: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdChar;
 				// The national word sits first at yysp-6, so the type word is at yysp-5 and the
 				// varying word at yysp-4; the assignments are not in source order, but the offsets
@@ -114,7 +114,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 		{
 		case 524: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdChar;
 				a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-5].yyTSourceToken;
 				a.yyval.yyTLz_TypeName._stVarying = a.yyv[a.yysp-4].yyTSourceToken;
@@ -125,7 +125,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 			break;
 		case 525: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdtinytext;
 				a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-2].yyTSourceToken;
 				a.yyval.yyTLz_TypeName._stBau = a.yyv[a.yysp-1].yyTLz_Node as TLz_DummyNode;
@@ -133,7 +133,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 			break;
 		case 526: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdtext;
 				a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-3].yyTSourceToken;
 				// Same optional length handling as rule 518: a null node means no parenthesised
@@ -159,7 +159,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 		{
 		case 527: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdmediumtext;
 				a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-2].yyTSourceToken;
 				a.yyval.yyTLz_TypeName._stBau = a.yyv[a.yysp-1].yyTLz_Node as TLz_DummyNode;
@@ -167,7 +167,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 			break;
 		case 528: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdlongtext;
 				a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-2].yyTSourceToken;
 				a.yyval.yyTLz_TypeName._stBau = a.yyv[a.yysp-1].yyTLz_Node as TLz_DummyNode;
@@ -234,7 +234,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 			break;
 		case 535: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStamp;
 				a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-1].yyTSourceToken;
 				// A timestamp with no attribute list sets the list to null explicitly rather than
@@ -254,7 +254,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 		{
 		case 536: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStamp;
 				a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-2].yyTSourceToken;
 				// The attribute list built by rules 541/542, in source order.
@@ -263,28 +263,28 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 			break;
 		case 537: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdDate;
 				a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-1].yyTSourceToken;
 			}
 			break;
 		case 538: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTime;
 				a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-1].yyTSourceToken;
 			}
 			break;
 		case 539: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdDatetime;
 				a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-1].yyTSourceToken;
 			}
 			break;
 		case 540: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdYear;
 				a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-2].yyTSourceToken;
 				// The YEAR length is optional; when the node is null the paren and precision
@@ -387,7 +387,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 			break;
 		case 549: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdbinary;
 				a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-2].yyTSourceToken;
 				// BINARY with an optional length uses the same null test as the character types.
@@ -411,7 +411,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 		{
 		case 550: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdbinary;
 				// In this alternative the length is required, so the parentheses arrive as
 				// separate tokens instead of inside a dummy node.
@@ -423,7 +423,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 			break;
 		case 551: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdBlob;
 				a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-2].yyTSourceToken;
 				if ( a.yyv[a.yysp-1].yyTLz_DummyNode != null )
@@ -436,7 +436,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 			break;
 		case 552: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdtinyblob;
 				a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-1].yyTSourceToken;
 			}
@@ -453,14 +453,14 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
 		{
 		case 553: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdmediumblob;
 				a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-1].yyTSourceToken;
 			}
 			break;
 		case 554: 
 			{
-				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+				a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
 				a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdlongblob;
 				a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp-1].yyTSourceToken;
 			}

@@ -238,7 +238,7 @@ namespace gudusoft.gsqlparser {
                                                 // wrapped here as a string constant. valtoken and
                                                 // RawTokens both hold that token so the source text
                                                 // can be recovered.
-                                                Self.temp_node = Self.yaccmakenode(gudusoft.gsqlparser.TLz_Const.yv.hzy, true);
+                                                Self.temp_node = Self.yaccmakenode(gudusoft.gsqlparser.TLz_Const.rb___vtable.Instance, true);
                                                 ((gudusoft.gsqlparser.TLz_Const)(Self.temp_node)).valtype = TNodeTag.T_String;
                                                 ((gudusoft.gsqlparser.TLz_Const)(Self.temp_node)).valtoken = a.yyv[((a.yysp - 0)
                                                             - 1)].yyTSourceToken;

@@ -87,7 +87,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
                 // temp_list and temp_node are shared fields on the parser, and every rule that
                 // uses them overwrites them. They must be fully wired into the result before this
                 // case returns.
-                Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                 ((TLz_Attr)Self.temp_node).relname = state.yyv[state.yysp - 2 - 1].yyTSourceToken;
                 ((TLz_Attr)Self.temp_node).paramNo = null;
                 ((TLz_Attr)Self.temp_node).attrs = Self.temp_list;
@@ -113,7 +113,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
                 // Same layout as rule 658: qualifier at offset 2, separator at offset 1, column at
                 // offset 0.
                 Self.temp_list = Self.yaccmakeList1(state.yyv[state.yysp - 0 - 1].yyTSourceToken, true);
-                Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                 ((TLz_Attr)Self.temp_node).relname = state.yyv[state.yysp - 2 - 1].yyTSourceToken;
                 ((TLz_Attr)Self.temp_node).paramNo = null;
                 ((TLz_Attr)Self.temp_node).attrs = Self.temp_list;
@@ -125,7 +125,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
                 // MySQL interval literal "INTERVAL expr unit". It is stored as a constant whose
                 // valtype is T_MySQLInterval. The keyword is at offset 2, the amount expression at
                 // offset 1 and the unit token at offset 0.
-                Self.temp_node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+                Self.temp_node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
                 ((TLz_Const)Self.temp_node).valtype = TNodeTag.T_MySQLInterval;
                 ((TLz_Const)Self.temp_node)._stInterval = state.yyv[state.yysp - 2 - 1].yyTSourceToken;
                 ((TLz_Const)Self.temp_node)._ndExpr = state.yyv[state.yysp - 1 - 1].yyTLz_Node;
@@ -135,10 +135,10 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
             case 661:
                 // Function call "name ( args )", a four-symbol rule. The name is at offset 3, the
                 // parentheses at offsets 2 and 0, and the argument list at offset 1.
-                Self.temp_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                Self.temp_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                 // The function name is stored as an attribute with only relname set. attrs stays
                 // null, so a plain name is not treated as a qualified column.
-                Self.temp_node1 = (TLz_Attr)Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                Self.temp_node1 = (TLz_Attr)Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                 ((TLz_Attr)Self.temp_node1).relname = state.yyv[state.yysp - 3 - 1].yyTSourceToken;
                 ((TLz_Attr)Self.temp_node1).paramNo = null;
                 ((TLz_Attr)Self.temp_node1).attrs = null;
@@ -298,7 +298,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
             case 687:
                 // "FETCH cursor INTO names", with neither NEXT nor FROM. Both optional tokens are
                 // cleared explicitly, so printers can test them for null.
-                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMysqlFetchCursor.agi.ihh, true);
+                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMysqlFetchCursor.MetaClass.Instance, true);
                 ((_TMysqlFetchCursor)state.yyval.yyTLz_Node)._stFetch = state.yyv[state.yysp - 3 - 1].yyTSourceToken;
                 ((_TMysqlFetchCursor)state.yyval.yyTLz_Node)._stNext = null;
                 ((_TMysqlFetchCursor)state.yyval.yyTLz_Node)._stFrom = null;
@@ -317,7 +317,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
             case 688:
                 // "FETCH FROM cursor INTO names". Every offset moves up by one compared with rule
                 // 687, because FROM sits at offset 3.
-                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMysqlFetchCursor.agi.ihh, true);
+                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMysqlFetchCursor.MetaClass.Instance, true);
                 ((_TMysqlFetchCursor)state.yyval.yyTLz_Node)._stFetch = state.yyv[state.yysp - 4 - 1].yyTSourceToken;
                 ((_TMysqlFetchCursor)state.yyval.yyTLz_Node)._stNext = null;
                 ((_TMysqlFetchCursor)state.yyval.yyTLz_Node)._stFrom = state.yyv[state.yysp - 3 - 1].yyTSourceToken;
@@ -327,7 +327,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
                 break;
             case 689:
                 // "FETCH NEXT FROM cursor INTO names", six symbols long, so FETCH is at offset 5.
-                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMysqlFetchCursor.agi.ihh, true);
+                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMysqlFetchCursor.MetaClass.Instance, true);
                 ((_TMysqlFetchCursor)state.yyval.yyTLz_Node)._stFetch = state.yyv[state.yysp - 5 - 1].yyTSourceToken;
                 ((_TMysqlFetchCursor)state.yyval.yyTLz_Node)._stNext = state.yyv[state.yysp - 4 - 1].yyTSourceToken;
                 ((_TMysqlFetchCursor)state.yyval.yyTLz_Node)._stFrom = state.yyv[state.yysp - 3 - 1].yyTSourceToken;
@@ -338,12 +338,12 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
             case 690:
                 // "OPEN cursor". Rules 690 to 693 all build the same node from the last two
                 // symbols.
-                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMysqlOpenCursor.agj.ihi, true);
+                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMysqlOpenCursor.MetaClass.Instance, true);
                 ((_TMysqlOpenCursor)state.yyval.yyTLz_Node)._stOpen = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
                 ((_TMysqlOpenCursor)state.yyval.yyTLz_Node)._stCursorName = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                 break;
             case 691:
-                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMysqlOpenCursor.agj.ihi, true);
+                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMysqlOpenCursor.MetaClass.Instance, true);
                 ((_TMysqlOpenCursor)state.yyval.yyTLz_Node)._stOpen = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
                 ((_TMysqlOpenCursor)state.yyval.yyTLz_Node)._stCursorName = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                 break;
@@ -356,19 +356,19 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
         switch (yyruleno)
         {
             case 692:
-                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMysqlOpenCursor.agj.ihi, true);
+                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMysqlOpenCursor.MetaClass.Instance, true);
                 ((_TMysqlOpenCursor)state.yyval.yyTLz_Node)._stOpen = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
                 ((_TMysqlOpenCursor)state.yyval.yyTLz_Node)._stCursorName = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                 break;
             case 693:
-                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMysqlOpenCursor.agj.ihi, true);
+                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMysqlOpenCursor.MetaClass.Instance, true);
                 ((_TMysqlOpenCursor)state.yyval.yyTLz_Node)._stOpen = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
                 ((_TMysqlOpenCursor)state.yyval.yyTLz_Node)._stCursorName = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                 break;
             case 694:
                 // "WHILE expr DO stmts END WHILE" without labels. The label fields are not
                 // assigned here.
-                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLWhileStmt.agk.ihj, true);
+                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLWhileStmt.MetaClass.Instance, true);
                 ((_TMySQLWhileStmt)state.yyval.yyTLz_Node)._stWhile = state.yyv[state.yysp - 5 - 1].yyTSourceToken;
                 ((_TMySQLWhileStmt)state.yyval.yyTLz_Node)._ndExpr = state.yyv[state.yysp - 4 - 1].yyTLz_Node;
                 ((_TMySQLWhileStmt)state.yyval.yyTLz_Node)._stDo = state.yyv[state.yysp - 3 - 1].yyTSourceToken;
@@ -379,7 +379,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
             case 695:
                 // Starting label only. The end label is set to null, and the other fields keep the
                 // same offsets as rule 694, with the label at offset 6.
-                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLWhileStmt.agk.ihj, true);
+                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLWhileStmt.MetaClass.Instance, true);
                 ((_TMySQLWhileStmt)state.yyval.yyTLz_Node)._stStartLabel = state.yyv[state.yysp - 6 - 1].yyTSourceToken;
                 ((_TMySQLWhileStmt)state.yyval.yyTLz_Node)._stWhile = state.yyv[state.yysp - 5 - 1].yyTSourceToken;
                 ((_TMySQLWhileStmt)state.yyval.yyTLz_Node)._ndExpr = state.yyv[state.yysp - 4 - 1].yyTLz_Node;
@@ -400,7 +400,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
             case 696:
                 // Both labels present. Every offset moves up by one, and the end label is the last
                 // symbol. This case does not check whether the two labels match.
-                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLWhileStmt.agk.ihj, true);
+                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLWhileStmt.MetaClass.Instance, true);
                 ((_TMySQLWhileStmt)state.yyval.yyTLz_Node)._stStartLabel = state.yyv[state.yysp - 7 - 1].yyTSourceToken;
                 ((_TMySQLWhileStmt)state.yyval.yyTLz_Node)._stWhile = state.yyv[state.yysp - 6 - 1].yyTSourceToken;
                 ((_TMySQLWhileStmt)state.yyval.yyTLz_Node)._ndExpr = state.yyv[state.yysp - 5 - 1].yyTLz_Node;
@@ -413,7 +413,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
             case 697:
                 // "REPEAT stmts UNTIL expr END REPEAT". The condition comes after the body, unlike
                 // WHILE.
-                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLRepeatStmt.agl.ihk, true);
+                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLRepeatStmt.MetaClass.Instance, true);
                 ((_TMySQLRepeatStmt)state.yyval.yyTLz_Node)._stRepeat = state.yyv[state.yysp - 5 - 1].yyTSourceToken;
                 ((_TMySQLRepeatStmt)state.yyval.yyTLz_Node)._lstStmt = state.yyv[state.yysp - 4 - 1].yyTLz_list;
                 ((_TMySQLRepeatStmt)state.yyval.yyTLz_Node)._stUntil = state.yyv[state.yysp - 3 - 1].yyTSourceToken;
@@ -423,7 +423,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
                 break;
             case 698:
                 // Starting label only, so the end label is null.
-                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLRepeatStmt.agl.ihk, true);
+                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLRepeatStmt.MetaClass.Instance, true);
                 ((_TMySQLRepeatStmt)state.yyval.yyTLz_Node)._stStartLabel = state.yyv[state.yysp - 6 - 1].yyTSourceToken;
                 ((_TMySQLRepeatStmt)state.yyval.yyTLz_Node)._stRepeat = state.yyv[state.yysp - 5 - 1].yyTSourceToken;
                 ((_TMySQLRepeatStmt)state.yyval.yyTLz_Node)._lstStmt = state.yyv[state.yysp - 4 - 1].yyTLz_list;
@@ -443,7 +443,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
         {
             case 699:
                 // Both labels present, and the end label is at offset 0.
-                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLRepeatStmt.agl.ihk, true);
+                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLRepeatStmt.MetaClass.Instance, true);
                 ((_TMySQLRepeatStmt)state.yyval.yyTLz_Node)._stStartLabel = state.yyv[state.yysp - 7 - 1].yyTSourceToken;
                 ((_TMySQLRepeatStmt)state.yyval.yyTLz_Node)._stRepeat = state.yyv[state.yysp - 6 - 1].yyTSourceToken;
                 ((_TMySQLRepeatStmt)state.yyval.yyTLz_Node)._lstStmt = state.yyv[state.yysp - 5 - 1].yyTLz_list;
@@ -456,7 +456,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
             case 700:
                 // "LOOP stmts END LOOP". There is no condition, so leaving the loop depends on
                 // statements inside the body.
-                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLLoopStmt.agm.ihl, true);
+                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLLoopStmt.MetaClass.Instance, true);
                 ((_TMySQLLoopStmt)state.yyval.yyTLz_Node)._stLoop = state.yyv[state.yysp - 3 - 1].yyTSourceToken;
                 ((_TMySQLLoopStmt)state.yyval.yyTLz_Node)._lstStmt = state.yyv[state.yysp - 2 - 1].yyTLz_list;
                 ((_TMySQLLoopStmt)state.yyval.yyTLz_Node)._stEnd = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
@@ -464,7 +464,7 @@ internal partial class TLzParserMySQLSql : TLzCustomParser
                 break;
             case 701:
                 // Starting label only. The end label is cleared to null.
-                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLLoopStmt.agm.ihl, true);
+                state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLLoopStmt.MetaClass.Instance, true);
                 ((_TMySQLLoopStmt)state.yyval.yyTLz_Node)._stStartLabel = state.yyv[state.yysp - 4 - 1].yyTSourceToken;
                 ((_TMySQLLoopStmt)state.yyval.yyTLz_Node)._stLoop = state.yyv[state.yysp - 3 - 1].yyTSourceToken;
                 ((_TMySQLLoopStmt)state.yyval.yyTLz_Node)._lstStmt = state.yyv[state.yysp - 2 - 1].yyTLz_list;

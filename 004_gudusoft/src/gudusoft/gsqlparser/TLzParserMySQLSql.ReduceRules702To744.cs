@@ -20,7 +20,7 @@ namespace gudusoft.gsqlparser
                     // Loop statement over six symbols: start label, LOOP, statement list, END,
                     // LOOP, end label. Every keyword token is kept on the node so the original
                     // text can be rebuilt exactly.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLLoopStmt.agm.ihl, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLLoopStmt.MetaClass.Instance, true);
                     ((_TMySQLLoopStmt)state.yyval.yyTLz_Node)._stStartLabel = state.yyv[(state.yysp - 5) - 1].yyTSourceToken;
                     ((_TMySQLLoopStmt)state.yyval.yyTLz_Node)._stLoop = state.yyv[(state.yysp - 4) - 1].yyTSourceToken;
                     ((_TMySQLLoopStmt)state.yyval.yyTLz_Node)._lstStmt = state.yyv[(state.yysp - 3) - 1].yyTLz_list;
@@ -33,7 +33,7 @@ namespace gudusoft.gsqlparser
                 // empty rules, so either can be null; the ELSE part is cast with "as", which also
                 // gives null if the symbol is not a TLz_DummyNode.
                 case 0x2bf:
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLIfStmt.agn.ihm, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLIfStmt.MetaClass.Instance, true);
                     ((_TMySQLIfStmt)state.yyval.yyTLz_Node)._stIf = state.yyv[(state.yysp - 7) - 1].yyTSourceToken;
                     ((_TMySQLIfStmt)state.yyval.yyTLz_Node)._ndCondition = state.yyv[(state.yysp - 6) - 1].yyTLz_Node;
                     ((_TMySQLIfStmt)state.yyval.yyTLz_Node)._stThen = state.yyv[(state.yysp - 5) - 1].yyTSourceToken;
@@ -76,7 +76,7 @@ namespace gudusoft.gsqlparser
                 // ELSEIF branch. Fields are set out of stack order but read the same offsets:
                 // ELSEIF at 3, condition at 2, THEN at 1, statement list at 0.
                 case 0x2c4:
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLElseIf.ago.ihn, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLElseIf.MetaClass.Instance, true);
                     ((_TMySQLElseIf)state.yyval.yyTLz_Node)._stElseIf = state.yyv[(state.yysp - 3) - 1].yyTSourceToken;
                     ((_TMySQLElseIf)state.yyval.yyTLz_Node)._stThen = state.yyv[(state.yysp - 1) - 1].yyTSourceToken;
                     ((_TMySQLElseIf)state.yyval.yyTLz_Node)._ndCondition = state.yyv[(state.yysp - 2) - 1].yyTLz_Node;
@@ -86,7 +86,7 @@ namespace gudusoft.gsqlparser
                 case 0x2c5:
                     // CASE expression over five symbols: CASE, optional operand, WHEN list,
                     // optional ELSE, END.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzCaseExpression.adi.iej, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzCaseExpression.MetaClass.Instance, true);
                     // The operand is optional (searched CASE); ConditionExpr is only assigned when
                     // one was parsed, so it keeps whatever default the new node has otherwise.
                     if (state.yyv[(state.yysp - 3) - 1].yyTLz_Node != null)
@@ -110,7 +110,7 @@ namespace gudusoft.gsqlparser
                 case 710:
                     // CASE statement over six symbols. The last token is stored in _stIf; it is
                     // the symbol after END at offset 0, whatever keyword the grammar puts there.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMysqlCaseStmt.agp.iho, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMysqlCaseStmt.MetaClass.Instance, true);
                     ((_TMysqlCaseStmt)state.yyval.yyTLz_Node)._stCase = state.yyv[(state.yysp - 5) - 1].yyTSourceToken;
                     ((_TMysqlCaseStmt)state.yyval.yyTLz_Node)._stEnd = state.yyv[(state.yysp - 1) - 1].yyTSourceToken;
                     ((_TMysqlCaseStmt)state.yyval.yyTLz_Node)._stIf = state.yyv[(state.yysp - 0) - 1].yyTSourceToken;
@@ -130,7 +130,7 @@ namespace gudusoft.gsqlparser
                 case 713:
                     // WHEN ... THEN inside a CASE expression: four symbols, with the WHEN and THEN
                     // keywords at offsets 3 and 1 kept in RawTokens in that order.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzCaseWhen.adk.iel, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzCaseWhen.TLzCaseWhenClass.Instance, true);
                     ((TLzCaseWhen)state.yyval.yyTLz_Node).WhenExpr = state.yyv[(state.yysp - 2) - 1].yyTLz_Node as TLzCustomExpression;
                     ((TLzCaseWhen)state.yyval.yyTLz_Node).ThenExpr = state.yyv[(state.yysp - 0) - 1].yyTLz_Node as TLzCustomExpression;
                     state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[(state.yysp - 3) - 1].yyTSourceToken);
@@ -154,7 +154,7 @@ namespace gudusoft.gsqlparser
                 case 716:
                     // WHEN branch of a CASE statement. Unlike the expression form, the THEN part
                     // is a statement list, so ThenExpr is cleared and the list goes into _lstStmt.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzCaseWhen.adk.iel, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzCaseWhen.TLzCaseWhenClass.Instance, true);
                     ((TLzCaseWhen)state.yyval.yyTLz_Node).WhenExpr = state.yyv[(state.yysp - 2) - 1].yyTLz_Node as TLzCustomExpression;
                     ((TLzCaseWhen)state.yyval.yyTLz_Node).ThenExpr = null;
                     ((TLzCaseWhen)state.yyval.yyTLz_Node)._lstStmt = state.yyv[(state.yysp - 0) - 1].yyTLz_list;
@@ -209,7 +209,7 @@ namespace gudusoft.gsqlparser
                 case 724:
                     // Single undotted name: only relname is set, and attrs stays null to mark that
                     // no dotted parts follow.
-                    state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+                    state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
                     state.yyval.yyTLz_Attr.relname = state.yyv[(state.yysp - 0) - 1].yyTSourceToken;
                     state.yyval.yyTLz_Attr.paramNo = null;
                     state.yyval.yyTLz_Attr.attrs = null;
@@ -226,7 +226,7 @@ namespace gudusoft.gsqlparser
                     // Dotted name: the first part goes to relname, the remaining parts to attrs,
                     // and the separator token to _tokensep. The three rules below share one body
                     // because only the grammar symbols differ.
-                    state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+                    state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
                     state.yyval.yyTLz_Attr.relname = state.yyv[(state.yysp - 2) - 1].yyTSourceToken;
                     state.yyval.yyTLz_Attr.paramNo = null;
                     state.yyval.yyTLz_Attr.attrs = state.yyv[(state.yysp - 0) - 1].yyTLz_list;
@@ -235,7 +235,7 @@ namespace gudusoft.gsqlparser
                     return;
 
                 case 726:
-                    state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+                    state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
                     state.yyval.yyTLz_Attr.relname = state.yyv[(state.yysp - 2) - 1].yyTSourceToken;
                     state.yyval.yyTLz_Attr.paramNo = null;
                     state.yyval.yyTLz_Attr.attrs = state.yyv[(state.yysp - 0) - 1].yyTLz_list;
@@ -244,7 +244,7 @@ namespace gudusoft.gsqlparser
                     return;
 
                 case 727:
-                    state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+                    state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
                     state.yyval.yyTLz_Attr.relname = state.yyv[(state.yysp - 2) - 1].yyTSourceToken;
                     state.yyval.yyTLz_Attr.paramNo = null;
                     state.yyval.yyTLz_Attr.attrs = state.yyv[(state.yysp - 0) - 1].yyTLz_list;
@@ -286,7 +286,7 @@ namespace gudusoft.gsqlparser
                 case 733:
                     // Name built from one token; unlike the rule above it also records that token
                     // in RawTokens.
-                    state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+                    state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
                     state.yyval.yyTLz_Attr.relname = state.yyv[(state.yysp - 0) - 1].yyTSourceToken;
                     state.yyval.yyTLz_Attr.paramNo = null;
                     state.yyval.yyTLz_Attr.attrs = null;
@@ -311,7 +311,7 @@ namespace gudusoft.gsqlparser
                 case 736:
                     // Call with empty parentheses: args is null, not an empty list, and all three
                     // aggregate flags are false.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).funcname = state.yyv[(state.yysp - 2) - 1].yyTLz_Attr;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).args = null;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).agg_star = false;
@@ -323,7 +323,7 @@ namespace gudusoft.gsqlparser
 
                 case 737:
                     // Plain call with an argument list between the parentheses.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).funcname = state.yyv[(state.yysp - 3) - 1].yyTLz_Attr;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).args = state.yyv[(state.yysp - 1) - 1].yyTLz_list;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).agg_star = false;
@@ -343,7 +343,7 @@ namespace gudusoft.gsqlparser
                     // ALL prefix before the arguments: the keyword is kept in _stArgPrefix and
                     // only agg_all is set. At most one of the three flags is ever true on a call
                     // node.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).funcname = state.yyv[(state.yysp - 4) - 1].yyTLz_Attr;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).args = state.yyv[(state.yysp - 1) - 1].yyTLz_list;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).agg_star = false;
@@ -356,7 +356,7 @@ namespace gudusoft.gsqlparser
 
                 case 739:
                     // DISTINCT prefix: same layout as the ALL rule, with only agg_distinct set.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).funcname = state.yyv[(state.yysp - 4) - 1].yyTLz_Attr;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).args = state.yyv[(state.yysp - 1) - 1].yyTLz_list;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).agg_star = false;
@@ -370,7 +370,7 @@ namespace gudusoft.gsqlparser
                 case 740:
                     // Star argument: args stays null and agg_star marks it, with the star token in
                     // _stArgPrefix.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).funcname = state.yyv[(state.yysp - 3) - 1].yyTLz_Attr;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).args = null;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).agg_star = true;
@@ -391,7 +391,7 @@ namespace gudusoft.gsqlparser
                     // EXTRACT call. The name is a keyword token, not a dotted name, so both
                     // funcnametoken and a fresh TLz_Attr wrapping the same token are set, letting
                     // callers read funcname as for any other call.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).funcnametoken = state.yyv[(state.yysp - 3) - 1].yyTSourceToken;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).FuncType = TLzFuncType.fntExtract;
                     // If the inner argument is null, args is left unset and the aggregate flags
@@ -405,7 +405,7 @@ namespace gudusoft.gsqlparser
                     }
                     // temp_node is a shared scratch field on the parser, used only to build this
                     // name node before it is attached.
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)Self.temp_node).relname = state.yyv[(state.yysp - 3) - 1].yyTSourceToken;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).funcname = Self.temp_node as TLz_Attr;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node)._stLparen = state.yyv[(state.yysp - 2) - 1].yyTSourceToken;
@@ -415,7 +415,7 @@ namespace gudusoft.gsqlparser
                 case 742:
                     // TRIM with a BOTH-style prefix; the prefix keyword goes to _stArgPrefix and
                     // trimtype records the side.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).funcnametoken = state.yyv[(state.yysp - 4) - 1].yyTSourceToken;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).FuncType = TLzFuncType.fntTrim;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).trimtype = TLzTrimType.trtBoth;
@@ -426,7 +426,7 @@ namespace gudusoft.gsqlparser
                         ((TLz_FuncCall)state.yyval.yyTLz_Node).agg_distinct = false;
                         ((TLz_FuncCall)state.yyval.yyTLz_Node).agg_all = false;
                     }
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)Self.temp_node).relname = state.yyv[(state.yysp - 4) - 1].yyTSourceToken;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).funcname = Self.temp_node as TLz_Attr;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node)._stLparen = state.yyv[(state.yysp - 3) - 1].yyTSourceToken;
@@ -443,7 +443,7 @@ namespace gudusoft.gsqlparser
                 case 743:
                     // TRIM with a leading-side prefix; same layout as the BOTH rule, only trimtype
                     // differs.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).funcnametoken = state.yyv[(state.yysp - 4) - 1].yyTSourceToken;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).FuncType = TLzFuncType.fntTrim;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).trimtype = TLzTrimType.trtLeading;
@@ -454,7 +454,7 @@ namespace gudusoft.gsqlparser
                         ((TLz_FuncCall)state.yyval.yyTLz_Node).agg_distinct = false;
                         ((TLz_FuncCall)state.yyval.yyTLz_Node).agg_all = false;
                     }
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)Self.temp_node).relname = state.yyv[(state.yysp - 4) - 1].yyTSourceToken;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).funcname = Self.temp_node as TLz_Attr;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node)._stLparen = state.yyv[(state.yysp - 3) - 1].yyTSourceToken;
@@ -464,7 +464,7 @@ namespace gudusoft.gsqlparser
 
                 case 744:
                     // TRIM with a trailing-side prefix; same layout again.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).funcnametoken = state.yyv[(state.yysp - 4) - 1].yyTSourceToken;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).FuncType = TLzFuncType.fntTrim;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).trimtype = TLzTrimType.trtTrailing;
@@ -475,7 +475,7 @@ namespace gudusoft.gsqlparser
                         ((TLz_FuncCall)state.yyval.yyTLz_Node).agg_distinct = false;
                         ((TLz_FuncCall)state.yyval.yyTLz_Node).agg_all = false;
                     }
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)Self.temp_node).relname = state.yyv[(state.yysp - 4) - 1].yyTSourceToken;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node).funcname = Self.temp_node as TLz_Attr;
                     ((TLz_FuncCall)state.yyval.yyTLz_Node)._stLparen = state.yyv[(state.yysp - 3) - 1].yyTSourceToken;

@@ -18,7 +18,7 @@ namespace gudusoft.gsqlparser
                     // FuncType and trimtype mark this call as TRIM with no explicit trim mode. The
                     // function-name token is stored on the call as well as on its funcname
                     // attribute.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcnametoken = (TSourceToken)(state.yyv[state.yysp - 3 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).FuncType = TLzFuncType.fntTrim;
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).trimtype = TLzTrimType.trtnone;
@@ -34,7 +34,7 @@ namespace gudusoft.gsqlparser
                     // Self.temp_node is shared scratch space that every rule overwrites. Its value
                     // must be stored into the call node before the next rule, or a later step in
                     // this one, reuses it.
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = (TSourceToken)(state.yyv[state.yysp - 3 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcname = (TLz_Attr)(Self.temp_node);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node))._stLparen = (TSourceToken)(state.yyv[state.yysp - 2 - 1].yyTSourceToken);
@@ -43,12 +43,12 @@ namespace gudusoft.gsqlparser
                 // CAST(expr AS type) has six symbols, so the name is at k = 5, "(" at k = 4, expr
                 // at k = 3, AS at k = 2, type at k = 1 and ")" at k = 0.
                 case 746:
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcnametoken = (TSourceToken)(state.yyv[state.yysp - 5 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).FuncType = TLzFuncType.fntCast;
                     // The name attribute is stored into funcname before temp_node is reused for
                     // the cast argument below. Reversing these two steps would lose the attribute.
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = (TSourceToken)(state.yyv[state.yysp - 5 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcname = (TLz_Attr)(Self.temp_node);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node))._stLparen = (TSourceToken)(state.yyv[state.yysp - 4 - 1].yyTSourceToken);
@@ -56,7 +56,7 @@ namespace gudusoft.gsqlparser
                     // The expression, the AS token and the target type are wrapped into one
                     // TLz_CastArg, so args holds exactly one element. The "as" cast leaves
                     // _ndCastTypename null if the type slot holds a different node class.
-                    Self.temp_node = Self.yaccmakenode(TLz_CastArg.xb.hye, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_CastArg.Meta.Instance, true);
                     ((TLz_CastArg)(Self.temp_node))._ndexpr = state.yyv[state.yysp - 3 - 1].yyTLz_Node;
                     ((TLz_CastArg)(Self.temp_node))._stAs = (TSourceToken)(state.yyv[state.yysp - 2 - 1].yyTSourceToken);
                     ((TLz_CastArg)(Self.temp_node))._ndCastTypename = (state.yyv[state.yysp - 1 - 1].yyTLz_Node) as _TMySQLCastTypename;
@@ -72,12 +72,12 @@ namespace gudusoft.gsqlparser
                 // CONVERT(expr, type) uses the same six-slot layout as CAST, but expr and type
                 // become two separate arguments.
                 case 747:
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcnametoken = (TSourceToken)(state.yyv[state.yysp - 5 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).FuncType = TLzFuncType.fntConvert;
                     // The name attribute must be stored before anything else is assigned to
                     // temp_node.
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = (TSourceToken)(state.yyv[state.yysp - 5 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcname = (TLz_Attr)(Self.temp_node);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node))._stLparen = (TSourceToken)(state.yyv[state.yysp - 4 - 1].yyTSourceToken);
@@ -94,11 +94,11 @@ namespace gudusoft.gsqlparser
                 // single Expr_Other expression. Its left side is the expression at k = 3, and its
                 // right side is built from the token at k = 1 as a T_Integer constant.
                 case 748:
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcnametoken = (TSourceToken)(state.yyv[state.yysp - 5 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).FuncType = TLzFuncType.fntConvert;
                     // The name attribute is stored before any later reuse of temp_node.
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = (TSourceToken)(state.yyv[state.yysp - 5 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcname = (TLz_Attr)(Self.temp_node);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node))._stLparen = (TSourceToken)(state.yyv[state.yysp - 4 - 1].yyTSourceToken);
@@ -121,9 +121,9 @@ namespace gudusoft.gsqlparser
                 // Six symbols: name(expr sep expr). The first operand starts the list and the
                 // second is appended after it.
                 case 749:
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     // temp_node holds the name attribute only until funcname is assigned.
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = (TSourceToken)(state.yyv[state.yysp - 5 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcname = (TLz_Attr)(Self.temp_node);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node))._stLparen = (TSourceToken)(state.yyv[state.yysp - 4 - 1].yyTSourceToken);
@@ -141,9 +141,9 @@ namespace gudusoft.gsqlparser
                 case 750:
                     // The call node is created first so that args can be built onto it step by
                     // step.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     // temp_node is free to reuse once funcname holds the name attribute.
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = (TSourceToken)(state.yyv[state.yysp - 7 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcname = (TLz_Attr)(Self.temp_node);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node))._stLparen = (TSourceToken)(state.yyv[state.yysp - 6 - 1].yyTSourceToken);
@@ -169,9 +169,9 @@ namespace gudusoft.gsqlparser
                 // expression whose operator is the token at k = 2.
                 case 751:
                     // The call node is built before its single argument.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     // temp_node is used only for the name attribute in this rule.
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = (TSourceToken)(state.yyv[state.yysp - 5 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcname = (TLz_Attr)(Self.temp_node);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node))._stLparen = (TSourceToken)(state.yyv[state.yysp - 4 - 1].yyTSourceToken);
@@ -183,10 +183,10 @@ namespace gudusoft.gsqlparser
                 // op2 c). op1 is at k = 4 and op2 at k = 2.
                 case 752:
                     // The call node is built before the nested argument.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     // The name attribute is stored into funcname before temp_node is reassigned to
                     // the inner expression.
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = (TSourceToken)(state.yyv[state.yysp - 7 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcname = (TLz_Attr)(Self.temp_node);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node))._stLparen = (TSourceToken)(state.yyv[state.yysp - 6 - 1].yyTSourceToken);
@@ -201,9 +201,9 @@ namespace gudusoft.gsqlparser
                 // value at k = 2 and the unit token at k = 1.
                 case 753:
                     // The call node is built first, then its arguments are added.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     // temp_node holds the name attribute until funcname takes it.
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = (TSourceToken)(state.yyv[state.yysp - 7 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcname = (TLz_Attr)(Self.temp_node);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node))._stLparen = (TSourceToken)(state.yyv[state.yysp - 6 - 1].yyTSourceToken);
@@ -211,7 +211,7 @@ namespace gudusoft.gsqlparser
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).args = Self.yaccmakeList1(state.yyv[state.yysp - 5 - 1].yyTLz_Node, true);
                     // The INTERVAL pieces go into a TLz_Const tagged T_MySQLInterval. temp_node1
                     // is used here so that temp_node stays available for the wrapping expression.
-                    Self.temp_node1 = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+                    Self.temp_node1 = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
                     ((TLz_Const)(Self.temp_node1)).valtype = TNodeTag.T_MySQLInterval;
                     ((TLz_Const)(Self.temp_node1))._stInterval = (TSourceToken)(state.yyv[state.yysp - 3 - 1].yyTSourceToken);
                     ((TLz_Const)(Self.temp_node1))._ndExpr = state.yyv[state.yysp - 2 - 1].yyTLz_Node;
@@ -235,9 +235,9 @@ namespace gudusoft.gsqlparser
                 // after the first.
                 case 754:
                     // The call node is built before its arguments.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     // temp_node carries only the name attribute here.
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = (TSourceToken)(state.yyv[state.yysp - 5 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcname = (TLz_Attr)(Self.temp_node);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node))._stLparen = (TSourceToken)(state.yyv[state.yysp - 4 - 1].yyTSourceToken);
@@ -252,10 +252,10 @@ namespace gudusoft.gsqlparser
                 // unit.
                 case 755:
                     // The call node is built before its arguments.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     // The name attribute is stored before temp_node is reused for the interval
                     // wrapper.
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = (TSourceToken)(state.yyv[state.yysp - 7 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcname = (TLz_Attr)(Self.temp_node);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node))._stLparen = (TSourceToken)(state.yyv[state.yysp - 6 - 1].yyTSourceToken);
@@ -263,7 +263,7 @@ namespace gudusoft.gsqlparser
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).args = Self.yaccmakeList1(state.yyv[state.yysp - 5 - 1].yyTLz_Node, true);
                     // temp_node1 holds the interval constant while temp_node is reused for its
                     // wrapper.
-                    Self.temp_node1 = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+                    Self.temp_node1 = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
                     ((TLz_Const)(Self.temp_node1)).valtype = TNodeTag.T_MySQLInterval;
                     ((TLz_Const)(Self.temp_node1))._stInterval = (TSourceToken)(state.yyv[state.yysp - 3 - 1].yyTSourceToken);
                     ((TLz_Const)(Self.temp_node1))._ndExpr = state.yyv[state.yysp - 2 - 1].yyTLz_Node;
@@ -285,9 +285,9 @@ namespace gudusoft.gsqlparser
                 // Same shape as rule 749: two operands, with the separator kept on the second.
                 case 756:
                     // The call node is built before its arguments.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     // temp_node carries only the name attribute here.
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = (TSourceToken)(state.yyv[state.yysp - 5 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcname = (TLz_Attr)(Self.temp_node);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node))._stLparen = (TSourceToken)(state.yyv[state.yysp - 4 - 1].yyTSourceToken);
@@ -301,16 +301,16 @@ namespace gudusoft.gsqlparser
                 // Same shape as rule 753: an operand followed by INTERVAL value unit.
                 case 757:
                     // The call node is built before its arguments.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     // The name attribute is stored before temp_node is reused.
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = (TSourceToken)(state.yyv[state.yysp - 7 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcname = (TLz_Attr)(Self.temp_node);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node))._stLparen = (TSourceToken)(state.yyv[state.yysp - 6 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node))._stRparen = (TSourceToken)(state.yyv[state.yysp - 0 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).args = Self.yaccmakeList1(state.yyv[state.yysp - 5 - 1].yyTLz_Node, true);
                     // temp_node1 holds the interval constant so temp_node can hold the wrapper.
-                    Self.temp_node1 = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+                    Self.temp_node1 = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
                     ((TLz_Const)(Self.temp_node1)).valtype = TNodeTag.T_MySQLInterval;
                     ((TLz_Const)(Self.temp_node1))._stInterval = (TSourceToken)(state.yyv[state.yysp - 3 - 1].yyTSourceToken);
                     ((TLz_Const)(Self.temp_node1))._ndExpr = state.yyv[state.yysp - 2 - 1].yyTLz_Node;
@@ -332,9 +332,9 @@ namespace gudusoft.gsqlparser
                 // Same shape as rule 749: two operands, with the separator kept on the second.
                 case 758:
                     // The call node is built before its arguments.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     // temp_node carries only the name attribute here.
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = (TSourceToken)(state.yyv[state.yysp - 5 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcname = (TLz_Attr)(Self.temp_node);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node))._stLparen = (TSourceToken)(state.yyv[state.yysp - 4 - 1].yyTSourceToken);
@@ -348,16 +348,16 @@ namespace gudusoft.gsqlparser
                 // Same shape as rule 753: an operand followed by INTERVAL value unit.
                 case 759:
                     // The call node is built before its arguments.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     // The name attribute is stored before temp_node is reused.
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = (TSourceToken)(state.yyv[state.yysp - 7 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcname = (TLz_Attr)(Self.temp_node);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node))._stLparen = (TSourceToken)(state.yyv[state.yysp - 6 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node))._stRparen = (TSourceToken)(state.yyv[state.yysp - 0 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).args = Self.yaccmakeList1(state.yyv[state.yysp - 5 - 1].yyTLz_Node, true);
                     // temp_node1 holds the interval constant so temp_node can hold the wrapper.
-                    Self.temp_node1 = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+                    Self.temp_node1 = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
                     ((TLz_Const)(Self.temp_node1)).valtype = TNodeTag.T_MySQLInterval;
                     ((TLz_Const)(Self.temp_node1))._stInterval = (TSourceToken)(state.yyv[state.yysp - 3 - 1].yyTSourceToken);
                     ((TLz_Const)(Self.temp_node1))._ndExpr = state.yyv[state.yysp - 2 - 1].yyTLz_Node;
@@ -379,9 +379,9 @@ namespace gudusoft.gsqlparser
                 // Same shape as rule 749: two operands, with the separator kept on the second.
                 case 760:
                     // The call node is built before its arguments.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     // temp_node carries only the name attribute here.
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = (TSourceToken)(state.yyv[state.yysp - 5 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcname = (TLz_Attr)(Self.temp_node);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node))._stLparen = (TSourceToken)(state.yyv[state.yysp - 4 - 1].yyTSourceToken);
@@ -397,9 +397,9 @@ namespace gudusoft.gsqlparser
                 // the list.
                 case 761:
                     // The call node is built before its arguments.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     // temp_node carries only the name attribute here.
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = (TSourceToken)(state.yyv[state.yysp - 7 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcname = (TLz_Attr)(Self.temp_node);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node))._stLparen = (TSourceToken)(state.yyv[state.yysp - 6 - 1].yyTSourceToken);
@@ -419,9 +419,9 @@ namespace gudusoft.gsqlparser
                 // each with its preceding separator.
                 case 762:
                     // The call node is built before its arguments.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     // temp_node carries only the name attribute here.
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = (TSourceToken)(state.yyv[state.yysp - 7 - 1].yyTSourceToken);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node)).funcname = (TLz_Attr)(Self.temp_node);
                     ((TLz_FuncCall)(state.yyval.yyTLz_Node))._stLparen = (TSourceToken)(state.yyv[state.yysp - 6 - 1].yyTSourceToken);

@@ -13,11 +13,11 @@ namespace gudusoft.gsqlparser
         private static void ReduceFuncCallAndGroupConcat([System.Runtime.InteropServices.In] TLzParserMySQLSql Self, [System.Runtime.InteropServices.In] ref dz state, int yyruleno) {
             switch (yyruleno) {
                 case 763: { 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     // The function name token is wrapped in an attribute node through relname, not
                     // stored directly on the call. The single argument node becomes a one-element
                     // list, so this rule always yields exactly one argument.
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     (Self.temp_node as TLz_Attr).relname = state.yyv[state.yysp - 3 - 1].yyTSourceToken;
                     (state.yyval.yyTLz_Node as TLz_FuncCall).funcname = Self.temp_node as TLz_Attr;
                     (state.yyval.yyTLz_Node as TLz_FuncCall)._stLparen = state.yyv[state.yysp - 2 - 1].yyTSourceToken;
@@ -29,7 +29,7 @@ namespace gudusoft.gsqlparser
                     // Rule 764 has five symbols. The leading keyword is not kept. The optional
                     // DISTINCT token, the name list, the optional ORDER BY group and the optional
                     // SEPARATOR group sit at yysp - 4 through yysp - 1.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLGroupConcat.xc.hyf, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MySQLGroupConcat.Meta.Instance, true);
                     // DISTINCT is null when the empty alternative, rule 766, was reduced. The
                     // field is then left unset rather than assigned null.
                     if(state.yyv[state.yysp - 3 - 1].yyTSourceToken != null) {
@@ -234,22 +234,22 @@ namespace gudusoft.gsqlparser
                 // Only _stTypename is filled. The sign, paren, precision and scale fields stay
                 // unset for these keyword-only types.
                 case 811: { 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.xd.hyg, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.Meta.Instance, true);
                     (state.yyval.yyTLz_Node as _TMySQLCastTypename)._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                 }
                 break;
                 case 812: { 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.xd.hyg, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.Meta.Instance, true);
                     (state.yyval.yyTLz_Node as _TMySQLCastTypename)._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                 }
                 break;
                 case 813: { 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.xd.hyg, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.Meta.Instance, true);
                     (state.yyval.yyTLz_Node as _TMySQLCastTypename)._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                 }
                 break;
                 case 814: { 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.xd.hyg, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.Meta.Instance, true);
                     (state.yyval.yyTLz_Node as _TMySQLCastTypename)._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                 }
                 break;
@@ -264,32 +264,32 @@ namespace gudusoft.gsqlparser
             switch (yyruleno) {
                 case 815: { 
                     // The sign keyword stands alone, so the type name stays unset.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.xd.hyg, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.Meta.Instance, true);
                     (state.yyval.yyTLz_Node as _TMySQLCastTypename)._stSigned = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                 }
                 break;
                 case 816: { 
                     // Two symbols: the sign keyword at yysp - 2, then the type keyword at yysp -
                     // 1.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.xd.hyg, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.Meta.Instance, true);
                     (state.yyval.yyTLz_Node as _TMySQLCastTypename)._stSigned = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
                     (state.yyval.yyTLz_Node as _TMySQLCastTypename)._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                 }
                 break;
                 case 817: { 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.xd.hyg, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.Meta.Instance, true);
                     (state.yyval.yyTLz_Node as _TMySQLCastTypename)._stSigned = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                 }
                 break;
                 case 818: { 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.xd.hyg, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.Meta.Instance, true);
                     (state.yyval.yyTLz_Node as _TMySQLCastTypename)._stSigned = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
                     (state.yyval.yyTLz_Node as _TMySQLCastTypename)._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                 }
                 break;
                 case 819: { 
                     // Rule 819 is a plain keyword type with no sign, like rules 811 to 814.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.xd.hyg, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.Meta.Instance, true);
                     (state.yyval.yyTLz_Node as _TMySQLCastTypename)._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                 }
                 break;
@@ -305,7 +305,7 @@ namespace gudusoft.gsqlparser
                 // Four symbols: type, left paren, precision, right paren. For example, with yysp =
                 // 10 the type is read from slot 6 and the right paren from slot 9.
                 case 820: { 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.xd.hyg, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.Meta.Instance, true);
                     (state.yyval.yyTLz_Node as _TMySQLCastTypename)._stTypename = state.yyv[state.yysp - 3 - 1].yyTSourceToken;
                     (state.yyval.yyTLz_Node as _TMySQLCastTypename)._stLParen = state.yyv[state.yysp - 2 - 1].yyTSourceToken;
                     (state.yyval.yyTLz_Node as _TMySQLCastTypename)._stPrecision = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
@@ -315,7 +315,7 @@ namespace gudusoft.gsqlparser
                 // Six symbols adding a comma and a scale, so the type moves back to yysp - 6.
                 // _stComma and _stScale are set only here.
                 case 821: { 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.xd.hyg, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TMySQLCastTypename.Meta.Instance, true);
                     (state.yyval.yyTLz_Node as _TMySQLCastTypename)._stTypename = state.yyv[state.yysp - 5 - 1].yyTSourceToken;
                     (state.yyval.yyTLz_Node as _TMySQLCastTypename)._stLParen = state.yyv[state.yysp - 4 - 1].yyTSourceToken;
                     (state.yyval.yyTLz_Node as _TMySQLCastTypename)._stPrecision = state.yyv[state.yysp - 3 - 1].yyTSourceToken;
@@ -362,14 +362,14 @@ namespace gudusoft.gsqlparser
                 case 828: { 
                     // AS followed by a single token. The alias is kept in _aliastoken. Rule 829
                     // keeps a name list in _alias instead, so readers must check both fields.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                     (state.yyval.yyTLz_Node as TLz_AliasClause)._aliastoken = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                     (state.yyval.yyTLz_Node as TLz_AliasClause)._withas = true;
                     (state.yyval.yyTLz_Node as TLz_AliasClause)._stAs = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
                 }
                 break;
                 case 829: { 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                     (state.yyval.yyTLz_Node as TLz_AliasClause)._alias = state.yyv[state.yysp - 0 - 1].yyTLz_list;
                     (state.yyval.yyTLz_Node as TLz_AliasClause)._withas = true;
                     (state.yyval.yyTLz_Node as TLz_AliasClause)._stAs = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
@@ -385,7 +385,7 @@ namespace gudusoft.gsqlparser
             switch (yyruleno) {
                 case 830: { 
                     // Without AS there is no AS token, so _stAs stays unset and _withas is false.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
                     (state.yyval.yyTLz_Node as TLz_AliasClause)._alias = state.yyv[state.yysp - 0 - 1].yyTLz_list;
                     (state.yyval.yyTLz_Node as TLz_AliasClause)._withas = false;
                 }
@@ -394,7 +394,7 @@ namespace gudusoft.gsqlparser
                     // Expression followed by an alias clause. The expression is at yysp - 2 and
                     // the clause at yysp - 1. The value is cast to an alias clause, which yields
                     // null if the child is another node type.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ResTarget.yt.hzw, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ResTarget.rb___vtable.Instance, true);
                     (state.yyval.yyTLz_Node as TLz_ResTarget).aliascluase = state.yyv[state.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause;
                     (state.yyval.yyTLz_Node as TLz_ResTarget).indirection = null;
                     (state.yyval.yyTLz_Node as TLz_ResTarget).val = state.yyv[state.yysp - 1 - 1].yyTLz_Node;
@@ -403,7 +403,7 @@ namespace gudusoft.gsqlparser
                 break;
                 case 832: { 
                     // Bare expression with no alias.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ResTarget.yt.hzw, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ResTarget.rb___vtable.Instance, true);
                     (state.yyval.yyTLz_Node as TLz_ResTarget).aliascluase = null;
                     (state.yyval.yyTLz_Node as TLz_ResTarget).indirection = null;
                     (state.yyval.yyTLz_Node as TLz_ResTarget).val = state.yyv[state.yysp - 0 - 1].yyTLz_Node;
@@ -414,7 +414,7 @@ namespace gudusoft.gsqlparser
                     // A lone column identifier token is turned into an attribute expression before
                     // being used as the target value. temp_node1 is only scratch storage here.
                     Self.temp_node1 = Self.yaccmakeAttrExprFromColId(state.yyv[state.yysp - 0 - 1].yyTSourceToken);
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ResTarget.yt.hzw, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ResTarget.rb___vtable.Instance, true);
                     (state.yyval.yyTLz_Node as TLz_ResTarget).name = null;
                     (state.yyval.yyTLz_Node as TLz_ResTarget).indirection = null;
                     (state.yyval.yyTLz_Node as TLz_ResTarget).val = Self.temp_node1;
@@ -439,7 +439,7 @@ namespace gudusoft.gsqlparser
                 // Rule 836 is a three-symbol infix form whose right operand is a raw token. That
                 // token is wrapped as a string constant so the expression tree holds nodes only.
                 case 836: { 
-                    Self.temp_node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
                     (Self.temp_node as TLz_Const).valtype = TNodeTag.T_String;
                     (Self.temp_node as TLz_Const).valtoken = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                     (Self.temp_node as TLz_Const).RawTokens.Add(state.yyv[state.yysp - 0 - 1].yyTSourceToken);

@@ -295,7 +295,7 @@ namespace gudusoft.gsqlparser
             // Builds a constant node. valtype marks how the literal is read, and valtoken keeps
             // the literal's source token. The same token also goes into RawTokens, so the node's
             // raw token list spans the literal.
-            a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
             (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Integer;
             (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
             a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 0 - 1].yyTSourceToken);
@@ -316,7 +316,7 @@ namespace gudusoft.gsqlparser
           {
             // Float literal: built the same way as the integer literal in rule 892, differing only
             // in valtype.
-            a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
             (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Float;
             (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
             a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 0 - 1].yyTSourceToken);
@@ -325,7 +325,7 @@ namespace gudusoft.gsqlparser
         case 894:
           {
             // String literal: same construction, with valtype set to T_String.
-            a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
             (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_String;
             (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
             a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 0 - 1].yyTSourceToken);
@@ -335,7 +335,7 @@ namespace gudusoft.gsqlparser
           {
             // Null literal: the keyword token is kept as valtoken, so the constant still points to
             // its source text.
-            a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
             (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Null;
             (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
             a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 0 - 1].yyTSourceToken);

@@ -316,7 +316,7 @@ namespace gudusoft.gsqlparser
                     // Five symbols: CASE keyword at 4, optional selector at 3, WHEN list at 2,
                     // optional ELSE part at 1, END at 0. The ELSE part comes from rules 238 to
                     // 240.
-                    a.yyval.yyTLz_node = (TLz_Node)(Self.yaccmakenode(TLzPlsql_CaseExpr.abr.icv, true));
+                    a.yyval.yyTLz_node = (TLz_Node)(Self.yaccmakenode(TLzPlsql_CaseExpr.CaseExprMetaClass.Instance, true));
                     ((TLzPlsql_CaseExpr)a.yyval.yyTLz_node)._case_arg = (TLz_Node)a.yyv[a.yysp - (3 + 1)].yyTLz_node;
                     ((TLzPlsql_CaseExpr)a.yyval.yyTLz_node)._when_clause_list = (TList)a.yyv[a.yysp - (2 + 1)].yyTLz_list;
                     ((TLzPlsql_CaseExpr)a.yyval.yyTLz_node)._case_defaultnode = (TLz_DummyNode)a.yyv[a.yysp - (1 + 1)].yyTLz_DummyNode;
@@ -364,7 +364,7 @@ namespace gudusoft.gsqlparser
                 case 236:
                     // WHEN at 3, condition at 2, THEN at 1, and a statement list at 0. This form
                     // fills _stmt_list and leaves _thenexpr unset.
-                    a.yyval.yyTLz_node = (TLz_Node)(Self.yaccmakenode(TLzPlsql_CaseExprWhenClause.abs.icw, true));
+                    a.yyval.yyTLz_node = (TLz_Node)(Self.yaccmakenode(TLzPlsql_CaseExprWhenClause.CaseExprWhenClauseMetaClass.Instance, true));
                     ((TLzPlsql_CaseExprWhenClause)a.yyval.yyTLz_node)._expr = (TLz_Node)a.yyv[a.yysp - (2 + 1)].yyTLz_node;
                     ((TLzPlsql_CaseExprWhenClause)a.yyval.yyTLz_node)._stmt_list = (TList)a.yyv[a.yysp - (0 + 1)].yyTLz_list;
                     a.yyval.yyTLz_node.RawTokens.Add(a.yyv[a.yysp - (3 + 1)].yyTSourceToken);
@@ -373,7 +373,7 @@ namespace gudusoft.gsqlparser
                 case 237:
                     // The same shape as rule 236, but symbol 0 is a single expression stored in
                     // _thenexpr.
-                    a.yyval.yyTLz_node = (TLz_Node)(Self.yaccmakenode(TLzPlsql_CaseExprWhenClause.abs.icw, true));
+                    a.yyval.yyTLz_node = (TLz_Node)(Self.yaccmakenode(TLzPlsql_CaseExprWhenClause.CaseExprWhenClauseMetaClass.Instance, true));
                     ((TLzPlsql_CaseExprWhenClause)a.yyval.yyTLz_node)._expr = (TLz_Node)a.yyv[a.yysp - (2 + 1)].yyTLz_node;
                     ((TLzPlsql_CaseExprWhenClause)a.yyval.yyTLz_node)._thenexpr = (TLz_Node)a.yyv[a.yysp - (0 + 1)].yyTLz_node;
                     a.yyval.yyTLz_node.RawTokens.Add(a.yyv[a.yysp - (3 + 1)].yyTSourceToken);
@@ -415,7 +415,7 @@ namespace gudusoft.gsqlparser
                 case 243:
                     // Single-name attribute: relname is the only part, and attrs and indirection
                     // stay null. The token is also recorded as a raw token.
-                    a.yyval.yyTLz_Attr = ((TLz_Attr)Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr);
+                    a.yyval.yyTLz_Attr = ((TLz_Attr)Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr);
                     ((TLz_Attr)a.yyval.yyTLz_Attr).relname = (TSourceToken)a.yyv[a.yysp - (0 + 1)].yyTSourceToken;
                     ((TLz_Attr)a.yyval.yyTLz_Attr).paramNo = (TAttributes)null;
                     ((TLz_Attr)a.yyval.yyTLz_Attr).attrs = (TList)null;
@@ -432,7 +432,7 @@ namespace gudusoft.gsqlparser
                 case 244:
                     // Two-part name "a . b": the qualifier goes to relname, the separator to
                     // _tokensep, and the second part becomes a one-element attrs list.
-                    a.yyval.yyTLz_Attr = ((TLz_Attr)Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr);
+                    a.yyval.yyTLz_Attr = ((TLz_Attr)Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr);
                     ((TLz_Attr)a.yyval.yyTLz_Attr).relname = (TSourceToken)a.yyv[a.yysp - (2 + 1)].yyTSourceToken;
                     ((TLz_Attr)a.yyval.yyTLz_Attr)._tokensep = a.yyv[a.yysp - (1 + 1)].yyTSourceToken;
                     ((TLz_Attr)a.yyval.yyTLz_Attr).paramNo = (TAttributes)null;
@@ -440,7 +440,7 @@ namespace gudusoft.gsqlparser
                     ((TLz_Attr)a.yyval.yyTLz_Attr).indirection = (TList)null;
                     break;
                 case 245:
-                    a.yyval.yyTLz_Attr = ((TLz_Attr)Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr);
+                    a.yyval.yyTLz_Attr = ((TLz_Attr)Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr);
                     ((TLz_Attr)a.yyval.yyTLz_Attr).relname = (TSourceToken)a.yyv[a.yysp - (2 + 1)].yyTSourceToken;
                     ((TLz_Attr)a.yyval.yyTLz_Attr)._tokensep = a.yyv[a.yysp - (1 + 1)].yyTSourceToken;
                     ((TLz_Attr)a.yyval.yyTLz_Attr).paramNo = (TAttributes)null;
@@ -448,7 +448,7 @@ namespace gudusoft.gsqlparser
                     ((TLz_Attr)a.yyval.yyTLz_Attr).indirection = (TList)null;
                     break;
                 case 246:
-                    a.yyval.yyTLz_Attr = ((TLz_Attr)Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr);
+                    a.yyval.yyTLz_Attr = ((TLz_Attr)Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr);
                     ((TLz_Attr)a.yyval.yyTLz_Attr).relname = (TSourceToken)a.yyv[a.yysp - (4 + 1)].yyTSourceToken;
                     ((TLz_Attr)a.yyval.yyTLz_Attr)._tokensep = a.yyv[a.yysp - (3 + 1)].yyTSourceToken;
                     ((TLz_Attr)a.yyval.yyTLz_Attr).paramNo = (TAttributes)null;
@@ -474,7 +474,7 @@ namespace gudusoft.gsqlparser
                     ((TLz_Attr)a.yyval.yyTLz_Attr)._dblink = (TLz_Attr)a.yyv[a.yysp - (0 + 1)].yyTLz_Attr;
                     break;
                 case 248:
-                    a.yyval.yyTLz_Attr = ((TLz_Attr)Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr);
+                    a.yyval.yyTLz_Attr = ((TLz_Attr)Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr);
                     ((TLz_Attr)a.yyval.yyTLz_Attr).relname = (TSourceToken)a.yyv[a.yysp - (0 + 1)].yyTSourceToken;
                     ((TLz_Attr)a.yyval.yyTLz_Attr).paramNo = (TAttributes)null;
                     ((TLz_Attr)a.yyval.yyTLz_Attr).attrs = (TList)null;
@@ -482,7 +482,7 @@ namespace gudusoft.gsqlparser
                     break;
                 case 249:
                     // The same as rule 248, except that _tokensep is cleared explicitly.
-                    a.yyval.yyTLz_Attr = ((TLz_Attr)Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr);
+                    a.yyval.yyTLz_Attr = ((TLz_Attr)Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr);
                     ((TLz_Attr)a.yyval.yyTLz_Attr).relname = (TSourceToken)a.yyv[a.yysp - (0 + 1)].yyTSourceToken;
                     ((TLz_Attr)a.yyval.yyTLz_Attr).paramNo = (TAttributes)null;
                     ((TLz_Attr)a.yyval.yyTLz_Attr)._tokensep = (TSourceToken)null;
@@ -490,7 +490,7 @@ namespace gudusoft.gsqlparser
                     ((TLz_Attr)a.yyval.yyTLz_Attr).indirection = (TList)null;
                     break;
                 case 250:
-                    a.yyval.yyTLz_Attr = ((TLz_Attr)Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr);
+                    a.yyval.yyTLz_Attr = ((TLz_Attr)Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr);
                     ((TLz_Attr)a.yyval.yyTLz_Attr).relname = (TSourceToken)a.yyv[a.yysp - (2 + 1)].yyTSourceToken;
                     ((TLz_Attr)a.yyval.yyTLz_Attr)._tokensep = a.yyv[a.yysp - (1 + 1)].yyTSourceToken;
                     ((TLz_Attr)a.yyval.yyTLz_Attr).paramNo = (TAttributes)null;
@@ -505,7 +505,7 @@ namespace gudusoft.gsqlparser
             switch (yyruleno)
             {
                 case 251:
-                    a.yyval.yyTLz_Attr = ((TLz_Attr)Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr);
+                    a.yyval.yyTLz_Attr = ((TLz_Attr)Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr);
                     ((TLz_Attr)a.yyval.yyTLz_Attr).relname = (TSourceToken)a.yyv[a.yysp - (2 + 1)].yyTSourceToken;
                     ((TLz_Attr)a.yyval.yyTLz_Attr)._tokensep = a.yyv[a.yysp - (1 + 1)].yyTSourceToken;
                     ((TLz_Attr)a.yyval.yyTLz_Attr).paramNo = (TAttributes)null;
@@ -513,7 +513,7 @@ namespace gudusoft.gsqlparser
                     ((TLz_Attr)a.yyval.yyTLz_Attr).indirection = (TList)null;
                     break;
                 case 252:
-                    a.yyval.yyTLz_Attr = ((TLz_Attr)Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr);
+                    a.yyval.yyTLz_Attr = ((TLz_Attr)Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr);
                     ((TLz_Attr)a.yyval.yyTLz_Attr).relname = (TSourceToken)a.yyv[a.yysp - (4 + 1)].yyTSourceToken;
                     ((TLz_Attr)a.yyval.yyTLz_Attr)._tokensep = a.yyv[a.yysp - (3 + 1)].yyTSourceToken;
                     ((TLz_Attr)a.yyval.yyTLz_Attr).paramNo = (TAttributes)null;
@@ -522,7 +522,7 @@ namespace gudusoft.gsqlparser
                     ((TLz_Attr)a.yyval.yyTLz_Attr).indirection = (TList)null;
                     break;
                 case 253:
-                    a.yyval.yyTLz_Attr = ((TLz_Attr)Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr);
+                    a.yyval.yyTLz_Attr = ((TLz_Attr)Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr);
                     ((TLz_Attr)a.yyval.yyTLz_Attr).relname = (TSourceToken)a.yyv[a.yysp - (4 + 1)].yyTSourceToken;
                     ((TLz_Attr)a.yyval.yyTLz_Attr)._tokensep = a.yyv[a.yysp - (3 + 1)].yyTSourceToken;
                     ((TLz_Attr)a.yyval.yyTLz_Attr).paramNo = (TAttributes)null;

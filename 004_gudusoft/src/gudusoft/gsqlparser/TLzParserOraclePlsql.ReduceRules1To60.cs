@@ -324,7 +324,7 @@ namespace gudusoft.gsqlparser
 				case 30 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					if (state.yyv[state.yysp - 0 - 1].yyTLz_Attr.attrs == null)
 					{
 						state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdGeneric;
@@ -344,7 +344,7 @@ namespace gudusoft.gsqlparser
 				case 31 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					state.yyval.yyTLz_TypeName._attrname = state.yyv[state.yysp - 2 - 1].yyTLz_Attr;
 					state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
 					state.yyval.yyTLz_TypeName._stTypename2 = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
@@ -355,7 +355,7 @@ namespace gudusoft.gsqlparser
 				case 32 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					state.yyval.yyTLz_TypeName._attrname = state.yyv[state.yysp - 2 - 1].yyTLz_Attr;
 					state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
 					state.yyval.yyTLz_TypeName._stTypename2 = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
@@ -379,7 +379,7 @@ namespace gudusoft.gsqlparser
 				case 33 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
 					state.yyval.yyTLz_TypeName._stTypename2 = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 					state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdpldt_ref;
@@ -389,7 +389,7 @@ namespace gudusoft.gsqlparser
 				case 34 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 					state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdpldt_natural;
 					
@@ -398,7 +398,7 @@ namespace gudusoft.gsqlparser
 				case 35 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 					state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdpldt_naturaln;
 					
@@ -409,7 +409,7 @@ namespace gudusoft.gsqlparser
 				case 36 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 					state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdpldt_positive;
 					
@@ -418,7 +418,7 @@ namespace gudusoft.gsqlparser
 				case 37 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 					state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdpldt_positiven;
 					
@@ -438,7 +438,7 @@ namespace gudusoft.gsqlparser
 				case 38 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdpldt_signtype;
 					state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 					
@@ -447,7 +447,7 @@ namespace gudusoft.gsqlparser
 				case 39 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 					state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdpldt_pls_integer;
 					
@@ -459,7 +459,7 @@ namespace gudusoft.gsqlparser
 				case 40 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdFloat;
 					state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
 					if (state.yyv[state.yysp - 0 - 1].yyTLz_DummyNode != null)
@@ -476,7 +476,7 @@ namespace gudusoft.gsqlparser
 				case 41 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdnumber;
 					state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 					
@@ -496,7 +496,7 @@ namespace gudusoft.gsqlparser
 				case 42 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdnumber;
 					state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 					
@@ -506,7 +506,7 @@ namespace gudusoft.gsqlparser
 				case 43 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdDoublePrecision;
 					state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
 					state.yyval.yyTLz_TypeName._stTypename2 = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
@@ -520,7 +520,7 @@ namespace gudusoft.gsqlparser
 				case 44 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfddecimal;
 					state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
 					if (state.yyv[state.yysp - 0 - 1].yyTLz_DummyNode != null)
@@ -559,7 +559,7 @@ namespace gudusoft.gsqlparser
 				case 45 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdDec;
 					state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
 					if (state.yyv[state.yysp - 0 - 1].yyTLz_DummyNode != null)
@@ -585,7 +585,7 @@ namespace gudusoft.gsqlparser
 				case 46 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdNumeric;
 					state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
 					if (state.yyv[state.yysp - 0 - 1].yyTLz_DummyNode != null)
@@ -622,7 +622,7 @@ namespace gudusoft.gsqlparser
 				case 47 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdnumber;
 					state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
 					if (state.yyv[state.yysp - 0 - 1].yyTLz_DummyNode != null)
@@ -648,7 +648,7 @@ namespace gudusoft.gsqlparser
 				case 48 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdInteger;
 					state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 					
@@ -668,7 +668,7 @@ namespace gudusoft.gsqlparser
 				case 49 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdInt;
 					state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 					
@@ -677,7 +677,7 @@ namespace gudusoft.gsqlparser
 				case 50 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdSmallint;
 					state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 					
@@ -686,7 +686,7 @@ namespace gudusoft.gsqlparser
 				case 51 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdReal;
 					state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
 					if (state.yyv[state.yysp - 0 - 1].yyTLz_DummyNode != null)
@@ -822,7 +822,7 @@ namespace gudusoft.gsqlparser
 				case 60 :
 				{
 				
-					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.xa.hyd, true)) as TLz_TypeName);
+					state.yyval.yyTLz_TypeName = ((Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true)) as TLz_TypeName);
 					// int1 is narrowed to byte before the enum cast, so only its low eight bits
 					// reach ft.
 					state.yyval.yyTLz_TypeName.ft = (TLzFieldDataType)((byte)(state.yyv[state.yysp - 5 - 1].yyTLz_DummyNode.int1));

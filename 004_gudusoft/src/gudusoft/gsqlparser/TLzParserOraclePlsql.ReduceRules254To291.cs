@@ -34,7 +34,7 @@ namespace gudusoft.gsqlparser
             case 255:
                 yystack.yyval.yyTLz_Attr = yystack.yyv[yystack.yysp - 2 - 1].yyTLz_Attr;
                 yystack.yyval.yyTLz_Attr._dblinkToken = yystack.yyv[yystack.yysp - 1 - 1].yyTSourceToken;
-                Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+                Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
                 ((TLz_Attr)Self.temp_node).relname = yystack.yyv[yystack.yysp - 0 - 1].yyTSourceToken;
                 ((TLz_Attr)Self.temp_node).paramNo = null;
                 ((TLz_Attr)Self.temp_node).attrs = null;
@@ -73,7 +73,7 @@ namespace gudusoft.gsqlparser
                 yystack.yyval = yystack.yyv[yystack.yysp - 0-1]; break;
 
             case 262:
-                yystack.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+                yystack.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
                 yystack.yyval.yyTLz_Attr.relname = yystack.yyv[yystack.yysp - 2 - 1].yyTSourceToken;
                 yystack.yyval.yyTLz_Attr.paramNo = null;
                 yystack.yyval.yyTLz_Attr.attrs = yystack.yyv[yystack.yysp - 0-1].yyTLz_list;
@@ -128,13 +128,13 @@ namespace gudusoft.gsqlparser
 
             case 270:
 
-                Self.tmpnode = Self.yaccmakenode(TLzObjectAccess.afo.igp, true);
+                Self.tmpnode = Self.yaccmakenode(TLzObjectAccess.MetaClass.Instance, true);
                 Self.tmpnode2 = Self.yaccmakeA_Expr(TLzOpType.Expr_Parenthesis, null, yystack.yyv[yystack.yysp - 5 - 1].yyTLz_node, null);
                 ((TLzCustomExpression)Self.tmpnode2)._stLparen = yystack.yyv[yystack.yysp - 6 - 1].yyTSourceToken;
                 ((TLzCustomExpression)Self.tmpnode2)._stRparen = yystack.yyv[yystack.yysp - 4 - 1].yyTSourceToken;
                 ((TLzObjectAccess)Self.tmpnode).expr = Self.tmpnode2 as TLzCustomExpression;
 
-                Self.tmpnode3 = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                Self.tmpnode3 = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                 ((TLz_FuncCall)Self.tmpnode3).funcname = Self.yaccmakeAttrFromSourceToken(yystack.yyv[yystack.yysp - 2 - 1].yyTSourceToken) as TLz_Attr;
                 ((TLz_FuncCall)Self.tmpnode3)._stLparen = yystack.yyv[yystack.yysp - 1 - 1].yyTSourceToken;
                 ((TLz_FuncCall)Self.tmpnode3)._stRparen = yystack.yyv[yystack.yysp - 0 - 1].yyTSourceToken;
@@ -162,13 +162,13 @@ namespace gudusoft.gsqlparser
 
             case 271:
 
-                Self.tmpnode = Self.yaccmakenode(TLzObjectAccess.afo.igp, true);
+                Self.tmpnode = Self.yaccmakenode(TLzObjectAccess.MetaClass.Instance, true);
                 Self.tmpnode2 = Self.yaccmakeA_Expr(TLzOpType.Expr_Parenthesis, null, yystack.yyv[yystack.yysp - 6 - 1].yyTLz_node, null);
                 ((TLzCustomExpression)Self.tmpnode2)._stLparen = yystack.yyv[yystack.yysp - 7 - 1].yyTSourceToken;
                 ((TLzCustomExpression)Self.tmpnode2)._stRparen = yystack.yyv[yystack.yysp - 5 - 1].yyTSourceToken;
                 ((TLzObjectAccess)Self.tmpnode).expr = Self.tmpnode2 as TLzCustomExpression;
 
-                Self.tmpnode3 = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                Self.tmpnode3 = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                 ((TLz_FuncCall)Self.tmpnode3).funcname = Self.yaccmakeAttrFromSourceToken(yystack.yyv[yystack.yysp - 3 - 1].yyTSourceToken) as TLz_Attr;
                 ((TLz_FuncCall)Self.tmpnode3).args = yystack.yyv[yystack.yysp - 1 - 1].yyTLz_list;
                 ((TLz_FuncCall)Self.tmpnode3)._stLparen = yystack.yyv[yystack.yysp - 2 - 1].yyTSourceToken;
@@ -183,7 +183,7 @@ namespace gudusoft.gsqlparser
 
             case 272:
 
-                Self.tmpnode = Self.yaccmakenode(TLzObjectAccess.afo.igp, true);
+                Self.tmpnode = Self.yaccmakenode(TLzObjectAccess.MetaClass.Instance, true);
                 Self.tmpnode2 = Self.yaccmakeA_Expr(TLzOpType.Expr_Parenthesis, null, yystack.yyv[yystack.yysp - 7 - 1].yyTLz_node, null);
                 ((TLzCustomExpression)Self.tmpnode2)._stLparen = yystack.yyv[yystack.yysp - 8 - 1].yyTSourceToken;
                 ((TLzCustomExpression)Self.tmpnode2)._stRparen = yystack.yyv[yystack.yysp - 6 - 1].yyTSourceToken;
@@ -191,7 +191,7 @@ namespace gudusoft.gsqlparser
 
                 // The middle token, at yysp-3, is the separator between the two name parts. That
                 // is why it is passed last to yaccmakeAttrFromSourceToken.
-                Self.tmpnode3 = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                Self.tmpnode3 = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                 ((TLz_FuncCall)Self.tmpnode3).funcname = Self.yaccmakeAttrFromSourceToken(yystack.yyv[yystack.yysp - 4 - 1].yyTSourceToken, yystack.yyv[yystack.yysp - 2 - 1].yyTSourceToken, yystack.yyv[yystack.yysp - 3 - 1].yyTSourceToken) as TLz_Attr;
                 ((TLz_FuncCall)Self.tmpnode3).args = null;
                 ((TLz_FuncCall)Self.tmpnode3)._stLparen = yystack.yyv[yystack.yysp - 1 - 1].yyTSourceToken;
@@ -216,13 +216,13 @@ namespace gudusoft.gsqlparser
 
             case 273:
 
-                Self.tmpnode = Self.yaccmakenode(TLzObjectAccess.afo.igp, true);
+                Self.tmpnode = Self.yaccmakenode(TLzObjectAccess.MetaClass.Instance, true);
                 Self.tmpnode2 = Self.yaccmakeA_Expr(TLzOpType.Expr_Parenthesis, null, yystack.yyv[yystack.yysp - 8 - 1].yyTLz_node, null);
                 ((TLzCustomExpression)Self.tmpnode2)._stLparen = yystack.yyv[yystack.yysp - 9 - 1].yyTSourceToken;
                 ((TLzCustomExpression)Self.tmpnode2)._stRparen = yystack.yyv[yystack.yysp - 7 - 1].yyTSourceToken;
                 ((TLzObjectAccess)Self.tmpnode).expr = Self.tmpnode2 as TLzCustomExpression;
 
-                Self.tmpnode3 = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                Self.tmpnode3 = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                 ((TLz_FuncCall)Self.tmpnode3).funcname = Self.yaccmakeAttrFromSourceToken(yystack.yyv[yystack.yysp - 5 - 1].yyTSourceToken, yystack.yyv[yystack.yysp - 3 - 1].yyTSourceToken, yystack.yyv[yystack.yysp - 4 - 1].yyTSourceToken) as TLz_Attr;
                 ((TLz_FuncCall)Self.tmpnode3).args = yystack.yyv[yystack.yysp - 1 - 1].yyTLz_list;
                 ((TLz_FuncCall)Self.tmpnode3)._stLparen = yystack.yyv[yystack.yysp - 2 - 1].yyTSourceToken;
@@ -236,7 +236,7 @@ namespace gudusoft.gsqlparser
 
             case 274:
 
-                Self.tmpnode = Self.yaccmakenode(TLzObjectAccess.afo.igp, true);
+                Self.tmpnode = Self.yaccmakenode(TLzObjectAccess.MetaClass.Instance, true);
                 Self.tmpnode2 = Self.yaccmakeA_Expr(TLzOpType.Expr_Parenthesis, null, yystack.yyv[yystack.yysp - 3 - 1].yyTLz_node, null);
                 ((TLzCustomExpression)Self.tmpnode2)._stLparen = yystack.yyv[yystack.yysp - 4 - 1].yyTSourceToken;
                 ((TLzCustomExpression)Self.tmpnode2)._stRparen = yystack.yyv[yystack.yysp - 2 - 1].yyTSourceToken;
@@ -261,7 +261,7 @@ namespace gudusoft.gsqlparser
             // changed in place, not copied, so the name node and the result are the same instance.
             case 275:
 
-                Self.tmpnode = Self.yaccmakenode(TLzObjectAccess.afo.igp, true);
+                Self.tmpnode = Self.yaccmakenode(TLzObjectAccess.MetaClass.Instance, true);
                 ((TLzObjectAccess)Self.tmpnode).expr = Self.yaccmakeA_Expr(TLzOpType.Expr_FuncCall, null, yystack.yyv[yystack.yysp - 2 - 1].yyTLz_node, null) as TLzCustomExpression;
                 ((TLzObjectAccess)Self.tmpnode).attr_name = Self.yaccmakeAttrFromSourceToken(yystack.yyv[yystack.yysp - 0 - 1].yyTSourceToken) as TLz_Attr;
                 ((TLzObjectAccess)Self.tmpnode).attr_name.TokenBefore = yystack.yyv[yystack.yysp - 1 - 1].yyTSourceToken;
@@ -329,7 +329,7 @@ namespace gudusoft.gsqlparser
 
             case 282:
 
-                yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).funcname = yystack.yyv[yystack.yysp - 2 - 1].yyTLz_Attr;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).args = null;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).agg_star = false;
@@ -341,7 +341,7 @@ namespace gudusoft.gsqlparser
 
             case 283:
 
-                yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).funcname = yystack.yyv[yystack.yysp - 3 - 1].yyTLz_Attr;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).args = yystack.yyv[yystack.yysp - 1 - 1].yyTLz_list;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).agg_star = false;
@@ -353,7 +353,7 @@ namespace gudusoft.gsqlparser
 
             case 284:
 
-                yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).funcname = yystack.yyv[yystack.yysp - 4 - 1].yyTLz_Attr;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).args = yystack.yyv[yystack.yysp - 1 - 1].yyTLz_list;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).agg_star = false;
@@ -377,7 +377,7 @@ namespace gudusoft.gsqlparser
 
             case 285:
 
-                yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).funcname = yystack.yyv[yystack.yysp - 4 - 1].yyTLz_Attr;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).args = yystack.yyv[yystack.yysp - 1 - 1].yyTLz_list;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).agg_star = false;
@@ -390,7 +390,7 @@ namespace gudusoft.gsqlparser
 
             case 286:
 
-                yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).funcname = yystack.yyv[yystack.yysp - 3 - 1].yyTLz_Attr;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).args = null;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).agg_star = true;
@@ -403,7 +403,7 @@ namespace gudusoft.gsqlparser
 
             case 287:
 
-                yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).funcnametoken = yystack.yyv[yystack.yysp - 3 - 1].yyTSourceToken;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).FuncType = TLzFuncType.fntExtract;
                 // A null inner node leaves args unset rather than holding an empty list, so code
@@ -418,7 +418,7 @@ namespace gudusoft.gsqlparser
                 // funcname is built from the same keyword token as funcnametoken, so both name the
                 // same source token. This attr gets only relname; its other fields are not cleared
                 // here, unlike the attrs built in 255 and 288.
-                Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                 ((TLz_Attr)Self.temp_node).relname = yystack.yyv[yystack.yysp - 3 - 1].yyTSourceToken;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).funcname = Self.temp_node as TLz_Attr;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node)._stLparen = yystack.yyv[yystack.yysp - 2 - 1].yyTSourceToken;
@@ -438,8 +438,8 @@ namespace gudusoft.gsqlparser
 
             case 288:
 
-                yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
-                Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+                yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
+                Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
                 ((TLz_Attr)Self.temp_node).relname = yystack.yyv[yystack.yysp - 3 - 1].yyTSourceToken;
                 ((TLz_Attr)Self.temp_node).paramNo = null;
                 ((TLz_Attr)Self.temp_node).attrs = null;
@@ -457,7 +457,7 @@ namespace gudusoft.gsqlparser
 
             case 289:
 
-                yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).funcnametoken = yystack.yyv[yystack.yysp - 4 - 1].yyTSourceToken;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).FuncType = TLzFuncType.fntTrim;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).trimtype = TLzTrimType.trtBoth;
@@ -469,7 +469,7 @@ namespace gudusoft.gsqlparser
                     ((TLz_FuncCall)yystack.yyval.yyTLz_node).agg_distinct = false;
                     ((TLz_FuncCall)yystack.yyval.yyTLz_node).agg_all = false;
                 }
-                Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                 ((TLz_Attr)Self.temp_node).relname = yystack.yyv[yystack.yysp - 4 - 1].yyTSourceToken;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).funcname = Self.temp_node as TLz_Attr;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node)._stLparen = yystack.yyv[yystack.yysp - 3 - 1].yyTSourceToken;
@@ -490,7 +490,7 @@ namespace gudusoft.gsqlparser
 
             case 290:
 
-                yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).funcnametoken = yystack.yyv[yystack.yysp - 4 - 1].yyTSourceToken;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).FuncType = TLzFuncType.fntTrim;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).trimtype = TLzTrimType.trtLeading;
@@ -501,7 +501,7 @@ namespace gudusoft.gsqlparser
                     ((TLz_FuncCall)yystack.yyval.yyTLz_node).agg_distinct = false;
                     ((TLz_FuncCall)yystack.yyval.yyTLz_node).agg_all = false;
                 }
-                Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                 ((TLz_Attr)Self.temp_node).relname = yystack.yyv[yystack.yysp - 4 - 1].yyTSourceToken;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).funcname = Self.temp_node as TLz_Attr;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node)._stLparen = yystack.yyv[yystack.yysp - 3 - 1].yyTSourceToken;
@@ -511,7 +511,7 @@ namespace gudusoft.gsqlparser
 
             case 291:
 
-                yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                yystack.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).funcnametoken = yystack.yyv[yystack.yysp - 4 - 1].yyTSourceToken;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).FuncType = TLzFuncType.fntTrim;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).trimtype = TLzTrimType.trtTrailing;
@@ -522,7 +522,7 @@ namespace gudusoft.gsqlparser
                     ((TLz_FuncCall)yystack.yyval.yyTLz_node).agg_distinct = false;
                     ((TLz_FuncCall)yystack.yyval.yyTLz_node).agg_all = false;
                 }
-                Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                 ((TLz_Attr)Self.temp_node).relname = yystack.yyv[yystack.yysp - 4 - 1].yyTSourceToken;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node).funcname = Self.temp_node as TLz_Attr;
                 ((TLz_FuncCall)yystack.yyval.yyTLz_node)._stLparen = yystack.yyv[yystack.yysp - 3 - 1].yyTSourceToken;

@@ -18,7 +18,7 @@ namespace gudusoft.gsqlparser
 				// Stack offsets count back from yysp: yysp - 0 - 1 is the rightmost symbol, the
 				// closing parenthesis, and yysp - 3 - 1 is the function name, four symbols from
 				// the right.
-				yy.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+				yy.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 				((yy.yyval.yyTLz_node as TLz_FuncCall)).funcnametoken = yy.yyv[yy.yysp - 3 - 1].yyTSourceToken;
 				((yy.yyval.yyTLz_node as TLz_FuncCall)).FuncType = TLzFuncType.fntTrim;
 				((yy.yyval.yyTLz_node as TLz_FuncCall)).trimtype = TLzTrimType.trtnone;
@@ -33,7 +33,7 @@ namespace gudusoft.gsqlparser
 				}
 				// The function name is wrapped in an attribute node whose relname is the same name
 				// token that funcnametoken holds, so both name fields point at one token.
-				Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+				Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 				((Self.temp_node as TLz_Attr)).relname = yy.yyv[yy.yysp - 3 - 1].yyTSourceToken;
 				((yy.yyval.yyTLz_node as TLz_FuncCall)).funcname = Self.temp_node as TLz_Attr;
 				((yy.yyval.yyTLz_node as TLz_FuncCall))._stLparen = yy.yyv[yy.yysp - 2 - 1].yyTSourceToken;
@@ -41,12 +41,12 @@ namespace gudusoft.gsqlparser
 				break;
 
 			case 293: 
-				yy.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+				yy.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 				((yy.yyval.yyTLz_node as TLz_FuncCall)).funcnametoken = yy.yyv[yy.yysp - 5 - 1].yyTSourceToken;
 				((yy.yyval.yyTLz_node as TLz_FuncCall)).FuncType = TLzFuncType.fntCast;
 				((yy.yyval.yyTLz_node as TLz_FuncCall)).CastExpr = yy.yyv[yy.yysp - 3 - 1].yyTLz_node;
 				((yy.yyval.yyTLz_node as TLz_FuncCall)).FuncTypename = yy.yyv[yy.yysp - 1 - 1].yyTLz_TypeName;
-				Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+				Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 				((Self.temp_node as TLz_Attr)).relname = yy.yyv[yy.yysp - 5 - 1].yyTSourceToken;
 				((yy.yyval.yyTLz_node as TLz_FuncCall)).funcname = Self.temp_node as TLz_Attr;
 				((yy.yyval.yyTLz_node as TLz_FuncCall))._stLparen = yy.yyv[yy.yysp - 4 - 1].yyTSourceToken;
@@ -64,12 +64,12 @@ namespace gudusoft.gsqlparser
 			case 294: 
 				// CONVERT takes the type first and the expression second, so FuncTypename reads
 				// from yysp - 3 - 1 and CastExpr from yysp - 1 - 1.
-				yy.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+				yy.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 				((yy.yyval.yyTLz_node as TLz_FuncCall)).funcnametoken = yy.yyv[yy.yysp - 5 - 1].yyTSourceToken;
 				((yy.yyval.yyTLz_node as TLz_FuncCall)).FuncType = TLzFuncType.fntConvert;
 				((yy.yyval.yyTLz_node as TLz_FuncCall)).CastExpr = yy.yyv[yy.yysp - 1 - 1].yyTLz_node;
 				((yy.yyval.yyTLz_node as TLz_FuncCall)).FuncTypename = yy.yyv[yy.yysp - 3 - 1].yyTLz_TypeName;
-				Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+				Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 				((Self.temp_node as TLz_Attr)).relname = yy.yyv[yy.yysp - 5 - 1].yyTSourceToken;
 				((yy.yyval.yyTLz_node as TLz_FuncCall)).funcname = Self.temp_node as TLz_Attr;
 				((yy.yyval.yyTLz_node as TLz_FuncCall))._stLparen = yy.yyv[yy.yysp - 4 - 1].yyTSourceToken;
@@ -83,13 +83,13 @@ namespace gudusoft.gsqlparser
 				break;
 
 			case 295: 
-				yy.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+				yy.yyval.yyTLz_node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 				((yy.yyval.yyTLz_node as TLz_FuncCall)).funcnametoken = yy.yyv[yy.yysp - 7 - 1].yyTSourceToken;
 				((yy.yyval.yyTLz_node as TLz_FuncCall)).FuncType = TLzFuncType.fntConvert;
 				((yy.yyval.yyTLz_node as TLz_FuncCall)).CastExpr = yy.yyv[yy.yysp - 3 - 1].yyTLz_node;
 				((yy.yyval.yyTLz_node as TLz_FuncCall)).FuncTypename = yy.yyv[yy.yysp - 5 - 1].yyTLz_TypeName;
 				((yy.yyval.yyTLz_node as TLz_FuncCall))._converttype = yy.yyv[yy.yysp - 1 - 1].yyTSourceToken;
-				Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+				Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 				((Self.temp_node as TLz_Attr)).relname = yy.yyv[yy.yysp - 7 - 1].yyTSourceToken;
 				((yy.yyval.yyTLz_node as TLz_FuncCall)).funcname = Self.temp_node as TLz_Attr;
 				((yy.yyval.yyTLz_node as TLz_FuncCall))._stLparen = yy.yyv[yy.yysp - 6 - 1].yyTSourceToken;
@@ -119,7 +119,7 @@ namespace gudusoft.gsqlparser
 				break;
 
 			case 298: 
-				yy.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_Block.abf.icj);
+				yy.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_Block.TLzPlsql_BlockClass.Instance);
 				((yy.yyval.yyTLz_node as TLzPlsql_Block))._declSect = yy.yyv[yy.yysp - 5 - 1].yyTLz_node;
 				((yy.yyval.yyTLz_node as TLzPlsql_Block))._procSect = yy.yyv[yy.yysp - 3 - 1].yyTLz_list;
 				((yy.yyval.yyTLz_node as TLzPlsql_Block))._exception_handler = yy.yyv[yy.yysp - 2 - 1].yyTLz_DummyNode.list1;
@@ -328,7 +328,7 @@ namespace gudusoft.gsqlparser
 				break;
 
 			case 323: 
-				yy.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_DummyStmt.ary.isx);
+				yy.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_DummyStmt.FactoryDynMethods.FactoryDynMethodsObj);
 				// TRY the loop fetches tokens without a shifting parser state, so every token up
 				// to the semicolon is skipped whatever grammar it holds.
 				Self.tmptoken = Self.GetASourceToken(false);
@@ -509,7 +509,7 @@ namespace gudusoft.gsqlparser
 			case 343: 
 				// A bare expression used as a statement gets a fresh node that holds the
 				// expression and its semicolon.
-				yy.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_ProcBasicStmt.ate.iuc);
+				yy.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_ProcBasicStmt.MetaClass.Instance);
 				((yy.yyval.yyTLz_node as TLzPlsql_ProcBasicStmt))._expr = yy.yyv[yy.yysp - 1 - 1].yyTLz_node;
 				((yy.yyval.yyTLz_node as TLzPlsql_ProcBasicStmt))._semicolon = yy.yyv[yy.yysp - 0 - 1].yyTSourceToken;
 				Self.nextstmtstartpos = Self.stmtendpos + 1;

@@ -167,7 +167,7 @@ namespace gudusoft.gsqlparser
 					// Rule 360 turns unparsed input into a dummy statement. It consumes tokens up
 					// to and including the next semicolon, or up to end of input, without building
 					// any structure for them.
-					yystate.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_DummyStmt.ary.isx);
+					yystate.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_DummyStmt.FactoryDynMethods.FactoryDynMethodsObj);
                                             
                         Self.tmptoken = Self.GetASourceToken(false);
                         while (Self.tmptoken != null)
@@ -244,7 +244,7 @@ namespace gudusoft.gsqlparser
 				case 366: 
 					// RawTokens holds the keyword tokens that are not stored in named fields. They
 					// are added in source order.
-					yystate.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CloseStmt.ast.itr);
+					yystate.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CloseStmt.Meta.Instance);
 				                         
                          ((yystate.yyval.yyTLz_node as TLzPlsql_CloseStmt)._labelnamenode) = yystate.yyv[yystate.yysp-0-1].yyTLz_Attr;
                             (yystate.yyval.yyTLz_node.RawTokens).Add(yystate.yyv[yystate.yysp-1-1].yyTSourceToken);    
@@ -257,7 +257,7 @@ namespace gudusoft.gsqlparser
 			switch (yyruleno)
 			{
 				case 367: 
-					yystate.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_OpenStmt.asv.itt);
+					yystate.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_OpenStmt.Meta.Instance);
 				                         
                          ((yystate.yyval.yyTLz_node as TLzPlsql_OpenStmt)._ndlabelnamenode) = yystate.yyv[yystate.yysp-0-1].yyTLz_Attr;
                             (yystate.yyval.yyTLz_node.RawTokens).Add(yystate.yyv[yystate.yysp-1-1].yyTSourceToken);                                    
@@ -266,7 +266,7 @@ namespace gudusoft.gsqlparser
 				case 368: 
 					// OPEN with an argument list: the cursor name is at k=3 and the list at k=1.
 					// The three raw tokens at k=4, k=2 and k=0 surround them, left to right.
-					yystate.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_OpenStmt.asv.itt);
+					yystate.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_OpenStmt.Meta.Instance);
 				                        ((yystate.yyval.yyTLz_node as TLzPlsql_OpenStmt)._ndlabelnamenode) = yystate.yyv[yystate.yysp-3-1].yyTLz_Attr;
                                         ((yystate.yyval.yyTLz_node as TLzPlsql_OpenStmt)._name_list) = yystate.yyv[yystate.yysp-1-1].yyTLz_list;
                             (yystate.yyval.yyTLz_node.RawTokens).Add(yystate.yyv[yystate.yysp-4-1].yyTSourceToken);  
@@ -275,7 +275,7 @@ namespace gudusoft.gsqlparser
 					break;
 
 				case 369: 
-					yystate.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_OpenforStmt.asx.itv);
+					yystate.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_OpenforStmt.Meta.Instance);
 				                         ((yystate.yyval.yyTLz_node as TLzPlsql_OpenforStmt)._labelnamenode) = yystate.yyv[yystate.yysp-2-1].yyTSourceToken;
                                          ((yystate.yyval.yyTLz_node as TLzPlsql_OpenforStmt)._selectstmt) = yystate.yyv[yystate.yysp-0-1].yyTLz_node;
                             (yystate.yyval.yyTLz_node.RawTokens).Add(yystate.yyv[yystate.yysp-3-1].yyTSourceToken);  
@@ -286,7 +286,7 @@ namespace gudusoft.gsqlparser
 					// Rule 370 is the same as rule 369, except the target after the second keyword
 					// is an expression stored in _expr rather than a select stored in _selectstmt.
 					// Only one of these two fields is set for a given node.
-					yystate.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_OpenforStmt.asx.itv);
+					yystate.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_OpenforStmt.Meta.Instance);
 				                         ((yystate.yyval.yyTLz_node as TLzPlsql_OpenforStmt)._labelnamenode) = yystate.yyv[yystate.yysp-2-1].yyTSourceToken;
                                          ((yystate.yyval.yyTLz_node as TLzPlsql_OpenforStmt)._expr) = yystate.yyv[yystate.yysp-0-1].yyTLz_node;
                             (yystate.yyval.yyTLz_node.RawTokens).Add(yystate.yyv[yystate.yysp-3-1].yyTSourceToken);  
@@ -302,7 +302,7 @@ namespace gudusoft.gsqlparser
 				case 371: 
 					// Rule 371 extends rule 370 with a trailing list at k=0. Its keyword is the
 					// third raw token.
-					yystate.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_OpenforStmt.asx.itv);
+					yystate.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_OpenforStmt.Meta.Instance);
 				                         ((yystate.yyval.yyTLz_node as TLzPlsql_OpenforStmt)._labelnamenode) = yystate.yyv[yystate.yysp-4-1].yyTSourceToken;
                                         ((yystate.yyval.yyTLz_node as TLzPlsql_OpenforStmt)._expr) = yystate.yyv[yystate.yysp-2-1].yyTLz_node;
                                         ((yystate.yyval.yyTLz_node as TLzPlsql_OpenforStmt)._expr_list) = yystate.yyv[yystate.yysp-0-1].yyTLz_list;
@@ -479,7 +479,7 @@ namespace gudusoft.gsqlparser
 				case 387: 
 					// A plain name with no qualifiers. paramNo, attrs and indirection are cleared
 					// so that only relname carries the name.
-					yystate.yyval.yyTLz_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+					yystate.yyval.yyTLz_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                         ((yystate.yyval.yyTLz_node as TLz_Attr).relname) = yystate.yyv[yystate.yysp-0-1].yyTSourceToken;
                         ((yystate.yyval.yyTLz_node as TLz_Attr).paramNo) = null;
                         ((yystate.yyval.yyTLz_node as TLz_Attr).attrs) = null;
@@ -487,7 +487,7 @@ namespace gudusoft.gsqlparser
 					break;
 
 				case 388: 
-					yystate.yyval.yyTLz_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+					yystate.yyval.yyTLz_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                         ((yystate.yyval.yyTLz_node as TLz_Attr).relname) = yystate.yyv[yystate.yysp-0-1].yyTSourceToken;
                         ((yystate.yyval.yyTLz_node as TLz_Attr).paramNo) = null;
                         ((yystate.yyval.yyTLz_node as TLz_Attr).attrs) = null;

@@ -41,7 +41,7 @@ namespace gudusoft.gsqlparser
                 case 392:
                     // The pipe-row statement keeps every token explicitly: PIPE and ROW, the
                     // parentheses, and the expression in between.
-                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_PipeRowStmt.atd.iub);
+                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_PipeRowStmt.MetaClass.Instance);
                     ((object)a.yyval.yyTLz_node as TLzPlsql_PipeRowStmt)._stPipe = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                     ((object)a.yyval.yyTLz_node as TLzPlsql_PipeRowStmt)._stRow = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
                     ((object)a.yyval.yyTLz_node as TLzPlsql_PipeRowStmt)._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
@@ -60,7 +60,7 @@ namespace gudusoft.gsqlparser
                 // stored only in RawTokens, not in named fields.
                 case 393:
                     {
-                        a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_FetchStmt.asz.itx);
+                        a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_FetchStmt.Meta.Instance);
                         ((object)a.yyval.yyTLz_node as TLzPlsql_FetchStmt)._labelnamenode = a.yyv[a.yysp - 2 - 1].yyTLz_Attr;
                         ((object)a.yyval.yyTLz_node as TLzPlsql_FetchStmt)._name_list = a.yyv[a.yysp - 0 - 1].yyTLz_list;
                         a.yyval.yyTLz_node.RawTokens.Add(a.yyv[a.yysp - 3 - 1].yyTSourceToken);
@@ -72,7 +72,7 @@ namespace gudusoft.gsqlparser
                 // offset 5. Changing the rule length shifts every offset in this case.
                 case 394:
                     {
-                        a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_FetchStmt.asz.itx);
+                        a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_FetchStmt.Meta.Instance);
                         ((object)a.yyval.yyTLz_node as TLzPlsql_FetchStmt)._labelnamenode = a.yyv[a.yysp - 4 - 1].yyTLz_Attr;
                         ((object)a.yyval.yyTLz_node as TLzPlsql_FetchStmt)._stBulk = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
                         ((object)a.yyval.yyTLz_node as TLzPlsql_FetchStmt)._stCollect = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
@@ -87,7 +87,7 @@ namespace gudusoft.gsqlparser
                 // offsets 7 and 3.
                 case 395:
                     {
-                        a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_FetchStmt.asz.itx);
+                        a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_FetchStmt.Meta.Instance);
                         ((object)a.yyval.yyTLz_node as TLzPlsql_FetchStmt)._labelnamenode = a.yyv[a.yysp - 6 - 1].yyTLz_Attr;
                         ((object)a.yyval.yyTLz_node as TLzPlsql_FetchStmt)._stBulk = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
                         ((object)a.yyval.yyTLz_node as TLzPlsql_FetchStmt)._stCollect = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
@@ -149,7 +149,7 @@ namespace gudusoft.gsqlparser
                 // The subtype declaration reads its name at offset 3 and its type at 1. The NOT
                 // NULL node is the last symbol, and it has no initializer.
                 case 402:
-                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_VarDeclStmt.abp.ict);
+                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_VarDeclStmt.VarDeclStmtMetaClass.Instance);
                     ((object)a.yyval.yyTLz_node as TLzPlsql_VarDeclStmt)._varname = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
                     ((object)a.yyval.yyTLz_node as TLzPlsql_VarDeclStmt)._typename = a.yyv[a.yysp - 1 - 1].yyTLz_TypeName;
                     ((object)a.yyval.yyTLz_node as TLzPlsql_VarDeclStmt)._notnull = a.yyv[a.yysp - 0 - 1].yyTLz_DummyNode.int1 == 1;
@@ -162,7 +162,7 @@ namespace gudusoft.gsqlparser
                 // The variable form has four symbols: name, type, NOT NULL node, and initializer.
                 // The name token is also added to RawTokens, in addition to _varname.
                 case 403:
-                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_VarDeclStmt.abp.ict);
+                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_VarDeclStmt.VarDeclStmtMetaClass.Instance);
                     ((object)a.yyval.yyTLz_node as TLzPlsql_VarDeclStmt)._varname = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
                     ((object)a.yyval.yyTLz_node as TLzPlsql_VarDeclStmt)._typename = a.yyv[a.yysp - 2 - 1].yyTLz_TypeName;
                     ((object)a.yyval.yyTLz_node as TLzPlsql_VarDeclStmt)._notnull = a.yyv[a.yysp - 1 - 1].yyTLz_DummyNode.int1 == 1;
@@ -176,7 +176,7 @@ namespace gudusoft.gsqlparser
                 // type. That token is not stored, while offset 3 goes to RawTokens. _declType is
                 // what tells the constant form apart from the variable form.
                 case 404:
-                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_VarDeclStmt.abp.ict);
+                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_VarDeclStmt.VarDeclStmtMetaClass.Instance);
                     ((object)a.yyval.yyTLz_node as TLzPlsql_VarDeclStmt)._varname = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                     ((object)a.yyval.yyTLz_node as TLzPlsql_VarDeclStmt)._typename = a.yyv[a.yysp - 2 - 1].yyTLz_TypeName;
                     ((object)a.yyval.yyTLz_node as TLzPlsql_VarDeclStmt)._notnull = a.yyv[a.yysp - 1 - 1].yyTLz_DummyNode.int1 == 1;
@@ -219,14 +219,14 @@ namespace gudusoft.gsqlparser
                 // _mode separates the two initializer forms: 1 for rule 409 and 2 for rule 410.
                 // The leading operator token is kept only in RawTokens.
                 case 409:
-                    a.yyval.yyTLz_node = Self.yaccmakenode(TLzPlsql_opt_declaration_expr.abv.icz, true);
+                    a.yyval.yyTLz_node = Self.yaccmakenode(TLzPlsql_opt_declaration_expr.MetaClass.Instance, true);
                     ((object)a.yyval.yyTLz_node as TLzPlsql_opt_declaration_expr)._mode = 1;
                     ((object)a.yyval.yyTLz_node as TLzPlsql_opt_declaration_expr)._expr = a.yyv[a.yysp - 0 - 1].yyTLz_node;
                     a.yyval.yyTLz_node.RawTokens.Add(a.yyv[a.yysp - 1 - 1].yyTSourceToken);
                     break;
 
                 case 410:
-                    a.yyval.yyTLz_node = Self.yaccmakenode(TLzPlsql_opt_declaration_expr.abv.icz, true);
+                    a.yyval.yyTLz_node = Self.yaccmakenode(TLzPlsql_opt_declaration_expr.MetaClass.Instance, true);
                     ((object)a.yyval.yyTLz_node as TLzPlsql_opt_declaration_expr)._mode = 2;
                     ((object)a.yyval.yyTLz_node as TLzPlsql_opt_declaration_expr)._expr = a.yyv[a.yysp - 0 - 1].yyTLz_node;
                     a.yyval.yyTLz_node.RawTokens.Add(a.yyv[a.yysp - 1 - 1].yyTSourceToken);
@@ -245,27 +245,27 @@ namespace gudusoft.gsqlparser
                     break;
 
                 case 412:
-                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_NullStmt.atg.iue);
+                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_NullStmt.MetaClass.Instance);
                     a.yyval.yyTLz_node.RawTokens.Add(a.yyv[a.yysp - 0 - 1].yyTSourceToken);
                     break;
 
                 case 413:
-                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SqlStmt.ati.iug);
+                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SqlStmt.MetaClass.Instance);
                     ((object)a.yyval.yyTLz_node as TLzPlsql_SqlStmt)._sqlstmt = a.yyv[a.yysp - 0 - 1].yyTLz_node;
                     break;
 
                 case 414:
-                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SqlStmt.ati.iug);
+                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SqlStmt.MetaClass.Instance);
                     ((object)a.yyval.yyTLz_node as TLzPlsql_SqlStmt)._sqlstmt = a.yyv[a.yysp - 0 - 1].yyTLz_node;
                     break;
 
                 case 415:
-                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SqlStmt.ati.iug);
+                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SqlStmt.MetaClass.Instance);
                     ((object)a.yyval.yyTLz_node as TLzPlsql_SqlStmt)._sqlstmt = a.yyv[a.yysp - 0 - 1].yyTLz_node;
                     break;
 
                 case 416:
-                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SqlStmt.ati.iug);
+                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SqlStmt.MetaClass.Instance);
                     ((object)a.yyval.yyTLz_node as TLzPlsql_SqlStmt)._sqlstmt = a.yyv[a.yysp - 0 - 1].yyTLz_node;
                     break;
             }
@@ -276,27 +276,27 @@ namespace gudusoft.gsqlparser
             switch (yyruleno)
             {
                 case 417:
-                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SqlStmt.ati.iug);
+                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SqlStmt.MetaClass.Instance);
                     ((object)a.yyval.yyTLz_node as TLzPlsql_SqlStmt)._sqlstmt = a.yyv[a.yysp - 0 - 1].yyTLz_node;
                     break;
 
                 case 418:
-                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SqlStmt.ati.iug);
+                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SqlStmt.MetaClass.Instance);
                     ((object)a.yyval.yyTLz_node as TLzPlsql_SqlStmt)._sqlstmt = a.yyv[a.yysp - 0 - 1].yyTLz_node;
                     break;
 
                 case 419:
-                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SqlStmt.ati.iug);
+                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SqlStmt.MetaClass.Instance);
                     ((object)a.yyval.yyTLz_node as TLzPlsql_SqlStmt)._sqlstmt = a.yyv[a.yysp - 0 - 1].yyTLz_node;
                     break;
 
                 case 420:
-                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SqlStmt.ati.iug);
+                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SqlStmt.MetaClass.Instance);
                     ((object)a.yyval.yyTLz_node as TLzPlsql_SqlStmt)._sqlstmt = a.yyv[a.yysp - 0 - 1].yyTLz_node;
                     break;
 
                 case 421:
-                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SqlStmt.ati.iug);
+                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SqlStmt.MetaClass.Instance);
                     ((object)a.yyval.yyTLz_node as TLzPlsql_SqlStmt)._sqlstmt = a.yyv[a.yysp - 0 - 1].yyTLz_node;
                     break;
             }
@@ -307,7 +307,7 @@ namespace gudusoft.gsqlparser
             switch (yyruleno)
             {
                 case 422:
-                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SqlStmt.ati.iug);
+                    a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SqlStmt.MetaClass.Instance);
                     ((object)a.yyval.yyTLz_node as TLzPlsql_SqlStmt)._sqlstmt = a.yyv[a.yysp - 0 - 1].yyTLz_node;
                     break;
 
@@ -475,25 +475,25 @@ namespace gudusoft.gsqlparser
                 // Rule 443 is built the same way, so both alternatives give consumers the same
                 // node shape.
                 case 442:
-                    a.yyval.yyTLz_node = Self.yaccmakenode(TLzPlSql_TableTypeDef_IndexBy.ato.ium, true);
+                    a.yyval.yyTLz_node = Self.yaccmakenode(TLzPlSql_TableTypeDef_IndexBy.TLzPlSql_TableTypeDef_IndexByClass.Instance, true);
                     ((object)a.yyval.yyTLz_node as TLzPlSql_TableTypeDef_IndexBy)._stIndex = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                     ((object)a.yyval.yyTLz_node as TLzPlSql_TableTypeDef_IndexBy)._stBy = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                     // temp_node is a parser-wide field, not a local. Each index-by reduction
                     // overwrites it, so afterwards it holds only the most recent type node. The
                     // node itself stays reachable through _ndType.
-                    Self.temp_node = Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     ((object)Self.temp_node as TLz_TypeName)._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     ((object)Self.temp_node as TLz_TypeName).ft = TLzFieldDataType.lfdpldt_pls_integer;
                     ((object)a.yyval.yyTLz_node as TLzPlSql_TableTypeDef_IndexBy)._ndType = Self.temp_node;
                     break;
 
                 case 443:
-                    a.yyval.yyTLz_node = Self.yaccmakenode(TLzPlSql_TableTypeDef_IndexBy.ato.ium, true);
+                    a.yyval.yyTLz_node = Self.yaccmakenode(TLzPlSql_TableTypeDef_IndexBy.TLzPlSql_TableTypeDef_IndexByClass.Instance, true);
                     ((object)a.yyval.yyTLz_node as TLzPlSql_TableTypeDef_IndexBy)._stIndex = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                     ((object)a.yyval.yyTLz_node as TLzPlSql_TableTypeDef_IndexBy)._stBy = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                     // Same construction as rule 442: a TLz_TypeName with pls_integer as its field
                     // type is held in temp_node, and the last token is kept as written.
-                    Self.temp_node = Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     ((object)Self.temp_node as TLz_TypeName)._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     ((object)Self.temp_node as TLz_TypeName).ft = TLzFieldDataType.lfdpldt_pls_integer;
                     ((object)a.yyval.yyTLz_node as TLzPlSql_TableTypeDef_IndexBy)._ndType = Self.temp_node;

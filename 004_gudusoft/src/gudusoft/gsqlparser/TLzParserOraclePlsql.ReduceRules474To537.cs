@@ -30,7 +30,7 @@ namespace gudusoft.gsqlparser
 					// where k counts from the right end of the rule: k=0 is the last symbol, and
 					// in an n-symbol rule the first symbol is k=n-1. Here the rule has two
 					// symbols: the name at k=1 and a token at k=0.
-					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_VarDeclStmt.abp.ict);
+					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_VarDeclStmt.VarDeclStmtMetaClass.Instance);
 					((TLzPlsql_VarDeclStmt) state.yyval.yyTLz_node)._varname = state.yyv[state.yysp-1-1].yyTSourceToken;
 					((TLzPlsql_VarDeclStmt) state.yyval.yyTLz_node)._declType = TDeclStmtType.dstException;
 					state.yyval.yyTLz_node.RawTokens.Add(state.yyv[state.yysp-0-1].yyTSourceToken);
@@ -38,7 +38,7 @@ namespace gudusoft.gsqlparser
 				case 475: 
 					// Four symbols: three tokens at k=3 to k=1 and the statement list at k=0.
 					// Exception name type 1 has no name expression.
-					state.yyval.yyTLz_node = Self.yaccmakenode(TLzPlsql_Exceptionhandler.abh.icl
+					state.yyval.yyTLz_node = Self.yaccmakenode(TLzPlsql_Exceptionhandler.TLzPlsql_ExceptionhandlerClass.Instance
 						, true);
 					((TLzPlsql_Exceptionhandler) state.yyval.yyTLz_node)._exceptionnametype = 1;
 					((TLzPlsql_Exceptionhandler) state.yyval.yyTLz_node)._stmt_list = state.yyv[state.yysp-0-1].yyTLz_list;
@@ -47,7 +47,7 @@ namespace gudusoft.gsqlparser
 					state.yyval.yyTLz_node.RawTokens.Add(state.yyv[state.yysp-1-1].yyTSourceToken);
 					break;
 				case 476: 
-					state.yyval.yyTLz_node = Self.yaccmakenode(TLzPlsql_Exceptionhandler.abh.icl
+					state.yyval.yyTLz_node = Self.yaccmakenode(TLzPlsql_Exceptionhandler.TLzPlsql_ExceptionhandlerClass.Instance
 						, true);
 					((TLzPlsql_Exceptionhandler) state.yyval.yyTLz_node)._exceptionnametype = 2;
 					((TLzPlsql_Exceptionhandler) state.yyval.yyTLz_node)._ndNameExpr = state.yyv[state.yysp-2-1].yyTLz_node;
@@ -79,7 +79,7 @@ namespace gudusoft.gsqlparser
 				case 479: 
 					// Seven symbols: the name is at k=3 and the init expression at k=1. The five
 					// remaining tokens are recorded in source order in RawTokens.
-					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_VarDeclStmt.abp.ict);
+					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_VarDeclStmt.VarDeclStmtMetaClass.Instance);
 					((TLzPlsql_VarDeclStmt) state.yyval.yyTLz_node)._varname = state.yyv[state.yysp-3-1].yyTSourceToken;
 					((TLzPlsql_VarDeclStmt) state.yyval.yyTLz_node)._declaration_expr = state.yyv[state.yysp-1-1].yyTLz_node;
 					((TLzPlsql_VarDeclStmt) state.yyval.yyTLz_node)._declType = TDeclStmtType.dstExcepInit;
@@ -90,13 +90,13 @@ namespace gudusoft.gsqlparser
 					state.yyval.yyTLz_node.RawTokens.Add(state.yyv[state.yysp-0-1].yyTSourceToken);
 					break;
 				case 480: 
-					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_PragmaDeclStmt.aru.ist);
+					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_PragmaDeclStmt.ClassType_.Instance);
 					state.yyval.yyTLz_node.RawTokens.Add(state.yyv[state.yysp-1-1].yyTSourceToken);
 					state.yyval.yyTLz_node.RawTokens.Add(state.yyv[state.yysp-0-1].yyTSourceToken);
 					break;
 				case 481: 
 					// The assignment operator (k=1) is not stored as a field, only as a raw token.
-					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_AssignStmt.asa.isz);
+					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_AssignStmt.FactoryDynMethods.FactoryDynMethodsObj);
 					((TLzPlsql_AssignStmt) state.yyval.yyTLz_node)._leftside = state.yyv[state.yysp-2-1].yyTLz_node;
 					((TLzPlsql_AssignStmt) state.yyval.yyTLz_node)._rightside = state.yyv[state.yysp-0-1].yyTLz_node;
 					state.yyval.yyTLz_node.RawTokens.Add(state.yyv[state.yysp-1-1].yyTSourceToken);
@@ -111,17 +111,17 @@ namespace gudusoft.gsqlparser
 			switch (yyruleno)
 			{
 				case 482: 
-					state.yyval.yyTLz_node = Self.yaccmakenode(TLzPlsql_ExprLeftSide.asc.itb
+					state.yyval.yyTLz_node = Self.yaccmakenode(TLzPlsql_ExprLeftSide.MetaTLzPlsql_ExprLeftSide.Instance
 						, true);
 					((TLzPlsql_ExprLeftSide) state.yyval.yyTLz_node)._ndExpr = (state.yyv[state.yysp-0-1].yyTLz_node as TLzCustomExpression);
 					break;
 				case 483: 
-					state.yyval.yyTLz_node = Self.yaccmakenode(TLzPlsql_ExprLeftSide.asc.itb
+					state.yyval.yyTLz_node = Self.yaccmakenode(TLzPlsql_ExprLeftSide.MetaTLzPlsql_ExprLeftSide.Instance
 						, true);
 					((TLzPlsql_ExprLeftSide) state.yyval.yyTLz_node)._ndExpr = (Self.yaccmakeA_Expr(TLzOpType.Expr_FuncCall, null, state.yyv[state.yysp-0-1].yyTLz_node, null) as TLzCustomExpression);
 					break;
 				case 484: 
-					state.yyval.yyTLz_node = Self.yaccmakenode(TLzPlsql_ExprLeftSide.asc.itb
+					state.yyval.yyTLz_node = Self.yaccmakenode(TLzPlsql_ExprLeftSide.MetaTLzPlsql_ExprLeftSide.Instance
 						, true);
 					((TLzPlsql_ExprLeftSide) state.yyval.yyTLz_node)._ndExpr = (state.yyv[state.yysp-0-1].yyTLz_node as TLzCustomExpression);
 					break;

@@ -110,7 +110,7 @@ namespace gudusoft.gsqlparser
                     {
                         // Bare exit: the rule is a single token, so no label and no condition are
                         // set.
-                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_ExitStmt.ase.itd);
+                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_ExitStmt.MetaTLzPlsql_ExitStmt.Instance);
                         state.yyval.yyTLz_node.RawTokens.Add(state.yyv[state.yysp - 0 - 1].yyTSourceToken);
                         break;
                     }
@@ -118,7 +118,7 @@ namespace gudusoft.gsqlparser
                     {
                         // Two symbols: the label token is at offset 0 and the keyword token at
                         // offset 1 goes only into RawTokens. The expression stays unset.
-                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_ExitStmt.ase.itd);
+                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_ExitStmt.MetaTLzPlsql_ExitStmt.Instance);
                         (state.yyval.yyTLz_node as TLzPlsql_ExitStmt)._labelnamenode = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                         state.yyval.yyTLz_node.RawTokens.Add(state.yyv[state.yysp - 1 - 1].yyTSourceToken);
                         break;
@@ -135,7 +135,7 @@ namespace gudusoft.gsqlparser
                     {
                         // Four symbols. The label is at offset 2 and the condition node at offset
                         // 0. Offsets 3 and 1 are keyword tokens, kept raw only.
-                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_ExitStmt.ase.itd);
+                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_ExitStmt.MetaTLzPlsql_ExitStmt.Instance);
                         (state.yyval.yyTLz_node as TLzPlsql_ExitStmt)._labelnamenode = state.yyv[state.yysp - 2 - 1].yyTSourceToken;
                         (state.yyval.yyTLz_node as TLzPlsql_ExitStmt)._expr = state.yyv[state.yysp - 0 - 1].yyTLz_node;
                         state.yyval.yyTLz_node.RawTokens.Add(state.yyv[state.yysp - 3 - 1].yyTSourceToken);
@@ -146,7 +146,7 @@ namespace gudusoft.gsqlparser
                     {
                         // Like rule 546 without the label. The condition is at offset 0 and
                         // _labelnamenode stays unset.
-                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_ExitStmt.ase.itd);
+                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_ExitStmt.MetaTLzPlsql_ExitStmt.Instance);
                         (state.yyval.yyTLz_node as TLzPlsql_ExitStmt)._expr = state.yyv[state.yysp - 0 - 1].yyTLz_node;
                         state.yyval.yyTLz_node.RawTokens.Add(state.yyv[state.yysp - 2 - 1].yyTSourceToken);
                         state.yyval.yyTLz_node.RawTokens.Add(state.yyv[state.yysp - 1 - 1].yyTSourceToken);
@@ -164,7 +164,7 @@ namespace gudusoft.gsqlparser
                     {
                         // The label token at offset 0 is stored as a token, not a node. The
                         // keyword at offset 1 is raw only.
-                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_GotoStmt.asg.itf);
+                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_GotoStmt.MetaTLzPlsql_GotoStmt.Instance);
                         (state.yyval.yyTLz_node as TLzPlsql_GotoStmt)._labelnamenode = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                         state.yyval.yyTLz_node.RawTokens.Add(state.yyv[state.yysp - 1 - 1].yyTSourceToken);
                         break;
@@ -175,7 +175,7 @@ namespace gudusoft.gsqlparser
                         // each variant sets only the fields its symbols supply and leaves the rest
                         // unset. Here there is a condition and a THEN list, with no elsif or else
                         // list.
-                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_IfStmt.asi.ith);
+                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_IfStmt.MetaTLzPlsql_IfStmt.Instance);
                         (state.yyval.yyTLz_node as TLzPlsql_IfStmt)._condition = state.yyv[state.yysp - 4 - 1].yyTLz_node;
                         (state.yyval.yyTLz_node as TLzPlsql_IfStmt)._then_stmt_list = state.yyv[state.yysp - 2 - 1].yyTLz_list;
                         state.yyval.yyTLz_node.RawTokens.Add(state.yyv[state.yysp - 5 - 1].yyTSourceToken);
@@ -197,7 +197,7 @@ namespace gudusoft.gsqlparser
                         // Eight symbols: condition at 6, then-list at 4, else-list at 2. The even
                         // offsets hold nodes or lists, and the odd offsets plus offset 0 are
                         // tokens kept raw.
-                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_IfStmt.asi.ith);
+                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_IfStmt.MetaTLzPlsql_IfStmt.Instance);
                         (state.yyval.yyTLz_node as TLzPlsql_IfStmt)._condition = state.yyv[state.yysp - 6 - 1].yyTLz_node;
                         (state.yyval.yyTLz_node as TLzPlsql_IfStmt)._then_stmt_list = state.yyv[state.yysp - 4 - 1].yyTLz_list;
                         (state.yyval.yyTLz_node as TLzPlsql_IfStmt)._else_stmt_list = state.yyv[state.yysp - 2 - 1].yyTLz_list;
@@ -213,7 +213,7 @@ namespace gudusoft.gsqlparser
                         // Seven symbols. The elsif list at offset 2 sits directly after the
                         // then-list at 3, with no token between them, so offset 2 is not added to
                         // RawTokens.
-                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_IfStmt.asi.ith);
+                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_IfStmt.MetaTLzPlsql_IfStmt.Instance);
                         (state.yyval.yyTLz_node as TLzPlsql_IfStmt)._condition = state.yyv[state.yysp - 5 - 1].yyTLz_node;
                         (state.yyval.yyTLz_node as TLzPlsql_IfStmt)._then_stmt_list = state.yyv[state.yysp - 3 - 1].yyTLz_list;
                         (state.yyval.yyTLz_node as TLzPlsql_IfStmt)._elsif_list = state.yyv[state.yysp - 2 - 1].yyTLz_list;
@@ -227,7 +227,7 @@ namespace gudusoft.gsqlparser
                     {
                         // Nine symbols, all parts present. The elsif list (offset 4) and the
                         // then-list (offset 5) are adjacent lists, so neither gets a raw token.
-                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_IfStmt.asi.ith);
+                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_IfStmt.MetaTLzPlsql_IfStmt.Instance);
                         (state.yyval.yyTLz_node as TLzPlsql_IfStmt)._condition = state.yyv[state.yysp - 7 - 1].yyTLz_node;
                         (state.yyval.yyTLz_node as TLzPlsql_IfStmt)._then_stmt_list = state.yyv[state.yysp - 5 - 1].yyTLz_list;
                         (state.yyval.yyTLz_node as TLzPlsql_IfStmt)._elsif_list = state.yyv[state.yysp - 4 - 1].yyTLz_list;
@@ -264,7 +264,7 @@ namespace gudusoft.gsqlparser
                     {
                         // One ELSIF branch: condition at offset 2, statements at offset 0. The
                         // elsif list from rules 554 and 555 collects these nodes.
-                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_ElsifStmt.asj.iti);
+                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_ElsifStmt.ElsifStmtMeta.Instance);
                         (state.yyval.yyTLz_node as TLzPlsql_ElsifStmt)._condition = state.yyv[state.yysp - 2 - 1].yyTLz_node;
                         (state.yyval.yyTLz_node as TLzPlsql_ElsifStmt)._stmt_list = state.yyv[state.yysp - 0 - 1].yyTLz_list;
                         state.yyval.yyTLz_node.RawTokens.Add(state.yyv[state.yysp - 3 - 1].yyTSourceToken);
@@ -283,7 +283,7 @@ namespace gudusoft.gsqlparser
                         // Five symbols: index name token at 3, bounds clause at 1 and DML
                         // statement at 0. The bounds clause is stored through a type cast, so it
                         // must be one of the nodes that rules 560 to 563 build.
-                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_ForallStmt.att.iur);
+                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_ForallStmt.Meta.Instance);
                         (state.yyval.yyTLz_node as TLzPlsql_ForallStmt)._for_ColIdnodename = state.yyv[state.yysp - 3 - 1].yyTSourceToken;
                         (state.yyval.yyTLz_node as TLzPlsql_ForallStmt).bounds_clause = (state.yyv[state.yysp - 1 - 1].yyTLz_node as TLzPlSql_bounds_clause);
                         (state.yyval.yyTLz_node as TLzPlsql_ForallStmt)._selectstmt = state.yyv[state.yysp - 0 - 1].yyTLz_node;
@@ -304,7 +304,7 @@ namespace gudusoft.gsqlparser
                         // Seven symbols. This variant also keeps the two tokens at offsets 2 and 1
                         // in their own fields rather than in RawTokens. All other offsets shift by
                         // two compared with rule 558.
-                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_ForallStmt.att.iur);
+                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_ForallStmt.Meta.Instance);
                         (state.yyval.yyTLz_node as TLzPlsql_ForallStmt)._for_ColIdnodename = state.yyv[state.yysp - 5 - 1].yyTSourceToken;
                         (state.yyval.yyTLz_node as TLzPlsql_ForallStmt).bounds_clause = (state.yyv[state.yysp - 3 - 1].yyTLz_node as TLzPlSql_bounds_clause);
                         (state.yyval.yyTLz_node as TLzPlsql_ForallStmt)._stSave = state.yyv[state.yysp - 2 - 1].yyTSourceToken;
@@ -319,7 +319,7 @@ namespace gudusoft.gsqlparser
                         // Bounds-clause nodes keep their keyword tokens in named fields instead of
                         // RawTokens. Each variant sets only its own fields: a range form (lower,
                         // double dot, higher) or a collection form.
-                        state.yyval.yyTLz_node = Self.yaccmakenode(TLzPlSql_bounds_clause.atu.ius, true);
+                        state.yyval.yyTLz_node = Self.yaccmakenode(TLzPlSql_bounds_clause.Meta.Instance, true);
                         (state.yyval.yyTLz_node as TLzPlSql_bounds_clause)._ndLowerBound = state.yyv[state.yysp - 2 - 1].yyTLz_node;
                         (state.yyval.yyTLz_node as TLzPlSql_bounds_clause)._stDoubleDot = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
                         (state.yyval.yyTLz_node as TLzPlSql_bounds_clause)._ndHigherBound = state.yyv[state.yysp - 0 - 1].yyTLz_node;
@@ -327,7 +327,7 @@ namespace gudusoft.gsqlparser
                     }
                 case 561:
                     {
-                        state.yyval.yyTLz_node = Self.yaccmakenode(TLzPlSql_bounds_clause.atu.ius, true);
+                        state.yyval.yyTLz_node = Self.yaccmakenode(TLzPlSql_bounds_clause.Meta.Instance, true);
                         (state.yyval.yyTLz_node as TLzPlSql_bounds_clause)._stIndices = state.yyv[state.yysp - 2 - 1].yyTSourceToken;
                         (state.yyval.yyTLz_node as TLzPlSql_bounds_clause)._stOf = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
                         (state.yyval.yyTLz_node as TLzPlSql_bounds_clause)._stCollection = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
@@ -337,7 +337,7 @@ namespace gudusoft.gsqlparser
                     {
                         // Seven symbols: the collection form followed by a between-and range.
                         // Rules 560 and 561 each set one half of the fields set here.
-                        state.yyval.yyTLz_node = Self.yaccmakenode(TLzPlSql_bounds_clause.atu.ius, true);
+                        state.yyval.yyTLz_node = Self.yaccmakenode(TLzPlSql_bounds_clause.Meta.Instance, true);
                         (state.yyval.yyTLz_node as TLzPlSql_bounds_clause)._stIndices = state.yyv[state.yysp - 6 - 1].yyTSourceToken;
                         (state.yyval.yyTLz_node as TLzPlSql_bounds_clause)._stOf = state.yyv[state.yysp - 5 - 1].yyTSourceToken;
                         (state.yyval.yyTLz_node as TLzPlSql_bounds_clause)._stCollection = state.yyv[state.yysp - 4 - 1].yyTSourceToken;
@@ -360,7 +360,7 @@ namespace gudusoft.gsqlparser
                         // Same shape as rule 561. The token at offset 2 goes into _stValues
                         // instead of _stIndices, so a consumer can tell the two forms apart by
                         // which field is set.
-                        state.yyval.yyTLz_node = Self.yaccmakenode(TLzPlSql_bounds_clause.atu.ius, true);
+                        state.yyval.yyTLz_node = Self.yaccmakenode(TLzPlSql_bounds_clause.Meta.Instance, true);
                         (state.yyval.yyTLz_node as TLzPlSql_bounds_clause)._stValues = state.yyv[state.yysp - 2 - 1].yyTSourceToken;
                         (state.yyval.yyTLz_node as TLzPlSql_bounds_clause)._stOf = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
                         (state.yyval.yyTLz_node as TLzPlSql_bounds_clause)._stCollection = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
@@ -370,7 +370,7 @@ namespace gudusoft.gsqlparser
                     {
                         // Three symbols: the expression at offset 2 and a label token at offset 0.
                         // The token at offset 1 is raw only.
-                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CaseStmt.atb.itz);
+                        state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CaseStmt.MetaClass.Instance);
                         (state.yyval.yyTLz_node as TLzPlsql_CaseStmt)._expr = state.yyv[state.yysp - 2 - 1].yyTLz_node;
                         (state.yyval.yyTLz_node as TLzPlsql_CaseStmt)._caselabelnamenode = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                         state.yyval.yyTLz_node.RawTokens.Add(state.yyv[state.yysp - 1 - 1].yyTSourceToken);

@@ -236,7 +236,7 @@ using Borland.Delphi.Classes;
                 {
                     // _plsql_datatype is set to null and _isFunction to false, because this rule
                     // has no return type.
-                    var node = Self.yaccmakestmtnode(TLzPlsql_SubProgram.abx.idb);
+                    var node = Self.yaccmakestmtnode(TLzPlsql_SubProgram.Meta.Instance);
                     a.yyval.yyTLz_node = node as TLzCustomParser.TLzNode;
 
                    ((node) as TLzPlsql_SubProgram)._isFunction  = 
@@ -296,7 +296,7 @@ using Borland.Delphi.Classes;
            // 2 and 0) stay the same.
            case 582 :
                 {
-                    var node = Self.yaccmakestmtnode(TLzPlsql_SubProgram.abx.idb);
+                    var node = Self.yaccmakestmtnode(TLzPlsql_SubProgram.Meta.Instance);
                     a.yyval.yyTLz_node = node as TLzCustomParser.TLzNode;
 
                    ((node) as TLzPlsql_SubProgram)._isFunction  = 
@@ -359,7 +359,7 @@ using Borland.Delphi.Classes;
            // the parameter wrapper at offset 0.
            case 585 :
                 {
-                    var node = Self.yaccmakestmtnode(TLzPlsql_ProcedureSpecStmt.arw.isv);
+                    var node = Self.yaccmakestmtnode(TLzPlsql_ProcedureSpecStmt.FactoryDynMethods.FactoryDynMethodsObj);
                     a.yyval.yyTLz_node = node as TLzCustomParser.TLzNode;
                    ((node) as TLzPlsql_ProcedureSpecStmt)._procedure_name  = 
                                 (  a.yyv[a.yysp - (1 + 1 - 1)].yyTLz_Attr);
@@ -391,7 +391,7 @@ using Borland.Delphi.Classes;
            // never set here, so it keeps whatever default the node has.
            case 586 :
                 {
-                    var node = Self.yaccmakestmtnode(TLzPlsql_SubProgram.abx.idb);
+                    var node = Self.yaccmakestmtnode(TLzPlsql_SubProgram.Meta.Instance);
                     a.yyval.yyTLz_node = node as TLzCustomParser.TLzNode;
                    ((node) as TLzPlsql_SubProgram)._procedure_name  = 
                                 (  a.yyv[a.yysp - (9 + 1 - 1)].yyTLz_Attr);
@@ -437,7 +437,7 @@ using Borland.Delphi.Classes;
            // here, whereas 582 sets it to null explicitly.
            case 587 :
                 {
-                    var node = Self.yaccmakestmtnode(TLzPlsql_SubProgram.abx.idb);
+                    var node = Self.yaccmakestmtnode(TLzPlsql_SubProgram.Meta.Instance);
                     a.yyval.yyTLz_node = node as TLzCustomParser.TLzNode;
                    ((node) as TLzPlsql_SubProgram)._procedure_name  = 
                                 (  a.yyv[a.yysp - (8 + 1 - 1)].yyTLz_Attr);
@@ -530,7 +530,7 @@ using Borland.Delphi.Classes;
            // RawTokens. The name, type and optional default are at offsets 2, 1 and 0.
            case 592 :
                 {
-                    var node = Self.yaccmakenode(TLzPlsql_ParameterDecl.aby.idc, true);
+                    var node = Self.yaccmakenode(TLzPlsql_ParameterDecl.Meta.Instance, true);
                     a.yyval.yyTLz_node = node as TLzCustomParser.TLzNode;
                    ((node) as TLzPlsql_ParameterDecl)._parameter_name  = 
                                 (  a.yyv[a.yysp - (2 + 1 - 1)].yyTSourceToken);
@@ -559,7 +559,7 @@ using Borland.Delphi.Classes;
            // offset 3.
            case 593 :
                 {
-                    var node = Self.yaccmakenode(TLzPlsql_ParameterDecl.aby.idc, true);
+                    var node = Self.yaccmakenode(TLzPlsql_ParameterDecl.Meta.Instance, true);
                     a.yyval.yyTLz_node = node as TLzCustomParser.TLzNode;
                    ((node) as TLzPlsql_ParameterDecl)._parameter_name  = 
                                 (  a.yyv[a.yysp - (3 + 1 - 1)].yyTSourceToken);
@@ -584,7 +584,7 @@ using Borland.Delphi.Classes;
            // the two rules.
            case 594 :
                 {
-                    var node = Self.yaccmakenode(TLzPlsql_ParameterDecl.aby.idc, true);
+                    var node = Self.yaccmakenode(TLzPlsql_ParameterDecl.Meta.Instance, true);
                     a.yyval.yyTLz_node = node as TLzCustomParser.TLzNode;
                    ((node) as TLzPlsql_ParameterDecl)._parameter_name  = 
                                 (  a.yyv[a.yysp - (3 + 1 - 1)].yyTSourceToken);
@@ -609,7 +609,7 @@ using Borland.Delphi.Classes;
            // is at offset 4.
            case 595 :
                 {
-                    var node = Self.yaccmakenode(TLzPlsql_ParameterDecl.aby.idc, true);
+                    var node = Self.yaccmakenode(TLzPlsql_ParameterDecl.Meta.Instance, true);
                     a.yyval.yyTLz_node = node as TLzCustomParser.TLzNode;
                    ((node) as TLzPlsql_ParameterDecl)._parameter_name  = 
                                 (  a.yyv[a.yysp - (4 + 1 - 1)].yyTSourceToken);
@@ -642,7 +642,7 @@ using Borland.Delphi.Classes;
            // stored as _stNoCopy, and the mode tokens shift one place left.
            case 596 :
                 {
-                    var node = Self.yaccmakenode(TLzPlsql_ParameterDecl.aby.idc, true);
+                    var node = Self.yaccmakenode(TLzPlsql_ParameterDecl.Meta.Instance, true);
                     a.yyval.yyTLz_node = node as TLzCustomParser.TLzNode;
                    ((node) as TLzPlsql_ParameterDecl)._parameter_name  = 
                                 (  a.yyv[a.yysp - (4 + 1 - 1)].yyTSourceToken);
@@ -667,7 +667,7 @@ using Borland.Delphi.Classes;
                break;
            case 597 :
                 {
-                    var node = Self.yaccmakenode(TLzPlsql_ParameterDecl.aby.idc, true);
+                    var node = Self.yaccmakenode(TLzPlsql_ParameterDecl.Meta.Instance, true);
                     a.yyval.yyTLz_node = node as TLzCustomParser.TLzNode;
                    ((node) as TLzPlsql_ParameterDecl)._parameter_name  = 
                                 (  a.yyv[a.yysp - (4 + 1 - 1)].yyTSourceToken);
@@ -692,7 +692,7 @@ using Borland.Delphi.Classes;
                 {
                     // This is the longest form, with six symbols. The name is at offset 5, the two
                     // mode tokens at 4 and 3, and _stNoCopy at 2.
-                    var node = Self.yaccmakenode(TLzPlsql_ParameterDecl.aby.idc, true);
+                    var node = Self.yaccmakenode(TLzPlsql_ParameterDecl.Meta.Instance, true);
                     a.yyval.yyTLz_node = node as TLzCustomParser.TLzNode;
                    ((node) as TLzPlsql_ParameterDecl)._parameter_name  = 
                                 (  a.yyv[a.yysp - (5 + 1 - 1)].yyTSourceToken);

@@ -15,7 +15,7 @@ namespace gudusoft.gsqlparser {
     static void ews([In]TLzParserOraclePlsql Self, [In] ref el frame, System.Int32 yyruleno) {
       switch(yyruleno) {
         case 599: {
-          frame.yyval.yyTLz_node = Self.yaccmakenode(TLzPlsql_ParameterDecl.aby.idc, true);
+          frame.yyval.yyTLz_node = Self.yaccmakenode(TLzPlsql_ParameterDecl.Meta.Instance, true);
           ((frame.yyval.yyTLz_node as TLzPlsql_ParameterDecl)).@_parameter_name = null;
           break;
         }
@@ -24,7 +24,7 @@ namespace gudusoft.gsqlparser {
         // IS/AS, 5 the declarations, 3 the body and 2 the exception clause. Offset 0 is the
         // trailing label.
         case 600: {
-          frame.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SubProgram.abx.idb);
+          frame.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SubProgram.Meta.Instance);
           ((frame.yyval.yyTLz_node as TLzPlsql_SubProgram)).@_isFunction = true;
           ((frame.yyval.yyTLz_node as TLzPlsql_SubProgram)).@_procedure_name = frame.yyv[frame.yysp - 12 - 1].yyTLz_Attr
           ;
@@ -66,7 +66,7 @@ namespace gudusoft.gsqlparser {
         // outright.
         case 601: {
           // The create node is at offset 13 because the rule has 14 symbols.
-          frame.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SubProgram.abx.idb);
+          frame.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SubProgram.Meta.Instance);
           ((frame.yyval.yyTLz_node as TLzPlsql_SubProgram)).@_isFunction = true;
           ((frame.yyval.yyTLz_node as TLzPlsql_SubProgram)).@_procedure_name = frame.yyv[frame.yysp - 11 - 1].yyTLz_Attr
           ;
@@ -102,7 +102,7 @@ namespace gudusoft.gsqlparser {
         // the hint. Every earlier symbol sits one place further back than in rule 600, so the
         // create node is at offset 15 and the name at offset 13.
         case 602: {
-          frame.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SubProgram.abx.idb);
+          frame.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SubProgram.Meta.Instance);
           ((frame.yyval.yyTLz_node as TLzPlsql_SubProgram)).@_isFunction = true;
           ((frame.yyval.yyTLz_node as TLzPlsql_SubProgram)).@_procedure_name = frame.yyv[frame.yysp - 13 - 1].yyTLz_Attr
           ;
@@ -143,7 +143,7 @@ namespace gudusoft.gsqlparser {
         // label and _opt_labelname is null. Every tail offset is one smaller than in rule 602: the
         // body is at 2 and the exception clause at 1.
         case 603: {
-          frame.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SubProgram.abx.idb);
+          frame.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SubProgram.Meta.Instance);
           ((frame.yyval.yyTLz_node as TLzPlsql_SubProgram)).@_isFunction = true;
           ((frame.yyval.yyTLz_node as TLzPlsql_SubProgram)).@_procedure_name = frame.yyv[frame.yysp - 12 - 1].yyTLz_Attr
           ;
@@ -220,7 +220,7 @@ namespace gudusoft.gsqlparser {
         // is kept only as a raw token, and offsets 5 to 0 map to the name, parameters, return
         // token, datatype, hint and pipelined token.
         case 610: {
-          frame.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_ProcedureSpecStmt.arw.isv);
+          frame.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_ProcedureSpecStmt.FactoryDynMethods.FactoryDynMethodsObj);
           ((frame.yyval.yyTLz_node as TLzPlsql_ProcedureSpecStmt)).@_isFunction = true;
           ((frame.yyval.yyTLz_node as TLzPlsql_ProcedureSpecStmt)).@_procedure_name = frame.yyv[frame.yysp - 5 - 1].yyTLz_Attr
           ;
@@ -257,7 +257,7 @@ namespace gudusoft.gsqlparser {
         // Same 14-symbol shape as rule 613's siblings but with no create node: the name is at
         // offset 12. The pipelined token sits at 7, between the hint at 8 and IS/AS at 6.
         case 613: {
-          frame.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SubProgram.abx.idb);
+          frame.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SubProgram.Meta.Instance);
           ((frame.yyval.yyTLz_node as TLzPlsql_SubProgram)).@_isFunction = true;
           ((frame.yyval.yyTLz_node as TLzPlsql_SubProgram)).@_procedure_name = frame.yyv[frame.yysp - 12 - 1].yyTLz_Attr
           ;
@@ -295,7 +295,7 @@ namespace gudusoft.gsqlparser {
         // _decl_stmts null. The tail offsets for the body, exception clause and label are the same
         // as in rule 613.
         case 614: {
-          frame.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SubProgram.abx.idb);
+          frame.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_SubProgram.Meta.Instance);
           ((frame.yyval.yyTLz_node as TLzPlsql_SubProgram)).@_isFunction = true;
           ((frame.yyval.yyTLz_node as TLzPlsql_SubProgram)).@_procedure_name = frame.yyv[frame.yysp - 11 - 1].yyTLz_Attr
           ;
@@ -340,7 +340,7 @@ namespace gudusoft.gsqlparser {
         case 617: {
           // Both spellings of _CreateNode receive the same node, so either name reads the same
           // value.
-          frame.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_Package.acb.idf);
+          frame.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_Package.MetaClass.Instance);
           ((frame.yyval.yyTLz_node as TLzPlsql_Package))._CreateNode = frame.yyv[frame.yysp - 7 - 1].yyTLz_node;
           ((frame.yyval.yyTLz_node as TLzPlsql_Package)).@_CreateNode = frame.yyv[frame.yysp - 7 - 1].yyTLz_node;
           ((frame.yyval.yyTLz_node as TLzPlsql_Package)).@_package_name = frame.yyv[frame.yysp - 5 - 1].yyTLz_Attr;
@@ -409,7 +409,7 @@ namespace gudusoft.gsqlparser {
           break;
         }
         case 626: {
-          frame.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_PragmaDeclStmt.aru.ist);
+          frame.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_PragmaDeclStmt.ClassType_.Instance);
           ((frame.yyval.yyTLz_node as TLzPlsql_PragmaDeclStmt)).@_name_list = frame.yyv[frame.yysp - 1 - 1].yyTLz_list
           ;
           frame.yyval.yyTLz_node.RawTokens.Add(frame.yyv[frame.yysp - 4 - 1].yyTSourceToken);
@@ -419,7 +419,7 @@ namespace gudusoft.gsqlparser {
           break;
         }
         case 627: {
-          frame.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_PragmaDeclStmt.aru.ist);
+          frame.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_PragmaDeclStmt.ClassType_.Instance);
           ((frame.yyval.yyTLz_node as TLzPlsql_PragmaDeclStmt)).@_name_list = frame.yyv[frame.yysp - 1 - 1].yyTLz_list
           ;
           frame.yyval.yyTLz_node.RawTokens.Add(frame.yyv[frame.yysp - 6 - 1].yyTSourceToken);

@@ -18,7 +18,7 @@ using tarray_TLz_BLargeBlockDetails = System.Collections.Generic.List<TLz_BLarge
          private static void esb([System.Runtime.InteropServices.In] TLzParserOraclePlsql Self, [System.Runtime.InteropServices.In] ref el state, int yyruleno ) {
       switch ( yyruleno ) {
   case 61: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         // The type code arrives as int1 on the dummy node built by the rules below (45 to 50, 60,
         // 61) and is narrowed through byte, so a code placed there must fit in 0..255 and match a
         // TLzFieldDataType value.
@@ -112,17 +112,17 @@ using tarray_TLz_BLargeBlockDetails = System.Collections.Generic.List<TLz_BLarge
             {state.yyval.yyTLz_DummyNode = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true) as TLz_DummyNode;}}
     break;
    case 77: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdDate;
         state.yyval.yyTLz_TypeName._stTypename=state.yyv[ state.yysp - 1 ].yyTSourceToken;}}
     break;
    case 78: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStamp;
         state.yyval.yyTLz_TypeName._stTypename=state.yyv[ state.yysp - 1 ].yyTSourceToken;}}
     break;
    case 79: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         // Four symbols: TIMESTAMP "(" precision ")", so the name is four slots back.
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStamp;
         state.yyval.yyTLz_TypeName._stTypename=state.yyv[ state.yysp - 4 ].yyTSourceToken;
@@ -131,7 +131,7 @@ using tarray_TLz_BLargeBlockDetails = System.Collections.Generic.List<TLz_BLarge
         state.yyval.yyTLz_TypeName._stRparen=state.yyv[ state.yysp - 1 ].yyTSourceToken;}}
     break;
    case 80: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         // WITH TIME ZONE without precision; LOCAL is absent, which is what separates it from rule
         // 81.
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStampWithTZ;
@@ -146,7 +146,7 @@ using tarray_TLz_BLargeBlockDetails = System.Collections.Generic.List<TLz_BLarge
          private static void esf([System.Runtime.InteropServices.In] TLzParserOraclePlsql Self, [System.Runtime.InteropServices.In] ref el state, int yyruleno ) {
       switch ( yyruleno ) {
    case 81: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStampWithLTZ;
         state.yyval.yyTLz_TypeName._stTypename=state.yyv[ state.yysp - 5 ].yyTSourceToken;
         state.yyval.yyTLz_TypeName._stWith=state.yyv[ state.yysp - 4 ].yyTSourceToken;
@@ -155,7 +155,7 @@ using tarray_TLz_BLargeBlockDetails = System.Collections.Generic.List<TLz_BLarge
         state.yyval.yyTLz_TypeName._stZone=state.yyv[ state.yysp - 1 ].yyTSourceToken;}}
     break;
    case 82: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         // Precision form of rule 80: nine offsets shift by three for "(" precision ")".
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStampWithTZ;
         state.yyval.yyTLz_TypeName._stTypename=state.yyv[ state.yysp - 7 ].yyTSourceToken;
@@ -167,7 +167,7 @@ using tarray_TLz_BLargeBlockDetails = System.Collections.Generic.List<TLz_BLarge
         state.yyval.yyTLz_TypeName._stZone=state.yyv[ state.yysp - 1 ].yyTSourceToken;}}
     break;
    case 83: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStampWithLTZ;
         // Longest timestamp form, eight symbols: name, "(", precision, ")", WITH, LOCAL, TIME,
         // ZONE.
@@ -186,7 +186,7 @@ using tarray_TLz_BLargeBlockDetails = System.Collections.Generic.List<TLz_BLarge
          private static void esg([System.Runtime.InteropServices.In] TLzParserOraclePlsql Self, [System.Runtime.InteropServices.In] ref el state, int yyruleno ) {
       switch ( yyruleno ) {
    case 84: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         // Interval types store the two leading words and the two trailing field words; the type
         // name itself is not kept in _stTypename here.
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdIntervalYTM;
@@ -196,7 +196,7 @@ using tarray_TLz_BLargeBlockDetails = System.Collections.Generic.List<TLz_BLarge
         state.yyval.yyTLz_TypeName._stIntervalTo2=state.yyv[ state.yysp - 1 ].yyTSourceToken;}}
     break;
    case 85: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdIntervalYTM;
         // Precision after the leading field, so "(" precision ")" sit between From2 and To1.
         state.yyval.yyTLz_TypeName._stIntervalFrom1=state.yyv[ state.yysp - 7 ].yyTSourceToken;
@@ -208,7 +208,7 @@ using tarray_TLz_BLargeBlockDetails = System.Collections.Generic.List<TLz_BLarge
         state.yyval.yyTLz_TypeName._stIntervalTo2=state.yyv[ state.yysp - 1 ].yyTSourceToken;}}
     break;
    case 86: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdIntervalDTS;
         state.yyval.yyTLz_TypeName._stIntervalFrom1=state.yyv[ state.yysp - 4 ].yyTSourceToken;
         state.yyval.yyTLz_TypeName._stIntervalFrom2=state.yyv[ state.yysp - 3 ].yyTSourceToken;
@@ -221,7 +221,7 @@ using tarray_TLz_BLargeBlockDetails = System.Collections.Generic.List<TLz_BLarge
          private static void esh([System.Runtime.InteropServices.In] TLzParserOraclePlsql Self, [System.Runtime.InteropServices.In] ref el state, int yyruleno ) {
       switch ( yyruleno ) {
    case 87: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdIntervalDTS;
         state.yyval.yyTLz_TypeName._stIntervalFrom1=state.yyv[ state.yysp - 7 ].yyTSourceToken;
         state.yyval.yyTLz_TypeName._stIntervalFrom2=state.yyv[ state.yysp - 6 ].yyTSourceToken;
@@ -232,7 +232,7 @@ using tarray_TLz_BLargeBlockDetails = System.Collections.Generic.List<TLz_BLarge
         state.yyval.yyTLz_TypeName._stIntervalTo2=state.yyv[ state.yysp - 1 ].yyTSourceToken;}}
     break;
    case 88: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdIntervalDTS;
         state.yyval.yyTLz_TypeName._stIntervalFrom1=state.yyv[ state.yysp - 7 ].yyTSourceToken;
         state.yyval.yyTLz_TypeName._stIntervalFrom2=state.yyv[ state.yysp - 6 ].yyTSourceToken;
@@ -245,7 +245,7 @@ using tarray_TLz_BLargeBlockDetails = System.Collections.Generic.List<TLz_BLarge
         state.yyval.yyTLz_TypeName._stRparen2=state.yyv[ state.yysp - 1 ].yyTSourceToken;}}
     break;
    case 89: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdIntervalDTS;
         // Both precisions present, eleven symbols; the leading pair uses _stLparen/_stRparen, the
         // trailing pair _stLparen2/_stRparen2.
@@ -266,24 +266,24 @@ using tarray_TLz_BLargeBlockDetails = System.Collections.Generic.List<TLz_BLarge
          private static void esi([System.Runtime.InteropServices.In] TLzParserOraclePlsql Self, [System.Runtime.InteropServices.In] ref el state, int yyruleno ) {
       switch ( yyruleno ) {
    case 90: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdLong;
         state.yyval.yyTLz_TypeName._stTypename=state.yyv[ state.yysp - 1 ].yyTSourceToken;}}
     break;
    case 91: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdRaw;
         state.yyval.yyTLz_TypeName._stTypename=state.yyv[ state.yysp - 1 ].yyTSourceToken;}}
     break;
    case 92: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdLongRaw;
         // LONG RAW is two keywords, kept as _stTypename and _stTypename2.
         state.yyval.yyTLz_TypeName._stTypename=state.yyv[ state.yysp - 2 ].yyTSourceToken;
         state.yyval.yyTLz_TypeName._stTypename2=state.yyv[ state.yysp - 1 ].yyTSourceToken;}}
     break;
    case 93: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdRaw;
         // RAW with size: the size token is stored in _stPrecision like the other parenthesized
         // forms.
@@ -298,27 +298,27 @@ using tarray_TLz_BLargeBlockDetails = System.Collections.Generic.List<TLz_BLarge
          private static void esj([System.Runtime.InteropServices.In] TLzParserOraclePlsql Self, [System.Runtime.InteropServices.In] ref el state, int yyruleno ) {
       switch ( yyruleno ) {
    case 94: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdBlob;
         state.yyval.yyTLz_TypeName._stTypename=state.yyv[ state.yysp - 1 ].yyTSourceToken;}}
     break;
    case 95: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdClob;
         state.yyval.yyTLz_TypeName._stTypename=state.yyv[ state.yysp - 1 ].yyTSourceToken;}}
     break;
    case 96: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdNClob;
         state.yyval.yyTLz_TypeName._stTypename=state.yyv[ state.yysp - 1 ].yyTSourceToken;}}
     break;
    case 97: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdBfile;
         state.yyval.yyTLz_TypeName._stTypename=state.yyv[ state.yysp - 1 ].yyTSourceToken;}}
     break;
    case 98: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdURowid;
         state.yyval.yyTLz_TypeName._stTypename=state.yyv[ state.yysp - 1 ].yyTSourceToken;}}
     break;
@@ -328,7 +328,7 @@ using tarray_TLz_BLargeBlockDetails = System.Collections.Generic.List<TLz_BLarge
          private static void esk([System.Runtime.InteropServices.In] TLzParserOraclePlsql Self, [System.Runtime.InteropServices.In] ref el state, int yyruleno ) {
       switch ( yyruleno ) {
    case 99: {
-            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+            {state.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
         // Sized UROWID shares the layout of sized RAW.
         state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdURowid;
         state.yyval.yyTLz_TypeName._stTypename=state.yyv[ state.yysp - 4 ].yyTSourceToken;

@@ -30,7 +30,7 @@ namespace gudusoft.gsqlparser
 				{
 				// Only the last two symbols are kept, and only as raw tokens. This node gets no
 				// name list and no flags.
-				a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_PragmaDeclStmt.aru.ist);
+				a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_PragmaDeclStmt.ClassType_.Instance);
 				a.yyval.yyTLz_node.RawTokens.Add(a.yyv[a.yysp-(1 + 1)].yyTSourceToken);
 				a.yyval.yyTLz_node.RawTokens.Add(a.yyv[a.yysp-(0 + 1)].yyTSourceToken);
 				break ;
@@ -46,7 +46,7 @@ namespace gudusoft.gsqlparser
 				{
 				// This alternative has five symbols and no name list. The node is marked with
 				// _istimestamp instead, and all five tokens are kept in source order.
-				a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_PragmaDeclStmt.aru.ist);
+				a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_PragmaDeclStmt.ClassType_.Instance);
 				(a.yyval.yyTLz_node as TLzPlsql_PragmaDeclStmt)._name_list = (null);
 				(a.yyval.yyTLz_node as TLzPlsql_PragmaDeclStmt)._istimestamp = (true);
 				a.yyval.yyTLz_node.RawTokens.Add(a.yyv[a.yysp-(4 + 1)].yyTSourceToken);
@@ -60,7 +60,7 @@ namespace gudusoft.gsqlparser
 				{
 				// This is an eight-symbol package-body rule with no begin section, so _stBegin is
 				// null. Symbol k = 1 fills _stEnd and symbol k = 0 is the optional trailing label.
-				a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_Package.acb.idf);
+				a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_Package.MetaClass.Instance);
 				(a.yyval.yyTLz_node as TLzPlsql_Package)._CreateNode = a.yyv[a.yysp-(7 + 1)].yyTLz_node;
 				(a.yyval.yyTLz_node as TLzPlsql_Package)._package_name = a.yyv[a.yysp-(4 + 1)].yyTLz_Attr;
 				(a.yyval.yyTLz_node as TLzPlsql_Package)._isas = a.yyv[a.yysp-(3 + 1)].yyTSourceToken;
@@ -94,7 +94,7 @@ namespace gudusoft.gsqlparser
 				// This is the eleven-symbol package-body form with a begin section. Symbol k = 2
 				// is a dummy node whose list1 and token1 hold the optional exception clause and
 				// its keyword, so that symbol must never be null here.
-				a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_Package.acb.idf);
+				a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_Package.MetaClass.Instance);
 				(a.yyval.yyTLz_node as TLzPlsql_Package)._CreateNode = a.yyv[a.yysp-(10 + 1)].yyTLz_node;
 				(a.yyval.yyTLz_node as TLzPlsql_Package)._package_name = a.yyv[a.yysp-(7 + 1)].yyTLz_Attr;
 				(a.yyval.yyTLz_node as TLzPlsql_Package)._isas = a.yyv[a.yysp-(6 + 1)].yyTSourceToken;
@@ -277,7 +277,7 @@ namespace gudusoft.gsqlparser
 				{
 				// A trigger whose body is a PL/SQL block. If symbol k = 0 is not a TLzPlsql_Block,
 				// the cast leaves _plsql_block null.
-				a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_Trigger.acd.idh);
+				a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_Trigger.MetaClass.Instance);
 				(a.yyval.yyTLz_node as TLzPlsql_Trigger)._CreateNode = a.yyv[a.yysp-(6 + 1)].yyTLz_node;
 				(a.yyval.yyTLz_node as TLzPlsql_Trigger)._kwTrigger = a.yyv[a.yysp-(5 + 1)].yyTSourceToken;
 				(a.yyval.yyTLz_node as TLzPlsql_Trigger)._ndTriggername = a.yyv[a.yysp-(4 + 1)].yyTLz_Attr;
@@ -303,7 +303,7 @@ namespace gudusoft.gsqlparser
 				{
 				// This is the same trigger layout as case 655, except that the last symbol is a
 				// call statement and goes into _ndCallStmt instead of _plsql_block.
-				a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_Trigger.acd.idh);
+				a.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_Trigger.MetaClass.Instance);
 				(a.yyval.yyTLz_node as TLzPlsql_Trigger)._CreateNode = a.yyv[a.yysp-(6 + 1)].yyTLz_node;
 				(a.yyval.yyTLz_node as TLzPlsql_Trigger)._kwTrigger = a.yyv[a.yysp-(5 + 1)].yyTSourceToken;
 				(a.yyval.yyTLz_node as TLzPlsql_Trigger)._ndTriggername = a.yyv[a.yysp-(4 + 1)].yyTLz_Attr;
@@ -474,7 +474,7 @@ namespace gudusoft.gsqlparser
 				case 673:
 				{
 				// This is a referencing clause: the keyword token plus the list of references.
-				a.yyval.yyTLz_node = Self.yaccmakenode(TLz_OracleReferencingClause.atw.iuu, true);
+				a.yyval.yyTLz_node = Self.yaccmakenode(TLz_OracleReferencingClause.Meta.Instance, true);
 				(a.yyval.yyTLz_node as TLz_OracleReferencingClause)._stReferencing = a.yyv[a.yysp-(1 + 1)].yyTSourceToken;
 				(a.yyval.yyTLz_node as TLz_OracleReferencingClause)._lstReferenceList = a.yyv[a.yysp-(0 + 1)].yyTLz_list;
 				break ;

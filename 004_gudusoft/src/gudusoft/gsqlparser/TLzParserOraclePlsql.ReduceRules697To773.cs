@@ -98,14 +98,14 @@ private static void exr([System.Runtime.InteropServices.InAttribute] TLzParserOr
 					case 715 : {
 					// The three-symbol form: create-or-replace node, the TYPE keyword token, then
 					// the type name. Nothing after the name is set on this node.
-					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CreateType.ach.idl);((TLzPlsql_CreateType)state.yyval.yyTLz_node)._ndCreateOrReplace = state.yyv[state.yysp-(2+1)].yyTLz_node;((TLzPlsql_CreateType)state.yyval.yyTLz_node)._stType = state.yyv[state.yysp-(1+1)].yyTSourceToken;((TLzPlsql_CreateType)state.yyval.yyTLz_node)._ndTypename = state.yyv[state.yysp-(0+1)].yyTLz_Attr;
+					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CreateType.MetaTLzPlsql_CreateType.Instance);((TLzPlsql_CreateType)state.yyval.yyTLz_node)._ndCreateOrReplace = state.yyv[state.yysp-(2+1)].yyTLz_node;((TLzPlsql_CreateType)state.yyval.yyTLz_node)._stType = state.yyv[state.yysp-(1+1)].yyTSourceToken;((TLzPlsql_CreateType)state.yyval.yyTLz_node)._ndTypename = state.yyv[state.yysp-(0+1)].yyTLz_Attr;
 					break;}
 					case 716 : {
 					// The setElement arguments are positional. Each alternative passes null in the
 					// slots for parts its rule lacks, so the argument order must match setElement
 					// exactly. This 11-symbol form (k from 10 down to 0) fills slots 6 and 7 with
 					// tokens and leaves slots 8 and 9 null.
-					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CreateType.ach.idl);((TLzPlsql_CreateType)state.yyval.yyTLz_node).setElement(state.yyv[state.yysp-(10+1)].yyTLz_node
+					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CreateType.MetaTLzPlsql_CreateType.Instance);((TLzPlsql_CreateType)state.yyval.yyTLz_node).setElement(state.yyv[state.yysp-(10+1)].yyTLz_node
 						,state.yyv[state.yysp-(9+1)].yyTSourceToken
 						,state.yyv[state.yysp-(8+1)].yyTLz_Attr
 						,state.yyv[state.yysp-(7+1)].yyTLz_node
@@ -126,7 +126,7 @@ private static void exr([System.Runtime.InteropServices.InAttribute] TLzParserOr
 					// This has the same length as 716, but it fills slots 8 and 9 (a token and an
 					// attr) instead of slots 6 and 7. Swapping which pair is null changes which
 					// clause the node records.
-					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CreateType.ach.idl);((TLzPlsql_CreateType)state.yyval.yyTLz_node).setElement(state.yyv[state.yysp-(10+1)].yyTLz_node
+					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CreateType.MetaTLzPlsql_CreateType.Instance);((TLzPlsql_CreateType)state.yyval.yyTLz_node).setElement(state.yyv[state.yysp-(10+1)].yyTLz_node
 						,state.yyv[state.yysp-(9+1)].yyTSourceToken
 						,state.yyv[state.yysp-(8+1)].yyTLz_Attr
 						,state.yyv[state.yysp-(7+1)].yyTLz_node
@@ -147,7 +147,7 @@ private static void exr([System.Runtime.InteropServices.InAttribute] TLzParserOr
 					// This is the 13-symbol form (k from 12 down to 0). Compared with 716, it adds
 					// a token and a second list in slots 12 and 13, and every earlier slot shifts
 					// two positions further from the top of the stack.
-					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CreateType.ach.idl);((TLzPlsql_CreateType)state.yyval.yyTLz_node).setElement(state.yyv[state.yysp-(12+1)].yyTLz_node
+					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CreateType.MetaTLzPlsql_CreateType.Instance);((TLzPlsql_CreateType)state.yyval.yyTLz_node).setElement(state.yyv[state.yysp-(12+1)].yyTLz_node
 						,state.yyv[state.yysp-(11+1)].yyTSourceToken
 						,state.yyv[state.yysp-(10+1)].yyTLz_Attr
 						,state.yyv[state.yysp-(9+1)].yyTLz_node
@@ -175,7 +175,7 @@ private static void exs([System.Runtime.InteropServices.InAttribute] TLzParserOr
 					case 719 : {
 					// This pairs 717's slots 8 and 9 with 718's extra slots 12 and 13, giving 13
 					// symbols in all.
-					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CreateType.ach.idl);((TLzPlsql_CreateType)state.yyval.yyTLz_node).setElement(state.yyv[state.yysp-(12+1)].yyTLz_node
+					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CreateType.MetaTLzPlsql_CreateType.Instance);((TLzPlsql_CreateType)state.yyval.yyTLz_node).setElement(state.yyv[state.yysp-(12+1)].yyTLz_node
 						,state.yyv[state.yysp-(11+1)].yyTSourceToken
 						,state.yyv[state.yysp-(10+1)].yyTLz_Attr
 						,state.yyv[state.yysp-(9+1)].yyTLz_node
@@ -195,7 +195,7 @@ private static void exs([System.Runtime.InteropServices.InAttribute] TLzParserOr
 					case 720 : {
 					// This is 716 with one more node in slot 5. That makes 12 symbols, so the
 					// leftmost symbol is at k=11.
-					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CreateType.ach.idl);((TLzPlsql_CreateType)state.yyval.yyTLz_node).setElement(state.yyv[state.yysp-(11+1)].yyTLz_node
+					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CreateType.MetaTLzPlsql_CreateType.Instance);((TLzPlsql_CreateType)state.yyval.yyTLz_node).setElement(state.yyv[state.yysp-(11+1)].yyTLz_node
 						,state.yyv[state.yysp-(10+1)].yyTSourceToken
 						,state.yyv[state.yysp-(9+1)].yyTLz_Attr
 						,state.yyv[state.yysp-(8+1)].yyTLz_node
@@ -214,7 +214,7 @@ private static void exs([System.Runtime.InteropServices.InAttribute] TLzParserOr
 					break;}
 					case 721 : {
 					// This is 717 with the added slot 5 node, for 12 symbols.
-					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CreateType.ach.idl);((TLzPlsql_CreateType)state.yyval.yyTLz_node).setElement(state.yyv[state.yysp-(11+1)].yyTLz_node
+					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CreateType.MetaTLzPlsql_CreateType.Instance);((TLzPlsql_CreateType)state.yyval.yyTLz_node).setElement(state.yyv[state.yysp-(11+1)].yyTLz_node
 						,state.yyv[state.yysp-(10+1)].yyTSourceToken
 						,state.yyv[state.yysp-(9+1)].yyTLz_Attr
 						,state.yyv[state.yysp-(8+1)].yyTLz_node
@@ -234,7 +234,7 @@ private static void exs([System.Runtime.InteropServices.InAttribute] TLzParserOr
 					case 722 : {
 					// This is 718 with the added slot 5 node. The 14 symbols put the
 					// create-or-replace node at k=13.
-					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CreateType.ach.idl);((TLzPlsql_CreateType)state.yyval.yyTLz_node).setElement(state.yyv[state.yysp-(13+1)].yyTLz_node
+					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CreateType.MetaTLzPlsql_CreateType.Instance);((TLzPlsql_CreateType)state.yyval.yyTLz_node).setElement(state.yyv[state.yysp-(13+1)].yyTLz_node
 						,state.yyv[state.yysp-(12+1)].yyTSourceToken
 						,state.yyv[state.yysp-(11+1)].yyTLz_Attr
 						,state.yyv[state.yysp-(10+1)].yyTLz_node
@@ -254,7 +254,7 @@ private static void exs([System.Runtime.InteropServices.InAttribute] TLzParserOr
 					case 723 : {
 					// This is the longest form here: the slot 5 node, slots 8 and 9, and slots 12
 					// and 13 are all present.
-					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CreateType.ach.idl);((TLzPlsql_CreateType)state.yyval.yyTLz_node).setElement(state.yyv[state.yysp-(13+1)].yyTLz_node
+					state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CreateType.MetaTLzPlsql_CreateType.Instance);((TLzPlsql_CreateType)state.yyval.yyTLz_node).setElement(state.yyv[state.yysp-(13+1)].yyTLz_node
 						,state.yyv[state.yysp-(12+1)].yyTSourceToken
 						,state.yyv[state.yysp-(11+1)].yyTLz_Attr
 						,state.yyv[state.yysp-(10+1)].yyTLz_node
@@ -325,7 +325,7 @@ private static void exu([System.Runtime.InteropServices.InAttribute] TLzParserOr
 					case 734 : {
 		// The attribute name is a raw token at k=1, and the datatype at k=0 is read from the
 		// yyTLz_TypeName field rather than the node field.
-		state.yyval.yyTLz_node = Self.yaccmakenode(TLzPlsql_AttributeDatatype.aci.idm, true);
+		state.yyval.yyTLz_node = Self.yaccmakenode(TLzPlsql_AttributeDatatype.MetaTLzPlsql_AttributeDatatype.Instance, true);
 		((TLzPlsql_AttributeDatatype)state.yyval.yyTLz_node)._stAttributeName = state.yyv[state.yysp-(1+1)].yyTSourceToken;
 		((TLzPlsql_AttributeDatatype)state.yyval.yyTLz_node)._stAttributeDatatype = state.yyv[state.yysp-(0+1)].yyTLz_TypeName;
 					break;}
@@ -485,7 +485,7 @@ private static void exz([System.Runtime.InteropServices.InAttribute] TLzParserOr
 					case 766 : {
 	// The type body is a seven-symbol rule. The subprogram list at k=1 comes from rules 767 and
 	// 768, which add items without separator tokens.
-	state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CreateType.ach.idl);
+	state.yyval.yyTLz_node = Self.yaccmakestmtnode(TLzPlsql_CreateType.MetaTLzPlsql_CreateType.Instance);
 	 ((TLzPlsql_CreateType)state.yyval.yyTLz_node)._ndCreateOrReplace = state.yyv[state.yysp-(6+1)].yyTLz_node;
 	 ((TLzPlsql_CreateType)state.yyval.yyTLz_node)._stType = state.yyv[state.yysp-(5+1)].yyTSourceToken;
 	 ((TLzPlsql_CreateType)state.yyval.yyTLz_node)._stBody = state.yyv[state.yysp-(4+1)].yyTSourceToken;

@@ -23,7 +23,7 @@ namespace gudusoft.gsqlparser{
 				// This builds a one-part name node from the single identifier token on top of the
 				// stack. All optional parts start null so that rules 0x346 and 0x347 can tell a
 				// fresh node from one that already has parts.
-				state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+				state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
 				// In a rule of n symbols, symbol k counted from the right sits at yyv[yysp - k -
 				// 1], so k = 0 is the last symbol.
 				state.yyval.yyTLz_Attr.relname = state.yyv[state.yysp - 0 - 1].yyTSourceToken;

@@ -29,7 +29,7 @@ namespace gudusoft.gsqlparser {
                     // Qualified name of the form rel <sep> list. The relation token is at k = 2,
                     // the separator at k = 1 and the dotted name list at k = 0. Changing the
                     // rule's symbol count shifts every one of these offsets.
-                    a.yyval.yyTLz_Attr = (object)Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+                    a.yyval.yyTLz_Attr = (object)Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
                     a.yyval.yyTLz_Attr.relname = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                     // paramNo and indirection are set to null on purpose, so a plain dotted name
                     // never carries a parameter number or subscript.
@@ -41,7 +41,7 @@ namespace gudusoft.gsqlparser {
                     a.yyval.yyTLz_Attr._tokensep = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                     break;
                 case 1077:
-                    a.yyval.yyTLz_Attr = (object)Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+                    a.yyval.yyTLz_Attr = (object)Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
                     a.yyval.yyTLz_Attr.relname = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                     a.yyval.yyTLz_Attr.paramNo = null;
                     a.yyval.yyTLz_Attr.attrs = a.yyv[a.yysp - 0 - 1].yyTLz_list;
@@ -49,7 +49,7 @@ namespace gudusoft.gsqlparser {
                     a.yyval.yyTLz_Attr._tokensep = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                     break;
                 case 1078:
-                    a.yyval.yyTLz_Attr = (object)Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+                    a.yyval.yyTLz_Attr = (object)Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
                     a.yyval.yyTLz_Attr.relname = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                     a.yyval.yyTLz_Attr.paramNo = null;
                     a.yyval.yyTLz_Attr.attrs = a.yyv[a.yysp - 0 - 1].yyTLz_list;
@@ -66,7 +66,7 @@ namespace gudusoft.gsqlparser {
         private static void eog([System.Runtime.InteropServices.In] TLzParserOracleSql Self, [System.Runtime.InteropServices.In] ref ea a, int yyruleno) {
             switch (yyruleno) {
                 case 1079:
-                    a.yyval.yyTLz_Attr = (object)Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+                    a.yyval.yyTLz_Attr = (object)Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
                     // Same three-symbol layout as rule 1076: relation, separator, name list.
                     a.yyval.yyTLz_Attr.relname = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                     a.yyval.yyTLz_Attr.paramNo = null;
@@ -75,7 +75,7 @@ namespace gudusoft.gsqlparser {
                     a.yyval.yyTLz_Attr._tokensep = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                     break;
                 case 1080:
-                    a.yyval.yyTLz_Attr = (object)Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+                    a.yyval.yyTLz_Attr = (object)Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
                     a.yyval.yyTLz_Attr.relname = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                     a.yyval.yyTLz_Attr.paramNo = null;
                     a.yyval.yyTLz_Attr.attrs = a.yyv[a.yysp - 0 - 1].yyTLz_list;
@@ -126,7 +126,7 @@ namespace gudusoft.gsqlparser {
                     // Call with empty parentheses: name ( ) analytic. The name is at k = 3, the
                     // parentheses at k = 2 and k = 1, and the analytic clause at k = 0. args stays
                     // null, so an empty call is told apart by null rather than by an empty list.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_FuncCall).funcname = a.yyv[a.yysp - 3 - 1].yyTLz_Attr;
                     (a.yyval.yyTLz_Node as TLz_FuncCall).args = null;
                     (a.yyval.yyTLz_Node as TLz_FuncCall).agg_star = false;
@@ -150,7 +150,7 @@ namespace gudusoft.gsqlparser {
                 case 1088:
                     // Layout: name ( args ) analytic, five symbols. The name is at k = 4 and args
                     // at k = 2. All three aggregate flags are false.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_FuncCall).funcname = a.yyv[a.yysp - 4 - 1].yyTLz_Attr;
                     (a.yyval.yyTLz_Node as TLz_FuncCall).args = a.yyv[a.yysp - 2 - 1].yyTLz_list;
                     (a.yyval.yyTLz_Node as TLz_FuncCall).agg_star = false;
@@ -163,7 +163,7 @@ namespace gudusoft.gsqlparser {
                     // k = 3 and is kept in _stArgPrefix. Only agg_all is set.
                     break;
                 case 1089:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_FuncCall).funcname = a.yyv[a.yysp - 5 - 1].yyTLz_Attr;
                     (a.yyval.yyTLz_Node as TLz_FuncCall).args = a.yyv[a.yysp - 2 - 1].yyTLz_list;
                     (a.yyval.yyTLz_Node as TLz_FuncCall).agg_star = false;
@@ -178,7 +178,7 @@ namespace gudusoft.gsqlparser {
                     // actions.
                     break;
                 case 1090:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_FuncCall).funcname = a.yyv[a.yysp - 5 - 1].yyTLz_Attr;
                     (a.yyval.yyTLz_Node as TLz_FuncCall).args = a.yyv[a.yysp - 2 - 1].yyTLz_list;
                     (a.yyval.yyTLz_Node as TLz_FuncCall).agg_star = false;
@@ -201,7 +201,7 @@ namespace gudusoft.gsqlparser {
                 case 1091:
                     // Layout: name ( * ) analytic. The star token is stored as _stArgPrefix and
                     // args stays null, so agg_star is the only sign of the argument.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_FuncCall).funcname = a.yyv[a.yysp - 4 - 1].yyTLz_Attr;
                     (a.yyval.yyTLz_Node as TLz_FuncCall).args = null;
                     (a.yyval.yyTLz_Node as TLz_FuncCall).agg_star = true;
@@ -215,11 +215,11 @@ namespace gudusoft.gsqlparser {
                     // = 4, not an already built qualified name.
                     break;
                 case 1092:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     // A fresh TLz_Attr is made to wrap the name token, so funcname has the same
                     // type as in the other call rules. Self.tmpnode is overwritten on each use and
                     // holds nothing between actions.
-                    Self.tmpnode = (object)Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+                    Self.tmpnode = (object)Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
                     (Self.tmpnode as TLz_Attr).relname = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_FuncCall).funcname = Self.tmpnode as TLz_Attr;
                     (a.yyval.yyTLz_Node as TLz_FuncCall).args = Self.yaccmakeList1(a.yyv[a.yysp - 2 - 1].yyTLz_Node, true);
@@ -246,11 +246,11 @@ namespace gudusoft.gsqlparser {
         private static void eok([System.Runtime.InteropServices.In] TLzParserOracleSql Self, [System.Runtime.InteropServices.In] ref ea a, int yyruleno) {
             switch (yyruleno) {
                 case 1093:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     // Seven symbols: token ( expr IGNORE NULLS ) analytic. The name is at k = 6,
                     // the expression at k = 4, the IGNORE and NULLS tokens at k = 3 and k = 2, and
                     // ")" at k = 1.
-                    Self.tmpnode = (object)Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+                    Self.tmpnode = (object)Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
                     (Self.tmpnode as TLz_Attr).relname = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_FuncCall).funcname = Self.tmpnode as TLz_Attr;
                     (a.yyval.yyTLz_Node as TLz_FuncCall).args = Self.yaccmakeList1(a.yyv[a.yysp - 4 - 1].yyTLz_Node, true);
@@ -274,7 +274,7 @@ namespace gudusoft.gsqlparser {
                 case 1096:
                     // OVER ( ) with no partition or ordering. Only the three tokens are recorded,
                     // and every list and clause field is left as the node maker created it.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.xh.hyk, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.MetaTLz_AnalyticFunction.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stOver = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stLparen = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stRparen = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
@@ -291,7 +291,7 @@ namespace gudusoft.gsqlparser {
                 case 1097:
                     // OVER ( PARTITION BY list ), six symbols. OVER is at k = 5, "(" at k = 4, and
                     // ")" at k = 0.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.xh.hyk, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.MetaTLz_AnalyticFunction.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stPartition = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stBy = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._partitionExprList = a.yyv[a.yysp - 1 - 1].yyTLz_list;
@@ -303,7 +303,7 @@ namespace gudusoft.gsqlparser {
                     // Eight symbols: OVER ( PARTITION BY list sort window ). The sort clause is at
                     // k = 2 and the window part at k = 1. A window value that is not a
                     // TLz_DummyNode becomes null through the "as" cast.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.xh.hyk, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.MetaTLz_AnalyticFunction.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stPartition = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stBy = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._partitionExprList = a.yyv[a.yysp - 3 - 1].yyTLz_list;
@@ -315,7 +315,7 @@ namespace gudusoft.gsqlparser {
                     break;
                 case 1099:
                     // OVER ( sort window ), five symbols, with no PARTITION BY tokens recorded.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.xh.hyk, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.MetaTLz_AnalyticFunction.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._sortclause = a.yyv[a.yysp - 2 - 1].yyTLz_DummyNode;
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stOver = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stLparen = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -333,13 +333,13 @@ namespace gudusoft.gsqlparser {
             switch (yyruleno) {
                 case 1100:
                     // KEEP alone. _stOver is null, so the clause has no OVER tokens.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.xh.hyk, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.MetaTLz_AnalyticFunction.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._ndKeepDenseRank = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stOver = null;
                     break;
                 case 1101:
                     // KEEP OVER ( ). The KEEP node is at k = 3.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.xh.hyk, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.MetaTLz_AnalyticFunction.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._ndKeepDenseRank = a.yyv[a.yysp - 3 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stOver = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stLparen = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
@@ -347,7 +347,7 @@ namespace gudusoft.gsqlparser {
                     break;
                 case 1102:
                     // KEEP OVER ( PARTITION BY list ), seven symbols, with the KEEP node at k = 6.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.xh.hyk, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.MetaTLz_AnalyticFunction.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._ndKeepDenseRank = a.yyv[a.yysp - 6 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stOver = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stLparen = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
@@ -359,7 +359,7 @@ namespace gudusoft.gsqlparser {
                 case 1103:
                     // KEEP OVER ( PARTITION BY list sort window ), nine symbols. The KEEP node is
                     // at k = 8 and every later offset drops by one, ending with ")" at k = 0.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.xh.hyk, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.MetaTLz_AnalyticFunction.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._ndKeepDenseRank = a.yyv[a.yysp - 8 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stOver = a.yyv[a.yysp - 7 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stLparen = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
@@ -380,7 +380,7 @@ namespace gudusoft.gsqlparser {
             switch (yyruleno) {
                 case 1104:
                     // KEEP OVER ( sort window ), six symbols, with the KEEP node at k = 5.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.xh.hyk, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.MetaTLz_AnalyticFunction.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._ndKeepDenseRank = a.yyv[a.yysp - 5 - 1].yyTLz_Node;
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stOver = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stLparen = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -392,7 +392,7 @@ namespace gudusoft.gsqlparser {
                     // WITHIN GROUP ( sort ) with no OVER. Its parentheses go into _stLparen2 and
                     // _stRparen2, so they never clash with the OVER parentheses held in _stLparen
                     // and _stRparen.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.xh.hyk, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.MetaTLz_AnalyticFunction.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._ndKeepDenseRank = null;
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stWithin = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stGroup = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -405,7 +405,7 @@ namespace gudusoft.gsqlparser {
                     // Eleven symbols: WITHIN GROUP ( sort ) OVER ( PARTITION BY list ). The first
                     // group of parentheses (k = 8 and k = 6) goes into the "2" fields, and the
                     // OVER group (k = 4 and k = 0) goes into the plain fields.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.xh.hyk, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AnalyticFunction.MetaTLz_AnalyticFunction.Instance, true);
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._ndKeepDenseRank = null;
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stWithin = a.yyv[a.yysp - 10 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stGroup = a.yyv[a.yysp - 9 - 1].yyTSourceToken;

@@ -37,7 +37,7 @@ namespace gudusoft.gsqlparser
                     // k runs from 5 (the first token, at yysp-6) down to 0 (the closing
                     // parenthesis, at yysp-1). Adding or removing a symbol in the grammar shifts
                     // every index here.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_KeepDenseRankClause.ajf.ikf, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_KeepDenseRankClause.MetaClass.Instance, true);
                     ((TLz_KeepDenseRankClause)(a.yyval.yyTLz_Node))._stKeep = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
                     ((TLz_KeepDenseRankClause)(a.yyval.yyTLz_Node))._stLparen = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                     ((TLz_KeepDenseRankClause)(a.yyval.yyTLz_Node))._stDenseRank = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -49,7 +49,7 @@ namespace gudusoft.gsqlparser
                     // This is identical to rule 1108. Both grammar alternatives produce the same
                     // node shape, so later code cannot tell which one matched from this node
                     // alone.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_KeepDenseRankClause.ajf.ikf, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_KeepDenseRankClause.MetaClass.Instance, true);
                     ((TLz_KeepDenseRankClause)(a.yyval.yyTLz_Node))._stKeep = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
                     ((TLz_KeepDenseRankClause)(a.yyval.yyTLz_Node))._stLparen = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                     ((TLz_KeepDenseRankClause)(a.yyval.yyTLz_Node))._stDenseRank = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -215,7 +215,7 @@ namespace gudusoft.gsqlparser
             switch (yyruleno)
             {
                 case 1131:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).funcnametoken = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).FuncType = TLzFuncType.fntExtract;
                     // The argument slot may reduce to null, as when the optional rule yields
@@ -232,14 +232,14 @@ namespace gudusoft.gsqlparser
                     // same keyword token as funcnametoken. temp_node is a shared scratch field on
                     // the parser, so it must be used right after it is assigned and not read in a
                     // later reduction.
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).funcname = ((TLz_Attr)(Self.temp_node));
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node))._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node))._stRparen = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     break;
                 case 1132:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).funcnametoken = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).FuncType = TLzFuncType.fntTrim;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).trimtype = TLzTrimType.trtBoth;
@@ -250,7 +250,7 @@ namespace gudusoft.gsqlparser
                         ((TLz_FuncCall)(a.yyval.yyTLz_Node)).agg_distinct = false;
                         ((TLz_FuncCall)(a.yyval.yyTLz_Node)).agg_all = false;
                     }
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).funcname = ((TLz_Attr)(Self.temp_node));
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node))._stLparen = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -266,7 +266,7 @@ namespace gudusoft.gsqlparser
             switch(yyruleno)
             {
                 case 1133:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).funcnametoken = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).FuncType = TLzFuncType.fntTrim;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).trimtype = TLzTrimType.trtLeading;
@@ -277,7 +277,7 @@ namespace gudusoft.gsqlparser
                         ((TLz_FuncCall)(a.yyval.yyTLz_Node)).agg_distinct = false;
                         ((TLz_FuncCall)(a.yyval.yyTLz_Node)).agg_all = false;
                     }
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).funcname = ((TLz_Attr)(Self.temp_node));
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node))._stLparen = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -285,7 +285,7 @@ namespace gudusoft.gsqlparser
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node))._stRparen = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     break;
                 case 1134:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).funcnametoken = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).FuncType = TLzFuncType.fntTrim;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).trimtype = TLzTrimType.trtTrailing;
@@ -296,7 +296,7 @@ namespace gudusoft.gsqlparser
                         ((TLz_FuncCall)(a.yyval.yyTLz_Node)).agg_distinct = false;
                         ((TLz_FuncCall)(a.yyval.yyTLz_Node)).agg_all = false;
                     }
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).funcname = ((TLz_Attr)(Self.temp_node));
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node))._stLparen = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -312,7 +312,7 @@ namespace gudusoft.gsqlparser
             switch(yyruleno)
             {
                 case 1135:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).funcnametoken = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).FuncType = TLzFuncType.fntTrim;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).trimtype = TLzTrimType.trtnone;
@@ -323,19 +323,19 @@ namespace gudusoft.gsqlparser
                         ((TLz_FuncCall)(a.yyval.yyTLz_Node)).agg_distinct = false;
                         ((TLz_FuncCall)(a.yyval.yyTLz_Node)).agg_all = false;
                     }
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).funcname = ((TLz_Attr)(Self.temp_node));
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node))._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node))._stRparen = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     break;
                 case 1136:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).funcnametoken = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).FuncType = TLzFuncType.fntCast;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).CastExpr = a.yyv[a.yysp - 3 - 1].yyTLz_Node;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).FuncTypename = a.yyv[a.yysp - 1 - 1].yyTLz_TypeName;
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).funcname = ((TLz_Attr)(Self.temp_node));
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node))._stLparen = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
@@ -351,12 +351,12 @@ namespace gudusoft.gsqlparser
             switch(yyruleno)
             {
                 case 1137:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).funcnametoken = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).FuncType = TLzFuncType.fntConvert;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).CastExpr = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).FuncTypename = a.yyv[a.yysp - 3 - 1].yyTLz_TypeName;
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).funcname = ((TLz_Attr)(Self.temp_node));
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node))._stLparen = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
@@ -371,13 +371,13 @@ namespace gudusoft.gsqlparser
                     a.yyv[a.yysp - 1 - 1].yyTLz_Node.TokenBefore = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                     break;
                 case 1138:
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).funcnametoken = a.yyv[a.yysp - 7 - 1].yyTSourceToken;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).FuncType = TLzFuncType.fntConvert;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).CastExpr = a.yyv[a.yysp - 3 - 1].yyTLz_Node;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).FuncTypename = a.yyv[a.yysp - 5 - 1].yyTLz_TypeName;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node))._converttype = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
-                    Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr)(Self.temp_node)).relname = a.yyv[a.yysp - 7 - 1].yyTSourceToken;
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node)).funcname = ((TLz_Attr)(Self.temp_node));
                     ((TLz_FuncCall)(a.yyval.yyTLz_Node))._stLparen = a.yyv[a.yysp - 6 - 1].yyTSourceToken;

@@ -24,14 +24,14 @@ namespace gudusoft.gsqlparser
 				{
 					// The parameter node is built first so it is complete before it is attached to
 					// the call node as _ndXmlQueryParam.
-					Self.temp_node = Self.yaccmakenode( TLz_XmlQueryParam.ajg.ikg, true);
+					Self.temp_node = Self.yaccmakenode( TLz_XmlQueryParam.MetaClass.Instance, true);
 					((TLz_XmlQueryParam)Self.temp_node)._stXQueryString = state.yyv[state.yysp - 3 - 1].yyTSourceToken;
 					((TLz_XmlQueryParam)Self.temp_node)._stReturning = state.yyv[state.yysp - 2 - 1].yyTSourceToken;
 					((TLz_XmlQueryParam)Self.temp_node)._stContent = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
-					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_FuncCall.wx.hya, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_FuncCall.FuncCallClass.Instance, true);
 					// The function name is wrapped in an attribute node, and the same name token
 					// is also stored as funcnametoken, so both fields refer to one source token.
-					Self.tmpnode = Self.yaccmakenode( TLz_Attr.wi.hxn, true);
+					Self.tmpnode = Self.yaccmakenode( TLz_Attr.MetaClass.Instance, true);
 					((TLz_Attr)Self.tmpnode).relname = state.yyv[state.yysp - 5 - 1].yyTSourceToken;
 					((TLz_FuncCall)state.yyval.yyTLz_Node).funcname = Self.tmpnode as TLz_Attr;
 					((TLz_FuncCall)state.yyval.yyTLz_Node).funcnametoken = state.yyv[state.yysp - 5 - 1].yyTSourceToken;
@@ -46,14 +46,14 @@ namespace gudusoft.gsqlparser
 					// This variant adds PASSING and an expression between the query string and
 					// RETURNING, so every position moves back by two and the name token is at k =
 					// 7.
-					Self.temp_node = Self.yaccmakenode( TLz_XmlQueryParam.ajg.ikg, true);
+					Self.temp_node = Self.yaccmakenode( TLz_XmlQueryParam.MetaClass.Instance, true);
 					((TLz_XmlQueryParam)Self.temp_node)._stXQueryString = state.yyv[state.yysp - 5 - 1].yyTSourceToken;
 					((TLz_XmlQueryParam)Self.temp_node)._stPassing = state.yyv[state.yysp - 4 - 1].yyTSourceToken;
 					((TLz_XmlQueryParam)Self.temp_node)._ndExpr = state.yyv[state.yysp - 3 - 1].yyTLz_Node;
 					((TLz_XmlQueryParam)Self.temp_node)._stReturning = state.yyv[state.yysp - 2 - 1].yyTSourceToken;
 					((TLz_XmlQueryParam)Self.temp_node)._stContent = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
-					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_FuncCall.wx.hya, true);
-					Self.tmpnode = Self.yaccmakenode( TLz_Attr.wi.hxn, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_FuncCall.FuncCallClass.Instance, true);
+					Self.tmpnode = Self.yaccmakenode( TLz_Attr.MetaClass.Instance, true);
 					((TLz_Attr)Self.tmpnode).relname = state.yyv[state.yysp - 7 - 1].yyTSourceToken;
 					((TLz_FuncCall)state.yyval.yyTLz_Node).funcname = Self.tmpnode as TLz_Attr;
 					((TLz_FuncCall)state.yyval.yyTLz_Node).funcnametoken = state.yyv[state.yysp - 7 - 1].yyTSourceToken;
@@ -79,7 +79,7 @@ namespace gudusoft.gsqlparser
 					// The BY and VALUE tokens push the name back to k = 9 and the left parenthesis
 					// to k = 8. Any change to the rule length must shift all of these offsets
 					// together.
-					Self.temp_node = Self.yaccmakenode( TLz_XmlQueryParam.ajg.ikg, true);
+					Self.temp_node = Self.yaccmakenode( TLz_XmlQueryParam.MetaClass.Instance, true);
 					((TLz_XmlQueryParam)Self.temp_node)._stXQueryString = state.yyv[state.yysp - 7 - 1].yyTSourceToken;
 					((TLz_XmlQueryParam)Self.temp_node)._stPassing = state.yyv[state.yysp - 6 - 1].yyTSourceToken;
 					((TLz_XmlQueryParam)Self.temp_node)._stBy = state.yyv[state.yysp - 5 - 1].yyTSourceToken;
@@ -87,8 +87,8 @@ namespace gudusoft.gsqlparser
 					((TLz_XmlQueryParam)Self.temp_node)._ndExpr = state.yyv[state.yysp - 3 - 1].yyTLz_Node;
 					((TLz_XmlQueryParam)Self.temp_node)._stReturning = state.yyv[state.yysp - 2 - 1].yyTSourceToken;
 					((TLz_XmlQueryParam)Self.temp_node)._stContent = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
-					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_FuncCall.wx.hya, true);
-					Self.tmpnode = Self.yaccmakenode( TLz_Attr.wi.hxn, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_FuncCall.FuncCallClass.Instance, true);
+					Self.tmpnode = Self.yaccmakenode( TLz_Attr.MetaClass.Instance, true);
 					((TLz_Attr)Self.tmpnode).relname = state.yyv[state.yysp - 9 - 1].yyTSourceToken;
 					((TLz_FuncCall)state.yyval.yyTLz_Node).funcname = Self.tmpnode as TLz_Attr;
 					((TLz_FuncCall)state.yyval.yyTLz_Node).funcnametoken = state.yyv[state.yysp - 9 - 1].yyTSourceToken;
@@ -134,7 +134,7 @@ namespace gudusoft.gsqlparser
 				{
 					// An alias with AS and a single token keeps _aliastoken and leaves _alias
 					// unset. The list forms below do the opposite.
-					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_AliasClause.we.hxj, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._aliastoken = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._withas = true;
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._stAs = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
@@ -142,7 +142,7 @@ namespace gudusoft.gsqlparser
 				break;
 				case 1147: 
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_AliasClause.we.hxj, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._alias = state.yyv[state.yysp - 0 - 1].yyTLz_list;
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._withas = true;
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._stAs = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
@@ -151,7 +151,7 @@ namespace gudusoft.gsqlparser
 				case 1148: 
 				{
 					// Without AS, _stAs is never assigned and _withas is false.
-					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_AliasClause.we.hxj, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._alias = state.yyv[state.yysp - 0 - 1].yyTLz_list;
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._withas = false;
 				}
@@ -170,7 +170,7 @@ namespace gudusoft.gsqlparser
 				{
 					// A target with an alias stores the alias at k = 0 and the value at k = 1. The
 					// "as" cast yields null if the node is not an alias clause.
-					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_ResTarget.yt.hzw, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_ResTarget.rb___vtable.Instance, true);
 					((TLz_ResTarget)state.yyval.yyTLz_Node).aliascluase = state.yyv[state.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause;
 					((TLz_ResTarget)state.yyval.yyTLz_Node).indirection = null;
 					((TLz_ResTarget)state.yyval.yyTLz_Node).val = state.yyv[state.yysp - 1 - 1].yyTLz_Node;
@@ -179,7 +179,7 @@ namespace gudusoft.gsqlparser
 				break;
 				case 1150: 
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_ResTarget.yt.hzw, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_ResTarget.rb___vtable.Instance, true);
 					((TLz_ResTarget)state.yyval.yyTLz_Node).aliascluase = null;
 					((TLz_ResTarget)state.yyval.yyTLz_Node).indirection = null;
 					((TLz_ResTarget)state.yyval.yyTLz_Node).val = state.yyv[state.yysp - 0 - 1].yyTLz_Node;
@@ -458,7 +458,7 @@ namespace gudusoft.gsqlparser
 				{
 					// Each literal constant records its kind in valtype, its token in valtoken,
 					// and the same token in RawTokens so the node can reproduce its text.
-					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_Const.yv.hzy, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_Const.rb___vtable.Instance, true);
 					((TLz_Const)state.yyval.yyTLz_Node).valtype = TNodeTag.T_Integer;
 					((TLz_Const)state.yyval.yyTLz_Node).valtoken = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 					state.yyval.yyTLz_Node.RawTokens.Add( state.yyv[state.yysp - 0 - 1].yyTSourceToken);
@@ -473,7 +473,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 1189: 
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_Const.yv.hzy, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_Const.rb___vtable.Instance, true);
 					((TLz_Const)state.yyval.yyTLz_Node).valtype = TNodeTag.T_Float;
 					((TLz_Const)state.yyval.yyTLz_Node).valtoken = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 					state.yyval.yyTLz_Node.RawTokens.Add( state.yyv[state.yysp - 0 - 1].yyTSourceToken);
@@ -481,7 +481,7 @@ namespace gudusoft.gsqlparser
 				break;
 				case 1190: 
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_Const.yv.hzy, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_Const.rb___vtable.Instance, true);
 					((TLz_Const)state.yyval.yyTLz_Node).valtype = TNodeTag.T_String;
 					((TLz_Const)state.yyval.yyTLz_Node).valtoken = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 					state.yyval.yyTLz_Node.RawTokens.Add( state.yyv[state.yysp - 0 - 1].yyTSourceToken);
@@ -489,7 +489,7 @@ namespace gudusoft.gsqlparser
 				break;
 				case 1191: 
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_Const.yv.hzy, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_Const.rb___vtable.Instance, true);
 					((TLz_Const)state.yyval.yyTLz_Node).valtype = TNodeTag.T_Null;
 					((TLz_Const)state.yyval.yyTLz_Node).valtoken = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 					state.yyval.yyTLz_Node.RawTokens.Add( state.yyv[state.yysp - 0 - 1].yyTSourceToken);
@@ -497,7 +497,7 @@ namespace gudusoft.gsqlparser
 				break;
 				case 1192: 
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_Const.yv.hzy, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_Const.rb___vtable.Instance, true);
 					((TLz_Const)state.yyval.yyTLz_Node).valtype = TNodeTag.T_OracleDate;
 					((TLz_Const)state.yyval.yyTLz_Node).valtoken = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 					// Date and timestamp literals carry a leading keyword token at k = 1, which is
@@ -518,7 +518,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 1193: 
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_Const.yv.hzy, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_Const.rb___vtable.Instance, true);
 					((TLz_Const)state.yyval.yyTLz_Node).valtype = TNodeTag.T_OracleTimeStamp;
 					((TLz_Const)state.yyval.yyTLz_Node).valtoken = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 					state.yyval.yyTLz_Node.RawTokens.Add( state.yyv[state.yysp - 1 - 1].yyTSourceToken);
@@ -530,7 +530,7 @@ namespace gudusoft.gsqlparser
 					// Interval literals keep the two optional qualifier nodes. Their tokens are
 					// appended to RawTokens after the three leading tokens, so RawTokens stays in
 					// source order.
-					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_Const.yv.hzy, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_Const.rb___vtable.Instance, true);
 					((TLz_Const)state.yyval.yyTLz_Node).valtype = TNodeTag.T_OracleIntervalYear;
 					((TLz_Const)state.yyval.yyTLz_Node)._dummynode1 = state.yyv[state.yysp - 1 - 1].yyTLz_DummyNode;
 					((TLz_Const)state.yyval.yyTLz_Node)._dummynode2 = state.yyv[state.yysp - 0 - 1].yyTLz_DummyNode;
@@ -591,7 +591,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 1195: 
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_Const.yv.hzy, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_Const.rb___vtable.Instance, true);
 					((TLz_Const)state.yyval.yyTLz_Node).valtype = TNodeTag.T_OracleIntervalMonth;
 					((TLz_Const)state.yyval.yyTLz_Node)._dummynode1 = state.yyv[state.yysp - 1 - 1].yyTLz_DummyNode;
 					((TLz_Const)state.yyval.yyTLz_Node)._dummynode2 = state.yyv[state.yysp - 0 - 1].yyTLz_DummyNode;
@@ -634,7 +634,7 @@ namespace gudusoft.gsqlparser
 				break;
 				case 1196: 
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_Const.yv.hzy, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode( TLz_Const.rb___vtable.Instance, true);
 					((TLz_Const)state.yyval.yyTLz_Node).valtype = TNodeTag.T_OracleIntervalDay;
 					((TLz_Const)state.yyval.yyTLz_Node)._dummynode1 = state.yyv[state.yysp - 1 - 1].yyTLz_DummyNode;
 					((TLz_Const)state.yyval.yyTLz_Node)._dummynode2 = state.yyv[state.yysp - 0 - 1].yyTLz_DummyNode;

@@ -22,7 +22,7 @@ namespace gudusoft.gsqlparser
         case 0x4ad:
           // Builds an interval constant from five symbols. The first three are plain source
           // tokens. The last two are optional precision nodes, and either may be null.
-          yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+          yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
           ((yy.yyval.yyTLz_Node as TLz_Const)).valtype = TNodeTag.T_OracleIntervalHour;
           ((yy.yyval.yyTLz_Node as TLz_Const))._dummynode1 = yy.yyv[yy.yysp-1-1].yyTLz_DummyNode;
           ((yy.yyval.yyTLz_Node as TLz_Const))._dummynode2 = yy.yyv[yy.yysp-0-1].yyTLz_DummyNode;
@@ -69,7 +69,7 @@ namespace gudusoft.gsqlparser
           // except for the tag.
           break;
         case 0x4ae:
-          yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+          yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
           ((yy.yyval.yyTLz_Node as TLz_Const)).valtype = TNodeTag.T_OracleIntervalMinute;
           ((yy.yyval.yyTLz_Node as TLz_Const))._dummynode1 = yy.yyv[yy.yysp-1-1].yyTLz_DummyNode;
           ((yy.yyval.yyTLz_Node as TLz_Const))._dummynode2 = yy.yyv[yy.yysp-0-1].yyTLz_DummyNode;
@@ -118,7 +118,7 @@ namespace gudusoft.gsqlparser
       switch (yyruleno)
       {
         case 0x4af:
-          yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+          yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
           ((yy.yyval.yyTLz_Node as TLz_Const)).valtype = TNodeTag.T_OracleIntervalSecond;
           ((yy.yyval.yyTLz_Node as TLz_Const))._dummynode1 = yy.yyv[yy.yysp-1-1].yyTLz_DummyNode;
           ((yy.yyval.yyTLz_Node as TLz_Const))._dummynode2 = yy.yyv[yy.yysp-0-1].yyTLz_DummyNode;
@@ -163,7 +163,7 @@ namespace gudusoft.gsqlparser
         // A three-token bind variable. It builds no child nodes, and all three tokens are kept as
         // raw tokens in source order.
         case 0x4b0:
-          yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+          yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
           ((yy.yyval.yyTLz_Node as TLz_Const)).valtype = TNodeTag.T_BindV;
           yy.yyval.yyTLz_Node.RawTokens.Add(yy.yyv[yy.yysp-2-1].yyTSourceToken);
           yy.yyval.yyTLz_Node.RawTokens.Add(yy.yyv[yy.yysp-1-1].yyTSourceToken);
@@ -183,7 +183,7 @@ namespace gudusoft.gsqlparser
         case 0x4b1:
           // This is the two-token form of a bind variable, with the same T_BindV tag as rule
           // 0x4b0.
-          yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+          yy.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
           ((yy.yyval.yyTLz_Node as TLz_Const)).valtype = TNodeTag.T_BindV;
           yy.yyval.yyTLz_Node.RawTokens.Add(yy.yyv[yy.yysp-1-1].yyTSourceToken);
           yy.yyval.yyTLz_Node.RawTokens.Add(yy.yyv[yy.yysp-0-1].yyTSourceToken);

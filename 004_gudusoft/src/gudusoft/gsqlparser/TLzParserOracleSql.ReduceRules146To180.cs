@@ -20,25 +20,25 @@ namespace gudusoft.gsqlparser {
  // This is a four-symbol rule: name, parallel granule clause, sample clause, alias. The name is
  // read from the yyTLz_Attr slot, not yyTLz_Node. @alias is cleared so that the alias clause in
  // _newalias is the only alias kept.
- state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz/*TLz_TableRef*/,true) as gudusoft.gsqlparser.TLz_TableRef; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).name = state.yyv[state.yysp-3-1].yyTLz_Attr; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).@alias = null; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._ndPxGranule = state.yyv[state.yysp-2-1].yyTLz_Node as gudusoft.gsqlparser.TLz_PxGranuleClause; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._ndTableSample = state.yyv[state.yysp-1-1].yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._newalias = state.yyv[state.yysp-0-1].yyTLz_Node as gudusoft.gsqlparser.TLz_AliasClause; 
+ state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance/*TLz_TableRef*/,true) as gudusoft.gsqlparser.TLz_TableRef; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).name = state.yyv[state.yysp-3-1].yyTLz_Attr; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).@alias = null; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._ndPxGranule = state.yyv[state.yysp-2-1].yyTLz_Node as gudusoft.gsqlparser.TLz_PxGranuleClause; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._ndTableSample = state.yyv[state.yysp-1-1].yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._newalias = state.yyv[state.yysp-0-1].yyTLz_Node as gudusoft.gsqlparser.TLz_AliasClause; 
 					break;
  				}
 				/*147:*/   case 147: {
  // This is a two-symbol rule: name, then sample clause. No alias or granule is set, so those
  // fields keep whatever yaccmakenode gives a new node.
- state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz/*TLz_TableRef*/,true) as gudusoft.gsqlparser.TLz_TableRef; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).name = state.yyv[state.yysp-1-1].yyTLz_Attr; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._ndTableSample = state.yyv[state.yysp-0-1].yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample; 
+ state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance/*TLz_TableRef*/,true) as gudusoft.gsqlparser.TLz_TableRef; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).name = state.yyv[state.yysp-1-1].yyTLz_Attr; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._ndTableSample = state.yyv[state.yysp-0-1].yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample; 
 					break;
  				}
 				/*148:*/   case 148: {
  // This is a three-symbol rule: name, sample clause, alias. @alias is cleared for the same reason
  // as in rule 146.
- state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz/*TLz_TableRef*/,true) as gudusoft.gsqlparser.TLz_TableRef; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).name = state.yyv[state.yysp-2-1].yyTLz_Attr; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).@alias = null; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._ndTableSample = state.yyv[state.yysp-1-1].yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._newalias = state.yyv[state.yysp-0-1].yyTLz_Node as gudusoft.gsqlparser.TLz_AliasClause; 
+ state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance/*TLz_TableRef*/,true) as gudusoft.gsqlparser.TLz_TableRef; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).name = state.yyv[state.yysp-2-1].yyTLz_Attr; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).@alias = null; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._ndTableSample = state.yyv[state.yysp-1-1].yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._newalias = state.yyv[state.yysp-0-1].yyTLz_Node as gudusoft.gsqlparser.TLz_AliasClause; 
 					break;
  				}
 				/*149:*/   case 149: {
  // This is a two-symbol rule: name, then flashback clause. The flashback node is attached as-is
  // from the last symbol.
- state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz/*TLz_TableRef*/,true) as gudusoft.gsqlparser.TLz_TableRef; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).name = state.yyv[state.yysp-1-1].yyTLz_Attr; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._ndFlashbackClause = state.yyv[state.yysp-0-1].yyTLz_Node as gudusoft.gsqlparser.TLz_FlashbackClause; 
+ state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance/*TLz_TableRef*/,true) as gudusoft.gsqlparser.TLz_TableRef; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).name = state.yyv[state.yysp-1-1].yyTLz_Attr; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._ndFlashbackClause = state.yyv[state.yysp-0-1].yyTLz_Node as gudusoft.gsqlparser.TLz_FlashbackClause; 
 					break;
  				}
 			}
@@ -53,12 +53,12 @@ namespace gudusoft.gsqlparser {
 				/*150:*/ case 150: {
  // This is a one-symbol rule. Unlike rules 146 to 149, the name is taken from the yyTLz_Node slot.
  // The node is built through Self.temp_node, which is overwritten by each reduction that uses it.
- Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz/*TLz_TableRef*/,true); (Self.temp_node as gudusoft.gsqlparser.TLz_TableRef).name = state.yyv[state.yysp-0-1].yyTLz_Node; state.yyval.yyTLz_Node = Self.temp_node; 
+ Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance/*TLz_TableRef*/,true); (Self.temp_node as gudusoft.gsqlparser.TLz_TableRef).name = state.yyv[state.yysp-0-1].yyTLz_Node; state.yyval.yyTLz_Node = Self.temp_node; 
 					break;
  				}
 				/*151:*/   case 151: {
  // This is a two-symbol rule: table expression, then alias clause.
- Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz/*TLz_TableRef*/,true); (Self.temp_node as gudusoft.gsqlparser.TLz_TableRef).name = state.yyv[state.yysp-1-1].yyTLz_Node; (Self.temp_node as gudusoft.gsqlparser.TLz_TableRef)._newalias = state.yyv[state.yysp-0-1].yyTLz_Node as gudusoft.gsqlparser.TLz_AliasClause; state.yyval.yyTLz_Node = Self.temp_node; 
+ Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance/*TLz_TableRef*/,true); (Self.temp_node as gudusoft.gsqlparser.TLz_TableRef).name = state.yyv[state.yysp-1-1].yyTLz_Node; (Self.temp_node as gudusoft.gsqlparser.TLz_TableRef)._newalias = state.yyv[state.yysp-0-1].yyTLz_Node as gudusoft.gsqlparser.TLz_AliasClause; state.yyval.yyTLz_Node = Self.temp_node; 
 					break;
  				}
 				/*152:*/   case 152: {
@@ -71,7 +71,7 @@ namespace gudusoft.gsqlparser {
  // This is a four-symbol rule: "(", inner table expression, ")", alias. The node is a nested join
  // with no right argument. The parentheses are kept in RawTokens in source order (left, then
  // right) and are not stored as named fields.
- state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam/*TLz_JoinExpr*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).jointype = TJoinType.JOIN_NESTED; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).larg = state.yyv[state.yysp-2-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).rarg = null; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).newalias = state.yyv[state.yysp-0-1].yyTLz_Node as gudusoft.gsqlparser.TLz_AliasClause; state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-3-1].yyTSourceToken); state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-1-1].yyTSourceToken); 
+ state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance/*TLz_JoinExpr*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).jointype = TJoinType.JOIN_NESTED; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).larg = state.yyv[state.yysp-2-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).rarg = null; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).newalias = state.yyv[state.yysp-0-1].yyTLz_Node as gudusoft.gsqlparser.TLz_AliasClause; state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-3-1].yyTSourceToken); state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-1-1].yyTSourceToken); 
 					break;
  				}
 			}
@@ -85,19 +85,19 @@ namespace gudusoft.gsqlparser {
 			switch (yyruleno) {
 				/*154:*/   case 154: {
  // This is a four-symbol rule: TABLE, "(", expression, ")". The expression becomes the name.
- state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz/*TLz_TableRef*/,true) as gudusoft.gsqlparser.TLz_TableRef; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).name = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).IsTable = true; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stTable = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stLparen = state.yyv[state.yysp-2-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stRparen = state.yyv[state.yysp-0-1].yyTSourceToken; 
+ state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance/*TLz_TableRef*/,true) as gudusoft.gsqlparser.TLz_TableRef; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).name = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).IsTable = true; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stTable = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stLparen = state.yyv[state.yysp-2-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stRparen = state.yyv[state.yysp-0-1].yyTSourceToken; 
 					break;
  				}
 				/*155:*/   case 155: {
  // This rule has the same shape and action as rule 154. The two differ only in the grammar
  // production that reaches them.
- state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz/*TLz_TableRef*/,true) as gudusoft.gsqlparser.TLz_TableRef; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).name = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).IsTable = true; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stTable = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stLparen = state.yyv[state.yysp-2-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stRparen = state.yyv[state.yysp-0-1].yyTSourceToken; 
+ state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance/*TLz_TableRef*/,true) as gudusoft.gsqlparser.TLz_TableRef; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).name = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).IsTable = true; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stTable = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stLparen = state.yyv[state.yysp-2-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stRparen = state.yyv[state.yysp-0-1].yyTSourceToken; 
 					break;
  				}
 				/*156:*/   case 156: {
  // This is a five-symbol rule: TABLE, "(", expression, ")", alias. Every offset is one higher than
  // in rule 154 because the alias is last.
- state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz/*TLz_TableRef*/,true) as gudusoft.gsqlparser.TLz_TableRef; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).name = state.yyv[state.yysp-2-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).IsTable = true; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._newalias = state.yyv[state.yysp-0-1].yyTLz_Node as gudusoft.gsqlparser.TLz_AliasClause; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stTable = state.yyv[state.yysp-4-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stLparen = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stRparen = state.yyv[state.yysp-1-1].yyTSourceToken; 
+ state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance/*TLz_TableRef*/,true) as gudusoft.gsqlparser.TLz_TableRef; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).name = state.yyv[state.yysp-2-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).IsTable = true; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._newalias = state.yyv[state.yysp-0-1].yyTLz_Node as gudusoft.gsqlparser.TLz_AliasClause; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stTable = state.yyv[state.yysp-4-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stLparen = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stRparen = state.yyv[state.yysp-1-1].yyTSourceToken; 
 					break;
  				}
 			}
@@ -111,7 +111,7 @@ namespace gudusoft.gsqlparser {
 			switch (yyruleno) {
 				/*157:*/   case 157: {
  // This rule has the same shape and action as rule 156.
- state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz/*TLz_TableRef*/,true) as gudusoft.gsqlparser.TLz_TableRef; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).name = state.yyv[state.yysp-2-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).IsTable = true; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._newalias = state.yyv[state.yysp-0-1].yyTLz_Node as gudusoft.gsqlparser.TLz_AliasClause; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stTable = state.yyv[state.yysp-4-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stLparen = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stRparen = state.yyv[state.yysp-1-1].yyTSourceToken; 
+ state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance/*TLz_TableRef*/,true) as gudusoft.gsqlparser.TLz_TableRef; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).name = state.yyv[state.yysp-2-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef).IsTable = true; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._newalias = state.yyv[state.yysp-0-1].yyTLz_Node as gudusoft.gsqlparser.TLz_AliasClause; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stTable = state.yyv[state.yysp-4-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stLparen = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableRef)._stRparen = state.yyv[state.yysp-1-1].yyTSourceToken; 
 					break;
  				}
 				/*158:*/   case 158: {
@@ -179,18 +179,18 @@ namespace gudusoft.gsqlparser {
 				/*166:*/   case 166: {
  // This is a four-symbol rule: PARTITION, "(", expression, ")". The node is a TLz_TableSample, not
  // a separate partition type. DBVendor is set to Oracle on every sample node built in these rules.
- state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.yx.iaa/*TLz_TableSample*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample).DBVendor = TDbVendor.DbVOracle; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stPartition = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stLparen1 = state.yyv[state.yysp-2-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._ndExpr1 = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stRparen1 = state.yyv[state.yysp-0-1].yyTSourceToken; 
+ state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.Meta.Instance/*TLz_TableSample*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample).DBVendor = TDbVendor.DbVOracle; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stPartition = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stLparen1 = state.yyv[state.yysp-2-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._ndExpr1 = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stRparen1 = state.yyv[state.yysp-0-1].yyTSourceToken; 
 					break;
  				}
 				/*167:*/   case 167: {
  // This is a five-symbol rule that adds BY after PARTITION. BY is kept in _stBy, so its presence
  // is the only difference from rule 166.
- state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.yx.iaa/*TLz_TableSample*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample).DBVendor = TDbVendor.DbVOracle; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stPartition = state.yyv[state.yysp-4-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stBy = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stLparen1 = state.yyv[state.yysp-2-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._ndExpr1 = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stRparen1 = state.yyv[state.yysp-0-1].yyTSourceToken; 
+ state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.Meta.Instance/*TLz_TableSample*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample).DBVendor = TDbVendor.DbVOracle; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stPartition = state.yyv[state.yysp-4-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stBy = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stLparen1 = state.yyv[state.yysp-2-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._ndExpr1 = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stRparen1 = state.yyv[state.yysp-0-1].yyTSourceToken; 
 					break;
  				}
 				/*168:*/   case 168: {
  // This rule has the same shape and action as rule 166.
- state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.yx.iaa/*TLz_TableSample*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample).DBVendor = TDbVendor.DbVOracle; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stPartition = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stLparen1 = state.yyv[state.yysp-2-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._ndExpr1 = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stRparen1 = state.yyv[state.yysp-0-1].yyTSourceToken; 
+ state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.Meta.Instance/*TLz_TableSample*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample).DBVendor = TDbVendor.DbVOracle; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stPartition = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stLparen1 = state.yyv[state.yysp-2-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._ndExpr1 = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stRparen1 = state.yyv[state.yysp-0-1].yyTSourceToken; 
 					break;
  				}
 			}
@@ -204,7 +204,7 @@ namespace gudusoft.gsqlparser {
 			switch (yyruleno) {
 				/*169:*/   case 169: {
  // This rule has the same shape and action as rule 167.
- state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.yx.iaa/*TLz_TableSample*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample).DBVendor = TDbVendor.DbVOracle; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stPartition = state.yyv[state.yysp-4-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stBy = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stLparen1 = state.yyv[state.yysp-2-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._ndExpr1 = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stRparen1 = state.yyv[state.yysp-0-1].yyTSourceToken; 
+ state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.Meta.Instance/*TLz_TableSample*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample).DBVendor = TDbVendor.DbVOracle; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stPartition = state.yyv[state.yysp-4-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stBy = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stLparen1 = state.yyv[state.yysp-2-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._ndExpr1 = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stRparen1 = state.yyv[state.yysp-0-1].yyTSourceToken; 
 					break;
  				}
 				/*170:*/   case 170: {
@@ -243,7 +243,7 @@ namespace gudusoft.gsqlparser {
 				/*174:*/   case 174: {
  // This is a four-symbol rule: SAMPLE, "(", percentage expression, ")". The sample fields use the
  // "2" suffix, so they never collide with the partition fields (suffix "1") on a merged node.
- state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.yx.iaa/*TLz_TableSample*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample).DBVendor = TDbVendor.DbVOracle; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stSample = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stLparen2 = state.yyv[state.yysp-2-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._ndExpr2 = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stRparen2 = state.yyv[state.yysp-0-1].yyTSourceToken; 
+ state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.Meta.Instance/*TLz_TableSample*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample).DBVendor = TDbVendor.DbVOracle; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stSample = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stLparen2 = state.yyv[state.yysp-2-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._ndExpr2 = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stRparen2 = state.yyv[state.yysp-0-1].yyTSourceToken; 
 					break;
  				}
 			}
@@ -257,19 +257,19 @@ namespace gudusoft.gsqlparser {
 				/*175:*/   case 175: {
  // This is a five-symbol rule: SAMPLE, BLOCK, "(", expression, ")". _stBlock being set is what
  // marks the block form.
- state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.yx.iaa/*TLz_TableSample*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample).DBVendor = TDbVendor.DbVOracle; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stSample = state.yyv[state.yysp-4-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stBlock = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stLparen2 = state.yyv[state.yysp-2-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._ndExpr2 = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stRparen2 = state.yyv[state.yysp-0-1].yyTSourceToken; 
+ state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.Meta.Instance/*TLz_TableSample*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample).DBVendor = TDbVendor.DbVOracle; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stSample = state.yyv[state.yysp-4-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stBlock = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stLparen2 = state.yyv[state.yysp-2-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._ndExpr2 = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stRparen2 = state.yyv[state.yysp-0-1].yyTSourceToken; 
 					break;
  				}
 				/*176:*/   case 176: {
  // This is an eight-symbol rule: SAMPLE, "(", expression, ")", SEED, "(", seed expression, ")".
  // The seed uses the "3" fields, so it stays apart from the sample expression.
- state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.yx.iaa/*TLz_TableSample*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample).DBVendor = TDbVendor.DbVOracle; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stSample = state.yyv[state.yysp-7-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stLparen2 = state.yyv[state.yysp-6-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._ndExpr2 = state.yyv[state.yysp-5-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stRparen2 = state.yyv[state.yysp-4-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stSeed = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stLparen3 = state.yyv[state.yysp-2-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._ndExpr3 = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stRparen3 = state.yyv[state.yysp-0-1].yyTSourceToken; 
+ state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.Meta.Instance/*TLz_TableSample*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample).DBVendor = TDbVendor.DbVOracle; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stSample = state.yyv[state.yysp-7-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stLparen2 = state.yyv[state.yysp-6-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._ndExpr2 = state.yyv[state.yysp-5-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stRparen2 = state.yyv[state.yysp-4-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stSeed = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stLparen3 = state.yyv[state.yysp-2-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._ndExpr3 = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stRparen3 = state.yyv[state.yysp-0-1].yyTSourceToken; 
 					break;
  				}
 				/*177:*/   case 177: {
  // This is a nine-symbol rule: the BLOCK form of rule 176. Each offset before BLOCK is one higher
  // than in rule 176.
- state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.yx.iaa/*TLz_TableSample*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample).DBVendor = TDbVendor.DbVOracle; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stSample = state.yyv[state.yysp-8-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stBlock = state.yyv[state.yysp-7-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stLparen2 = state.yyv[state.yysp-6-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._ndExpr2 = state.yyv[state.yysp-5-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stRparen2 = state.yyv[state.yysp-4-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stSeed = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stLparen3 = state.yyv[state.yysp-2-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._ndExpr3 = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stRparen3 = state.yyv[state.yysp-0-1].yyTSourceToken; 
+ state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.Meta.Instance/*TLz_TableSample*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample).DBVendor = TDbVendor.DbVOracle; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stSample = state.yyv[state.yysp-8-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stBlock = state.yyv[state.yysp-7-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stLparen2 = state.yyv[state.yysp-6-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._ndExpr2 = state.yyv[state.yysp-5-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stRparen2 = state.yyv[state.yysp-4-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stSeed = state.yyv[state.yysp-3-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stLparen3 = state.yyv[state.yysp-2-1].yyTSourceToken; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._ndExpr3 = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_TableSample)._stRparen3 = state.yyv[state.yysp-0-1].yyTSourceToken; 
 					break;
  				}
 			}
@@ -284,19 +284,19 @@ namespace gudusoft.gsqlparser {
 				/*178:*/   case 178: {
  // This is a three-symbol rule: "(", inner expression, ")". It is like rule 153 without the alias,
  // and rarg stays null.
- state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam/*TLz_JoinExpr*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).jointype = TJoinType.JOIN_NESTED; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).larg = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).rarg = null; state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-2-1].yyTSourceToken); state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-0-1].yyTSourceToken); 
+ state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance/*TLz_JoinExpr*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).jointype = TJoinType.JOIN_NESTED; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).larg = state.yyv[state.yysp-1-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).rarg = null; state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-2-1].yyTSourceToken); state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-0-1].yyTSourceToken); 
 					break;
  				}
 				/*179:*/   case 179: {
  // This is a four-symbol rule: left, CROSS, JOIN, right. There is no join condition to store. The
  // two keywords go into RawTokens in source order.
- state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam/*TLz_JoinExpr*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).jointype = TJoinType.JOIN_CROSS; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).larg = state.yyv[state.yysp-3-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).rarg = state.yyv[state.yysp-0-1].yyTLz_Node; state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-2-1].yyTSourceToken); state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-1-1].yyTSourceToken); 
+ state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance/*TLz_JoinExpr*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).jointype = TJoinType.JOIN_CROSS; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).larg = state.yyv[state.yysp-3-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).rarg = state.yyv[state.yysp-0-1].yyTLz_Node; state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-2-1].yyTSourceToken); state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-1-1].yyTSourceToken); 
 					break;
  				}
 				/*180:*/   case 180: {
  // This is a four-symbol rule: left, NATURAL, JOIN, right. It has the same layout as rule 179, and
  // only jointype differs.
- state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam/*TLz_JoinExpr*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).jointype = TJoinType.JOIN_NATURAL; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).larg = state.yyv[state.yysp-3-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).rarg = state.yyv[state.yysp-0-1].yyTLz_Node; state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-2-1].yyTSourceToken); state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-1-1].yyTSourceToken); 
+ state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance/*TLz_JoinExpr*/,true); (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).jointype = TJoinType.JOIN_NATURAL; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).larg = state.yyv[state.yysp-3-1].yyTLz_Node; (state.yyval.yyTLz_Node as gudusoft.gsqlparser.TLz_JoinExpr).rarg = state.yyv[state.yysp-0-1].yyTLz_Node; state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-2-1].yyTSourceToken); state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-1-1].yyTSourceToken); 
 					break;
  				}
 			}

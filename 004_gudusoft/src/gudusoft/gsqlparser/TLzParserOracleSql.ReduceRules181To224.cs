@@ -16,7 +16,7 @@ case 181:
     {
          // Plain JOIN with no join_type prefix, so the type is fixed to inner. The JOIN keyword at
          // yysp-2-1 is kept only in RawTokens, not in a named field.
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam,true); ((TLz_JoinExpr)a.yyval.yyTLz_Node).jointype = TJoinType.JOIN_INNER; ((TLz_JoinExpr)a.yyval.yyTLz_Node).larg = a.yyv[a.yysp-3-1].yyTLz_Node; ((TLz_JoinExpr)a.yyval.yyTLz_Node).rarg = a.yyv[a.yysp-1-1].yyTLz_Node; ((TLz_JoinExpr)a.yyval.yyTLz_Node).quals = a.yyv[a.yysp-0-1].yyTLz_Node; a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-2-1].yyTSourceToken);
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance,true); ((TLz_JoinExpr)a.yyval.yyTLz_Node).jointype = TJoinType.JOIN_INNER; ((TLz_JoinExpr)a.yyval.yyTLz_Node).larg = a.yyv[a.yysp-3-1].yyTLz_Node; ((TLz_JoinExpr)a.yyval.yyTLz_Node).rarg = a.yyv[a.yysp-1-1].yyTLz_Node; ((TLz_JoinExpr)a.yyval.yyTLz_Node).quals = a.yyv[a.yysp-0-1].yyTLz_Node; a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-2-1].yyTSourceToken);
     }
       break;
 case 182:
@@ -24,7 +24,7 @@ case 182:
          // int1 from the join_type node is cast straight to TJoinType, so the codes written in
          // rules 183 to 186 must stay in step with that enum. The whole join_type node is also
          // kept so that its tokens are not lost.
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam,true); ((TLz_JoinExpr)a.yyval.yyTLz_Node).jointype = (TJoinType)a.yyv[a.yysp-3-1].yyTLz_DummyNode.int1; ((TLz_JoinExpr)a.yyval.yyTLz_Node)._join_type = a.yyv[a.yysp-3-1].yyTLz_DummyNode; ((TLz_JoinExpr)a.yyval.yyTLz_Node).larg = a.yyv[a.yysp-4-1].yyTLz_Node; ((TLz_JoinExpr)a.yyval.yyTLz_Node).rarg = a.yyv[a.yysp-1-1].yyTLz_Node; ((TLz_JoinExpr)a.yyval.yyTLz_Node).quals = a.yyv[a.yysp-0-1].yyTLz_Node; a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-2-1].yyTSourceToken);
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance,true); ((TLz_JoinExpr)a.yyval.yyTLz_Node).jointype = (TJoinType)a.yyv[a.yysp-3-1].yyTLz_DummyNode.int1; ((TLz_JoinExpr)a.yyval.yyTLz_Node)._join_type = a.yyv[a.yysp-3-1].yyTLz_DummyNode; ((TLz_JoinExpr)a.yyval.yyTLz_Node).larg = a.yyv[a.yysp-4-1].yyTLz_Node; ((TLz_JoinExpr)a.yyval.yyTLz_Node).rarg = a.yyv[a.yysp-1-1].yyTLz_Node; ((TLz_JoinExpr)a.yyval.yyTLz_Node).quals = a.yyv[a.yysp-0-1].yyTLz_Node; a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-2-1].yyTSourceToken);
     }
       break;
 case 183://join_type
@@ -79,13 +79,13 @@ case 189://join_qualification
     {
          // The form with a parenthesised name list. joinqualtype 1 marks namelist as the filled
          // field. The keyword and both parentheses go to RawTokens.
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinQual.zk.ian,true); ((TLz_JoinQual)a.yyval.yyTLz_Node).namelist = a.yyv[a.yysp-1-1].yyTLz_list; ((TLz_JoinQual)a.yyval.yyTLz_Node).joinqualtype = 1; a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-3-1].yyTSourceToken); a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-2-1].yyTSourceToken); a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-0-1].yyTSourceToken);
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinQual.MetaClass.Instance,true); ((TLz_JoinQual)a.yyval.yyTLz_Node).namelist = a.yyv[a.yysp-1-1].yyTLz_list; ((TLz_JoinQual)a.yyval.yyTLz_Node).joinqualtype = 1; a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-3-1].yyTSourceToken); a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-2-1].yyTSourceToken); a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-0-1].yyTSourceToken);
     }
       break;
 case 190://join_qualification
     {
          // The expression form. joinqualtype 2 marks expr as the filled field instead of namelist.
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinQual.zk.ian,true); ((TLz_JoinQual)a.yyval.yyTLz_Node).expr = a.yyv[a.yysp-0-1].yyTLz_Node; ((TLz_JoinQual)a.yyval.yyTLz_Node).joinqualtype = 2; a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-1-1].yyTSourceToken);
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinQual.MetaClass.Instance,true); ((TLz_JoinQual)a.yyval.yyTLz_Node).expr = a.yyv[a.yysp-0-1].yyTLz_Node; ((TLz_JoinQual)a.yyval.yyTLz_Node).joinqualtype = 2; a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-1-1].yyTSourceToken);
     }
       break;
 		}
@@ -96,25 +96,25 @@ case 190://join_qualification
 case 191://alias_clause
     {
          // _withas records that an AS token was present, and _stAs keeps that token.
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj,true); ((TLz_AliasClause)a.yyval.yyTLz_Node)._aliastoken = a.yyv[a.yysp-0-1].yyTSourceToken; ((TLz_AliasClause)a.yyval.yyTLz_Node)._withas = true; ((TLz_AliasClause)a.yyval.yyTLz_Node)._stAs = a.yyv[a.yysp-1-1].yyTSourceToken;
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance,true); ((TLz_AliasClause)a.yyval.yyTLz_Node)._aliastoken = a.yyv[a.yysp-0-1].yyTSourceToken; ((TLz_AliasClause)a.yyval.yyTLz_Node)._withas = true; ((TLz_AliasClause)a.yyval.yyTLz_Node)._stAs = a.yyv[a.yysp-1-1].yyTSourceToken;
     }
       break;
 case 192://alias_clause
     {
          // Same as rule 191, but the alias is a list stored in _alias, and _aliastoken is left
          // unset.
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj,true); ((TLz_AliasClause)a.yyval.yyTLz_Node)._alias = a.yyv[a.yysp-0-1].yyTLz_list; ((TLz_AliasClause)a.yyval.yyTLz_Node)._withas = true; ((TLz_AliasClause)a.yyval.yyTLz_Node)._stAs = a.yyv[a.yysp-1-1].yyTSourceToken;
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance,true); ((TLz_AliasClause)a.yyval.yyTLz_Node)._alias = a.yyv[a.yysp-0-1].yyTLz_list; ((TLz_AliasClause)a.yyval.yyTLz_Node)._withas = true; ((TLz_AliasClause)a.yyval.yyTLz_Node)._stAs = a.yyv[a.yysp-1-1].yyTSourceToken;
     }
       break;
 case 193://alias_clause
     {
          // No AS, so _stAs is not assigned.
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj,true); ((TLz_AliasClause)a.yyval.yyTLz_Node)._aliastoken = a.yyv[a.yysp-0-1].yyTSourceToken; ((TLz_AliasClause)a.yyval.yyTLz_Node)._withas = false;
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance,true); ((TLz_AliasClause)a.yyval.yyTLz_Node)._aliastoken = a.yyv[a.yysp-0-1].yyTSourceToken; ((TLz_AliasClause)a.yyval.yyTLz_Node)._withas = false;
     }
       break;
 case 194://alias_clause
     {
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj,true); ((TLz_AliasClause)a.yyval.yyTLz_Node)._aliastoken = a.yyv[a.yysp-0-1].yyTSourceToken; ((TLz_AliasClause)a.yyval.yyTLz_Node)._withas = false;
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance,true); ((TLz_AliasClause)a.yyval.yyTLz_Node)._aliastoken = a.yyv[a.yysp-0-1].yyTSourceToken; ((TLz_AliasClause)a.yyval.yyTLz_Node)._withas = false;
     }
       break;
 		}
@@ -125,7 +125,7 @@ case 194://alias_clause
 case 195://opt_alias_clause_for_join_using
     {
          // Builds the same node shape as alias_clause rule 191.
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj,true); ((TLz_AliasClause)a.yyval.yyTLz_Node)._aliastoken = a.yyv[a.yysp-0-1].yyTSourceToken; ((TLz_AliasClause)a.yyval.yyTLz_Node)._withas = true; ((TLz_AliasClause)a.yyval.yyTLz_Node)._stAs = a.yyv[a.yysp-1-1].yyTSourceToken;
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance,true); ((TLz_AliasClause)a.yyval.yyTLz_Node)._aliastoken = a.yyv[a.yysp-0-1].yyTSourceToken; ((TLz_AliasClause)a.yyval.yyTLz_Node)._withas = true; ((TLz_AliasClause)a.yyval.yyTLz_Node)._stAs = a.yyv[a.yysp-1-1].yyTSourceToken;
     }
       break;
 case 196://js_limit_elt
@@ -171,7 +171,7 @@ case 201://InsertStmt
          // type arrives. Its fields are copied onto the statement, so later changes to the rest
          // node do not reach these copies. The tokens at yysp-4-1 and yysp-3-1 are kept only in
          // RawTokens.
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt.yz.iac,true); ((TLz_InsertStmt)a.yyval.yyTLz_Node)._tableref = a.yyv[a.yysp-2-1].yyTLz_Node; ((TLz_InsertStmt)a.yyval.yyTLz_Node)._insert_restnode = (TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node); ((TLz_InsertStmt)a.yyval.yyTLz_Node).targetList = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node)).targetList; ((TLz_InsertStmt)a.yyval.yyTLz_Node).columnList = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node)).columnList; ((TLz_InsertStmt)a.yyval.yyTLz_Node).selectStmt = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node)).selectStmt; ((TLz_InsertStmt)a.yyval.yyTLz_Node)._stValues = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node))._stValues; ((TLz_InsertStmt)a.yyval.yyTLz_Node)._ndFuncTable = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node))._ndFuncTable; ((TLz_InsertStmt)a.yyval.yyTLz_Node)._ndRecordName = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node))._ndRecordName; ((TLz_InsertStmt)a.yyval.yyTLz_Node).returningClause = a.yyv[a.yysp-0-1].yyTLz_Node; ((TLz_InsertStmt)a.yyval.yyTLz_Node).@alias = null; a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-4-1].yyTSourceToken); a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-3-1].yyTSourceToken);
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt._TLzVtblPtr.Instance,true); ((TLz_InsertStmt)a.yyval.yyTLz_Node)._tableref = a.yyv[a.yysp-2-1].yyTLz_Node; ((TLz_InsertStmt)a.yyval.yyTLz_Node)._insert_restnode = (TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node); ((TLz_InsertStmt)a.yyval.yyTLz_Node).targetList = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node)).targetList; ((TLz_InsertStmt)a.yyval.yyTLz_Node).columnList = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node)).columnList; ((TLz_InsertStmt)a.yyval.yyTLz_Node).selectStmt = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node)).selectStmt; ((TLz_InsertStmt)a.yyval.yyTLz_Node)._stValues = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node))._stValues; ((TLz_InsertStmt)a.yyval.yyTLz_Node)._ndFuncTable = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node))._ndFuncTable; ((TLz_InsertStmt)a.yyval.yyTLz_Node)._ndRecordName = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node))._ndRecordName; ((TLz_InsertStmt)a.yyval.yyTLz_Node).returningClause = a.yyv[a.yysp-0-1].yyTLz_Node; ((TLz_InsertStmt)a.yyval.yyTLz_Node).@alias = null; a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-4-1].yyTSourceToken); a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-3-1].yyTSourceToken);
     }
       break;
 case 202://InsertStmt
@@ -179,7 +179,7 @@ case 202://InsertStmt
          // Here the target arrives as a bare name, so a TableRef is wrapped around it.
          // Self.temp_node is shared scratch state that later rules overwrite, so it is read back
          // at once and not kept.
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt.yz.iac,true); Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz,true); ((TLz_TableRef)(Self.temp_node)).name = a.yyv[a.yysp-2-1].yyTLz_Attr; ((TLz_InsertStmt)a.yyval.yyTLz_Node)._tableref = Self.temp_node; ((TLz_InsertStmt)a.yyval.yyTLz_Node)._insert_restnode = (TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node); ((TLz_InsertStmt)a.yyval.yyTLz_Node).targetList = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node)).targetList; ((TLz_InsertStmt)a.yyval.yyTLz_Node).columnList = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node)).columnList; ((TLz_InsertStmt)a.yyval.yyTLz_Node).selectStmt = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node)).selectStmt; ((TLz_InsertStmt)a.yyval.yyTLz_Node)._stValues = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node))._stValues; ((TLz_InsertStmt)a.yyval.yyTLz_Node)._ndFuncTable = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node))._ndFuncTable; ((TLz_InsertStmt)a.yyval.yyTLz_Node)._ndRecordName = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node))._ndRecordName; ((TLz_InsertStmt)a.yyval.yyTLz_Node).returningClause = a.yyv[a.yysp-0-1].yyTLz_Node; ((TLz_InsertStmt)a.yyval.yyTLz_Node).@alias = null; a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-4-1].yyTSourceToken); a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-3-1].yyTSourceToken);
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt._TLzVtblPtr.Instance,true); Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance,true); ((TLz_TableRef)(Self.temp_node)).name = a.yyv[a.yysp-2-1].yyTLz_Attr; ((TLz_InsertStmt)a.yyval.yyTLz_Node)._tableref = Self.temp_node; ((TLz_InsertStmt)a.yyval.yyTLz_Node)._insert_restnode = (TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node); ((TLz_InsertStmt)a.yyval.yyTLz_Node).targetList = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node)).targetList; ((TLz_InsertStmt)a.yyval.yyTLz_Node).columnList = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node)).columnList; ((TLz_InsertStmt)a.yyval.yyTLz_Node).selectStmt = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node)).selectStmt; ((TLz_InsertStmt)a.yyval.yyTLz_Node)._stValues = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node))._stValues; ((TLz_InsertStmt)a.yyval.yyTLz_Node)._ndFuncTable = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node))._ndFuncTable; ((TLz_InsertStmt)a.yyval.yyTLz_Node)._ndRecordName = ((TLzinsert_rest)(a.yyv[a.yysp-1-1].yyTLz_Node))._ndRecordName; ((TLz_InsertStmt)a.yyval.yyTLz_Node).returningClause = a.yyv[a.yysp-0-1].yyTLz_Node; ((TLz_InsertStmt)a.yyval.yyTLz_Node).@alias = null; a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-4-1].yyTSourceToken); a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-3-1].yyTSourceToken);
     }
       break;
 		}
@@ -190,26 +190,26 @@ case 202://InsertStmt
 case 203://insert_target
     {
          // The name comes from an attribute. Rule 205 instead assigns a node to the same field.
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz,true); ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp-0-1].yyTLz_Attr;
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance,true); ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp-0-1].yyTLz_Attr;
     }
       break;
 case 204://insert_target
     {
          // A column list in parentheses. Both parenthesis tokens are stored so the list can be
          // located in the source. _haswith and _IsFunction are set false explicitly for this form.
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz,true); ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp-3-1].yyTLz_Attr; ((TLz_TableRef)a.yyval.yyTLz_Node)._stInsertLparen = a.yyv[a.yysp-2-1].yyTSourceToken; ((TLz_TableRef)a.yyval.yyTLz_Node)._stInsertRparen = a.yyv[a.yysp-0-1].yyTSourceToken; ((TLz_TableRef)a.yyval.yyTLz_Node)._lstInsertColumns = a.yyv[a.yysp-1-1].yyTLz_list; ((TLz_TableRef)a.yyval.yyTLz_Node)._haswith = false; ((TLz_TableRef)a.yyval.yyTLz_Node)._IsFunction = false;
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance,true); ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp-3-1].yyTLz_Attr; ((TLz_TableRef)a.yyval.yyTLz_Node)._stInsertLparen = a.yyv[a.yysp-2-1].yyTSourceToken; ((TLz_TableRef)a.yyval.yyTLz_Node)._stInsertRparen = a.yyv[a.yysp-0-1].yyTSourceToken; ((TLz_TableRef)a.yyval.yyTLz_Node)._lstInsertColumns = a.yyv[a.yysp-1-1].yyTLz_list; ((TLz_TableRef)a.yyval.yyTLz_Node)._haswith = false; ((TLz_TableRef)a.yyval.yyTLz_Node)._IsFunction = false;
     }
       break;
 case 205://insert_target
     {
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz,true); ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp-0-1].yyTLz_Node;
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance,true); ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp-0-1].yyTLz_Node;
     }
       break;
 case 206://insert_target
     {
          // The "as" cast yields null if the alias symbol is not a TLz_AliasClause, and no error is
          // raised.
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz,true); ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp-1-1].yyTLz_Attr; ((TLz_TableRef)a.yyval.yyTLz_Node)._newalias = a.yyv[a.yysp-0-1].yyTLz_Node as TLz_AliasClause;
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance,true); ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp-1-1].yyTLz_Attr; ((TLz_TableRef)a.yyval.yyTLz_Node)._newalias = a.yyv[a.yysp-0-1].yyTLz_Node as TLz_AliasClause;
     }
       break;
 		}
@@ -221,19 +221,19 @@ case 207://insert_target
     {
          // The full form: name, alias, then a parenthesised column list. The offsets shift by one
          // compared with rule 204 because the alias sits between the name and the list.
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz,true); ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp-4-1].yyTLz_Attr; ((TLz_TableRef)a.yyval.yyTLz_Node)._newalias = a.yyv[a.yysp-3-1].yyTLz_Node as TLz_AliasClause; ((TLz_TableRef)a.yyval.yyTLz_Node)._stInsertLparen = a.yyv[a.yysp-2-1].yyTSourceToken; ((TLz_TableRef)a.yyval.yyTLz_Node)._stInsertRparen = a.yyv[a.yysp-0-1].yyTSourceToken; ((TLz_TableRef)a.yyval.yyTLz_Node)._lstInsertColumns = a.yyv[a.yysp-1-1].yyTLz_list; ((TLz_TableRef)a.yyval.yyTLz_Node)._haswith = false; ((TLz_TableRef)a.yyval.yyTLz_Node)._IsFunction = false;
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance,true); ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp-4-1].yyTLz_Attr; ((TLz_TableRef)a.yyval.yyTLz_Node)._newalias = a.yyv[a.yysp-3-1].yyTLz_Node as TLz_AliasClause; ((TLz_TableRef)a.yyval.yyTLz_Node)._stInsertLparen = a.yyv[a.yysp-2-1].yyTSourceToken; ((TLz_TableRef)a.yyval.yyTLz_Node)._stInsertRparen = a.yyv[a.yysp-0-1].yyTSourceToken; ((TLz_TableRef)a.yyval.yyTLz_Node)._lstInsertColumns = a.yyv[a.yysp-1-1].yyTLz_list; ((TLz_TableRef)a.yyval.yyTLz_Node)._haswith = false; ((TLz_TableRef)a.yyval.yyTLz_Node)._IsFunction = false;
     }
       break;
 case 208://insert_target
     {
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz,true); ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp-1-1].yyTLz_Node; ((TLz_TableRef)a.yyval.yyTLz_Node)._newalias = a.yyv[a.yysp-0-1].yyTLz_Node as TLz_AliasClause;
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance,true); ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp-1-1].yyTLz_Node; ((TLz_TableRef)a.yyval.yyTLz_Node)._newalias = a.yyv[a.yysp-0-1].yyTLz_Node as TLz_AliasClause;
     }
       break;
 case 209://insert_rest
     {
          // The form with a parenthesised value list. columnList and selectStmt are set null so
          // that rules 201 and 202 copy a defined value.
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest.za.iad,true) as TLzinsert_rest; ((TLzinsert_rest)a.yyval.yyTLz_Node).targetList = a.yyv[a.yysp-1-1].yyTLz_list; ((TLzinsert_rest)a.yyval.yyTLz_Node).columnList = null; ((TLzinsert_rest)a.yyval.yyTLz_Node).selectStmt = null; a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-3-1].yyTSourceToken); a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-2-1].yyTSourceToken); a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-0-1].yyTSourceToken);
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest._TLzVtblPtr.Instance,true) as TLzinsert_rest; ((TLzinsert_rest)a.yyval.yyTLz_Node).targetList = a.yyv[a.yysp-1-1].yyTLz_list; ((TLzinsert_rest)a.yyval.yyTLz_Node).columnList = null; ((TLzinsert_rest)a.yyval.yyTLz_Node).selectStmt = null; a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-3-1].yyTSourceToken); a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-2-1].yyTSourceToken); a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-0-1].yyTSourceToken);
     }
       break;
 		}
@@ -244,19 +244,19 @@ case 209://insert_rest
 case 210://insert_rest
     {
          // The query form. targetList and columnList are null here.
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest.za.iad,true) as TLzinsert_rest; ((TLzinsert_rest)a.yyval.yyTLz_Node).targetList = null; ((TLzinsert_rest)a.yyval.yyTLz_Node).columnList = null; ((TLzinsert_rest)a.yyval.yyTLz_Node).selectStmt = a.yyv[a.yysp-0-1].yyTLz_Node;
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest._TLzVtblPtr.Instance,true) as TLzinsert_rest; ((TLzinsert_rest)a.yyval.yyTLz_Node).targetList = null; ((TLzinsert_rest)a.yyval.yyTLz_Node).columnList = null; ((TLzinsert_rest)a.yyval.yyTLz_Node).selectStmt = a.yyv[a.yysp-0-1].yyTLz_Node;
     }
       break;
 case 211://insert_rest
     {
          // These forms set only _stValues and one payload field. The rest keep their defaults,
          // which rules 201 and 202 copy across unchanged.
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest.za.iad,true) as TLzinsert_rest; ((TLzinsert_rest)a.yyval.yyTLz_Node)._stValues = a.yyv[a.yysp-1-1].yyTSourceToken; ((TLzinsert_rest)a.yyval.yyTLz_Node)._ndFuncTable = a.yyv[a.yysp-0-1].yyTLz_Node;
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest._TLzVtblPtr.Instance,true) as TLzinsert_rest; ((TLzinsert_rest)a.yyval.yyTLz_Node)._stValues = a.yyv[a.yysp-1-1].yyTSourceToken; ((TLzinsert_rest)a.yyval.yyTLz_Node)._ndFuncTable = a.yyv[a.yysp-0-1].yyTLz_Node;
     }
       break;
 case 212://insert_rest
     {
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest.za.iad,true) as TLzinsert_rest; ((TLzinsert_rest)a.yyval.yyTLz_Node)._stValues = a.yyv[a.yysp-1-1].yyTSourceToken; ((TLzinsert_rest)a.yyval.yyTLz_Node)._ndRecordName = a.yyv[a.yysp-0-1].yyTLz_Attr;
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest._TLzVtblPtr.Instance,true) as TLzinsert_rest; ((TLzinsert_rest)a.yyval.yyTLz_Node)._stValues = a.yyv[a.yysp-1-1].yyTSourceToken; ((TLzinsert_rest)a.yyval.yyTLz_Node)._ndRecordName = a.yyv[a.yysp-0-1].yyTLz_Attr;
     }
       break;
 case 213://insert_column_list
@@ -294,7 +294,7 @@ case 217://UpdateStmt
          // whereClause is read through the js_where_clause wrapper, which is never null; see rule
          // 200. The wrapper itself is also stored. The tokens at yysp-5-1 and yysp-3-1 go to
          // RawTokens.
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_UpdateStmt.zh.iak,true); ((TLz_UpdateStmt)a.yyval.yyTLz_Node)._tableref = a.yyv[a.yysp-4-1].yyTLz_Node; ((TLz_UpdateStmt)a.yyval.yyTLz_Node).targetList = a.yyv[a.yysp-2-1].yyTLz_list; ((TLz_UpdateStmt)a.yyval.yyTLz_Node).whereClause = a.yyv[a.yysp-1-1].yyTLz_DummyNode.node1; ((TLz_UpdateStmt)a.yyval.yyTLz_Node)._whereClauseNode = a.yyv[a.yysp-1-1].yyTLz_DummyNode; ((TLz_UpdateStmt)a.yyval.yyTLz_Node).returningClause = a.yyv[a.yysp-0-1].yyTLz_Node; a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-5-1].yyTSourceToken); a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-3-1].yyTSourceToken);
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_UpdateStmt.MetaClass.Instance,true); ((TLz_UpdateStmt)a.yyval.yyTLz_Node)._tableref = a.yyv[a.yysp-4-1].yyTLz_Node; ((TLz_UpdateStmt)a.yyval.yyTLz_Node).targetList = a.yyv[a.yysp-2-1].yyTLz_list; ((TLz_UpdateStmt)a.yyval.yyTLz_Node).whereClause = a.yyv[a.yysp-1-1].yyTLz_DummyNode.node1; ((TLz_UpdateStmt)a.yyval.yyTLz_Node)._whereClauseNode = a.yyv[a.yysp-1-1].yyTLz_DummyNode; ((TLz_UpdateStmt)a.yyval.yyTLz_Node).returningClause = a.yyv[a.yysp-0-1].yyTLz_Node; a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-5-1].yyTSourceToken); a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-3-1].yyTSourceToken);
     }
       break;
 case 218://set_target_list
@@ -344,7 +344,7 @@ case 224://DeleteStmt
          // The DELETE and FROM tokens are stored in named fields rather than RawTokens. ignorefrom
          // is false because this rule always includes FROM. whereClause comes from the wrapper,
          // which is never null; see rule 200.
-         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.yk.hzn,true); ((TLz_DeleteStmt)a.yyval.yyTLz_Node).@alias = null; ((TLz_DeleteStmt)a.yyval.yyTLz_Node)._tableref = a.yyv[a.yysp-2-1].yyTLz_Node; ((TLz_DeleteStmt)a.yyval.yyTLz_Node).whereClause = a.yyv[a.yysp-1-1].yyTLz_DummyNode.node1; ((TLz_DeleteStmt)a.yyval.yyTLz_Node)._whereClauseNode = a.yyv[a.yysp-1-1].yyTLz_DummyNode; ((TLz_DeleteStmt)a.yyval.yyTLz_Node).returningClause = a.yyv[a.yysp-0-1].yyTLz_Node; ((TLz_DeleteStmt)a.yyval.yyTLz_Node).ignorefrom = false; ((TLz_DeleteStmt)a.yyval.yyTLz_Node)._stDelete = a.yyv[a.yysp-4-1].yyTSourceToken; ((TLz_DeleteStmt)a.yyval.yyTLz_Node)._stFrom = a.yyv[a.yysp-3-1].yyTSourceToken;
+         a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.MetaClass.Instance,true); ((TLz_DeleteStmt)a.yyval.yyTLz_Node).@alias = null; ((TLz_DeleteStmt)a.yyval.yyTLz_Node)._tableref = a.yyv[a.yysp-2-1].yyTLz_Node; ((TLz_DeleteStmt)a.yyval.yyTLz_Node).whereClause = a.yyv[a.yysp-1-1].yyTLz_DummyNode.node1; ((TLz_DeleteStmt)a.yyval.yyTLz_Node)._whereClauseNode = a.yyv[a.yysp-1-1].yyTLz_DummyNode; ((TLz_DeleteStmt)a.yyval.yyTLz_Node).returningClause = a.yyv[a.yysp-0-1].yyTLz_Node; ((TLz_DeleteStmt)a.yyval.yyTLz_Node).ignorefrom = false; ((TLz_DeleteStmt)a.yyval.yyTLz_Node)._stDelete = a.yyv[a.yysp-4-1].yyTSourceToken; ((TLz_DeleteStmt)a.yyval.yyTLz_Node)._stFrom = a.yyv[a.yysp-3-1].yyTSourceToken;
     }
       break;
 		}

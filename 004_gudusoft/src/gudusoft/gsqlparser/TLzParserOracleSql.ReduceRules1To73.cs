@@ -214,7 +214,7 @@ namespace gudusoft.gsqlparser
 			switch (yyruleno) 
 			{
 				case 51 : {
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Common_table_expression.ys.hzv, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Common_table_expression.rb___vtable.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_Common_table_expression)._ndTablename = state.yyv[state.yysp-2-1].yyTLz_Attr;
 					(state.yyval.yyTLz_Node as TLz_Common_table_expression)._stAs = state.yyv[state.yysp-1-1].yyTSourceToken;
 					(state.yyval.yyTLz_Node as TLz_Common_table_expression)._ndSelect_with_parens = state.yyv[state.yysp-0-1].yyTLz_Node;
@@ -222,7 +222,7 @@ namespace gudusoft.gsqlparser
 				}
 				
 				case 52 : {
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Common_table_expression.ys.hzv, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Common_table_expression.rb___vtable.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_Common_table_expression)._ndTablename = state.yyv[state.yysp-5-1].yyTLz_Attr;
 					(state.yyval.yyTLz_Node as TLz_Common_table_expression)._stlparen = state.yyv[state.yysp-4-1].yyTSourceToken;
 					(state.yyval.yyTLz_Node as TLz_Common_table_expression)._lstNamelist = state.yyv[state.yysp-3-1].yyTLz_list;
@@ -414,21 +414,21 @@ namespace gudusoft.gsqlparser
 				}
 				
 				case 68 : {
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_hierarchial_query_clause.adf.ieg, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_hierarchial_query_clause.MetaClass.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_hierarchial_query_clause).setElement(state.yyv[state.yysp-2-1].yyTSourceToken,state.yyv[state.yysp-1-1].yyTSourceToken,state.yyv[state.yysp-6-1].yyTSourceToken,state.yyv[state.yysp-5-1].yyTSourceToken
 																		,state.yyv[state.yysp-4-1].yyTSourceToken,state.yyv[state.yysp-3-1].yyTLz_Node,state.yyv[state.yysp-0-1].yyTLz_Node,false);
 					break;
 				}
 				
 				case 69 : {
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_hierarchial_query_clause.adf.ieg, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_hierarchial_query_clause.MetaClass.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_hierarchial_query_clause).setElement(state.yyv[state.yysp-6-1].yyTSourceToken,state.yyv[state.yysp-5-1].yyTSourceToken,state.yyv[state.yysp-3-1].yyTSourceToken,state.yyv[state.yysp-2-1].yyTSourceToken,
 						state.yyv[state.yysp-1-1].yyTSourceToken,state.yyv[state.yysp-0-1].yyTLz_Node,state.yyv[state.yysp-4-1].yyTLz_Node,true);
 					break;
 				}
 				
 				case 70 : {
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_hierarchial_query_clause.adf.ieg, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_hierarchial_query_clause.MetaClass.Instance, true);
 					(state.yyval.yyTLz_Node as TLz_hierarchial_query_clause).setElement(null,null,state.yyv[state.yysp-3-1].yyTSourceToken,state.yyv[state.yysp-2-1].yyTSourceToken,
 						state.yyv[state.yysp-1-1].yyTSourceToken,state.yyv[state.yysp-0-1].yyTLz_Node,null,false);
 					break;

@@ -18,7 +18,7 @@ namespace gudusoft.gsqlparser
 					// the table reference, yyv[yysp-2] the where wrapper and yyv[yysp-1] the
 					// returning clause. This form has no FROM keyword, so ignorefrom is set and
 					// _stFrom stays null.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.yk.hzn, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.MetaClass.Instance, true);
 					((TLz_DeleteStmt)a.yyval.yyTLz_Node)._tableref = a.yyv[a.yysp - 2 - 1].yyTLz_Node;
 					((TLz_DeleteStmt)a.yyval.yyTLz_Node).@alias = null;
 					((TLz_DeleteStmt)a.yyval.yyTLz_Node).whereClause = a.yyv[a.yysp - 1 - 1].yyTLz_DummyNode.node1;
@@ -31,7 +31,7 @@ namespace gudusoft.gsqlparser
 				case 226:
 					// Rule 226 is RETURNING rows INTO names; IntoType 1 marks the plain INTO form.
 					// Keyword tokens are kept so the original text can be rebuilt.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzReturningClause.yf.hzi, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzReturningClause.MetaClass.Instance, true);
 					((TLzReturningClause)a.yyval.yyTLz_Node).RowList = a.yyv[a.yysp - 2 - 1].yyTLz_list;
 					((TLzReturningClause)a.yyval.yyTLz_Node).NameList = a.yyv[a.yysp - 0 - 1].yyTLz_list;
 					((TLzReturningClause)a.yyval.yyTLz_Node).IntoType = 1;
@@ -41,7 +41,7 @@ namespace gudusoft.gsqlparser
 				case 227:
 					// Rule 227 is the BULK COLLECT INTO form, six symbols long, marked by IntoType
 					// 2. RowList is then four slots back, not two as in rule 226.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzReturningClause.yf.hzi, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzReturningClause.MetaClass.Instance, true);
 					((TLzReturningClause)a.yyval.yyTLz_Node).RowList = a.yyv[a.yysp - 4 - 1].yyTLz_list;
 					((TLzReturningClause)a.yyval.yyTLz_Node).NameList = a.yyv[a.yysp - 0 - 1].yyTLz_list;
 					((TLzReturningClause)a.yyval.yyTLz_Node).IntoType = 2;
@@ -74,7 +74,7 @@ namespace gudusoft.gsqlparser
 				case 230:
 					// TABLE ( expr ): the name is the expression between the parentheses, and the
 					// three tokens are kept for text rebuilding.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
 					((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
 					((TLz_TableRef)a.yyval.yyTLz_Node).IsTable = true;
 					((TLz_TableRef)a.yyval.yyTLz_Node)._stTable = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -85,7 +85,7 @@ namespace gudusoft.gsqlparser
 					// Same as rule 230 with an alias after the right parenthesis, which moves
 					// every other symbol one slot further back. The "as" cast leaves _newalias
 					// null if that node is not an alias clause.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
 					((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp - 2 - 1].yyTLz_Node;
 					((TLz_TableRef)a.yyval.yyTLz_Node).IsTable = true;
 					((TLz_TableRef)a.yyval.yyTLz_Node)._newalias = a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause;
@@ -95,7 +95,7 @@ namespace gudusoft.gsqlparser
 					break;
 				case 232:
 					// A bare name; it is read from the yyTLz_Attr member, not from yyTLz_Node.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 					((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp - 0 - 1].yyTLz_Attr;
 					break;
 			}
@@ -112,7 +112,7 @@ namespace gudusoft.gsqlparser
 				case 233:
 					// name ( args ): marks the reference as a table function. The parentheses have
 					// no fields of their own, so they go to RawTokens, left one first.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 					((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp - 3 - 1].yyTLz_Attr;
 					((TLz_TableRef)a.yyval.yyTLz_Node)._funcparamslist = a.yyv[a.yysp - 1 - 1].yyTLz_list;
 					((TLz_TableRef)a.yyval.yyTLz_Node)._haswith = false;
@@ -123,19 +123,19 @@ namespace gudusoft.gsqlparser
 					a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 0 - 1].yyTSourceToken);
 					break;
 				case 234:
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 					((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
 					break;
 				case 235:
 					// Name followed by an alias, with no parentheses.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 					((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp - 1 - 1].yyTLz_Attr;
 					((TLz_TableRef)a.yyval.yyTLz_Node)._newalias = a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause;
 					break;
 				case 236:
 					// name alias ( args ): the alias sits between the name and the argument list,
 					// so the name is five slots back.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 					((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp - 4 - 1].yyTLz_Attr;
 					((TLz_TableRef)a.yyval.yyTLz_Node)._newalias = a.yyv[a.yysp - 3 - 1].yyTLz_Node as TLz_AliasClause;
 					((TLz_TableRef)a.yyval.yyTLz_Node)._funcparamslist = a.yyv[a.yysp - 1 - 1].yyTLz_list;
@@ -156,7 +156,7 @@ namespace gudusoft.gsqlparser
 			switch (yyruleno)
 			{
 				case 237:
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 					((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
 					((TLz_TableRef)a.yyval.yyTLz_Node)._newalias = a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause;
 					break;
@@ -164,7 +164,7 @@ namespace gudusoft.gsqlparser
 					// CREATE TABLE with a column element list and no AS SELECT. Slot yysp-8 holds
 					// the temporary table wrapper, whose int1 is narrowed to a byte to give the
 					// TlzTempTableType.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance, true);
 					((TLz_CreateTableStmt)a.yyval.yyTLz_Node).TempTableType = (TlzTempTableType)(byte)a.yyv[a.yysp - 7 - 1].yyTLz_DummyNode.int1;
 					((TLz_CreateTableStmt)a.yyval.yyTLz_Node)._temptable = a.yyv[a.yysp - 7 - 1].yyTLz_DummyNode;
 					((TLz_CreateTableStmt)a.yyval.yyTLz_Node).q_name = a.yyv[a.yysp - 5 - 1].yyTLz_Attr;
@@ -190,7 +190,7 @@ namespace gudusoft.gsqlparser
 					// stay null and RawSelectStmt is the last symbol. The table properties here
 					// come after the physical properties, so IsCreate_table_propertiesAhead is
 					// false.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance, true);
 					((TLz_CreateTableStmt)a.yyval.yyTLz_Node).TempTableType = (TlzTempTableType)(byte)a.yyv[a.yysp - 7 - 1].yyTLz_DummyNode.int1;
 					((TLz_CreateTableStmt)a.yyval.yyTLz_Node)._temptable = a.yyv[a.yysp - 7 - 1].yyTLz_DummyNode;
 					((TLz_CreateTableStmt)a.yyval.yyTLz_Node).q_name = a.yyv[a.yysp - 5 - 1].yyTLz_Attr;
@@ -222,7 +222,7 @@ namespace gudusoft.gsqlparser
 					// AS SELECT with a parenthesized column name list, so name_list is set and
 					// element_list stays null. This rule is twelve symbols long; the CREATE token
 					// is at yysp-12.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance, true);
 					((TLz_CreateTableStmt)a.yyval.yyTLz_Node).TempTableType = (TlzTempTableType)(byte)a.yyv[a.yysp - 10 - 1].yyTLz_DummyNode.int1;
 					((TLz_CreateTableStmt)a.yyval.yyTLz_Node)._temptable = a.yyv[a.yysp - 10 - 1].yyTLz_DummyNode;
 					((TLz_CreateTableStmt)a.yyval.yyTLz_Node).q_name = a.yyv[a.yysp - 8 - 1].yyTLz_Attr;
@@ -245,7 +245,7 @@ namespace gudusoft.gsqlparser
 				case 241:
 					// Element list followed by physical properties and then table properties, with
 					// no AS SELECT.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance, true);
 					((TLz_CreateTableStmt)a.yyval.yyTLz_Node).TempTableType = (TlzTempTableType)(byte)a.yyv[a.yysp - 8 - 1].yyTLz_DummyNode.int1;
 					((TLz_CreateTableStmt)a.yyval.yyTLz_Node)._temptable = a.yyv[a.yysp - 8 - 1].yyTLz_DummyNode;
 					((TLz_CreateTableStmt)a.yyval.yyTLz_Node).q_name = a.yyv[a.yysp - 6 - 1].yyTLz_Attr;
@@ -278,7 +278,7 @@ namespace gudusoft.gsqlparser
 				case 242:
 					// As rule 241, but the last two symbols are swapped: the table properties are
 					// at yysp-2 and the physical properties at yysp-1, hence the flag is true.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance, true);
 					((TLz_CreateTableStmt)a.yyval.yyTLz_Node).TempTableType = (TlzTempTableType)(byte)a.yyv[a.yysp - 8 - 1].yyTLz_DummyNode.int1;
 					((TLz_CreateTableStmt)a.yyval.yyTLz_Node)._temptable = a.yyv[a.yysp - 8 - 1].yyTLz_DummyNode;
 					((TLz_CreateTableStmt)a.yyval.yyTLz_Node).q_name = a.yyv[a.yysp - 6 - 1].yyTLz_Attr;
@@ -300,7 +300,7 @@ namespace gudusoft.gsqlparser
 				case 243:
 					// Table properties without physical properties; _opt_physical_properties is
 					// left unset on this node.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance, true);
 					((TLz_CreateTableStmt)a.yyval.yyTLz_Node).TempTableType = (TlzTempTableType)(byte)a.yyv[a.yysp - 7 - 1].yyTLz_DummyNode.int1;
 					((TLz_CreateTableStmt)a.yyval.yyTLz_Node)._temptable = a.yyv[a.yysp - 7 - 1].yyTLz_DummyNode;
 					((TLz_CreateTableStmt)a.yyval.yyTLz_Node).q_name = a.yyv[a.yysp - 5 - 1].yyTLz_Attr;

@@ -443,13 +443,13 @@ switch (yyruleno)
 switch (yyruleno)
 {
 	case 292 : {
-		a.yyval.yyTLz_Node = Self.@yaccmakenode(_TOracleIndex_org_overflow_clause.ahd.iic, true);
+		a.yyval.yyTLz_Node = Self.@yaccmakenode(_TOracleIndex_org_overflow_clause._TOracleIndex_org_overflow_clause_ClassFactory.Instance, true);
 		(a.yyval.yyTLz_Node as _TOracleIndex_org_overflow_clause).@_stOverflow = a.yyv[a.yysp - (0 +1) /* list(3..yyval_sign) */].yyTSourceToken;
 	}
 
 	break;
 	case 293 : {
-		a.yyval.yyTLz_Node = Self.@yaccmakenode(_TOracleIndex_org_overflow_clause.ahd.iic, true);
+		a.yyval.yyTLz_Node = Self.@yaccmakenode(_TOracleIndex_org_overflow_clause._TOracleIndex_org_overflow_clause_ClassFactory.Instance, true);
 		(a.yyval.yyTLz_Node as _TOracleIndex_org_overflow_clause).@_stOverflow = a.yyv[a.yysp - (1 +1) /* list(3..yyval_sign) */].yyTSourceToken;
 		(a.yyval.yyTLz_Node as _TOracleIndex_org_overflow_clause).@_ndSegment_attributes_clause = a.yyv[a.yysp - (0 +1) /* list(3..yyval_sign) */].yyTLz_Node;
 	}
@@ -458,7 +458,7 @@ switch (yyruleno)
 	// INCLUDING column OVERFLOW. Here OVERFLOW is the rightmost symbol, so it is read at offset 1
 	// rather than at the leftmost slot it takes in cases 292 and 293.
 	case 294 : {
-		a.yyval.yyTLz_Node = Self.@yaccmakenode(_TOracleIndex_org_overflow_clause.ahd.iic, true);
+		a.yyval.yyTLz_Node = Self.@yaccmakenode(_TOracleIndex_org_overflow_clause._TOracleIndex_org_overflow_clause_ClassFactory.Instance, true);
 		(a.yyval.yyTLz_Node as _TOracleIndex_org_overflow_clause).@_stIncluding = a.yyv[a.yysp - (2 +1) /* list(3..yyval_sign) */].yyTSourceToken;
 		(a.yyval.yyTLz_Node as _TOracleIndex_org_overflow_clause).@_stColumnName = a.yyv[a.yysp - (1 +1) /* list(3..yyval_sign) */].yyTSourceToken;
 		(a.yyval.yyTLz_Node as _TOracleIndex_org_overflow_clause).@_stOverflow = a.yyv[a.yysp - (0 +1) /* list(3..yyval_sign) */].yyTSourceToken;
@@ -466,7 +466,7 @@ switch (yyruleno)
 
 	break;
 	case 295 : {
-		a.yyval.yyTLz_Node = Self.@yaccmakenode(_TOracleIndex_org_overflow_clause.ahd.iic, true);
+		a.yyval.yyTLz_Node = Self.@yaccmakenode(_TOracleIndex_org_overflow_clause._TOracleIndex_org_overflow_clause_ClassFactory.Instance, true);
 		(a.yyval.yyTLz_Node as _TOracleIndex_org_overflow_clause).@_stIncluding = a.yyv[a.yysp - (3 +1) /* list(3..yyval_sign) */].yyTSourceToken;
 		(a.yyval.yyTLz_Node as _TOracleIndex_org_overflow_clause).@_stColumnName = a.yyv[a.yysp - (2 +1) /* list(3..yyval_sign) */].yyTSourceToken;
 		(a.yyval.yyTLz_Node as _TOracleIndex_org_overflow_clause).@_stOverflow = a.yyv[a.yysp - (1 +1) /* list(3..yyval_sign) */].yyTSourceToken;
@@ -488,7 +488,7 @@ switch (yyruleno)
 {
 	// ( properties ) with no TYPE and no reject limit.
 	case 296 : {
-		a.yyval.yyTLz_Node = Self.@yaccmakenode(_TOracleExternal_table_clause.ahe.iie, true);
+		a.yyval.yyTLz_Node = Self.@yaccmakenode(_TOracleExternal_table_clause._TOracleExternal_table_clause_ClassFactory.Instance, true);
 		(a.yyval.yyTLz_Node as _TOracleExternal_table_clause).@_stLparen = a.yyv[a.yysp - (2 +1) /* list(3..yyval_sign) */].yyTSourceToken;
 		(a.yyval.yyTLz_Node as _TOracleExternal_table_clause).@_ndExternal_data_properties = a.yyv[a.yysp - (1 +1) /* list(3..yyval_sign) */].yyTLz_Node;
 		(a.yyval.yyTLz_Node as _TOracleExternal_table_clause).@_stRparen = a.yyv[a.yysp - (0 +1) /* list(3..yyval_sign) */].yyTSourceToken;
@@ -497,7 +497,7 @@ switch (yyruleno)
 	break;
 	// Adding TYPE and the driver type puts the opening paren five slots down.
 	case 297 : {
-		a.yyval.yyTLz_Node = Self.@yaccmakenode(_TOracleExternal_table_clause.ahe.iie, true);
+		a.yyval.yyTLz_Node = Self.@yaccmakenode(_TOracleExternal_table_clause._TOracleExternal_table_clause_ClassFactory.Instance, true);
 		(a.yyval.yyTLz_Node as _TOracleExternal_table_clause).@_stLparen = a.yyv[a.yysp - (4 +1) /* list(3..yyval_sign) */].yyTSourceToken;
 		(a.yyval.yyTLz_Node as _TOracleExternal_table_clause).@_stType = a.yyv[a.yysp - (3 +1) /* list(3..yyval_sign) */].yyTSourceToken;
 		(a.yyval.yyTLz_Node as _TOracleExternal_table_clause).@_stAccess_driver_type = a.yyv[a.yysp - (2 +1) /* list(3..yyval_sign) */].yyTSourceToken;
@@ -509,7 +509,7 @@ switch (yyruleno)
 	// The REJECT LIMIT tail follows the closing paren. _stIconstAndUnlimited holds either a number
 	// token or the UNLIMITED keyword, and is kept as a token in both cases.
 	case 298 : {
-		a.yyval.yyTLz_Node = Self.@yaccmakenode(_TOracleExternal_table_clause.ahe.iie, true);
+		a.yyval.yyTLz_Node = Self.@yaccmakenode(_TOracleExternal_table_clause._TOracleExternal_table_clause_ClassFactory.Instance, true);
 		(a.yyval.yyTLz_Node as _TOracleExternal_table_clause).@_stLparen = a.yyv[a.yysp - (5 +1) /* list(3..yyval_sign) */].yyTSourceToken;
 		(a.yyval.yyTLz_Node as _TOracleExternal_table_clause).@_ndExternal_data_properties = a.yyv[a.yysp - (4 +1) /* list(3..yyval_sign) */].yyTLz_Node;
 		(a.yyval.yyTLz_Node as _TOracleExternal_table_clause).@_stRparen = a.yyv[a.yysp - (3 +1) /* list(3..yyval_sign) */].yyTSourceToken;
@@ -522,7 +522,7 @@ switch (yyruleno)
 	// Full form with eight symbols. The opening paren is at yysp - 8 and the limit value at yysp -
 	// 1.
 	case 299 : {
-		a.yyval.yyTLz_Node = Self.@yaccmakenode(_TOracleExternal_table_clause.ahe.iie, true);
+		a.yyval.yyTLz_Node = Self.@yaccmakenode(_TOracleExternal_table_clause._TOracleExternal_table_clause_ClassFactory.Instance, true);
 		(a.yyval.yyTLz_Node as _TOracleExternal_table_clause).@_stLparen = a.yyv[a.yysp - (7 +1) /* list(3..yyval_sign) */].yyTSourceToken;
 		(a.yyval.yyTLz_Node as _TOracleExternal_table_clause).@_stType = a.yyv[a.yysp - (6 +1) /* list(3..yyval_sign) */].yyTSourceToken;
 		(a.yyval.yyTLz_Node as _TOracleExternal_table_clause).@_stAccess_driver_type = a.yyv[a.yysp - (5 +1) /* list(3..yyval_sign) */].yyTSourceToken;

@@ -13,7 +13,7 @@ namespace gudusoft.gsqlparser
 				
 				case 300:
 					
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleExternal_data_properties.ahf.iif, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleExternal_data_properties._TOracleExternal_data_properties_ClassFactory.Instance, true);
 					  ((_TOracleExternal_data_properties) a.yyval.yyTLz_Node)._stDefault = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
 					  ((_TOracleExternal_data_properties) a.yyval.yyTLz_Node)._stDirectory = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
 					  ((_TOracleExternal_data_properties) a.yyval.yyTLz_Node)._stDirectoryName = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
@@ -26,7 +26,7 @@ namespace gudusoft.gsqlparser
 				
 				case 301:
 					
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleExternal_data_properties.ahf.iif, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleExternal_data_properties._TOracleExternal_data_properties_ClassFactory.Instance, true);
 					  ((_TOracleExternal_data_properties) a.yyval.yyTLz_Node)._stDefault = a.yyv[a.yysp - 11 - 1].yyTSourceToken;
 					  ((_TOracleExternal_data_properties) a.yyval.yyTLz_Node)._stDirectory = a.yyv[a.yysp - 10 - 1].yyTSourceToken;
 					  ((_TOracleExternal_data_properties) a.yyval.yyTLz_Node)._stDirectoryName = a.yyv[a.yysp - 9 - 1].yyTSourceToken;
@@ -44,7 +44,7 @@ namespace gudusoft.gsqlparser
 				
 				case 302:
 					
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleExternal_data_properties.ahf.iif, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleExternal_data_properties._TOracleExternal_data_properties_ClassFactory.Instance, true);
 					  ((_TOracleExternal_data_properties) a.yyval.yyTLz_Node)._stDefault = a.yyv[a.yysp - 11 - 1].yyTSourceToken;
 					  ((_TOracleExternal_data_properties) a.yyval.yyTLz_Node)._stDirectory = a.yyv[a.yysp - 10 - 1].yyTSourceToken;
 					  ((_TOracleExternal_data_properties) a.yyval.yyTLz_Node)._stDirectoryName = a.yyv[a.yysp - 9 - 1].yyTSourceToken;
@@ -71,7 +71,7 @@ namespace gudusoft.gsqlparser
 				
 				case 303:
 					
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleOpaque_format_spec.ahh.iih, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleOpaque_format_spec._TOracleOpaque_format_spec_ClassFactory.Instance, true);
 					Self.make_Opaque_format_spec(a.yyval.yyTLz_Node as _TOracleOpaque_format_spec);
 					break;
 				
@@ -90,7 +90,7 @@ namespace gudusoft.gsqlparser
 				
 				case 306:
 					
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleDirectory_location.ahg.iig, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleDirectory_location._TOracleDirectory_location_ClassFactory.Instance, true);
 					  ((_TOracleDirectory_location) a.yyval.yyTLz_Node)._stDirectoryName = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 					  ((_TOracleDirectory_location) a.yyval.yyTLz_Node)._stColon = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 					  ((_TOracleDirectory_location) a.yyval.yyTLz_Node)._stLocation_specifier = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
@@ -99,7 +99,7 @@ namespace gudusoft.gsqlparser
 				
 				case 307:
 					
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleDirectory_location.ahg.iig, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleDirectory_location._TOracleDirectory_location_ClassFactory.Instance, true);
 					  ((_TOracleDirectory_location) a.yyval.yyTLz_Node)._stLocation_specifier = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
 					break;
 				
@@ -133,7 +133,7 @@ namespace gudusoft.gsqlparser
 				
 				case 311:
 					
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleSegment_attributes_clause.ahi.iii, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleSegment_attributes_clause._TOracleSegment_attributes_clause_ClassFactory.Instance, true);
 					  ((_TOracleSegment_attributes_clause) a.yyval.yyTLz_Node)._lstItems = a.yyv[a.yysp - 0 - 1].yyTLz_list;
 					break;
 				
@@ -151,7 +151,7 @@ namespace gudusoft.gsqlparser
 				
 				case 314:
 					
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleSegment_attributes_clause_item.ahj.iij, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleSegment_attributes_clause_item._TOracleSegment_attributes_clause_item_ClassFactory.Instance, true);
 					  ((_TOracleSegment_attributes_clause_item) a.yyval.yyTLz_Node)._ndPhysical_attributes_clause = a.yyv[a.yysp - 0 - 1].yyTLz_Node as _TOraclePhysical_attributes_clause;
 					break;
 				
@@ -167,7 +167,7 @@ namespace gudusoft.gsqlparser
 				
 				case 315:
 					
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleSegment_attributes_clause_item.ahj.iij, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleSegment_attributes_clause_item._TOracleSegment_attributes_clause_item_ClassFactory.Instance, true);
 					  ((_TOracleSegment_attributes_clause_item) a.yyval.yyTLz_Node)._stTablespace = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 					  ((_TOracleSegment_attributes_clause_item) a.yyval.yyTLz_Node)._stTablespaceName = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
 					break;
@@ -175,28 +175,28 @@ namespace gudusoft.gsqlparser
 				
 				case 316:
 					
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleSegment_attributes_clause_item.ahj.iij, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleSegment_attributes_clause_item._TOracleSegment_attributes_clause_item_ClassFactory.Instance, true);
 					  ((_TOracleSegment_attributes_clause_item) a.yyval.yyTLz_Node)._ndLogging_clause = a.yyv[a.yysp - 0 - 1].yyTLz_Node as _TOracleLoggingClause;
 					break;
 				
 				
 				case 317:
 					
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleSegment_attributes_clause_item.ahj.iij, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleSegment_attributes_clause_item._TOracleSegment_attributes_clause_item_ClassFactory.Instance, true);
 					  ((_TOracleSegment_attributes_clause_item) a.yyval.yyTLz_Node)._ndCompress = a.yyv[a.yysp - 0 - 1].yyTLz_Node as _TOracleKey_table_compression;
 					break;
 				
 				
 				case 318:
 					
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleLoggingClause.ahk.iik, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleLoggingClause._TOracleLoggingClause_ClassFactory.Instance, true);
 					  ((_TOracleLoggingClause) a.yyval.yyTLz_Node)._stLogging = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
 					break;
 				
 				
 				case 319:
 					
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleLoggingClause.ahk.iik, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleLoggingClause._TOracleLoggingClause_ClassFactory.Instance, true);
 					  ((_TOracleLoggingClause) a.yyval.yyTLz_Node)._stLogging = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
 					break;
 				
@@ -212,14 +212,14 @@ namespace gudusoft.gsqlparser
 				
 				case 320:
 					
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleLoggingClause.ahk.iik, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleLoggingClause._TOracleLoggingClause_ClassFactory.Instance, true);
 					  ((_TOracleLoggingClause) a.yyval.yyTLz_Node)._stLogging = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
 					break;
 				
 				
 				case 321:
 					
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclePhysical_attributes_clause.ahl.iil, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclePhysical_attributes_clause.Meta_TOraclePhysical_attributes_clause.Instance, true);
 					  ((_TOraclePhysical_attributes_clause) a.yyval.yyTLz_Node)._lstItems = a.yyv[a.yysp - 0 - 1].yyTLz_list;
 					break;
 				
@@ -237,7 +237,7 @@ namespace gudusoft.gsqlparser
 				
 				case 324:
 					
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclePhysical_attributes_clause_item.ahm.iim, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclePhysical_attributes_clause_item.Meta_TOraclePhysical_attributes_clause_item.Instance, true);
 					  ((_TOraclePhysical_attributes_clause_item) a.yyval.yyTLz_Node)._stAttrName = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 					  ((_TOraclePhysical_attributes_clause_item) a.yyval.yyTLz_Node)._stAttrValue = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
 					break;
@@ -245,7 +245,7 @@ namespace gudusoft.gsqlparser
 				
 				case 325:
 					
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclePhysical_attributes_clause_item.ahm.iim, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclePhysical_attributes_clause_item.Meta_TOraclePhysical_attributes_clause_item.Instance, true);
 					  ((_TOraclePhysical_attributes_clause_item) a.yyval.yyTLz_Node)._stAttrName = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 					  ((_TOraclePhysical_attributes_clause_item) a.yyval.yyTLz_Node)._stAttrValue = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
 					break;
@@ -262,7 +262,7 @@ namespace gudusoft.gsqlparser
 				
 				case 326:
 					
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclePhysical_attributes_clause_item.ahm.iim, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclePhysical_attributes_clause_item.Meta_TOraclePhysical_attributes_clause_item.Instance, true);
 					  ((_TOraclePhysical_attributes_clause_item) a.yyval.yyTLz_Node)._stAttrName = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 					  ((_TOraclePhysical_attributes_clause_item) a.yyval.yyTLz_Node)._stAttrValue = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
 					break;
@@ -270,7 +270,7 @@ namespace gudusoft.gsqlparser
 				
 				case 327:
 					
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclePhysical_attributes_clause_item.ahm.iim, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclePhysical_attributes_clause_item.Meta_TOraclePhysical_attributes_clause_item.Instance, true);
 					  ((_TOraclePhysical_attributes_clause_item) a.yyval.yyTLz_Node)._stAttrName = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 					  ((_TOraclePhysical_attributes_clause_item) a.yyval.yyTLz_Node)._stAttrValue = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
 					break;
@@ -278,14 +278,14 @@ namespace gudusoft.gsqlparser
 				
 				case 328:
 					
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclePhysical_attributes_clause_item.ahm.iim, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclePhysical_attributes_clause_item.Meta_TOraclePhysical_attributes_clause_item.Instance, true);
 					  ((_TOraclePhysical_attributes_clause_item) a.yyval.yyTLz_Node)._ndStorage = a.yyv[a.yysp - 0 - 1].yyTLz_Node as _TOracleStorageClause;
 					break;
 				
 				
 				case 329:
 					
-					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleStorageClause.ahn.iin, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleStorageClause.Meta_TOracleStorageClause.Instance, true);
 					  ((_TOracleStorageClause) a.yyval.yyTLz_Node)._stStorage = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 					  ((_TOracleStorageClause) a.yyval.yyTLz_Node)._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 					  ((_TOracleStorageClause) a.yyval.yyTLz_Node)._lstItems = a.yyv[a.yysp - 1 - 1].yyTLz_list;

@@ -30,7 +30,7 @@ namespace gudusoft.gsqlparser
 
     		// Full column definition: name, type and constraint list, read from the three
     		// rightmost stack slots in source order.
-    		a.yyval.yyTLz_Node = Self.yaccmakenode(TLzColumnDef.zx.ibb,true);
+    		a.yyval.yyTLz_Node = Self.yaccmakenode(TLzColumnDef.MetaClass.Instance,true);
     		((a.yyval.yyTLz_Node as TLzColumnDef)).ColumnName = a.yyv[a.yysp-2-1].yyTSourceToken;
     		((a.yyval.yyTLz_Node as TLzColumnDef)).ColumnType = a.yyv[a.yysp-1-1].yyTLz_TypeName;
     		((a.yyval.yyTLz_Node as TLzColumnDef)).RawColumnConstraintList = a.yyv[a.yysp-0-1].yyTLz_list;
@@ -46,7 +46,7 @@ namespace gudusoft.gsqlparser
 
     			// Column given without a type. ColumnType is set to null explicitly so later code
     			// can test for the missing type.
-    			a.yyval.yyTLz_Node = Self.yaccmakenode(TLzColumnDef.zx.ibb,true);
+    			a.yyval.yyTLz_Node = Self.yaccmakenode(TLzColumnDef.MetaClass.Instance,true);
     		((a.yyval.yyTLz_Node as TLzColumnDef)).ColumnName = a.yyv[a.yysp-1-1].yyTSourceToken;
     		((a.yyval.yyTLz_Node as TLzColumnDef)).ColumnType = null;						
     		((a.yyval.yyTLz_Node as TLzColumnDef)).RawColumnConstraintList = a.yyv[a.yysp-0-1].yyTLz_list;
@@ -60,7 +60,7 @@ namespace gudusoft.gsqlparser
 
     			// Column given without constraints. The constraint list is null, not an empty
     			// list, so callers must check for null.
-    			a.yyval.yyTLz_Node = Self.yaccmakenode(TLzColumnDef.zx.ibb,true);
+    			a.yyval.yyTLz_Node = Self.yaccmakenode(TLzColumnDef.MetaClass.Instance,true);
     		((a.yyval.yyTLz_Node as TLzColumnDef)).ColumnName = a.yyv[a.yysp-1-1].yyTSourceToken;
     		((a.yyval.yyTLz_Node as TLzColumnDef)).ColumnType = a.yyv[a.yysp-0-1].yyTLz_TypeName;
     		((a.yyval.yyTLz_Node as TLzColumnDef)).RawColumnConstraintList = null;	
@@ -134,7 +134,7 @@ namespace gudusoft.gsqlparser
                 // CREATE INDEX has ten right-hand symbols. Offsets run from yysp-9-1 (CREATE) to
                 // yysp-0-1 (index properties), and every field below depends on that exact layout.
                 // Adding or removing a symbol in the rule shifts all of them.
-                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateIndexSqlStatement.afj.igk,true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateIndexSqlStatement.MetaClass.Instance,true);
                 ((a.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)).CreateIndexOption  = (TCreateIndexOption)(a.yyv[a.yysp-8-1].yyTLz_DummyNode.int1);
                 ((a.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement))._TokenIndex  = a.yyv[a.yysp-8-1].yyTLz_DummyNode.token1;
                 ((a.yyval.yyTLz_Node as TLz_CreateIndexSqlStatement)).qi_name = a.yyv[a.yysp-6-1].yyTLz_Attr;
@@ -295,7 +295,7 @@ namespace gudusoft.gsqlparser
     		// Ten right-hand symbols map to setElements in source order. The argument order must
     		// follow the rule's symbol order exactly, because the slots are matched only by
     		// position.
-    		a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreateMaterializedViewLogStmt.ahp.iip,true);
+    		a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreateMaterializedViewLogStmt.Meta_TOracleCreateMaterializedViewLogStmt.Instance,true);
     		((a.yyval.yyTLz_Node as _TOracleCreateMaterializedViewLogStmt)).setElements(a.yyv[a.yysp-9-1].yyTSourceToken,
     				                                                                     a.yyv[a.yysp-8-1].yyTSourceToken,
     				                                                                     a.yyv[a.yysp-7-1].yyTSourceToken,
@@ -421,7 +421,7 @@ namespace gudusoft.gsqlparser
     				case 395 :
     				#region 395
 
-                a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreatematerializedviewlog_withoption.ahq.iiq,true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreatematerializedviewlog_withoption.Meta_TOracleCreatematerializedviewlog_withoption.Instance,true);
                 ((a.yyval.yyTLz_Node as _TOracleCreatematerializedviewlog_withoption))._stObject = a.yyv[a.yysp-1-1].yyTSourceToken;
                 ((a.yyval.yyTLz_Node as _TOracleCreatematerializedviewlog_withoption))._stId = a.yyv[a.yysp-0-1].yyTSourceToken;
     		
@@ -430,7 +430,7 @@ namespace gudusoft.gsqlparser
     				case 396 :
     				#region 396
 
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreatematerializedviewlog_withoption.ahq.iiq,true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreatematerializedviewlog_withoption.Meta_TOracleCreatematerializedviewlog_withoption.Instance,true);
                 ((a.yyval.yyTLz_Node as _TOracleCreatematerializedviewlog_withoption))._stPrimary = a.yyv[a.yysp-1-1].yyTSourceToken;
                 ((a.yyval.yyTLz_Node as _TOracleCreatematerializedviewlog_withoption))._stKey = a.yyv[a.yysp-0-1].yyTSourceToken;
     		
@@ -439,7 +439,7 @@ namespace gudusoft.gsqlparser
     				case 397 :
     				#region 397
 
-                a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreatematerializedviewlog_withoption.ahq.iiq,true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreatematerializedviewlog_withoption.Meta_TOracleCreatematerializedviewlog_withoption.Instance,true);
                 ((a.yyval.yyTLz_Node as _TOracleCreatematerializedviewlog_withoption))._stRowid = a.yyv[a.yysp-0-1].yyTSourceToken;
     		
     		#endregion
@@ -447,7 +447,7 @@ namespace gudusoft.gsqlparser
     				case 398 :
     				#region 398
      
-                a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreatematerializedviewlog_withoption.ahq.iiq,true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreatematerializedviewlog_withoption.Meta_TOracleCreatematerializedviewlog_withoption.Instance,true);
                 ((a.yyval.yyTLz_Node as _TOracleCreatematerializedviewlog_withoption))._stSequence = a.yyv[a.yysp-0-1].yyTSourceToken;
     		
     		#endregion
@@ -457,7 +457,7 @@ namespace gudusoft.gsqlparser
 
                 // Column-list form: parentheses and the list, with the opening parenthesis at
                 // yysp-2-1.
-                a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreatematerializedviewlog_withoption.ahq.iiq,true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreatematerializedviewlog_withoption.Meta_TOracleCreatematerializedviewlog_withoption.Instance,true);
                 ((a.yyval.yyTLz_Node as _TOracleCreatematerializedviewlog_withoption))._stLparen = a.yyv[a.yysp-2-1].yyTSourceToken;
                 ((a.yyval.yyTLz_Node as _TOracleCreatematerializedviewlog_withoption))._lstColumns = a.yyv[a.yysp-1-1].yyTLz_list;			
                 ((a.yyval.yyTLz_Node as _TOracleCreatematerializedviewlog_withoption))._stRparen = a.yyv[a.yysp-0-1].yyTSourceToken;
@@ -499,7 +499,7 @@ namespace gudusoft.gsqlparser
     				case 404 :
     				#region 404
     			  
-    			a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreatematerializedviewlog_option.ahr.iir,true);
+    			a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreatematerializedviewlog_option.Meta_TOracleCreatematerializedviewlog_option.Instance,true);
                 ((a.yyval.yyTLz_Node as _TOracleCreatematerializedviewlog_option))._ndPhysical_attributes_clause = a.yyv[a.yysp-0-1].yyTLz_Node;
     		
     		#endregion
@@ -508,7 +508,7 @@ namespace gudusoft.gsqlparser
     				#region 405
 
     		  	
-    			a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreatematerializedviewlog_option.ahr.iir,true);
+    			a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreatematerializedviewlog_option.Meta_TOracleCreatematerializedviewlog_option.Instance,true);
                 ((a.yyval.yyTLz_Node as _TOracleCreatematerializedviewlog_option))._ndLogging_clause = a.yyv[a.yysp-0-1].yyTLz_Node;
     		
     		#endregion
@@ -517,7 +517,7 @@ namespace gudusoft.gsqlparser
     				#region 406
 
     			
-    			a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreatematerializedviewlog_option.ahr.iir,true);
+    			a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreatematerializedviewlog_option.Meta_TOracleCreatematerializedviewlog_option.Instance,true);
                 ((a.yyval.yyTLz_Node as _TOracleCreatematerializedviewlog_option))._stTablespace = a.yyv[a.yysp-1-1].yyTSourceToken;
                 ((a.yyval.yyTLz_Node as _TOracleCreatematerializedviewlog_option))._stTablespaceName = a.yyv[a.yysp-0-1].yyTSourceToken; 	
     		
@@ -537,7 +537,7 @@ namespace gudusoft.gsqlparser
     				#region 407
 
     			  
-    			a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreatematerializedviewlog_option.ahr.iir,true);
+    			a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreatematerializedviewlog_option.Meta_TOracleCreatematerializedviewlog_option.Instance,true);
                 ((a.yyval.yyTLz_Node as _TOracleCreatematerializedviewlog_option))._stCache = a.yyv[a.yysp-0-1].yyTSourceToken;
     		
     		#endregion
@@ -548,7 +548,7 @@ namespace gudusoft.gsqlparser
     		// Fifteen right-hand symbols, yysp-14-1 to yysp-0-1, passed to setElements by
     		// position. The single token near the end (yysp-1-1) sits between node arguments, so
     		// the parameter types must keep this exact order.
-    		a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreateMaterializedViewStmt.ahs.iis,true);
+    		a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreateMaterializedViewStmt.MetaClass.Instance,true);
     		((a.yyval.yyTLz_Node as _TOracleCreateMaterializedViewStmt)).setElements(a.yyv[a.yysp-14-1].yyTSourceToken,
     				                                                                  a.yyv[a.yysp-13-1].yyTSourceToken,
     				                                                                  a.yyv[a.yysp-12-1].yyTSourceToken,
@@ -755,7 +755,7 @@ namespace gudusoft.gsqlparser
     		  
                   // NEVER REFRESH sets _stNever and _stRefresh and no option list, so _lstOptions
                   // stays unset for this form.
-                  a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh.aht.iit,true);
+                  a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh.MetaClass.Instance,true);
                   ((a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh))._stNever = a.yyv[a.yysp-1-1].yyTSourceToken;
                   ((a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh))._stRefresh = a.yyv[a.yysp-0-1].yyTSourceToken;
     		
@@ -774,7 +774,7 @@ namespace gudusoft.gsqlparser
 
                   // REFRESH followed by one or more options. The list comes from rules 428 and
                   // 429.
-                  a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh.aht.iit,true);
+                  a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh.MetaClass.Instance,true);
                   ((a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh))._stRefresh = a.yyv[a.yysp-1-1].yyTSourceToken;
                   ((a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh))._lstOptions = a.yyv[a.yysp-0-1].yyTLz_list;
     		
@@ -803,7 +803,7 @@ namespace gudusoft.gsqlparser
     		  
                  // Each refresh method sets only its own keyword field, so exactly one of FAST,
                  // COMPLETE or FORCE is non-null on each option node.
-                 a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh_option.ahu.iiu,true);
+                 a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh_option.MetaClass.Instance,true);
                  ((a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh_option))._stFast = a.yyv[a.yysp-0-1].yyTSourceToken;
     		
     		#endregion
@@ -811,7 +811,7 @@ namespace gudusoft.gsqlparser
     				case 431 :
     				#region 431
 
-                 a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh_option.ahu.iiu,true);
+                 a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh_option.MetaClass.Instance,true);
                  ((a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh_option))._stComplete = a.yyv[a.yysp-0-1].yyTSourceToken;
     		
     		#endregion
@@ -819,7 +819,7 @@ namespace gudusoft.gsqlparser
     				case 432 :
     				#region 432
      
-                 a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh_option.ahu.iiu,true);
+                 a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh_option.MetaClass.Instance,true);
                  ((a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh_option))._stForce = a.yyv[a.yysp-0-1].yyTSourceToken;
     		
     		#endregion

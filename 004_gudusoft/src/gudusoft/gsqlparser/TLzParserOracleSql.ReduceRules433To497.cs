@@ -14,7 +14,7 @@ namespace gudusoft.gsqlparser {
                     {
                         // Two-symbol rule: the first token goes to _stOn and the second to
                         // _stDemand.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh_option.ahu.iiu, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh_option.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh_option)._stOn = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh_option)._stDemand = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                         break;
@@ -23,7 +23,7 @@ namespace gudusoft.gsqlparser {
                     {
                         // Same shape as rule 433, but the second token goes to _stCommit, so a
                         // node never gets both _stDemand and _stCommit set from one rule.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh_option.ahu.iiu, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh_option.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh_option)._stOn = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh_option)._stCommit = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                         break;
@@ -32,7 +32,7 @@ namespace gudusoft.gsqlparser {
                     {
                         // Three-symbol rule: two tokens, then a node (the start date expression),
                         // which is read from yyTLz_Node and not from yyTSourceToken.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh_option.ahu.iiu, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh_option.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh_option)._stStart = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh_option)._stWith = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh_option)._ndStartWithDate = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
@@ -41,7 +41,7 @@ namespace gudusoft.gsqlparser {
                 case  436 :
                     {
                         // Two symbols: a token, then the date expression node.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh_option.ahu.iiu, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh_option.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh_option)._stNext = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh_option)._ndNextDate = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                         break;
@@ -50,7 +50,7 @@ namespace gudusoft.gsqlparser {
                     {
                         // Three tokens in a row, stored in order under _stWith, _stPrimary and
                         // _stKey.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh_option.ahu.iiu, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh_option.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh_option)._stWith = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh_option)._stPrimary = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh_option)._stKey = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
@@ -68,7 +68,7 @@ namespace gudusoft.gsqlparser {
                 case  438 :
                     {
                         // Two tokens, the first under _stWith and the second under _stRowid.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh_option.ahu.iiu, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh_option.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh_option)._stWith = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh_option)._stRowid = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                         break;
@@ -77,7 +77,7 @@ namespace gudusoft.gsqlparser {
                     {
                         // Unpacks the single child built by rule 440. It must be a TLz_DummyNode:
                         // if it is not, the as cast yields null and reading token1 throws.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh_option.ahu.iiu, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreate_mv_refresh_option.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh_option)._stUsing = (a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_DummyNode).token1;
                         (a.yyval.yyTLz_Node as _TOracleCreate_mv_refresh_option)._lstUsingItems = (a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_DummyNode).list1;
                         break;
@@ -221,7 +221,7 @@ namespace gudusoft.gsqlparser {
                         // str1 are read from them with no null check. The empty rules for those
                         // options (468 and 475) always build a node rather than returning null,
                         // which keeps these reads valid.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateViewSqlStatement.aac.ibg, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateViewSqlStatement.TLz_CreateViewSqlStatementMeta.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_CreateViewSqlStatement).ReplaceOption = TReplaceOptionType.rotNone;
                         (a.yyval.yyTLz_Node as TLz_CreateViewSqlStatement).ForceOption = (TForceOptionType)(byte)a.yyv[a.yysp - 6 - 1].yyTLz_DummyNode.int1;
                         (a.yyval.yyTLz_Node as TLz_CreateViewSqlStatement)._tokenForce = a.yyv[a.yysp - 6 - 1].yyTLz_DummyNode.token1;
@@ -251,7 +251,7 @@ namespace gudusoft.gsqlparser {
                     {
                         // Ten-symbol form of rule 455: the two extra tokens at offsets 8 and 7 are
                         // the replace keywords. Every other offset matches rule 455 exactly.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateViewSqlStatement.aac.ibg, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateViewSqlStatement.TLz_CreateViewSqlStatementMeta.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_CreateViewSqlStatement).ReplaceOption = TReplaceOptionType.rotReplace;
                         (a.yyval.yyTLz_Node as TLz_CreateViewSqlStatement).ForceOption = (TForceOptionType)(byte)a.yyv[a.yysp - 6 - 1].yyTLz_DummyNode.int1;
                         (a.yyval.yyTLz_Node as TLz_CreateViewSqlStatement)._tokenForce = a.yyv[a.yysp - 6 - 1].yyTLz_DummyNode.token1;
@@ -308,7 +308,7 @@ namespace gudusoft.gsqlparser {
                     {
                         // Three symbols: the left parenthesis, the item list, and the right
                         // parenthesis.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleViewAliasClause.aaf.ibj, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleViewAliasClause._TOracleViewAliasClauseMeta.Instance, true);
                         (a.yyval.yyTLz_Node as _TOracleViewAliasClause)._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleViewAliasClause)._lstItems = a.yyv[a.yysp - 1 - 1].yyTLz_list;
                         (a.yyval.yyTLz_Node as _TOracleViewAliasClause)._stRparen = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
@@ -330,14 +330,14 @@ namespace gudusoft.gsqlparser {
                     }
                 case  464 :
                     {
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleViewAliasItem.aah.ibl, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleViewAliasItem.Meta_TOracleViewAliasItem.Instance, true);
                         (a.yyval.yyTLz_Node as _TOracleViewAliasItem)._stAlias = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                         break;
                     }
                 case  465 :
                     {
                         // An alias followed by its column constraint list.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleViewAliasItem.aah.ibl, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleViewAliasItem.Meta_TOracleViewAliasItem.Instance, true);
                         (a.yyval.yyTLz_Node as _TOracleViewAliasItem)._stAlias = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleViewAliasItem)._lstColConstraints = a.yyv[a.yysp - 0 - 1].yyTLz_list;
                         break;
@@ -354,7 +354,7 @@ namespace gudusoft.gsqlparser {
                 case  466 :
                     {
                         // An item built only from a table constraint: _stAlias stays unset.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleViewAliasItem.aah.ibl, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleViewAliasItem.Meta_TOracleViewAliasItem.Instance, true);
                         (a.yyval.yyTLz_Node as _TOracleViewAliasItem)._ndTableConstraint = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                         break;
                     }
@@ -474,7 +474,7 @@ namespace gudusoft.gsqlparser {
                     {
                         // Three symbols: two keywords go into RawTokens, and the table name is
                         // stored as qt_name.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropTableStmt.age.ihe, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropTableStmt.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_DropTableStmt).qt_name = a.yyv[a.yysp - 0 - 1].yyTLz_Attr;
                         a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 2 - 1].yyTSourceToken);
                         a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 1 - 1].yyTSourceToken);
@@ -484,7 +484,7 @@ namespace gudusoft.gsqlparser {
                     {
                         // The name is at offset 2 because the cascade and constraints tokens
                         // follow it. Purge is left unset.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropTableStmt.age.ihe, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropTableStmt.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_DropTableStmt).qt_name = a.yyv[a.yysp - 2 - 1].yyTLz_Attr;
                         a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 4 - 1].yyTSourceToken);
                         a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 3 - 1].yyTSourceToken);
@@ -496,7 +496,7 @@ namespace gudusoft.gsqlparser {
                     {
                         // The longest drop table form: name, cascade, constraints, purge. The two
                         // keywords sit at offsets 5 and 4.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropTableStmt.age.ihe, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropTableStmt.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_DropTableStmt).qt_name = a.yyv[a.yysp - 3 - 1].yyTLz_Attr;
                         a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 5 - 1].yyTSourceToken);
                         a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 4 - 1].yyTSourceToken);
@@ -516,7 +516,7 @@ namespace gudusoft.gsqlparser {
                 case  479 :
                     {
                         // The purge-only form explicitly clears _stCascade and _stConstraints.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropTableStmt.age.ihe, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropTableStmt.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_DropTableStmt).qt_name = a.yyv[a.yysp - 1 - 1].yyTLz_Attr;
                         a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 3 - 1].yyTSourceToken);
                         a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 2 - 1].yyTSourceToken);
@@ -528,7 +528,7 @@ namespace gudusoft.gsqlparser {
                 case  480 :
                     {
                         // Three symbols: two keywords, then the index name.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropIndexSqlStatement.agf.ihf, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropIndexSqlStatement.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_DropIndexSqlStatement).qi_name = a.yyv[a.yysp - 0 - 1].yyTLz_Attr;
                         a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 2 - 1].yyTSourceToken);
                         a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 1 - 1].yyTSourceToken);
@@ -539,7 +539,7 @@ namespace gudusoft.gsqlparser {
                         // Four symbols, with the name at offset 1. The trailing token at offset 0
                         // is the one that sets WithForce, and it is kept in RawTokens after the
                         // two leading keywords.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropIndexSqlStatement.agf.ihf, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropIndexSqlStatement.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_DropIndexSqlStatement).qi_name = a.yyv[a.yysp - 1 - 1].yyTLz_Attr;
                         (a.yyval.yyTLz_Node as TLz_DropIndexSqlStatement).WithForce = true;
                         a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 3 - 1].yyTSourceToken);
@@ -550,7 +550,7 @@ namespace gudusoft.gsqlparser {
                 case  482 :
                     {
                         // Three symbols: two keywords, then the view name.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropViewSqlStatement.agh.ihg, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropViewSqlStatement.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_DropViewSqlStatement).qv_name = a.yyv[a.yysp - 0 - 1].yyTLz_Attr;
                         a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 2 - 1].yyTSourceToken);
                         a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 1 - 1].yyTSourceToken);
@@ -568,7 +568,7 @@ namespace gudusoft.gsqlparser {
                     {
                         // Five symbols. The name is at offset 2, and the two trailing tokens are
                         // kept in RawTokens after the leading keywords.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropViewSqlStatement.agh.ihg, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropViewSqlStatement.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_DropViewSqlStatement).qv_name = a.yyv[a.yysp - 2 - 1].yyTLz_Attr;
                         (a.yyval.yyTLz_Node as TLz_DropViewSqlStatement).IsCascade = true;
                         a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 4 - 1].yyTSourceToken);

@@ -53,7 +53,7 @@ namespace gudusoft.gsqlparser
                     // CREATE [PUBLIC] SYNONYM name FOR target has six symbols, at offsets 5 down
                     // to 0. The PUBLIC slot may hold a null token when the optional keyword is
                     // absent.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreateSynonymStmt.ahv.iiv, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreateSynonymStmt.MetaClass.Instance, true);
                     ((_TOracleCreateSynonymStmt) state.yyval.yyTLz_Node)._stCreate = state.yyv[state.yysp - 5 - 1].yyTSourceToken;
                     ((_TOracleCreateSynonymStmt) state.yyval.yyTLz_Node)._stPublic = state.yyv[state.yysp - 4 - 1].yyTSourceToken;
                     ((_TOracleCreateSynonymStmt) state.yyval.yyTLz_Node)._stSynonym = state.yyv[state.yysp - 3 - 1].yyTSourceToken;
@@ -75,7 +75,7 @@ namespace gudusoft.gsqlparser
                 case 509: 
                     // Same node as rule 508, with OR and REPLACE shifting every offset by two.
                     // CREATE is now at offset 7, and the name and target keep offsets 2 and 0.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreateSynonymStmt.ahv.iiv, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreateSynonymStmt.MetaClass.Instance, true);
                     ((_TOracleCreateSynonymStmt) state.yyval.yyTLz_Node)._stCreate = state.yyv[state.yysp - 7 - 1].yyTSourceToken;
                     ((_TOracleCreateSynonymStmt) state.yyval.yyTLz_Node)._stOr = state.yyv[state.yysp - 6 - 1].yyTSourceToken;
                     ((_TOracleCreateSynonymStmt) state.yyval.yyTLz_Node)._stReplace = state.yyv[state.yysp - 5 - 1].yyTSourceToken;
@@ -96,7 +96,7 @@ namespace gudusoft.gsqlparser
                 case 512: 
                     // CREATE SEQUENCE name options. The option list is the last symbol and may be
                     // null when no options were written (rule 514).
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreateSequenceStmt.ahw.iiw, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleCreateSequenceStmt.MetaClass.Instance, true);
                     ((_TOracleCreateSequenceStmt) state.yyval.yyTLz_Node)._stCreate = state.yyv[state.yysp - 3 - 1].yyTSourceToken;
                     ((_TOracleCreateSequenceStmt) state.yyval.yyTLz_Node)._stSequence = state.yyv[state.yysp - 2 - 1].yyTSourceToken;
                     ((_TOracleCreateSequenceStmt) state.yyval.yyTLz_Node)._ndSequenceName = state.yyv[state.yysp - 1 - 1].yyTLz_Attr;
@@ -296,22 +296,22 @@ namespace gudusoft.gsqlparser
                     state.yyval.yyTLz_list = Self.yacclappend(state.yyv[state.yysp - 1 - 1].yyTLz_list, state.yyv[state.yysp - 0 - 1].yyTLz_Node, true);
                     break;
                 case 542: 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoOraclePhysicalAttrs;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node)._OraclePhysicalAttrs = state.yyv[state.yysp - 0 - 1].yyTLz_Node;
                     break;
                 case 543: 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoOracleLogClause;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node)._OracleLogClause = state.yyv[state.yysp - 0 - 1].yyTLz_Node as TLz_DummyNode;
                     break;
                 case 544: 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoOracleTableP;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node)._OracleCache = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                     break;
                 case 545: 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoOracleTableP;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node)._OracleCache = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                     break;
@@ -326,24 +326,24 @@ namespace gudusoft.gsqlparser
             switch (yyruleno)
             {
                 case 546: 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoOracleTableP;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node)._OracleMonitoring = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                     break;
                 case 547: 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoOracleTableP;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node)._OracleMonitoring = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                     break;
                 case 548: 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoOracleTableP;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node)._OracleRename = state.yyv[state.yysp - 2 - 1].yyTSourceToken;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node)._OracleRename2 = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node)._OracleRename3 = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                     break;
                 case 549: 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoOracleTableP;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node)._OracleParallel = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                     break;
@@ -358,13 +358,13 @@ namespace gudusoft.gsqlparser
             switch (yyruleno)
             {
                 case 550: 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoOracleTableP;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node)._OracleParallel = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node)._OracleParallel2 = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                     break;
                 case 551: 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoOracleTableP;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node)._OracleParallel = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
                     break;
@@ -400,7 +400,7 @@ namespace gudusoft.gsqlparser
                     // ADD ( elements ) has four symbols: ADD at 3, "(" at 2, the list at 1 and ")"
                     // at 0. _withparens records the parenthesized form so both spellings can be
                     // told apart.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoAddColumn;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).opt_rw_column = null;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).TableElementList = state.yyv[state.yysp - 1 - 1].yyTLz_list;
@@ -413,7 +413,7 @@ namespace gudusoft.gsqlparser
                     // ADD element without parentheses. The single element is wrapped into a
                     // one-item list so TableElementList is a list in both forms, and the paren
                     // tokens are null.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoAddColumn;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).opt_rw_column = null;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).TableElementList = Self.yaccmakeList1(state.yyv[state.yysp - 0 - 1].yyTLz_Node, true);
@@ -433,7 +433,7 @@ namespace gudusoft.gsqlparser
             switch (yyruleno)
             {
                 case 560: 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoModifyColumn;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).opt_rw_column = null;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).TableElementList = state.yyv[state.yysp - 1 - 1].yyTLz_list;
@@ -443,7 +443,7 @@ namespace gudusoft.gsqlparser
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node)._withparens = true;
                     break;
                 case 561: 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoModifyColumn;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).opt_rw_column = null;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).columnDef = state.yyv[state.yysp - 0 - 1].yyTLz_Node as TLzColumnDef;
@@ -453,7 +453,7 @@ namespace gudusoft.gsqlparser
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node)._withparens = false;
                     break;
                 case 562: 
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoSetUnUsedColumn;
                     // Self.temp_node is a shared scratch field that is overwritten on each use.
                     // Its reference must be stored in _OracleDropColumn before another action
@@ -469,7 +469,7 @@ namespace gudusoft.gsqlparser
                     // Self.tmpnode is likewise scratch. The column name is taken from the token at
                     // offset 1, the same token kept in token4, and is exposed as a TLz_Attr
                     // through _ndColumnName.
-                    Self.tmpnode = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+                    Self.tmpnode = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
                     ((TLz_Attr) Self.tmpnode).relname = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
                     ((TLzAlterTableOption) state.yyval.yyTLz_Node)._ndColumnName = Self.tmpnode as TLz_Attr;
                     break;

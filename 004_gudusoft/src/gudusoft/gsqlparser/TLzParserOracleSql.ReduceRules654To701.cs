@@ -34,7 +34,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                     // 5). The tablespace list between the parentheses is kept as the list from the
                     // child rule, not as single tokens. If the rule gains or loses a symbol, every
                     // offset below must shift by the same amount.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleStoreintablespace.aii.iji,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleStoreintablespace._TOracleStoreintablespace_class_._TOracleStoreintablespace_class,true);
                     ((_TOracleStoreintablespace)(a.yyval.yyTLz_Node))._stStore=a.yyv[a.yysp-4- 1].yyTSourceToken;
                     ((_TOracleStoreintablespace)(a.yyval.yyTLz_Node))._stIn=a.yyv[a.yysp-3- 1].yyTSourceToken;
                     ((_TOracleStoreintablespace)(a.yyval.yyTLz_Node))._stLparen=a.yyv[a.yysp-2- 1].yyTSourceToken;
@@ -81,7 +81,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                     // This rule has two symbols: the OVERFLOW token and a store-in-tablespace
                     // node. The cast assumes the child rule produced a _TOracleStoreintablespace.
                     // A different node type there would throw InvalidCastException at this point.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleOverflowstoreintablespace.ain.ijn,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleOverflowstoreintablespace.Meta.Instance,true);
                     ((_TOracleOverflowstoreintablespace)(a.yyval.yyTLz_Node))._stOverflow=a.yyv[a.yysp-1- 1].yyTSourceToken;
                     ((_TOracleOverflowstoreintablespace)(a.yyval.yyTLz_Node))._ndStoreintablespace=(_TOracleStoreintablespace)(a.yyv[a.yysp+0 - 1].yyTLz_Node);
                  }
@@ -107,7 +107,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                     // last symbol. The literal list keeps its child list as is. The trailing
                     // segment attributes node can be null, because rule 666 reduces that clause to
                     // nothing.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleIndex_partitioning_clause.aio.ijo,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleIndex_partitioning_clause.Meta.Instance,true);
                     ((_TOracleIndex_partitioning_clause)(a.yyval.yyTLz_Node))._stPartition=a.yyv[a.yysp-6- 1].yyTSourceToken;
                     ((_TOracleIndex_partitioning_clause)(a.yyval.yyTLz_Node))._stPartitionName=a.yyv[a.yysp-5- 1].yyTSourceToken;
                     ((_TOracleIndex_partitioning_clause)(a.yyval.yyTLz_Node))._stValues=a.yyv[a.yysp-4- 1].yyTSourceToken;
@@ -142,7 +142,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                 { 
                     // This rule has three symbols: the opening parenthesis, the item list and the
                     // closing parenthesis. The list comes from rules 668 and 669.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleIndividual_hash_partitions.aip.ijp,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleIndividual_hash_partitions.Meta.Instance,true);
                     ((_TOracleIndividual_hash_partitions)(a.yyval.yyTLz_Node))._stLparen=a.yyv[a.yysp-2- 1].yyTSourceToken;
                     ((_TOracleIndividual_hash_partitions)(a.yyval.yyTLz_Node))._lstItems=a.yyv[a.yysp-1- 1].yyTLz_list;
                     ((_TOracleIndividual_hash_partitions)(a.yyval.yyTLz_Node))._stRparen=a.yyv[a.yysp+0 - 1].yyTSourceToken;
@@ -165,7 +165,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                 {
                     // Only the PARTITION token is set. The name and the storage clause stay unset
                     // on this alternative.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleIndividual_hash_partition_item.aiq.ijq,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleIndividual_hash_partition_item.Meta.Instance,true);
                     ((_TOracleIndividual_hash_partition_item)(a.yyval.yyTLz_Node))._stPartition=a.yyv[a.yysp-0 - 1].yyTSourceToken;
                  }
             break;
@@ -181,7 +181,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
            case 671:
                 {
                     // The two-symbol form sets the partition keyword and the partition name.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleIndividual_hash_partition_item.aiq.ijq,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleIndividual_hash_partition_item.Meta.Instance,true);
                     ((_TOracleIndividual_hash_partition_item)(a.yyval.yyTLz_Node))._stPartition=a.yyv[a.yysp-1 - 1].yyTSourceToken;
                     ((_TOracleIndividual_hash_partition_item)(a.yyval.yyTLz_Node))._stPartitionName=a.yyv[a.yysp-0 - 1].yyTSourceToken;
                  }
@@ -193,7 +193,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                 {
                     // The partition name stays unset here, because only the keyword and the
                     // storage node are present.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleIndividual_hash_partition_item.aiq.ijq,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleIndividual_hash_partition_item.Meta.Instance,true);
                     ((_TOracleIndividual_hash_partition_item)(a.yyval.yyTLz_Node))._stPartition=a.yyv[a.yysp-1 - 1].yyTSourceToken;
                     ((_TOracleIndividual_hash_partition_item)(a.yyval.yyTLz_Node))._ndPartitioning_storage_clause=a.yyv[a.yysp-0 - 1].yyTLz_Node;
                  }
@@ -205,7 +205,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                 {
                     // In the three-symbol form, the keyword, name and storage node are read at
                     // offsets -2, -1 and 0.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleIndividual_hash_partition_item.aiq.ijq,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleIndividual_hash_partition_item.Meta.Instance,true);
                     ((_TOracleIndividual_hash_partition_item)(a.yyval.yyTLz_Node))._stPartition=a.yyv[a.yysp-2 - 1].yyTSourceToken;
                     ((_TOracleIndividual_hash_partition_item)(a.yyval.yyTLz_Node))._stPartitionName=a.yyv[a.yysp-1 - 1].yyTSourceToken;
                     ((_TOracleIndividual_hash_partition_item)(a.yyval.yyTLz_Node))._ndPartitioning_storage_clause=a.yyv[a.yysp-0 - 1].yyTLz_Node;
@@ -218,7 +218,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                 { 
                     // The list is always wrapped in a _TOraclePartitioning_storage_clause node, so
                     // parents see one node type whether the clause has one item or several.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOraclePartitioning_storage_clause.air.ijr,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOraclePartitioning_storage_clause.Meta.Instance,true);
                     ((_TOraclePartitioning_storage_clause)(a.yyval.yyTLz_Node))._lstItems=a.yyv[a.yysp-0 - 1].yyTLz_list;
                  }
             break;
@@ -249,7 +249,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                     // Every storage alternative builds the same item node type and fills only the
                     // fields that belong to its own form. The other fields are left unset, so
                     // consumers must test which fields are present.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOraclePartitioning_storage_clause_item.ais.ijs,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOraclePartitioning_storage_clause_item.Meta.Instance,true);
                     ((_TOraclePartitioning_storage_clause_item)(a.yyval.yyTLz_Node))._stTablespace=a.yyv[a.yysp-1 - 1].yyTSourceToken;
                     ((_TOraclePartitioning_storage_clause_item)(a.yyval.yyTLz_Node))._stTablespaceName=a.yyv[a.yysp-0 - 1].yyTSourceToken;
                  }
@@ -260,7 +260,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
            case 678:
                 {
                     // A bare OVERFLOW sets only _stOverflow, with no tablespace tokens.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOraclePartitioning_storage_clause_item.ais.ijs,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOraclePartitioning_storage_clause_item.Meta.Instance,true);
                     ((_TOraclePartitioning_storage_clause_item)(a.yyval.yyTLz_Node))._stOverflow=a.yyv[a.yysp-0 - 1].yyTSourceToken;
                  }
             break;
@@ -270,7 +270,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
            case 679:
                 {
                     // OVERFLOW followed by a tablespace fills three tokens on the same item node.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOraclePartitioning_storage_clause_item.ais.ijs,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOraclePartitioning_storage_clause_item.Meta.Instance,true);
                     ((_TOraclePartitioning_storage_clause_item)(a.yyval.yyTLz_Node))._stOverflow=a.yyv[a.yysp-2 - 1].yyTSourceToken;
                     ((_TOraclePartitioning_storage_clause_item)(a.yyval.yyTLz_Node))._stTablespace=a.yyv[a.yysp-1 - 1].yyTSourceToken;
                     ((_TOraclePartitioning_storage_clause_item)(a.yyval.yyTLz_Node))._stTablespaceName=a.yyv[a.yysp-0 - 1].yyTSourceToken;
@@ -282,7 +282,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
            case 680:
                  {
                     // The compression child node is stored as the item's only content.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOraclePartitioning_storage_clause_item.ais.ijs,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOraclePartitioning_storage_clause_item.Meta.Instance,true);
                     ((_TOraclePartitioning_storage_clause_item)(a.yyval.yyTLz_Node))._ndKey_table_compression=a.yyv[a.yysp-0 - 1].yyTLz_Node;
                  }
             break;
@@ -299,7 +299,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                  {
                     // The LOB storage node built by rules 683 to 689 is stored as the item's only
                     // content.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOraclePartitioning_storage_clause_item.ais.ijs,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOraclePartitioning_storage_clause_item.Meta.Instance,true);
                     ((_TOraclePartitioning_storage_clause_item)(a.yyval.yyTLz_Node))._ndLOB_partitioning_storage=a.yyv[a.yysp-0 - 1].yyTLz_Node;
                  }
             break;
@@ -308,7 +308,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                 {
                     // This rule has seven tokens, read from offset -6. All of them are stored as
                     // single tokens, including the segment name in the last position.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOraclePartitioning_storage_clause_item.ais.ijs,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOraclePartitioning_storage_clause_item.Meta.Instance,true);
                     ((_TOraclePartitioning_storage_clause_item)(a.yyval.yyTLz_Node))._stVarray=a.yyv[a.yysp-6 - 1].yyTSourceToken;
                     ((_TOraclePartitioning_storage_clause_item)(a.yyval.yyTLz_Node))._stVarray_item=a.yyv[a.yysp-5 - 1].yyTSourceToken;
                     ((_TOraclePartitioning_storage_clause_item)(a.yyval.yyTLz_Node))._stStore=a.yyv[a.yysp-4 - 1].yyTSourceToken;
@@ -325,7 +325,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                     // This is the shortest LOB form, with six tokens and no segment name or
                     // tablespace. The fields for the second parenthesis pair and the tablespace
                     // stay unset.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleLOB_partitioning_storage.ait.ijt,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleLOB_partitioning_storage.Meta.Instance,true);
                     ((_TOracleLOB_partitioning_storage)(a.yyval.yyTLz_Node))._stLob=a.yyv[a.yysp-5 - 1].yyTSourceToken;
                     ((_TOracleLOB_partitioning_storage)(a.yyval.yyTLz_Node))._stLparen=a.yyv[a.yysp-4 - 1].yyTSourceToken;
                     ((_TOracleLOB_partitioning_storage)(a.yyval.yyTLz_Node))._stLobItem=a.yyv[a.yysp-3 - 1].yyTSourceToken;
@@ -341,7 +341,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                     // This form has ten symbols. The trailing parenthesized tablespace part fills
                     // _stLparen2 through _stRparen2. Neither a segment name nor the token in
                     // _stLobstorefile is present.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleLOB_partitioning_storage.ait.ijt,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleLOB_partitioning_storage.Meta.Instance,true);
                     ((_TOracleLOB_partitioning_storage)(a.yyval.yyTLz_Node))._stLob=a.yyv[a.yysp-9 - 1].yyTSourceToken;
                     ((_TOracleLOB_partitioning_storage)(a.yyval.yyTLz_Node))._stLparen=a.yyv[a.yysp-8 - 1].yyTSourceToken;
                     ((_TOracleLOB_partitioning_storage)(a.yyval.yyTLz_Node))._stLobItem=a.yyv[a.yysp-7 - 1].yyTSourceToken;
@@ -367,7 +367,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                  {
                     // This form has seven symbols and adds _stLob_segname after AS. It has no
                     // tablespace part.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleLOB_partitioning_storage.ait.ijt,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleLOB_partitioning_storage.Meta.Instance,true);
                     ((_TOracleLOB_partitioning_storage)(a.yyval.yyTLz_Node))._stLob=a.yyv[a.yysp-6 - 1].yyTSourceToken;
                     ((_TOracleLOB_partitioning_storage)(a.yyval.yyTLz_Node))._stLparen=a.yyv[a.yysp-5 - 1].yyTSourceToken;
                     ((_TOracleLOB_partitioning_storage)(a.yyval.yyTLz_Node))._stLobItem=a.yyv[a.yysp-4 - 1].yyTSourceToken;
@@ -383,7 +383,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                 {
                     // This form has eleven symbols. The segment name is at offset -4 and is
                     // followed by the parenthesized tablespace.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleLOB_partitioning_storage.ait.ijt,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleLOB_partitioning_storage.Meta.Instance,true);
                     ((_TOracleLOB_partitioning_storage)(a.yyval.yyTLz_Node))._stLob=a.yyv[a.yysp-10 - 1].yyTSourceToken;
                     ((_TOracleLOB_partitioning_storage)(a.yyval.yyTLz_Node))._stLparen=a.yyv[a.yysp-9 - 1].yyTSourceToken;
                     ((_TOracleLOB_partitioning_storage)(a.yyval.yyTLz_Node))._stLobItem=a.yyv[a.yysp-8 - 1].yyTSourceToken;
@@ -404,7 +404,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                     // This form also has eleven symbols, but the token after AS is stored in
                     // _stLobstorefile rather than _stLob_segname. This differs from rule 686 only
                     // in which field receives that token.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleLOB_partitioning_storage.ait.ijt,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleLOB_partitioning_storage.Meta.Instance,true);
                     ((_TOracleLOB_partitioning_storage)(a.yyval.yyTLz_Node))._stLob=a.yyv[a.yysp-10 - 1].yyTSourceToken;
                     ((_TOracleLOB_partitioning_storage)(a.yyval.yyTLz_Node))._stLparen=a.yyv[a.yysp-9 - 1].yyTSourceToken;
                     ((_TOracleLOB_partitioning_storage)(a.yyval.yyTLz_Node))._stLobItem=a.yyv[a.yysp-8 - 1].yyTSourceToken;
@@ -431,7 +431,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                  {
                     // This form has eight symbols. Both the token after AS and the segment name
                     // are set, and there is no tablespace part.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleLOB_partitioning_storage.ait.ijt,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleLOB_partitioning_storage.Meta.Instance,true);
                     ((_TOracleLOB_partitioning_storage)(a.yyval.yyTLz_Node))._stLob=a.yyv[a.yysp-7 - 1].yyTSourceToken;
                     ((_TOracleLOB_partitioning_storage)(a.yyval.yyTLz_Node))._stLparen=a.yyv[a.yysp-6 - 1].yyTSourceToken;
                     ((_TOracleLOB_partitioning_storage)(a.yyval.yyTLz_Node))._stLobItem=a.yyv[a.yysp-5 - 1].yyTSourceToken;
@@ -448,7 +448,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                  {
                     // This is the longest LOB form, with twelve symbols, so the first token is
                     // read at offset -11. Every field of the node is filled.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleLOB_partitioning_storage.ait.ijt,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleLOB_partitioning_storage.Meta.Instance,true);
                     ((_TOracleLOB_partitioning_storage)(a.yyval.yyTLz_Node))._stLob=a.yyv[a.yysp-11 - 1].yyTSourceToken;
                     ((_TOracleLOB_partitioning_storage)(a.yyval.yyTLz_Node))._stLparen=a.yyv[a.yysp-10 - 1].yyTSourceToken;
                     ((_TOracleLOB_partitioning_storage)(a.yyval.yyTLz_Node))._stLobItem=a.yyv[a.yysp-9 - 1].yyTSourceToken;
@@ -505,7 +505,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                     // The indextype symbol is read as a token. Rules 696 and 697 pass up only
                     // type_name, so the INDEXTYPE keyword itself is not kept. The local clause can
                     // be null, because of rule 698.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleDomain_index_clause.aiu.iju,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleDomain_index_clause.MetaClass.Instance,true);
                     ((_TOracleDomain_index_clause)(a.yyval.yyTLz_Node))._stIndextype=a.yyv[a.yysp-2 - 1].yyTSourceToken;
                     ((_TOracleDomain_index_clause)(a.yyval.yyTLz_Node))._ndLocal_domain_index_clause=a.yyv[a.yysp-1 - 1].yyTLz_Node;
                     ((_TOracleDomain_index_clause)(a.yyval.yyTLz_Node))._ndParallel_clause=a.yyv[a.yysp+0 - 1].yyTLz_Node;
@@ -518,7 +518,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                 {
                     // This form has seven symbols. _stODCI_parameters holds a single token for the
                     // parameter text between the parentheses.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleDomain_index_clause.aiu.iju,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleDomain_index_clause.MetaClass.Instance,true);
                     ((_TOracleDomain_index_clause)(a.yyval.yyTLz_Node))._stIndextype=a.yyv[a.yysp-6 - 1].yyTSourceToken;
                     ((_TOracleDomain_index_clause)(a.yyval.yyTLz_Node))._ndLocal_domain_index_clause=a.yyv[a.yysp-5 - 1].yyTLz_Node;
                     ((_TOracleDomain_index_clause)(a.yyval.yyTLz_Node))._ndParallel_clause=a.yyv[a.yysp-4 - 1].yyTLz_Node;
@@ -562,7 +562,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                 {
                     // A bare LOCAL sets only _stLocal, and the parenthesis and parameter fields
                     // stay unset.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleLocal_domain_index_clause.aiv.ijv,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleLocal_domain_index_clause.MetaClass.Instance,true);
                     ((_TOracleLocal_domain_index_clause)(a.yyval.yyTLz_Node))._stLocal=a.yyv[a.yysp-0 - 1].yyTSourceToken;
                  }
             break;
@@ -572,7 +572,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                 {
                     // This form has four symbols: LOCAL, an opening parenthesis, the parameter
                     // list and a closing parenthesis. The parameter list keeps its child list.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleLocal_domain_index_clause.aiv.ijv,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleLocal_domain_index_clause.MetaClass.Instance,true);
                     ((_TOracleLocal_domain_index_clause)(a.yyval.yyTLz_Node))._stLocal=a.yyv[a.yysp-3 - 1].yyTSourceToken;
                     ((_TOracleLocal_domain_index_clause)(a.yyval.yyTLz_Node))._stLparen=a.yyv[a.yysp-2 - 1].yyTSourceToken;
                     ((_TOracleLocal_domain_index_clause)(a.yyval.yyTLz_Node))._lstParameters=a.yyv[a.yysp-1 - 1].yyTLz_list;
@@ -586,7 +586,7 @@ internal partial class TLzParserOracleSql : TLzCustomParser
                 {
                     // This rule has three symbols: the XMLINDEX token, the local clause node and
                     // the parallel clause node, read at offsets -2, -1 and 0.
-                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleXMLIndex_clause.aix.ijx,true);
+                    a.yyval.yyTLz_Node=Self.yaccmakenode(gudusoft.gsqlparser._TOracleXMLIndex_clause.MetaClass.Instance,true);
                     ((_TOracleXMLIndex_clause)(a.yyval.yyTLz_Node))._stXMLIndex=a.yyv[a.yysp-2 - 1].yyTSourceToken;
                     ((_TOracleXMLIndex_clause)(a.yyval.yyTLz_Node))._ndLocal_XMLIndex_clause=a.yyv[a.yysp-1 - 1].yyTLz_Node;
                     ((_TOracleXMLIndex_clause)(a.yyval.yyTLz_Node))._ndParallel_clause=a.yyv[a.yysp+0 - 1].yyTLz_Node;

@@ -18,7 +18,7 @@ namespace gudusoft.gsqlparser
                         // All three rules build the same node type and fill only the fields their
                         // symbols supply. Fields a rule does not set are left at whatever
                         // yaccmakenode gives them.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleXMLIndex_clause.aix.ijx, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleXMLIndex_clause.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as _TOracleXMLIndex_clause)._stXMLIndex = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleXMLIndex_clause)._ndLocal_XMLIndex_clause = a.yyv[a.yysp - 5 - 1].yyTLz_Node;
                         (a.yyval.yyTLz_Node as _TOracleXMLIndex_clause)._ndParallel_clause = a.yyv[a.yysp - 4 - 1].yyTLz_Node;
@@ -31,7 +31,7 @@ namespace gudusoft.gsqlparser
                 // here, so code reading this node has to cope with them being absent.
                 case (int)703:
                     {
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleXMLIndex_clause.aix.ijx, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleXMLIndex_clause.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as _TOracleXMLIndex_clause)._stXDB = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleXMLIndex_clause)._stDot = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleXMLIndex_clause)._stXMLIndex = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
@@ -43,7 +43,7 @@ namespace gudusoft.gsqlparser
                 // shifting every index in this block.
                 case (int)704:
                     {
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleXMLIndex_clause.aix.ijx, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleXMLIndex_clause.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as _TOracleXMLIndex_clause)._stXDB = a.yyv[a.yysp - 8 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleXMLIndex_clause)._stDot = a.yyv[a.yysp - 7 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleXMLIndex_clause)._stXMLIndex = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
@@ -90,7 +90,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is the bare form. The parameter list and both paren fields are
                         // never set.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclelocal_XMLIndex_clause.aiy.ijy, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclelocal_XMLIndex_clause.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as _TOraclelocal_XMLIndex_clause)._stLocal = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     } break;
                 case (int)710:
@@ -98,7 +98,7 @@ namespace gudusoft.gsqlparser
                         // There are four symbols: the local keyword, the opening paren, the list
                         // built by rules 711/712, and the closing paren. The list comes from the
                         // yyTLz_list slot, not the node slot.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclelocal_XMLIndex_clause.aiy.ijy, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclelocal_XMLIndex_clause.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as _TOraclelocal_XMLIndex_clause)._stLocal = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOraclelocal_XMLIndex_clause)._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOraclelocal_XMLIndex_clause)._lstParameters = a.yyv[a.yysp - 1 - 1].yyTLz_list;
@@ -136,7 +136,7 @@ namespace gudusoft.gsqlparser
                     {
                         // There are two symbols: the partition keyword and the partition name. The
                         // parameter fields stay unset.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclePartition_parameters_item.aiw.ijw, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclePartition_parameters_item.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as _TOraclePartition_parameters_item)._stPartition = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOraclePartition_parameters_item)._stPartitionName = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     } break;
@@ -144,7 +144,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is the four-symbol form. The parameters token and its value follow
                         // directly, with no parens, so the paren fields stay unset.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclePartition_parameters_item.aiw.ijw, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclePartition_parameters_item.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as _TOraclePartition_parameters_item)._stPartition = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOraclePartition_parameters_item)._stPartitionName = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOraclePartition_parameters_item)._stParameters = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
@@ -155,7 +155,7 @@ namespace gudusoft.gsqlparser
                         // This is the six-symbol form with parens around the parameter value. It
                         // is the same as 714, with each of the first three symbols two slots
                         // further back.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclePartition_parameters_item.aiw.ijw, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOraclePartition_parameters_item.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as _TOraclePartition_parameters_item)._stPartition = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOraclePartition_parameters_item)._stPartitionName = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOraclePartition_parameters_item)._stParameters = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -176,7 +176,7 @@ namespace gudusoft.gsqlparser
                 case (int)716:
                     {
                         // The list comes from the yyTLz_list slot of the one symbol.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttributes.aiz.ijz, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttributes.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as _TOracleIndexAttributes)._lstItems =  a.yyv[a.yysp - 0 - 1].yyTLz_list;
                     } break;
                 case (int)717:
@@ -194,13 +194,13 @@ namespace gudusoft.gsqlparser
                     {
                         // Exactly one field is set per attribute node. Readers tell the kinds
                         // apart by which field is non-null.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.aja.ika, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.MetaClass.Instance, true);
                      // 0 physical_attributes_clause
                         (a.yyval.yyTLz_Node as _TOracleIndexAttribute)._ndPhysical_attributes_clause = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                         } break;
                 case (int)720:
                     {
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.aja.ika, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.MetaClass.Instance, true);
                         // 0 LoggingClause
                         (a.yyval.yyTLz_Node as _TOracleIndexAttribute)._ndLogging_clause = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                     } break;
@@ -208,7 +208,7 @@ namespace gudusoft.gsqlparser
                     {
                         // There are two symbols: the tablespace keyword (k = 1) and the tablespace
                         // name (k = 0).
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.aja.ika, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as _TOracleIndexAttribute)._stTablespace = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleIndexAttribute)._stTablespaceName = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     } break;
@@ -227,32 +227,32 @@ namespace gudusoft.gsqlparser
                     {
                         // The compression node built by rules 738 to 744 is stored here as a child
                         // node.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.aja.ika, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.MetaClass.Instance, true);
                         // 0 key_compression
                         (a.yyval.yyTLz_Node as _TOracleIndexAttribute)._ndKey_compression = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                     } break;
                 case (int)723:
                     {
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.aja.ika, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.MetaClass.Instance, true);
 
                         // 0 token
                         (a.yyval.yyTLz_Node as _TOracleIndexAttribute)._stOption = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     } break;
                 case (int)724:
                     {
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.aja.ika, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.MetaClass.Instance, true);
                         // 0 token
                         (a.yyval.yyTLz_Node as _TOracleIndexAttribute)._stOption = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     } break;
                 case (int)725:
                     {
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.aja.ika, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.MetaClass.Instance, true);
                         // 0 token
                         (a.yyval.yyTLz_Node as _TOracleIndexAttribute)._stOption = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     } break;
                 case (int)726:
                     {
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.aja.ika, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.MetaClass.Instance, true);
                         // 0 token
                         (a.yyval.yyTLz_Node as _TOracleIndexAttribute)._stOption = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     } break;
@@ -268,7 +268,7 @@ namespace gudusoft.gsqlparser
             {
                 case (int)727:
                     {
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.aja.ika, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as _TOracleIndexAttribute)._stOption = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                 
                     }
@@ -277,7 +277,7 @@ namespace gudusoft.gsqlparser
                     break;
                 case (int)728:
                     {
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.aja.ika, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.MetaClass.Instance, true);
                         // 0 token
                         (a.yyval.yyTLz_Node as _TOracleIndexAttribute)._stOption = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     } break;
@@ -285,14 +285,14 @@ namespace gudusoft.gsqlparser
                     {
                         // This wraps the node from rules 730 to 732. The parallel clause is not
                         // copied into the attribute's own fields.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.aja.ika, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleIndexAttribute.MetaClass.Instance, true);
                         // 0 parallelClause
                         (a.yyval.yyTLz_Node as _TOracleIndexAttribute)._ndParallel_clause = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                     } break;
                 case (int)730:
                     {
                         // This is the bare keyword form. _stValue stays unset.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleParallel_clause.ajb.ikb, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleParallel_clause.MetaClass.Instance, true);
 
                         // 0 parallel_clause
                         (a.yyval.yyTLz_Node as _TOracleParallel_clause)._stParallel = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
@@ -300,7 +300,7 @@ namespace gudusoft.gsqlparser
                 case (int)731:
                     {
                         // There are two symbols: the keyword (k = 1) and its value token (k = 0).
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleParallel_clause.ajb.ikb, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleParallel_clause.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as _TOracleParallel_clause)._stParallel = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleParallel_clause)._stValue = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     } break;
@@ -316,7 +316,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is another one-token form. It fills only _stParallel, the same as
                         // rule 730.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleParallel_clause.ajb.ikb, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleParallel_clause.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as _TOracleParallel_clause)._stParallel = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     } break;
                 case (int)733:
@@ -344,7 +344,7 @@ namespace gudusoft.gsqlparser
                     {
                         // There are four tokens: compress, for, all and operations. Only _stAll is
                         // set, never _stDirect_Load.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleKey_table_compression.aho.iio, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleKey_table_compression.Meta_TOracleKey_table_compression.Instance, true);
                         (a.yyval.yyTLz_Node as _TOracleKey_table_compression)._stCompress = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleKey_table_compression)._stFor = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleKey_table_compression)._stAll = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
@@ -361,7 +361,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This has the same four-token shape as 738, but the third token goes to
                         // _stDirect_Load instead of _stAll.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleKey_table_compression.aho.iio, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleKey_table_compression.Meta_TOracleKey_table_compression.Instance, true);
                         (a.yyval.yyTLz_Node as _TOracleKey_table_compression)._stCompress = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleKey_table_compression)._stFor = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleKey_table_compression)._stDirect_Load = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
@@ -379,7 +379,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This form has a value. The compress keyword is at k = 1 and its value
                         // token at k = 0.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleKey_table_compression.aho.iio, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleKey_table_compression.Meta_TOracleKey_table_compression.Instance, true);
 
                         (a.yyval.yyTLz_Node as _TOracleKey_table_compression)._stCompress = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleKey_table_compression)._stCompressValue = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
@@ -389,14 +389,14 @@ namespace gudusoft.gsqlparser
                         // Rules 743 and 744 both keep just one compress-family keyword in
                         // _stCompress. The other fields stay unset, and the token text tells the
                         // variants apart.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleKey_table_compression.aho.iio, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleKey_table_compression.Meta_TOracleKey_table_compression.Instance, true);
 
 
                         (a.yyval.yyTLz_Node as _TOracleKey_table_compression)._stCompress = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     } break;
                 case (int)744:
                     {
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleKey_table_compression.aho.iio, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleKey_table_compression.Meta_TOracleKey_table_compression.Instance, true);
                         // 0 compress
                         (a.yyval.yyTLz_Node as _TOracleKey_table_compression)._stCompress = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     } break;
@@ -431,7 +431,7 @@ namespace gudusoft.gsqlparser
                     {
                         // There are three symbols: exceptions, into, and the table name. The name
                         // is read from the yyTLz_Attr slot, not the node slot.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleExceptionsClause.ajc.ikc, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleExceptionsClause.MetaClass.Instance, true);
 
                         (a.yyval.yyTLz_Node as _TOracleExceptionsClause)._stExceptions = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as _TOracleExceptionsClause)._stInto = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
@@ -466,7 +466,7 @@ namespace gudusoft.gsqlparser
                         // insert-branch node at k = 0. Symbols k = 15 and 14 (target name and
                         // alias) and k = 12 and 11 (source name and alias) are assigned further
                         // down. Changing the grammar rule shifts every one of these offsets.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MergeStmt.afg.igh, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MergeStmt.comparerclass.instance, true);
                         (a.yyval.yyTLz_Node as TLz_MergeStmt)._kwMerge = a.yyv[a.yysp - 17 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as TLz_MergeStmt)._kwInto = a.yyv[a.yysp - 16 - 1].yyTSourceToken;
                     
@@ -475,7 +475,7 @@ namespace gudusoft.gsqlparser
                     
                         // The target table reference is assembled in the shared Self.temp_node and
                         // must be stored in _ndTableRef1 before any other action reuses temp_node.
-                        Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         (Self.temp_node as TLz_TableRef).name = a.yyv[a.yysp - 15 - 1].yyTLz_Attr;
                         // The target alias is optional, because its empty alternative produces
                         // null. It is only stored when present, so _newalias is left untouched
@@ -524,7 +524,7 @@ namespace gudusoft.gsqlparser
             {
                 case (int)755:
                 {
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MergeStmt.afg.igh, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MergeStmt.comparerclass.instance, true);
                     (a.yyval.yyTLz_Node as TLz_MergeStmt)._kwMerge = a.yyv[a.yysp - 17 - 1].yyTSourceToken;
                     (a.yyval.yyTLz_Node as TLz_MergeStmt)._kwInto = a.yyv[a.yysp - 16 - 1].yyTSourceToken;
                     
@@ -533,7 +533,7 @@ namespace gudusoft.gsqlparser
 
                     // As in 754, temp_node is filled and handed to _ndTableRef1 within this one
                     // action.
-                    Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                    Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                     (Self.temp_node as TLz_TableRef).name = a.yyv[a.yysp - 15 - 1].yyTLz_Attr;
                     if(a.yyv[a.yysp - 14 - 1].yyTLz_Node!=null) {
                         (Self.temp_node as TLz_TableRef)._newalias

@@ -30,7 +30,7 @@ namespace gudusoft.gsqlparser
                 // symbol. Layout: MERGE, INTO, target name, target alias, USING, source name,
                 // source alias, ON, condition, then the not-matched branch (4 tokens and a node),
                 // then the matched branch (3 tokens and a node).
-                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MergeStmt.afg.igh, true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MergeStmt.comparerclass.instance, true);
                 ((TLz_MergeStmt)a.yyval.yyTLz_Node).isMatchFirst = false;
 
                 ((TLz_MergeStmt)a.yyval.yyTLz_Node)._kwMerge = a.yyv[a.yysp - 18].yyTSourceToken; 
@@ -41,7 +41,7 @@ namespace gudusoft.gsqlparser
                 // temp_node is a shared scratch field on the parser. Each MERGE reduction
                 // overwrites it, so the table reference must be attached to the statement before
                 // another reduction runs.
-                Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                 ((TLz_TableRef)Self.temp_node).name = a.yyv[a.yysp - 16].yyTLz_Attr;
                 // The target alias is optional. When it is null, _newalias is not assigned and
                 // keeps the value from node creation.
@@ -84,7 +84,7 @@ namespace gudusoft.gsqlparser
             {
                 // The offsets match rule 756 exactly: 18 symbols with the not-matched branch
                 // first. Only the meaning of yysp - 13 differs.
-                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MergeStmt.afg.igh, true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MergeStmt.comparerclass.instance, true);
                 ((TLz_MergeStmt)a.yyval.yyTLz_Node).isMatchFirst = false;
 
                 ((TLz_MergeStmt)a.yyval.yyTLz_Node)._kwMerge = a.yyv[a.yysp - 18].yyTSourceToken; 
@@ -93,7 +93,7 @@ namespace gudusoft.gsqlparser
                 ((TLz_MergeStmt)a.yyval.yyTLz_Node)._kwOn = a.yyv[a.yysp - 11].yyTSourceToken;
 
                 // Same scratch use of temp_node as in rule 756.
-                Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                 ((TLz_TableRef)Self.temp_node).name = a.yyv[a.yysp - 16].yyTLz_Attr;
                 // The target alias is optional, as in rule 756.
                 if (a.yyv[a.yysp - 15].yyTLz_Node != null)
@@ -136,7 +136,7 @@ namespace gudusoft.gsqlparser
             {
                 // isMatchFirst is not assigned in this rule or in rules 759 to 761. Those nodes
                 // keep whatever value yaccmakenode gives them.
-                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MergeStmt.afg.igh, true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MergeStmt.comparerclass.instance, true);
                 ((TLz_MergeStmt)a.yyval.yyTLz_Node)._kwMerge = a.yyv[a.yysp - 13].yyTSourceToken; 
                 ((TLz_MergeStmt)a.yyval.yyTLz_Node)._kwInto = a.yyv[a.yysp - 12].yyTSourceToken; 
                 ((TLz_MergeStmt)a.yyval.yyTLz_Node)._kwUsing = a.yyv[a.yysp - 9].yyTSourceToken; 
@@ -144,7 +144,7 @@ namespace gudusoft.gsqlparser
 
                 // The target name sits at yysp - 11 and its optional alias at yysp - 10 in this
                 // 13-symbol rule.
-                Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                 ((TLz_TableRef)Self.temp_node).name = a.yyv[a.yysp - 11].yyTLz_Attr;
                 if (a.yyv[a.yysp - 10].yyTLz_Node != null)
                 {
@@ -182,7 +182,7 @@ namespace gudusoft.gsqlparser
         {
             if (759 == yyruleno)
             {
-                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MergeStmt.afg.igh, true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MergeStmt.comparerclass.instance, true);
                 ((TLz_MergeStmt)a.yyval.yyTLz_Node)._kwMerge = a.yyv[a.yysp - 14].yyTSourceToken; 
                 ((TLz_MergeStmt)a.yyval.yyTLz_Node)._kwInto = a.yyv[a.yysp - 13].yyTSourceToken; 
                 ((TLz_MergeStmt)a.yyval.yyTLz_Node)._kwUsing = a.yyv[a.yysp - 10].yyTSourceToken; 
@@ -190,7 +190,7 @@ namespace gudusoft.gsqlparser
 
                 // In this 14-symbol rule the target name is at yysp - 12 and its alias at yysp -
                 // 11.
-                Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                 ((TLz_TableRef)Self.temp_node).name = a.yyv[a.yysp - 12].yyTLz_Attr;
                 if (a.yyv[a.yysp - 11].yyTLz_Node != null)
                 {
@@ -229,14 +229,14 @@ namespace gudusoft.gsqlparser
         {
             if (760 == yyruleno)
             {
-                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MergeStmt.afg.igh, true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MergeStmt.comparerclass.instance, true);
                 ((TLz_MergeStmt)a.yyval.yyTLz_Node)._kwMerge = a.yyv[a.yysp - 13].yyTSourceToken; 
                 ((TLz_MergeStmt)a.yyval.yyTLz_Node)._kwInto = a.yyv[a.yysp - 12].yyTSourceToken; 
                 ((TLz_MergeStmt)a.yyval.yyTLz_Node)._kwUsing = a.yyv[a.yysp - 9].yyTSourceToken; 
                 ((TLz_MergeStmt)a.yyval.yyTLz_Node)._kwOn = a.yyv[a.yysp - 6].yyTSourceToken; 
 
                 // Same layout as rule 758: target name at yysp - 11, alias at yysp - 10.
-                Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                 ((TLz_TableRef)Self.temp_node).name = a.yyv[a.yysp - 11].yyTLz_Attr;
                 if (a.yyv[a.yysp - 10].yyTLz_Node != null)
                 {
@@ -275,14 +275,14 @@ namespace gudusoft.gsqlparser
         {
             if (761 == yyruleno)
             {
-                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MergeStmt.afg.igh, true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MergeStmt.comparerclass.instance, true);
                 ((TLz_MergeStmt)a.yyval.yyTLz_Node)._kwMerge = a.yyv[a.yysp - 14].yyTSourceToken; 
                 ((TLz_MergeStmt)a.yyval.yyTLz_Node)._kwInto = a.yyv[a.yysp - 13].yyTSourceToken; 
                 ((TLz_MergeStmt)a.yyval.yyTLz_Node)._kwUsing = a.yyv[a.yysp - 10].yyTSourceToken; 
                 ((TLz_MergeStmt)a.yyval.yyTLz_Node)._kwOn = a.yyv[a.yysp - 7].yyTSourceToken; 
 
                 // Same layout as rule 759: target name at yysp - 12, alias at yysp - 11.
-                Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                 ((TLz_TableRef)Self.temp_node).name = a.yyv[a.yysp - 12].yyTLz_Attr;
                 if(a.yyv[a.yysp - 11].yyTLz_Node != null)
                 {
@@ -426,7 +426,7 @@ namespace gudusoft.gsqlparser
                 case 772: 
                     // Rules 772 to 775 create fresh column-level constraints. These are the nodes
                     // that rules 767 to 770 later name or give a state to.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
                     ((TLzConstraint)a.yyval.yyTLz_Node).ConstraintLevel = TLzConstraintLevel.clColumn; 
                     ((TLzConstraint)a.yyval.yyTLz_Node).ConstraintType = TLzConstraintType.ctNotnull; 
                     ((TLzConstraint)a.yyval.yyTLz_Node)._stNot = a.yyv[a.yysp - 2].yyTSourceToken; 
@@ -437,7 +437,7 @@ namespace gudusoft.gsqlparser
                 case 773: 
                     // NULL is kept as its own type, distinct from NOT NULL. Only _stNull is set,
                     // and _stNot is not assigned.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
                     ((TLzConstraint)a.yyval.yyTLz_Node).ConstraintLevel = TLzConstraintLevel.clColumn; 
                     ((TLzConstraint)a.yyval.yyTLz_Node).ConstraintType = TLzConstraintType.ctNull; 
                     ((TLzConstraint)a.yyval.yyTLz_Node)._stNull = a.yyv[a.yysp - 1].yyTSourceToken;
@@ -445,7 +445,7 @@ namespace gudusoft.gsqlparser
 
 
                 case 774: 
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
                     ((TLzConstraint)a.yyval.yyTLz_Node).ConstraintLevel = TLzConstraintLevel.clColumn; 
                     ((TLzConstraint)a.yyval.yyTLz_Node).ConstraintType = TLzConstraintType.ctUnique; 
                     ((TLzConstraint)a.yyval.yyTLz_Node)._stUnique = a.yyv[a.yysp - 1].yyTSourceToken;
@@ -454,7 +454,7 @@ namespace gudusoft.gsqlparser
 
                 case 775: 
                     // PRIMARY and KEY are two separate tokens, at yysp - 2 and yysp - 1.
-                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+                    a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
                     ((TLzConstraint)a.yyval.yyTLz_Node).ConstraintLevel = TLzConstraintLevel.clColumn; 
                     ((TLzConstraint)a.yyval.yyTLz_Node).ConstraintType = TLzConstraintType.ctPrimarykey; 
                     ((TLzConstraint)a.yyval.yyTLz_Node)._stPrimary = a.yyv[a.yysp - 2].yyTSourceToken; 

@@ -22,7 +22,7 @@ namespace gudusoft.gsqlparser
                     // between the parenthesis tokens at yysp-3 and yysp-1, and the keyword is four
                     // back.
                     case 776:
-                        yy.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+                        yy.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ConstraintLevel = TLzConstraintLevel.clColumn;
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ConstraintType = TLzConstraintType.ctCheck;
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ColExpr = yy.yyv[yy.yysp - 1 - 1].yyTLz_Node;
@@ -36,7 +36,7 @@ namespace gudusoft.gsqlparser
                     // For a column DEFAULT the value expression is the last symbol and the DEFAULT
                     // keyword is the one before it.
                     case 777:
-                        yy.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+                        yy.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ConstraintLevel = TLzConstraintLevel.clColumn;
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ConstraintType = TLzConstraintType.ctDefault;
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ColExpr = yy.yyv[yy.yysp - 0 - 1].yyTLz_Node;
@@ -48,10 +48,10 @@ namespace gudusoft.gsqlparser
                     // update reference. Each is narrowed to byte before the enum cast, so values
                     // over 255 wrap.
                     case 778:
-                        yy.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+                        yy.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ConstraintLevel = TLzConstraintLevel.clColumn;
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ConstraintType = TLzConstraintType.ctReference;
-                        (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).RefClause = ((object)(Self.yaccmakenode(TLzConstraintRefClause.wn.hxs, true))) as TLzConstraintRefClause;
+                        (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).RefClause = ((object)(Self.yaccmakenode(TLzConstraintRefClause.RefClauseMeta.RefClauseClass, true))) as TLzConstraintRefClause;
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).RefClause._stReferences = yy.yyv[yy.yysp - 4 - 1].yyTSourceToken
                         ;
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).RefClause.q_name = yy.yyv[yy.yysp - 3 - 1].yyTLz_Attr
@@ -84,7 +84,7 @@ namespace gudusoft.gsqlparser
                 {
                     // The state node keeps the whole list built by rules 780 and 781 as its items.
                     case 779:
-                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintState.ajd.ikd, true);
+                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintState.MetaClass.Instance, true);
                         (((object)(yy.yyval.yyTLz_Node)) as _TOracleConstraintState)._lstItems = yy.yyv[yy.yysp - 0 - 1].yyTLz_list
                         ;
                         break;
@@ -99,21 +99,21 @@ namespace gudusoft.gsqlparser
                             );
                         break;
                     case 782:
-                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.aje.ike, true);
+                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.MetaClass.Instance, true);
                         (((object)(yy.yyval.yyTLz_Node)) as _TOracleConstraintStateItem)._stDeferrable = yy.yyv[yy.yysp - 0 - 1].yyTSourceToken
                         ;
                         break;
                     // This rule stores NOT then DEFERRABLE. Rule 784 stores INITIALLY and the
                     // DEFERRED token instead.
                     case 783:
-                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.aje.ike, true);
+                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.MetaClass.Instance, true);
                         (((object)(yy.yyval.yyTLz_Node)) as _TOracleConstraintStateItem)._stNot = yy.yyv[yy.yysp - 1 - 1].yyTSourceToken
                         ;
                         (((object)(yy.yyval.yyTLz_Node)) as _TOracleConstraintStateItem)._stDeferrable = yy.yyv[yy.yysp - 0 - 1].yyTSourceToken
                         ;
                         break;
                     case 784:
-                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.aje.ike, true);
+                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.MetaClass.Instance, true);
                         (((object)(yy.yyval.yyTLz_Node)) as _TOracleConstraintStateItem)._stInitially = yy.yyv[yy.yysp - 1 - 1].yyTSourceToken
                         ;
                         (((object)(yy.yyval.yyTLz_Node)) as _TOracleConstraintStateItem)._stdeferred = yy.yyv[yy.yysp - 0 - 1].yyTSourceToken
@@ -130,29 +130,29 @@ namespace gudusoft.gsqlparser
                 {
                     // The INITIALLY token is one back and the IMMEDIATE token is last.
                     case 785:
-                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.aje.ike, true);
+                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.MetaClass.Instance, true);
                         (((object)(yy.yyval.yyTLz_Node)) as _TOracleConstraintStateItem)._stInitially = yy.yyv[yy.yysp - 1 - 1].yyTSourceToken
                         ;
                         (((object)(yy.yyval.yyTLz_Node)) as _TOracleConstraintStateItem)._stImmediate = yy.yyv[yy.yysp - 0 - 1].yyTSourceToken
                         ;
                         break;
                     case 786:
-                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.aje.ike, true);
+                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.MetaClass.Instance, true);
                         (((object)(yy.yyval.yyTLz_Node)) as _TOracleConstraintStateItem)._stRely = yy.yyv[yy.yysp - 0 - 1].yyTSourceToken
                         ;
                         break;
                     case 787:
-                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.aje.ike, true);
+                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.MetaClass.Instance, true);
                         (((object)(yy.yyval.yyTLz_Node)) as _TOracleConstraintStateItem)._stNoRely = yy.yyv[yy.yysp - 0 - 1].yyTSourceToken
                         ;
                         break;
                     case 788:
-                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.aje.ike, true);
+                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.MetaClass.Instance, true);
                         (((object)(yy.yyval.yyTLz_Node)) as _TOracleConstraintStateItem)._stEnableDisable = yy.yyv[yy.yysp - 0 - 1].yyTSourceToken
                         ;
                         break;
                     case 789:
-                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.aje.ike, true);
+                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.MetaClass.Instance, true);
                         (((object)(yy.yyval.yyTLz_Node)) as _TOracleConstraintStateItem)._stValidate = yy.yyv[yy.yysp - 0 - 1].yyTSourceToken
                         ;
                         break;
@@ -166,20 +166,20 @@ namespace gudusoft.gsqlparser
                 switch (yyruleno)
                 {
                     case 790:
-                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.aje.ike, true);
+                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.MetaClass.Instance, true);
                         (((object)(yy.yyval.yyTLz_Node)) as _TOracleConstraintStateItem)._stNoValidate = yy.yyv[yy.yysp - 0 - 1].yyTSourceToken
                         ;
                         break;
                     // The exceptions clause is cast with "as", so a node of another type is stored
                     // as null instead of throwing.
                     case 791:
-                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.aje.ike, true);
+                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.MetaClass.Instance, true);
                         (((object)(yy.yyval.yyTLz_Node)) as _TOracleConstraintStateItem)._ndExceptionsClause = yy.yyv[yy.yysp - 0 - 1].yyTLz_Node
                              as _TOracleExceptionsClause;
                         break;
                     // As with 791, a mismatched node type leaves the using-index field null.
                     case 792:
-                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.aje.ike, true);
+                        yy.yyval.yyTLz_Node = Self.yaccmakenode(_TOracleConstraintStateItem.MetaClass.Instance, true);
                         (((object)(yy.yyval.yyTLz_Node)) as _TOracleConstraintStateItem)._ndUsingIndexClause = yy.yyv[yy.yysp - 0 - 1].yyTLz_Node
                              as _TOracleUsingIndexClause;
                         break;
@@ -287,7 +287,7 @@ namespace gudusoft.gsqlparser
                     // Table-level CHECK has the same layout as rule 776, with the table level set
                     // instead.
                     case 803:
-                        yy.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+                        yy.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ConstraintLevel = TLzConstraintLevel.clTable;
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ConstraintType = TLzConstraintType.ctCheck;
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ColExpr = yy.yyv[yy.yysp - 1 - 1].yyTLz_Node;
@@ -310,7 +310,7 @@ namespace gudusoft.gsqlparser
                     // For UNIQUE (cols), the column list is second-to-last, between the
                     // parentheses.
                     case 804:
-                        yy.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+                        yy.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ConstraintLevel = TLzConstraintLevel.clTable;
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ConstraintType = TLzConstraintType.ctUnique;
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ColumnList = yy.yyv[yy.yysp - 1 - 1].yyTLz_list;
@@ -324,7 +324,7 @@ namespace gudusoft.gsqlparser
                     // For PRIMARY KEY (cols), the two keywords come before the parentheses, so
                     // PRIMARY sits at yysp-5.
                     case 805:
-                        yy.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+                        yy.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ConstraintLevel = TLzConstraintLevel.clTable;
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ConstraintType = TLzConstraintType.ctPrimarykey;
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ColumnList = yy.yyv[yy.yysp - 1 - 1].yyTLz_list;
@@ -340,7 +340,7 @@ namespace gudusoft.gsqlparser
                     // A FOREIGN KEY with no REFERENCES part sets RefClause to null explicitly, so
                     // consumers must check for null before reading it.
                     case 806:
-                        yy.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+                        yy.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ConstraintLevel = TLzConstraintLevel.clTable;
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ConstraintType = TLzConstraintType.ctForeignkey;
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ColumnList = yy.yyv[yy.yysp - 1 - 1].yyTLz_list;
@@ -368,11 +368,11 @@ namespace gudusoft.gsqlparser
                     // ref columns, 3 the name, 4 REFERENCES, 5 the right parenthesis, 6 the column
                     // list, 7 the left parenthesis, 8 KEY and 9 FOREIGN.
                     case 807:
-                        yy.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+                        yy.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ConstraintLevel = TLzConstraintLevel.clTable;
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ConstraintType = TLzConstraintType.ctForeignkey;
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).ColumnList = yy.yyv[yy.yysp - 6 - 1].yyTLz_list;
-                        (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).RefClause = ((object)(Self.yaccmakenode(TLzConstraintRefClause.wn.hxs, true))) as TLzConstraintRefClause;
+                        (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).RefClause = ((object)(Self.yaccmakenode(TLzConstraintRefClause.RefClauseMeta.RefClauseClass, true))) as TLzConstraintRefClause;
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).RefClause._stReferences = yy.yyv[yy.yysp - 4 - 1].yyTSourceToken
                         ;
                         (((object)(yy.yyval.yyTLz_Node)) as TLzConstraint).RefClause.q_name = yy.yyv[yy.yysp - 3 - 1].yyTLz_Attr

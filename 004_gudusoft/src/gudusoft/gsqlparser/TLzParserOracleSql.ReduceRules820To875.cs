@@ -158,7 +158,7 @@ namespace gudusoft.gsqlparser
                     break;
                 case 837:
                     {
-                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, (bool)true) as TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, (bool)true) as TLz_TypeName;
                         // The type keyword is kept as the only token, and no length or precision
                         // is recorded.
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdGeneric;
@@ -167,7 +167,7 @@ namespace gudusoft.gsqlparser
                     break;
                 case 838:
                     {
-                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, (bool)true) as TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, (bool)true) as TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdnumber;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                         // A null here comes from rule 851 or 855 and means no parenthesised part
@@ -208,7 +208,7 @@ namespace gudusoft.gsqlparser
             {
                 case 839:
                     {
-                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, (bool)true) as TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, (bool)true) as TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdnumber;
                         // Rules 839 and 840 differ only in grammar position: both record the
                         // number type with a single keyword token.
@@ -217,14 +217,14 @@ namespace gudusoft.gsqlparser
                     break;
                 case 840:
                     {
-                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, (bool)true) as TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, (bool)true) as TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdnumber;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 841:
                     {
-                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, (bool)true) as TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, (bool)true) as TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdNumeric;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                         // Same null and token4 rules as in 838. Only the field type differs.
@@ -258,7 +258,7 @@ namespace gudusoft.gsqlparser
             {
                 case 842:
                     {
-                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, (bool)true) as TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, (bool)true) as TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfddecimal;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                         if (a.yyv[a.yysp - 0 - 1].yyTLz_DummyNode != null)
@@ -282,7 +282,7 @@ namespace gudusoft.gsqlparser
                     break;
                 case 843:
                     {
-                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, (bool)true) as TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, (bool)true) as TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdDec;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                         if (a.yyv[a.yysp - 0 - 1].yyTLz_DummyNode != null)
@@ -315,28 +315,28 @@ namespace gudusoft.gsqlparser
             {
                 case 844:
                     {
-                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, (bool)true) as TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, (bool)true) as TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdInteger;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 845:
                     {
-                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, (bool)true) as TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, (bool)true) as TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdInt;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 846:
                     {
-                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, (bool)true) as TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, (bool)true) as TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdSmallint;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                     }
                     break;
                 case 847:
                     {
-                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, (bool)true) as TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, (bool)true) as TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdFloat;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                         // Only the three-token form is read here. If a five-token node reached
@@ -361,7 +361,7 @@ namespace gudusoft.gsqlparser
             {
                 case 848:
                     {
-                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, (bool)true) as TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, (bool)true) as TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdDoublePrecision;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                         // The type name is split over two tokens, so both must be kept for the
@@ -371,7 +371,7 @@ namespace gudusoft.gsqlparser
                     break;
                 case 849:
                     {
-                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, (bool)true) as TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, (bool)true) as TLz_TypeName;
                         a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdReal;
                         a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
                         if (a.yyv[a.yysp - 0 - 1].yyTLz_DummyNode != null)
@@ -496,7 +496,7 @@ namespace gudusoft.gsqlparser
                     break;
                 case 859:
                     {
-                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, (bool)true) as TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, (bool)true) as TLz_TypeName;
                         // The type node sits six symbols back, ahead of "(", the length, the
                         // optional unit token, ")" and the character-set node. Its int1 becomes
                         // the field type.
@@ -520,7 +520,7 @@ namespace gudusoft.gsqlparser
                     break;
                 case 860:
                     {
-                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, (bool)true) as TLz_TypeName;
+                        a.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, (bool)true) as TLz_TypeName;
                         // Same as 859 with no parenthesised length: the type node is one symbol
                         // back, and the length, paren and unit fields stay unset.
                         a.yyval.yyTLz_TypeName.ft = (TLzFieldDataType)(byte)a.yyv[a.yysp - 1 - 1].yyTLz_DummyNode.int1;

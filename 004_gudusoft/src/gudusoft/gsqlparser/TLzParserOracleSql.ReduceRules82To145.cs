@@ -111,7 +111,7 @@
 			        // Symbol 0 must be a dummy node from rules 99-101. Its int1 is read here
 			        // without a null check. Rule 101 always builds a node, so the empty case still
 			        // gives 0 rather than null.
-			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_SortGroupBy.wh.hxm, true);
+			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_SortGroupBy.Meta.Instance, true);
 					( (TLz_SortGroupBy) state.yyval.yyTLz_Node).node = state.yyv[state.yysp-2-1].yyTLz_Node;
 					( (TLz_SortGroupBy) state.yyval.yyTLz_Node).useOp = state.yyv[state.yysp-1-1].yyTSourceToken;
 					( (TLz_SortGroupBy) state.yyval.yyTLz_Node).usenulls = state.yyv[state.yysp-0-1].yyTLz_DummyNode.int1;
@@ -209,18 +209,18 @@
 			        state.yyv[state.yysp-0-1].yyTLz_Node.TokenBefore = state.yyv[state.yysp-1-1].yyTSourceToken;
 			        break;
 			    case 109:
-			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLzGroupByItem.wd.hxi, true);
+			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLzGroupByItem.GroupByItemMetaClass.ClassInstance, true);
 					( (TLzGroupByItem) state.yyval.yyTLz_Node)._ndExpr = state.yyv[state.yysp-0-1].yyTLz_Node;
 					break;
 			    case 110:
 			        // This builds the same node as rule 109. _stAsc is explicitly nulled, so no
 			        // order token is attached to a group-by item.
-			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLzGroupByItem.wd.hxi, true);
+			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLzGroupByItem.GroupByItemMetaClass.ClassInstance, true);
 			        ((TLzGroupByItem)state.yyval.yyTLz_Node)._ndExpr = state.yyv[state.yysp-0-1].yyTLz_Node;
 			        ((TLzGroupByItem)state.yyval.yyTLz_Node)._stAsc = null;
 			        break;
 			    case 111:
-			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLzGroupByItem.wd.hxi, true);
+			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLzGroupByItem.GroupByItemMetaClass.ClassInstance, true);
 			        ((TLzGroupByItem)state.yyval.yyTLz_Node)._ndExpr = state.yyv[state.yysp-0-1].yyTLz_Node;
 			        ((TLzGroupByItem)state.yyval.yyTLz_Node)._stAsc = null;
 			        break;
@@ -402,7 +402,7 @@
 			        // Update type 1 has a column list (symbol 1) and a wait option (symbol 0). The
 			        // wait option may be null from rule 135. The three leading keyword tokens go
 			        // into RawTokens.
-			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.adg.ieh, true);
+			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.MetaClass.Instance, true);
 			        ((TLz_for_update_clause)state.yyval.yyTLz_Node).updatelist = state.yyv[state.yysp-1-1].yyTLz_list;
 			        ((TLz_for_update_clause)state.yyval.yyTLz_Node).waitoption = state.yyv[state.yysp-0-1].yyTLz_DummyNode;
 			        ((TLz_for_update_clause)state.yyval.yyTLz_Node).updatetype = 1;
@@ -413,7 +413,7 @@
 			    case 131:
 			        // Update type 2 is a three-token form. It has no column list and no wait
 			        // option, so both stay unset.
-			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.adg.ieh, true);
+			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.MetaClass.Instance, true);
 			        ((TLz_for_update_clause)state.yyval.yyTLz_Node).updatetype = 2;
 			        state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-2-1].yyTSourceToken);
 			        state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-1-1].yyTSourceToken);
@@ -427,7 +427,7 @@
 			    {
 			    case 132:
 			        // Update type 3 has two keywords and a wait option, but no column list.
-			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.adg.ieh, true);
+			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.MetaClass.Instance, true);
 			        ((TLz_for_update_clause)state.yyval.yyTLz_Node).waitoption = state.yyv[state.yysp-0-1].yyTLz_DummyNode;
 			        ((TLz_for_update_clause)state.yyval.yyTLz_Node).updatetype = 3;
 			        state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-2-1].yyTSourceToken);
@@ -478,7 +478,7 @@
 			        state.yyval.yyTLz_list = Self.yaccmakeList1(state.yyv[state.yysp-0-1].yyTLz_Node, true);
 			        break;
 			    case 141:
-			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 			        ((TLz_TableRef)state.yyval.yyTLz_Node).name = state.yyv[state.yysp-0-1].yyTLz_Attr;
 			        break;
 	            }
@@ -492,25 +492,25 @@
 	            switch (yyruleno)
 			    {
 			    case 142:
-			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 			        ((TLz_TableRef)state.yyval.yyTLz_Node).name = state.yyv[state.yysp-1-1].yyTLz_Attr;
 			        ((TLz_TableRef)state.yyval.yyTLz_Node).@alias = null;
 			        ((TLz_TableRef)state.yyval.yyTLz_Node)._newalias = state.yyv[state.yysp-0-1].yyTLz_Node as TLz_AliasClause;
 			        break;
 			    case 143:
-			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 			        ((TLz_TableRef)state.yyval.yyTLz_Node).name = state.yyv[state.yysp-1-1].yyTLz_Attr;
 			        ((TLz_TableRef)state.yyval.yyTLz_Node)._ndPxGranule = state.yyv[state.yysp-0-1].yyTLz_Node as TLz_PxGranuleClause;
 			        break;
 			    case 144:
-			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 			        ((TLz_TableRef)state.yyval.yyTLz_Node).name = state.yyv[state.yysp-2-1].yyTLz_Attr;
 			        ((TLz_TableRef)state.yyval.yyTLz_Node)._ndPxGranule = state.yyv[state.yysp-1-1].yyTLz_Node as TLz_PxGranuleClause;
 			        ((TLz_TableRef)state.yyval.yyTLz_Node).@alias = null;
 			        ((TLz_TableRef)state.yyval.yyTLz_Node)._newalias = state.yyv[state.yysp-0-1].yyTLz_Node as TLz_AliasClause;
 			        break;
 			    case 145:
-			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+			        state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 			        ((TLz_TableRef)state.yyval.yyTLz_Node).name = state.yyv[state.yysp-2-1].yyTLz_Attr;
 			        ((TLz_TableRef)state.yyval.yyTLz_Node)._ndPxGranule = state.yyv[state.yysp-1-1].yyTLz_Node as TLz_PxGranuleClause;
 			        ((TLz_TableRef)state.yyval.yyTLz_Node)._ndTableSample = state.yyv[state.yysp-0-1].yyTLz_Node as TLz_TableSample;

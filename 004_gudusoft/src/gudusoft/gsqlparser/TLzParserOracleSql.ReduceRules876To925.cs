@@ -18,19 +18,19 @@ namespace gudusoft.gsqlparser
                 case 876:
                     // A single-token type such as DATE has only one symbol, so the keyword token
                     // sits at offset 0.
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdDate;
                     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0x0 - 1].yyTSourceToken;
                     break;
 
                 case 877:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStamp;
                     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0x0 - 1].yyTSourceToken;
                     break;
 
                 case 878:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStamp;
                     // This is a four-symbol rule: the type keyword, "(", the precision and ")".
                     // The keyword is therefore at offset 3 and ")" at offset 0. If a symbol is
@@ -42,7 +42,7 @@ namespace gudusoft.gsqlparser
                     break;
 
                 case 879:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     // Four tokens (the type keyword, WITH, TIME, ZONE) are each stored in their
                     // own field so the statement can be reformatted from the original tokens.
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStampWithTZ;
@@ -59,7 +59,7 @@ namespace gudusoft.gsqlparser
             switch (yyruleno)
             {
                 case 880:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     // The LOCAL variant has one more symbol than the plain time-zone rule, so
                     // every offset grows by one: the type keyword moves from offset 3 to offset 4.
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStampWithLTZ;
@@ -71,7 +71,7 @@ namespace gudusoft.gsqlparser
                     break;
 
                 case 881:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStampWithTZ;
                     // This rule combines a precision with the time-zone suffix, giving seven
                     // symbols, so the type keyword sits at offset 6.
@@ -85,7 +85,7 @@ namespace gudusoft.gsqlparser
                     break;
 
                 case 882:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStampWithLTZ;
                     // This is the eight-symbol form, with precision plus WITH LOCAL TIME ZONE, so
                     // the offsets run from 7 down to 0.
@@ -106,7 +106,7 @@ namespace gudusoft.gsqlparser
             switch (yyruleno)
             {
                 case 883:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdIntervalYTM;
                     // The interval leading and trailing field pairs go into From1/From2 and
                     // To1/To2. _stTypename is not set here, so code that reads the interval node
@@ -118,7 +118,7 @@ namespace gudusoft.gsqlparser
                     break;
 
                 case 884:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdIntervalYTM;
                     a.yyval.yyTLz_TypeName._stIntervalFrom1 = a.yyv[a.yysp - 0x6 - 1].yyTSourceToken;
                     a.yyval.yyTLz_TypeName._stIntervalFrom2 = a.yyv[a.yysp - 0x5 - 1].yyTSourceToken;
@@ -132,7 +132,7 @@ namespace gudusoft.gsqlparser
                     break;
 
                 case 885:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     // This has the same shape as the four-symbol interval rule above. Only the
                     // data type differs.
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdIntervalDTS;
@@ -149,7 +149,7 @@ namespace gudusoft.gsqlparser
             switch (yyruleno)
             {
                 case 886:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdIntervalDTS;
                     a.yyval.yyTLz_TypeName._stIntervalFrom1 = a.yyv[a.yysp - 0x6 - 1].yyTSourceToken;
                     a.yyval.yyTLz_TypeName._stIntervalFrom2 = a.yyv[a.yysp - 0x5 - 1].yyTSourceToken;
@@ -161,7 +161,7 @@ namespace gudusoft.gsqlparser
                     break;
 
                 case 887:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdIntervalDTS;
                     a.yyval.yyTLz_TypeName._stIntervalFrom1 = a.yyv[a.yysp - 0x6 - 1].yyTSourceToken;
                     a.yyval.yyTLz_TypeName._stIntervalFrom2 = a.yyv[a.yysp - 0x5 - 1].yyTSourceToken;
@@ -175,7 +175,7 @@ namespace gudusoft.gsqlparser
                     break;
 
                 case 888:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdIntervalDTS;
                     // This ten-symbol form carries both a leading precision (offsets 7 to 5) and a
                     // trailing scale (offsets 2 to 0).
@@ -198,19 +198,19 @@ namespace gudusoft.gsqlparser
             switch (yyruleno)
             {
                 case 889:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdLong;
                     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0x0 - 1].yyTSourceToken;
                     break;
 
                 case 890:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdRaw;
                     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0x0 - 1].yyTSourceToken;
                     break;
 
                 case 891:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdLongRaw;
                     // LONG RAW is two keyword tokens. The first goes in _stTypename and the second
                     // in _stTypename2.
@@ -219,7 +219,7 @@ namespace gudusoft.gsqlparser
                     break;
 
                 case 892:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdRaw;
                     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0x3 - 1].yyTSourceToken;
                     a.yyval.yyTLz_TypeName._stLparen = a.yyv[a.yysp - 0x2 - 1].yyTSourceToken;
@@ -236,31 +236,31 @@ namespace gudusoft.gsqlparser
             switch (yyruleno)
             {
                 case 893:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdBlob;
                     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0x0 - 1].yyTSourceToken;
                     break;
 
                 case 894:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdClob;
                     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0x0 - 1].yyTSourceToken;
                     break;
 
                 case 895:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdNClob;
                     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0x0 - 1].yyTSourceToken;
                     break;
 
                 case 896:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdBfile;
                     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0x0 - 1].yyTSourceToken;
                     break;
 
                 case 897:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdURowid;
                     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0x0 - 1].yyTSourceToken;
                     break;
@@ -272,7 +272,7 @@ namespace gudusoft.gsqlparser
             switch (yyruleno)
             {
                 case 898:
-                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.xa.hyd, true);
+                    a.yyval.yyTLz_TypeName = (TLz_TypeName)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdURowid;
                     // This produces the same data type as the bare form, with the size kept in the
                     // precision fields.

@@ -129,7 +129,7 @@ namespace gudusoft.gsqlparser
 						Self.temp_list = Self.yaccmakeList1(state.yyv[state.yysp - 0 - 1].yyTSourceToken, true);
 						// This builds a qualified reference "rel . name": relname is the left
 						// token, attrs holds the single right token and _tokensep keeps the dot.
-						Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+						Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 						((TLz_Attr)Self.temp_node).relname = state.yyv[state.yysp - 2 - 1].yyTSourceToken;
 						((TLz_Attr)Self.temp_node).paramNo = null;
 						((TLz_Attr)Self.temp_node).attrs = Self.temp_list;
@@ -506,7 +506,7 @@ namespace gudusoft.gsqlparser
 					{
 						// CASE node: the operand at yysp-4 is null for a searched CASE, and in
 						// that case ConditionExpr is left unset.
-						state.yyval.yyTLz_Node = Self.yaccmakenode(TLzCaseExpression.adi.iej, true);
+						state.yyval.yyTLz_Node = Self.yaccmakenode(TLzCaseExpression.MetaClass.Instance, true);
 						if (state.yyv[state.yysp - 3 - 1].yyTLz_Node != null)
 						{
 							((TLzCaseExpression)state.yyval.yyTLz_Node).ConditionExpr = state.yyv[state.yysp - 3 - 1].yyTLz_Node as TLzCustomExpression;
@@ -537,7 +537,7 @@ namespace gudusoft.gsqlparser
 
 				case 1051:
 					{
-						state.yyval.yyTLz_Node = Self.yaccmakenode(TLzCaseWhen.adk.iel, true);
+						state.yyval.yyTLz_Node = Self.yaccmakenode(TLzCaseWhen.TLzCaseWhenClass.Instance, true);
 						((TLzCaseWhen)state.yyval.yyTLz_Node).WhenExpr = state.yyv[state.yysp - 2 - 1].yyTLz_Node as TLzCustomExpression;
 						((TLzCaseWhen)state.yyval.yyTLz_Node).ThenExpr = state.yyv[state.yysp - 0 - 1].yyTLz_Node as TLzCustomExpression;
 						// Only the WHEN and THEN keywords are kept. The cast with "as" leaves the
@@ -585,7 +585,7 @@ namespace gudusoft.gsqlparser
 					{
 						// Simple name: relname is the only token. It is also added to RawTokens,
 						// which the otherwise similar rules below do not do.
-						state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+						state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
 						state.yyval.yyTLz_Attr.relname = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 						state.yyval.yyTLz_Attr.paramNo = null;
 						state.yyval.yyTLz_Attr.attrs = null;
@@ -604,7 +604,7 @@ namespace gudusoft.gsqlparser
 					{
 						// Two-part name: the left token is relname, the dot is _tokensep, and the
 						// right token becomes the single element of attrs.
-						state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+						state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
 						state.yyval.yyTLz_Attr.relname = state.yyv[state.yysp - 2 - 1].yyTSourceToken;
 						state.yyval.yyTLz_Attr._tokensep = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
 						state.yyval.yyTLz_Attr.paramNo = null;
@@ -615,7 +615,7 @@ namespace gudusoft.gsqlparser
 
 				case 1058:
 					{
-						state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+						state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
 						state.yyval.yyTLz_Attr.relname = state.yyv[state.yysp - 4 - 1].yyTSourceToken;
 						state.yyval.yyTLz_Attr._tokensep = state.yyv[state.yysp - 3 - 1].yyTSourceToken;
 						state.yyval.yyTLz_Attr.paramNo = null;
@@ -640,7 +640,7 @@ namespace gudusoft.gsqlparser
 
 				case 1060:
 					{
-						state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+						state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
 						state.yyval.yyTLz_Attr.relname = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 						state.yyval.yyTLz_Attr.paramNo = null;
 						state.yyval.yyTLz_Attr.attrs = null;
@@ -656,7 +656,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 1061:
 					{
-						state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+						state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
 						state.yyval.yyTLz_Attr.relname = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 						state.yyval.yyTLz_Attr.paramNo = null;
 						state.yyval.yyTLz_Attr._tokensep = null;
@@ -667,7 +667,7 @@ namespace gudusoft.gsqlparser
 
 				case 1062:
 					{
-						state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+						state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
 						state.yyval.yyTLz_Attr.relname = state.yyv[state.yysp - 2 - 1].yyTSourceToken;
 						state.yyval.yyTLz_Attr._tokensep = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
 						state.yyval.yyTLz_Attr.paramNo = null;
@@ -678,7 +678,7 @@ namespace gudusoft.gsqlparser
 
 				case 1063:
 					{
-						state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+						state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
 						state.yyval.yyTLz_Attr.relname = state.yyv[state.yysp - 2 - 1].yyTSourceToken;
 						state.yyval.yyTLz_Attr._tokensep = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
 						state.yyval.yyTLz_Attr.paramNo = null;
@@ -695,7 +695,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 1064:
 					{
-						state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+						state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
 						state.yyval.yyTLz_Attr.relname = state.yyv[state.yysp - 4 - 1].yyTSourceToken;
 						state.yyval.yyTLz_Attr._tokensep = state.yyv[state.yysp - 3 - 1].yyTSourceToken;
 						state.yyval.yyTLz_Attr.paramNo = null;
@@ -707,7 +707,7 @@ namespace gudusoft.gsqlparser
 
 				case 1065:
 					{
-						state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+						state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
 						state.yyval.yyTLz_Attr.relname = state.yyv[state.yysp - 4 - 1].yyTSourceToken;
 						state.yyval.yyTLz_Attr._tokensep = state.yyv[state.yysp - 3 - 1].yyTSourceToken;
 						state.yyval.yyTLz_Attr.paramNo = null;
@@ -721,7 +721,7 @@ namespace gudusoft.gsqlparser
 
 				case 1066:
 					{
-						state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+						state.yyval.yyTLz_Attr = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
 						state.yyval.yyTLz_Attr.relname = state.yyv[state.yysp - 4 - 1].yyTSourceToken;
 						state.yyval.yyTLz_Attr._tokensep = state.yyv[state.yysp - 3 - 1].yyTSourceToken;
 						state.yyval.yyTLz_Attr.paramNo = null;
@@ -752,7 +752,7 @@ namespace gudusoft.gsqlparser
 						state.yyval.yyTLz_Attr._dblinkToken = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
                         // The link name here is a single token, so a plain attribute with no
                         // separator and no attrs is built for it.
-                        Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true) as TLz_Attr;
+                        Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true) as TLz_Attr;
                         ((TLz_Attr)Self.temp_node).relname = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
 						((TLz_Attr)Self.temp_node).paramNo = null;
 						((TLz_Attr)Self.temp_node).attrs = null;

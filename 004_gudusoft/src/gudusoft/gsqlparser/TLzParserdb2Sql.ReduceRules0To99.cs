@@ -290,7 +290,7 @@ namespace gudusoft.gsqlparser
                 case 69:
                     // Columns are not listed here, so the CTE node holds only the name, AS and the
                     // bracketed select.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Common_table_expression.ys.hzv, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Common_table_expression.rb___vtable.Instance, true);
                     ((TLz_Common_table_expression)state.yyval.yyTLz_Node)._ndTablename = state.yyv[state.yysp - 2 - 1].yyTLz_Attr;
                     ((TLz_Common_table_expression)state.yyval.yyTLz_Node)._stAs = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
                     ((TLz_Common_table_expression)state.yyval.yyTLz_Node)._ndSelect_with_parens = state.yyv[state.yysp - 0 - 1].yyTLz_Node;
@@ -298,7 +298,7 @@ namespace gudusoft.gsqlparser
                 case 70:
                     // Form with a column list: the bracket tokens are kept separately so they can
                     // be written back.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Common_table_expression.ys.hzv, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Common_table_expression.rb___vtable.Instance, true);
                     ((TLz_Common_table_expression)state.yyval.yyTLz_Node)._ndTablename = state.yyv[state.yysp - 5 - 1].yyTLz_Attr;
                     ((TLz_Common_table_expression)state.yyval.yyTLz_Node)._stlparen = state.yyv[state.yysp - 4 - 1].yyTSourceToken;
                     ((TLz_Common_table_expression)state.yyval.yyTLz_Node)._lstNamelist = state.yyv[state.yysp - 3 - 1].yyTLz_list;
@@ -600,13 +600,13 @@ namespace gudusoft.gsqlparser
             switch (yyruleno)
             {
                 case 95:
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ValueClause.zr.iav, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ValueClause.MetaClass.Instance, true);
                     ((TLz_ValueClause)state.yyval.yyTLz_Node)._stValues = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
                     ((TLz_ValueClause)state.yyval.yyTLz_Node)._lstValueList = state.yyv[state.yysp - 0 - 1].yyTLz_list;
                     break;
                 case 96:
                     // The INTO form keeps the INTO token and the variable list beside the values.
-                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ValueClause.zr.iav, true);
+                    state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ValueClause.MetaClass.Instance, true);
                     ((TLz_ValueClause)state.yyval.yyTLz_Node)._stValues = state.yyv[state.yysp - 3 - 1].yyTSourceToken;
                     ((TLz_ValueClause)state.yyval.yyTLz_Node)._lstValueList = state.yyv[state.yysp - 2 - 1].yyTLz_list;
                     ((TLz_ValueClause)state.yyval.yyTLz_Node)._stInto = state.yyv[state.yysp - 1 - 1].yyTSourceToken;

@@ -286,7 +286,7 @@ switch(yyruleno){
 {
 // _type tells the three sort-item forms apart: 1 is expression with direction and nulls option, 2
 // is ORDER OF tablename, and 3 is INPUT SEQUENCE. Only the fields of the form in use are set.
-state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_SortGroupBy.wh.hxm, true) as TLz_SortGroupBy;
+state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_SortGroupBy.Meta.Instance, true) as TLz_SortGroupBy;
 ((state.yyval.yyTLz_Node as TLz_SortGroupBy))._type = 1;
 (state.yyval.yyTLz_Node as TLz_SortGroupBy).node = state.yyv[state.yysp - ((2+1)-1)].yyTLz_Node;
 (state.yyval.yyTLz_Node as TLz_SortGroupBy).useOp = state.yyv[state.yysp - ((1+1)-1)].yyTSourceToken;
@@ -298,7 +298,7 @@ break;
     case 124 : 
     {
 {
-state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_SortGroupBy.wh.hxm, true) as TLz_SortGroupBy;
+state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_SortGroupBy.Meta.Instance, true) as TLz_SortGroupBy;
 ((state.yyval.yyTLz_Node as TLz_SortGroupBy))._type = 2;
  (state.yyval.yyTLz_Node as TLz_SortGroupBy)._stOrder = state.yyv[state.yysp - ((2+1)-1)].yyTSourceToken;
  (state.yyval.yyTLz_Node as TLz_SortGroupBy)._stof = state.yyv[state.yysp - ((1+1)-1)].yyTSourceToken;
@@ -309,7 +309,7 @@ break;
     case 125 : 
     {
 {
-state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_SortGroupBy.wh.hxm, true) as TLz_SortGroupBy;
+state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_SortGroupBy.Meta.Instance, true) as TLz_SortGroupBy;
 ((state.yyval.yyTLz_Node as TLz_SortGroupBy))._type = 3;
  (state.yyval.yyTLz_Node as TLz_SortGroupBy)._stInput = state.yyv[state.yysp - ((1+1)-1)].yyTSourceToken;
  (state.yyval.yyTLz_Node as TLz_SortGroupBy)._stSequence = state.yyv[state.yysp - ((0+1)-1)].yyTSourceToken;
@@ -489,7 +489,7 @@ break;
     case 144 : 
     {
 {
-state.yyval.yyTLz_Node = Self.yaccmakenode(TLzGroupByItem.wd.hxi, true);
+state.yyval.yyTLz_Node = Self.yaccmakenode(TLzGroupByItem.GroupByItemMetaClass.ClassInstance, true);
 (state.yyval.yyTLz_Node as TLzGroupByItem)._ndExpr = state.yyv[state.yysp - ((0+1)-1)].yyTLz_Node;
 }
 }
@@ -498,7 +498,7 @@ break;
     {
 {
 // These alternatives clear _stAsc explicitly, since a group-by item takes no sort direction.
-state.yyval.yyTLz_Node = Self.yaccmakenode(TLzGroupByItem.wd.hxi, true);
+state.yyval.yyTLz_Node = Self.yaccmakenode(TLzGroupByItem.GroupByItemMetaClass.ClassInstance, true);
 (state.yyval.yyTLz_Node as TLzGroupByItem)._ndExpr = state.yyv[state.yysp - ((0+1)-1)].yyTLz_Node;
 ((state.yyval.yyTLz_Node as TLzGroupByItem))._stAsc = null;
 }
@@ -507,7 +507,7 @@ break;
     case 146 : 
     {
 {
-state.yyval.yyTLz_Node = Self.yaccmakenode(TLzGroupByItem.wd.hxi, true);
+state.yyval.yyTLz_Node = Self.yaccmakenode(TLzGroupByItem.GroupByItemMetaClass.ClassInstance, true);
 (state.yyval.yyTLz_Node as TLzGroupByItem)._ndExpr = state.yyv[state.yysp - ((0+1)-1)].yyTLz_Node;
 ((state.yyval.yyTLz_Node as TLzGroupByItem))._stAsc = null;
 }

@@ -21,7 +21,7 @@ using System.Runtime.InteropServices;
                     // continue, handler, for, condition list, statement. They differ only in
                     // grammar, so one body cannot change its offsets without the others.
                     case  1047 :
-                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2HandlerDeclaration.amr.inu, true);((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stDeclare= (a.yyv[a.yysp-5-1].yyTSourceToken);
+                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2HandlerDeclaration.Meta_TDb2HandlerDeclaration.Instance, true);((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stDeclare= (a.yyv[a.yysp-5-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stContinue= (a.yyv[a.yysp-4-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stHandler= (a.yyv[a.yysp-3-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stFor= (a.yyv[a.yysp-2-1].yyTSourceToken);
@@ -29,7 +29,7 @@ using System.Runtime.InteropServices;
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._ndSqlProcedureStatement= (a.yyv[a.yysp-0-1].yyTLz_Node);
                          } break;
                     case  1048 :
-                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2HandlerDeclaration.amr.inu, true);((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stDeclare= (a.yyv[a.yysp-5-1].yyTSourceToken);
+                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2HandlerDeclaration.Meta_TDb2HandlerDeclaration.Instance, true);((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stDeclare= (a.yyv[a.yysp-5-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stContinue= (a.yyv[a.yysp-4-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stHandler= (a.yyv[a.yysp-3-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stFor= (a.yyv[a.yysp-2-1].yyTSourceToken);
@@ -37,7 +37,7 @@ using System.Runtime.InteropServices;
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._ndSqlProcedureStatement= (a.yyv[a.yysp-0-1].yyTLz_Node);
                          } break;
                     case  1049 :
-                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2HandlerDeclaration.amr.inu, true);((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stDeclare= (a.yyv[a.yysp-5-1].yyTSourceToken);
+                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2HandlerDeclaration.Meta_TDb2HandlerDeclaration.Instance, true);((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stDeclare= (a.yyv[a.yysp-5-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stContinue= (a.yyv[a.yysp-4-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stHandler= (a.yyv[a.yysp-3-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stFor= (a.yyv[a.yysp-2-1].yyTSourceToken);
@@ -60,7 +60,7 @@ using System.Runtime.InteropServices;
                     // A handler node built here carries either a general condition or a specific
                     // condition list, never both, because each rule sets only one of them.
                     case  1050 :
-                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2HandlerDeclaration.amr.inu, true);((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stDeclare= (a.yyv[a.yysp-5-1].yyTSourceToken);
+                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2HandlerDeclaration.Meta_TDb2HandlerDeclaration.Instance, true);((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stDeclare= (a.yyv[a.yysp-5-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stContinue= (a.yyv[a.yysp-4-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stHandler= (a.yyv[a.yysp-3-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stFor= (a.yyv[a.yysp-2-1].yyTSourceToken);
@@ -68,7 +68,7 @@ using System.Runtime.InteropServices;
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._ndSqlProcedureStatement= (a.yyv[a.yysp-0-1].yyTLz_Node);
                          } break;
                     case  1051 :
-                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2HandlerDeclaration.amr.inu, true);((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stDeclare= (a.yyv[a.yysp-5-1].yyTSourceToken);
+                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2HandlerDeclaration.Meta_TDb2HandlerDeclaration.Instance, true);((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stDeclare= (a.yyv[a.yysp-5-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stContinue= (a.yyv[a.yysp-4-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stHandler= (a.yyv[a.yysp-3-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stFor= (a.yyv[a.yysp-2-1].yyTSourceToken);
@@ -76,7 +76,7 @@ using System.Runtime.InteropServices;
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._ndSqlProcedureStatement= (a.yyv[a.yysp-0-1].yyTLz_Node);
                          } break;
                     case  1052 :
-                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2HandlerDeclaration.amr.inu, true);((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stDeclare= (a.yyv[a.yysp-5-1].yyTSourceToken);
+                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2HandlerDeclaration.Meta_TDb2HandlerDeclaration.Instance, true);((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stDeclare= (a.yyv[a.yysp-5-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stContinue= (a.yyv[a.yysp-4-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stHandler= (a.yyv[a.yysp-3-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2HandlerDeclaration)._stFor= (a.yyv[a.yysp-2-1].yyTSourceToken);
@@ -185,7 +185,7 @@ using System.Runtime.InteropServices;
                     // body at yysp-0-1. Fields that read _Kind should treat 1 as the only form
                     // where _ndSQLfunctionbody is filled.
                     case  1065 :
-                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2CreateFunction.apn.iqp, true);((a.yyval.yyTLz_Node) as _TDb2CreateFunction)._Kind= 1;
+                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2CreateFunction.MetaClass.Instance, true);((a.yyval.yyTLz_Node) as _TDb2CreateFunction)._Kind= 1;
                           ((a.yyval.yyTLz_Node) as _TDb2CreateFunction)._stCreate= (a.yyv[a.yysp-8-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2CreateFunction)._stFunction= (a.yyv[a.yysp-7-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2CreateFunction)._ndFunctionName= (a.yyv[a.yysp-6-1].yyTLz_Attr);
@@ -201,7 +201,7 @@ using System.Runtime.InteropServices;
                     // list moves from yysp-1-1 to yysp-0-1. The body is set to null explicitly, so
                     // code walking the tree must allow a null body.
                     case  1066 :
-                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2CreateFunction.apn.iqp, true);((a.yyval.yyTLz_Node) as _TDb2CreateFunction)._Kind= 2;
+                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2CreateFunction.MetaClass.Instance, true);((a.yyval.yyTLz_Node) as _TDb2CreateFunction)._Kind= 2;
                           ((a.yyval.yyTLz_Node) as _TDb2CreateFunction)._stCreate= (a.yyv[a.yysp-7-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2CreateFunction)._stFunction= (a.yyv[a.yysp-6-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2CreateFunction)._ndFunctionName= (a.yyv[a.yysp-5-1].yyTLz_Attr);
@@ -227,11 +227,11 @@ using System.Runtime.InteropServices;
                     // Plain return type. _stAs, _stLocator, _stCast, _stFrom and _ndTypename2 are
                     // not set by this rule.
                     case  1067 :
-                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2FunctionReturns.arf.isg, true);((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stReturns= (a.yyv[a.yysp-1-1].yyTSourceToken);
+                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2FunctionReturns._ClassTDb2FunctionReturns.inf, true);((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stReturns= (a.yyv[a.yysp-1-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._ndTypename= (a.yyv[a.yysp-0-1].yyTLz_TypeName);
                          } break;
                     case  1068 :
-                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2FunctionReturns.arf.isg, true);((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stReturns= (a.yyv[a.yysp-3-1].yyTSourceToken);
+                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2FunctionReturns._ClassTDb2FunctionReturns.inf, true);((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stReturns= (a.yyv[a.yysp-3-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._ndTypename= (a.yyv[a.yysp-2-1].yyTLz_TypeName);
                           ((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stAs= (a.yyv[a.yysp-1-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stLocator= (a.yyv[a.yysp-0-1].yyTSourceToken);
@@ -239,7 +239,7 @@ using System.Runtime.InteropServices;
                     // Cast form. _ndTypename holds the declared type and _ndTypename2 holds the
                     // type after from, in source order.
                     case  1069 :
-                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2FunctionReturns.arf.isg, true);((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stReturns= (a.yyv[a.yysp-4-1].yyTSourceToken);
+                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2FunctionReturns._ClassTDb2FunctionReturns.inf, true);((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stReturns= (a.yyv[a.yysp-4-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._ndTypename= (a.yyv[a.yysp-3-1].yyTLz_TypeName);
                           ((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stCast= (a.yyv[a.yysp-2-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stFrom= (a.yyv[a.yysp-1-1].yyTSourceToken);
@@ -248,7 +248,7 @@ using System.Runtime.InteropServices;
                     // Cast form followed by the locator suffix. This is seven symbols, so returns
                     // sits at yysp-6-1.
                     case  1070 :
-                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2FunctionReturns.arf.isg, true);((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stReturns= (a.yyv[a.yysp-6-1].yyTSourceToken);
+                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2FunctionReturns._ClassTDb2FunctionReturns.inf, true);((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stReturns= (a.yyv[a.yysp-6-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._ndTypename= (a.yyv[a.yysp-5-1].yyTLz_TypeName);
                           ((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stCast= (a.yyv[a.yysp-4-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stFrom= (a.yyv[a.yysp-3-1].yyTSourceToken);
@@ -271,7 +271,7 @@ using System.Runtime.InteropServices;
                     // Row form. It fills _stRow and _lstColumns instead of _ndTypename, so
                     // consumers must check which of those is set.
                     case  1071 :
-                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2FunctionReturns.arf.isg, true);((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stReturns= (a.yyv[a.yysp-4-1].yyTSourceToken);
+                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2FunctionReturns._ClassTDb2FunctionReturns.inf, true);((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stReturns= (a.yyv[a.yysp-4-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stRow= (a.yyv[a.yysp-3-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stLparen= (a.yyv[a.yysp-2-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._lstColumns= (a.yyv[a.yysp-1-1].yyTLz_list);
@@ -279,7 +279,7 @@ using System.Runtime.InteropServices;
                          } break;
                     // Table form. Same layout as the row form, but the keyword goes to _stTable.
                     case  1072 :
-                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2FunctionReturns.arf.isg, true);((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stReturns= (a.yyv[a.yysp-4-1].yyTSourceToken);
+                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2FunctionReturns._ClassTDb2FunctionReturns.inf, true);((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stReturns= (a.yyv[a.yysp-4-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stTable= (a.yyv[a.yysp-3-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stLparen= (a.yyv[a.yysp-2-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._lstColumns= (a.yyv[a.yysp-1-1].yyTLz_list);
@@ -287,7 +287,7 @@ using System.Runtime.InteropServices;
                          } break;
                     // Same symbols and fields as rule 1068. Both rules produce identical nodes.
                     case  1073 :
-                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2FunctionReturns.arf.isg, true);((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stReturns= (a.yyv[a.yysp-3-1].yyTSourceToken);
+                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2FunctionReturns._ClassTDb2FunctionReturns.inf, true);((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stReturns= (a.yyv[a.yysp-3-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._ndTypename= (a.yyv[a.yysp-2-1].yyTLz_TypeName);
                           ((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stAs= (a.yyv[a.yysp-1-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2FunctionReturns)._stLocator= (a.yyv[a.yysp-0-1].yyTSourceToken);
@@ -371,7 +371,7 @@ using System.Runtime.InteropServices;
                     // data filter and index exploitation slots may be null when their rules reduce
                     // to an empty alternative.
                     case  1083 :
-                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2PredicateSpecification.arh.ish, true);((a.yyval.yyTLz_Node) as _TDb2PredicateSpecification)._stPredicate= (a.yyv[a.yysp-7-1].yyTSourceToken);
+                        { (a.yyval.yyTLz_Node) = Self.yaccmakenode(_TDb2PredicateSpecification._ClassTDb2PredicateSpecification.inf, true);((a.yyval.yyTLz_Node) as _TDb2PredicateSpecification)._stPredicate= (a.yyv[a.yysp-7-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2PredicateSpecification)._stLparen= (a.yyv[a.yysp-6-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2PredicateSpecification)._stWhen= (a.yyv[a.yysp-5-1].yyTSourceToken);
                           ((a.yyval.yyTLz_Node) as _TDb2PredicateSpecification)._stOp= (a.yyv[a.yysp-4-1].yyTSourceToken);

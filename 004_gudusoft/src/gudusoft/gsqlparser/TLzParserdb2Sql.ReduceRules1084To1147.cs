@@ -24,7 +24,7 @@ namespace gudusoft.gsqlparser
         // _order unset, while the two rules below set it to 2.
         case (int)1084:
         {
-                  state.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2PredicateSpecification.arh.ish, true);
+                  state.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2PredicateSpecification._ClassTDb2PredicateSpecification.inf, true);
                   ((_TDb2PredicateSpecification) (state.yyval.yyTLz_Node))._stPredicate = state.yyv[(state.yysp-9)-(1)].yyTSourceToken;
                   ((_TDb2PredicateSpecification) (state.yyval.yyTLz_Node))._stLparen = state.yyv[(state.yysp-8)-(1)].yyTSourceToken;
                   ((_TDb2PredicateSpecification) (state.yyval.yyTLz_Node))._stWhen = state.yyv[(state.yysp-7)-(1)].yyTSourceToken;
@@ -45,7 +45,7 @@ namespace gudusoft.gsqlparser
         // parts.
         case (int)1085:
         {
-                  state.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2PredicateSpecification.arh.ish, true);
+                  state.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2PredicateSpecification._ClassTDb2PredicateSpecification.inf, true);
                   ((_TDb2PredicateSpecification) (state.yyval.yyTLz_Node))._order = 2;
                   ((_TDb2PredicateSpecification) (state.yyval.yyTLz_Node))._stPredicate = state.yyv[(state.yysp-7)-(1)].yyTSourceToken;
                   ((_TDb2PredicateSpecification) (state.yyval.yyTLz_Node))._stLparen = state.yyv[(state.yysp-6)-(1)].yyTSourceToken;
@@ -63,7 +63,7 @@ namespace gudusoft.gsqlparser
         // exploitation from k=2, and _order is set to 2 so the tree keeps that source order.
         case (int)1086:
         {
-                  state.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2PredicateSpecification.arh.ish, true);
+                  state.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2PredicateSpecification._ClassTDb2PredicateSpecification.inf, true);
                   ((_TDb2PredicateSpecification) (state.yyval.yyTLz_Node))._order = 2;
                   ((_TDb2PredicateSpecification) (state.yyval.yyTLz_Node))._stPredicate = state.yyv[(state.yysp-9)-(1)].yyTSourceToken;
                   ((_TDb2PredicateSpecification) (state.yyval.yyTLz_Node))._stLparen = state.yyv[(state.yysp-8)-(1)].yyTSourceToken;
@@ -113,7 +113,7 @@ namespace gudusoft.gsqlparser
         // matched.
         case (int)1089:
         {
-                  state.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DataFilter.ari.isi, true);
+                  state.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DataFilter._ClassTDb2DataFilter.inf, true);
                   ((_TDb2DataFilter) (state.yyval.yyTLz_Node))._stFilter = state.yyv[(state.yysp-2)-(1)].yyTSourceToken;
                   ((_TDb2DataFilter) (state.yyval.yyTLz_Node))._stUsing = state.yyv[(state.yysp-1)-(1)].yyTSourceToken;
                   ((_TDb2DataFilter) (state.yyval.yyTLz_Node))._ndExpr = state.yyv[(state.yysp-0)-(1)].yyTLz_Node;
@@ -122,7 +122,7 @@ namespace gudusoft.gsqlparser
 
         case (int)1090:
         {
-                  state.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DataFilter.ari.isi, true);
+                  state.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DataFilter._ClassTDb2DataFilter.inf, true);
                   ((_TDb2DataFilter) (state.yyval.yyTLz_Node))._stFilter = state.yyv[(state.yysp-2)-(1)].yyTSourceToken;
                   ((_TDb2DataFilter) (state.yyval.yyTLz_Node))._stUsing = state.yyv[(state.yysp-1)-(1)].yyTSourceToken;
                   ((_TDb2DataFilter) (state.yyval.yyTLz_Node))._ndExpr = state.yyv[(state.yysp-0)-(1)].yyTLz_Node;
@@ -283,7 +283,7 @@ namespace gudusoft.gsqlparser
         // here.
         case (int)1102:
         {
-                  state.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DynamicCompoundStatement.apg.iqi, true);
+                  state.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DynamicCompoundStatement._TDb2DynamicCompoundStatementClass.Instance, true);
                   ((_TDb2DynamicCompoundStatement) (state.yyval.yyTLz_Node))._stLabel = state.yyv[(state.yysp-6)-(1)].yyTSourceToken;
                   ((_TDb2DynamicCompoundStatement) (state.yyval.yyTLz_Node))._stBegin = state.yyv[(state.yysp-5)-(1)].yyTSourceToken;
                   ((_TDb2DynamicCompoundStatement) (state.yyval.yyTLz_Node))._stAtomic = state.yyv[(state.yysp-4)-(1)].yyTSourceToken;
@@ -397,7 +397,7 @@ namespace gudusoft.gsqlparser
         // rule as null.
         case (int)1113:
         {
-                  state.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateTrigger.apq.iqs, true);
+                  state.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateTrigger.ClassRef.Instance, true);
                   ((_TDb2CreateTrigger) (state.yyval.yyTLz_Node))._stCreate = state.yyv[(state.yysp-9)-(1)].yyTSourceToken;
                   ((_TDb2CreateTrigger) (state.yyval.yyTLz_Node))._stTrigger = state.yyv[(state.yysp-8)-(1)].yyTSourceToken;
                   ((_TDb2CreateTrigger) (state.yyval.yyTLz_Node))._ndTriggerName = state.yyv[(state.yysp-7)-(1)].yyTLz_Attr;
@@ -620,7 +620,7 @@ namespace gudusoft.gsqlparser
         {
                   // The optional WHEN condition is one slot below the statement. Rules 1133 and
                   // 1134 build identical nodes from two alternatives.
-                  state.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2TriggerAction.apr.iqt, true);
+                  state.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2TriggerAction.ClassRef.Instance, true);
                   ((_TDb2TriggerAction) (state.yyval.yyTLz_Node))._ndTriggerWhen = state.yyv[(state.yysp-1)-(1)].yyTLz_Node;
                   ((_TDb2TriggerAction) (state.yyval.yyTLz_Node))._ndStmt = state.yyv[(state.yysp-0)-(1)].yyTLz_Node;
         }
@@ -628,7 +628,7 @@ namespace gudusoft.gsqlparser
 
         case (int)1134:
         {
-                  state.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2TriggerAction.apr.iqt, true);
+                  state.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2TriggerAction.ClassRef.Instance, true);
                   ((_TDb2TriggerAction) (state.yyval.yyTLz_Node))._ndTriggerWhen = state.yyv[(state.yysp-1)-(1)].yyTLz_Node;
                   ((_TDb2TriggerAction) (state.yyval.yyTLz_Node))._ndStmt = state.yyv[(state.yysp-0)-(1)].yyTLz_Node;
         }

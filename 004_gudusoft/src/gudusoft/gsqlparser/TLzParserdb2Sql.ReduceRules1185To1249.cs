@@ -15,7 +15,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 1185 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2FetchCursorStmt.anq.ios, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2FetchCursorStmt.MetaClass.Instance, true);
 					(parseState.yyval.yyTLz_Node as _TDb2FetchCursorStmt)._stFetch = parseState.yyv[parseState.yysp - 3 - 1 ].yyTSourceToken;
 					(parseState.yyval.yyTLz_Node as _TDb2FetchCursorStmt)._stCursorName = parseState.yyv[parseState.yysp - 2 - 1 ].yyTSourceToken;
 					(parseState.yyval.yyTLz_Node as _TDb2FetchCursorStmt)._stInto = parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken;
@@ -26,7 +26,7 @@ namespace gudusoft.gsqlparser
 				// offset 4. No name list is set here, and _lstNames is left as created.
 				case 1186 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2FetchCursorStmt.anq.ios, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2FetchCursorStmt.MetaClass.Instance, true);
 					(parseState.yyval.yyTLz_Node as _TDb2FetchCursorStmt)._stFetch = parseState.yyv[parseState.yysp - 4 - 1 ].yyTSourceToken;
 					(parseState.yyval.yyTLz_Node as _TDb2FetchCursorStmt)._stCursorName = parseState.yyv[parseState.yysp - 3 - 1 ].yyTSourceToken;
 					(parseState.yyval.yyTLz_Node as _TDb2FetchCursorStmt)._stUsing = parseState.yyv[parseState.yysp - 2 - 1 ].yyTSourceToken;
@@ -38,7 +38,7 @@ namespace gudusoft.gsqlparser
 				// five-symbol rule.
 				case 1187 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2FetchCursorStmt.anq.ios, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2FetchCursorStmt.MetaClass.Instance, true);
 					(parseState.yyval.yyTLz_Node as _TDb2FetchCursorStmt)._stFetch = parseState.yyv[parseState.yysp - 4 - 1 ].yyTSourceToken;
 					(parseState.yyval.yyTLz_Node as _TDb2FetchCursorStmt)._stFrom = parseState.yyv[parseState.yysp - 3 - 1 ].yyTSourceToken;
 					(parseState.yyval.yyTLz_Node as _TDb2FetchCursorStmt)._stCursorName = parseState.yyv[parseState.yysp - 2 - 1 ].yyTSourceToken;
@@ -50,7 +50,7 @@ namespace gudusoft.gsqlparser
 				// offset 5.
 				case 1188 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2FetchCursorStmt.anq.ios, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2FetchCursorStmt.MetaClass.Instance, true);
 					(parseState.yyval.yyTLz_Node as _TDb2FetchCursorStmt)._stFetch = parseState.yyv[parseState.yysp - 5 - 1 ].yyTSourceToken;
 					(parseState.yyval.yyTLz_Node as _TDb2FetchCursorStmt)._stFrom = parseState.yyv[parseState.yysp - 4 - 1 ].yyTSourceToken;
 					(parseState.yyval.yyTLz_Node as _TDb2FetchCursorStmt)._stCursorName = parseState.yyv[parseState.yysp - 3 - 1 ].yyTSourceToken;
@@ -73,7 +73,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 1189 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2GotoStmt.anw.ioy, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2GotoStmt.GotoStmtNodeMeta.Instance, true);
 					(parseState.yyval.yyTLz_Node as _TDb2GotoStmt)._stGoto = parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken;
 					(parseState.yyval.yyTLz_Node as _TDb2GotoStmt)._stName = parseState.yyv[parseState.yysp - 0 - 1 ].yyTSourceToken;
 				} break;
@@ -83,7 +83,7 @@ namespace gudusoft.gsqlparser
 				// own case.
 				case 1190 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2LoopStmt.aoj.ipl, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2LoopStmt.Meta_TDb2LoopStmt.Instance, true);
 					(parseState.yyval.yyTLz_Node as _TDb2LoopStmt)._stdb2label = parseState.yyv[parseState.yysp - 5 - 1 ].yyTSourceToken;
 					(parseState.yyval.yyTLz_Node as _TDb2LoopStmt)._stLoop = parseState.yyv[parseState.yysp - 4 - 1 ].yyTSourceToken;
 					(parseState.yyval.yyTLz_Node as _TDb2LoopStmt)._lstStmt = parseState.yyv[parseState.yysp - 3 - 1 ].yyTLz_list;
@@ -97,7 +97,7 @@ namespace gudusoft.gsqlparser
 				// created.
 				case 1191 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CaseStmt.ana.iod, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CaseStmt.MetaClass.Instance, true);
 					(parseState.yyval.yyTLz_Node as _TDb2CaseStmt)._stCase = parseState.yyv[parseState.yysp - 3 - 1 ].yyTSourceToken;
 					(parseState.yyval.yyTLz_Node as _TDb2CaseStmt)._ndSimpleWhenClause = parseState.yyv[parseState.yysp - 2 - 1 ].yyTLz_Node;
 					(parseState.yyval.yyTLz_Node as _TDb2CaseStmt)._stEnd = parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken;
@@ -106,7 +106,7 @@ namespace gudusoft.gsqlparser
 				
 				case 1192 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CaseStmt.ana.iod, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CaseStmt.MetaClass.Instance, true);
 					(parseState.yyval.yyTLz_Node as _TDb2CaseStmt)._stCase = parseState.yyv[parseState.yysp - 3 - 1 ].yyTSourceToken;
 					(parseState.yyval.yyTLz_Node as _TDb2CaseStmt)._ndSearchedWhenClause = parseState.yyv[parseState.yysp - 2 - 1 ].yyTLz_Node;
 					(parseState.yyval.yyTLz_Node as _TDb2CaseStmt)._stEnd = parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken;
@@ -130,7 +130,7 @@ namespace gudusoft.gsqlparser
 					// The last symbol is the optional ELSE part. The `as` cast keeps null when
 					// rule 1199 produced no ELSE, and it also yields null for any node that is not
 					// a TLz_DummyNode.
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2SimpleCaseStatementWhenClause.anb.ioe, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2SimpleCaseStatementWhenClause.MetaClass.Instance, true);
 					(parseState.yyval.yyTLz_Node as _TDb2SimpleCaseStatementWhenClause)._ndExpr = parseState.yyv[parseState.yysp - 2 - 1 ].yyTLz_Node;
 					(parseState.yyval.yyTLz_Node as _TDb2SimpleCaseStatementWhenClause)._lstWhenlist = parseState.yyv[parseState.yysp - 1 - 1 ].yyTLz_list;
 					(parseState.yyval.yyTLz_Node as _TDb2SimpleCaseStatementWhenClause)._ndCaseDefault = parseState.yyv[parseState.yysp - 0 - 1 ].yyTLz_Node as TLz_DummyNode;
@@ -140,7 +140,7 @@ namespace gudusoft.gsqlparser
 				{
 					// The searched form has no leading expression, so it reads only two symbols:
 					// the WHEN list at offset 1 and the default at offset 0.
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2SearchedCaseStatementWhenClause.ane.iog, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2SearchedCaseStatementWhenClause.MetaClass.Instance, true);
 					(parseState.yyval.yyTLz_Node as _TDb2SearchedCaseStatementWhenClause)._lstWhenlist = parseState.yyv[parseState.yysp - 1 - 1 ].yyTLz_list;
 					(parseState.yyval.yyTLz_Node as _TDb2SearchedCaseStatementWhenClause)._ndCaseDefault = parseState.yyv[parseState.yysp - 0 - 1 ].yyTLz_Node as TLz_DummyNode;
 				} break;
@@ -161,7 +161,7 @@ namespace gudusoft.gsqlparser
 				
 				case 1197 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CaseStmtWhenClause.anc.iof, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CaseStmtWhenClause.MetaClass.Instance, true);
 					(parseState.yyval.yyTLz_Node as _TDb2CaseStmtWhenClause)._stWhen = parseState.yyv[parseState.yysp - 3 - 1 ].yyTSourceToken;
 					(parseState.yyval.yyTLz_Node as _TDb2CaseStmtWhenClause)._ndCondition = parseState.yyv[parseState.yysp - 2 - 1 ].yyTLz_Node;
 					(parseState.yyval.yyTLz_Node as _TDb2CaseStmtWhenClause)._stThen = parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken;
@@ -199,7 +199,7 @@ namespace gudusoft.gsqlparser
 				
 				case 1200 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2ReturnStmt.apd.iqf, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2ReturnStmt._TDb2ReturnStmtClass.Instance, true);
 					(parseState.yyval.yyTLz_Node as _TDb2ReturnStmt)._stReturn = parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken;
 					(parseState.yyval.yyTLz_Node as _TDb2ReturnStmt)._ndExpr = parseState.yyv[parseState.yysp - 0 - 1 ].yyTLz_Node;
 				} break;
@@ -208,14 +208,14 @@ namespace gudusoft.gsqlparser
 				{
 					// Rules 1201 and 1202 are identical. Both put the operand in _ndQuery and
 					// leave _ndExpr unset, whereas 1200 does the opposite.
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2ReturnStmt.apd.iqf, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2ReturnStmt._TDb2ReturnStmtClass.Instance, true);
 					(parseState.yyval.yyTLz_Node as _TDb2ReturnStmt)._stReturn = parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken;
 					(parseState.yyval.yyTLz_Node as _TDb2ReturnStmt)._ndQuery = parseState.yyv[parseState.yysp - 0 - 1 ].yyTLz_Node;
 				} break;
 				
 				case 1202 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2ReturnStmt.apd.iqf, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2ReturnStmt._TDb2ReturnStmtClass.Instance, true);
 					(parseState.yyval.yyTLz_Node as _TDb2ReturnStmt)._stReturn = parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken;
 					(parseState.yyval.yyTLz_Node as _TDb2ReturnStmt)._ndQuery = parseState.yyv[parseState.yysp - 0 - 1 ].yyTLz_Node;
 				} break;
@@ -235,7 +235,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 1203 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DummyStmt.apk.iqm, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DummyStmt._TDb2DummyStmtClass.Instance, true);
 					// make_stmt runs first and only sees the last token. The Insert at index 0
 					// afterwards puts the earlier token at the front of RawTokens, so the raw
 					// tokens read in source order. Swapping these two steps would change that
@@ -246,25 +246,25 @@ namespace gudusoft.gsqlparser
 				
 				case 1204 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DummyStmt.apk.iqm, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DummyStmt._TDb2DummyStmtClass.Instance, true);
 					Self.make_stmt(parseState.yyval.yyTLz_Node, parseState.yyv[parseState.yysp - 0 - 1 ].yyTSourceToken);
 				} break;
 				
 				case 1205 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DummyStmt.apk.iqm, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DummyStmt._TDb2DummyStmtClass.Instance, true);
 					Self.make_stmt(parseState.yyval.yyTLz_Node, parseState.yyv[parseState.yysp - 0 - 1 ].yyTSourceToken);
 				} break;
 				
 				case 1206 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DummyStmt.apk.iqm, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DummyStmt._TDb2DummyStmtClass.Instance, true);
 					Self.make_stmt(parseState.yyval.yyTLz_Node, parseState.yyv[parseState.yysp - 0 - 1 ].yyTSourceToken);
 				} break;
 				
 				case 1207 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DummyStmt.apk.iqm, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DummyStmt._TDb2DummyStmtClass.Instance, true);
 					Self.make_stmt(parseState.yyval.yyTLz_Node, parseState.yyv[parseState.yysp - 0 - 1 ].yyTSourceToken);
 				} break;
 				
@@ -284,7 +284,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 1208 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DummyStmt.apk.iqm, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DummyStmt._TDb2DummyStmtClass.Instance, true);
 					Self.make_stmt(parseState.yyval.yyTLz_Node, parseState.yyv[parseState.yysp - 0 - 1 ].yyTSourceToken);
 				} break;
 				
@@ -432,7 +432,7 @@ namespace gudusoft.gsqlparser
 				{
 					// Each single-token literal gets one TLz_Const whose valtoken and only raw
 					// token are the same token.
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Integer;
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtoken = parseState.yyv[parseState.yysp - 0 - 1 ].yyTSourceToken;
 					parseState.yyval.yyTLz_Node.RawTokens.Add(parseState.yyv[parseState.yysp - 0 - 1 ].yyTSourceToken);
@@ -440,7 +440,7 @@ namespace gudusoft.gsqlparser
 				
 				case 1233 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Float;
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtoken = parseState.yyv[parseState.yysp - 0 - 1 ].yyTSourceToken;
 					parseState.yyval.yyTLz_Node.RawTokens.Add(parseState.yyv[parseState.yysp - 0 - 1 ].yyTSourceToken);
@@ -460,7 +460,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 1234 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_String;
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtoken = parseState.yyv[parseState.yysp - 0 - 1 ].yyTSourceToken;
 					parseState.yyval.yyTLz_Node.RawTokens.Add(parseState.yyv[parseState.yysp - 0 - 1 ].yyTSourceToken);
@@ -468,7 +468,7 @@ namespace gudusoft.gsqlparser
 				
 				case 1235 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Null;
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtoken = parseState.yyv[parseState.yysp - 0 - 1 ].yyTSourceToken;
 					parseState.yyval.yyTLz_Node.RawTokens.Add(parseState.yyv[parseState.yysp - 0 - 1 ].yyTSourceToken);
@@ -479,7 +479,7 @@ namespace gudusoft.gsqlparser
 					// This is a two-symbol rule, but valtoken is the last symbol while both tokens
 					// go into RawTokens, earlier first. This is unlike the special-register cases
 					// below, where valtoken is the first symbol.
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_OracleDate;
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtoken = parseState.yyv[parseState.yysp - 0 - 1 ].yyTSourceToken;
 					parseState.yyval.yyTLz_Node.RawTokens.Add(parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken);
@@ -491,7 +491,7 @@ namespace gudusoft.gsqlparser
 					// For a two-token special register, valtoken is the first token, at offset 1.
 					// RawTokens keeps both tokens in source order, so the text can be rebuilt from
 					// the node.
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtoken = parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken;
 					parseState.yyval.yyTLz_Node.RawTokens.Add(parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken);
@@ -512,7 +512,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 1238 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtoken = parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken;
 					parseState.yyval.yyTLz_Node.RawTokens.Add(parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken);
@@ -521,7 +521,7 @@ namespace gudusoft.gsqlparser
 				
 				case 1239 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtoken = parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken;
 					parseState.yyval.yyTLz_Node.RawTokens.Add(parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken);
@@ -530,7 +530,7 @@ namespace gudusoft.gsqlparser
 				
 				case 1240 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtoken = parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken;
 					parseState.yyval.yyTLz_Node.RawTokens.Add(parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken);
@@ -539,7 +539,7 @@ namespace gudusoft.gsqlparser
 				
 				case 1241 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtoken = parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken;
 					parseState.yyval.yyTLz_Node.RawTokens.Add(parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken);
@@ -560,7 +560,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 1242 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtoken = parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken;
 					parseState.yyval.yyTLz_Node.RawTokens.Add(parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken);
@@ -569,7 +569,7 @@ namespace gudusoft.gsqlparser
 				
 				case 1243 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtoken = parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken;
 					parseState.yyval.yyTLz_Node.RawTokens.Add(parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken);
@@ -578,7 +578,7 @@ namespace gudusoft.gsqlparser
 				
 				case 1244 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtoken = parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken;
 					parseState.yyval.yyTLz_Node.RawTokens.Add(parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken);
@@ -587,7 +587,7 @@ namespace gudusoft.gsqlparser
 				
 				case 1245 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtoken = parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken;
 					parseState.yyval.yyTLz_Node.RawTokens.Add(parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken);
@@ -608,7 +608,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 1246 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtoken = parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken;
 					parseState.yyval.yyTLz_Node.RawTokens.Add(parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken);
@@ -620,7 +620,7 @@ namespace gudusoft.gsqlparser
 					// This is a four-symbol rule. valtoken is the first symbol at offset 3, and
 					// all four tokens are added from offset 3 down to 0 so that RawTokens stays in
 					// source order.
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtoken = parseState.yyv[parseState.yysp - 3 - 1 ].yyTSourceToken;
 					parseState.yyval.yyTLz_Node.RawTokens.Add(parseState.yyv[parseState.yysp - 3 - 1 ].yyTSourceToken);
@@ -631,7 +631,7 @@ namespace gudusoft.gsqlparser
 				
 				case 1248 :
 				{
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtoken = parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken;
 					parseState.yyval.yyTLz_Node.RawTokens.Add(parseState.yyv[parseState.yysp - 1 - 1 ].yyTSourceToken);
@@ -642,7 +642,7 @@ namespace gudusoft.gsqlparser
 				{
 					// This is a three-symbol rule. valtoken is the first symbol at offset 2,
 					// followed by all three tokens in order.
-					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+					parseState.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
 					(parseState.yyval.yyTLz_Node as TLz_Const).valtoken = parseState.yyv[parseState.yysp - 2 - 1 ].yyTSourceToken;
 					parseState.yyval.yyTLz_Node.RawTokens.Add(parseState.yyv[parseState.yysp - 2 - 1 ].yyTSourceToken);

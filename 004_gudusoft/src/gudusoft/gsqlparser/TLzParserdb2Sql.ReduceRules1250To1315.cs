@@ -20,7 +20,7 @@ namespace gudusoft.gsqlparser
              // A special register is built as a TLz_Const whose valtype is T_Db2SpecialRegister,
              // and valtoken is always the first token of the rule, so a multi-word register is
              // identified by its leading word while RawTokens keeps the full text.
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-3].yyTSourceToken;
              // Tokens are added in source order from the deepest stack slot to yysp-1, so
@@ -33,7 +33,7 @@ namespace gudusoft.gsqlparser
           }
        case 1251 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-2].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-2].yyTSourceToken);
@@ -42,7 +42,7 @@ namespace gudusoft.gsqlparser
           }
        case 1252 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-3].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-3].yyTSourceToken);
@@ -52,7 +52,7 @@ namespace gudusoft.gsqlparser
           }
        case 1253 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-6].yyTSourceToken;
              // All six tokens go into RawTokens in source order, from yysp-6 up to yysp-1.
@@ -73,7 +73,7 @@ namespace gudusoft.gsqlparser
          {
        case 1254 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-3].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-3].yyTSourceToken);
@@ -83,7 +83,7 @@ namespace gudusoft.gsqlparser
           }
        case 1255 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-2].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-2].yyTSourceToken);
@@ -92,7 +92,7 @@ namespace gudusoft.gsqlparser
           }
        case 1256 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-3].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-3].yyTSourceToken);
@@ -102,7 +102,7 @@ namespace gudusoft.gsqlparser
           }
        case 1257 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-3].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-3].yyTSourceToken);
@@ -119,7 +119,7 @@ namespace gudusoft.gsqlparser
          {
        case 1258 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-2].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-2].yyTSourceToken);
@@ -128,7 +128,7 @@ namespace gudusoft.gsqlparser
           }
        case 1259 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-2].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-2].yyTSourceToken);
@@ -137,7 +137,7 @@ namespace gudusoft.gsqlparser
           }
        case 1260 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-2].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-2].yyTSourceToken);
@@ -146,7 +146,7 @@ namespace gudusoft.gsqlparser
           }
        case 1261 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-2].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-2].yyTSourceToken);
@@ -162,7 +162,7 @@ namespace gudusoft.gsqlparser
          {
        case 1262 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-2].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-2].yyTSourceToken);
@@ -171,7 +171,7 @@ namespace gudusoft.gsqlparser
           }
        case 1263 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-2].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-2].yyTSourceToken);
@@ -180,7 +180,7 @@ namespace gudusoft.gsqlparser
           }
        case 1264 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-1].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-1].yyTSourceToken);
@@ -188,7 +188,7 @@ namespace gudusoft.gsqlparser
           }
        case 1265 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-1].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-1].yyTSourceToken);
@@ -203,7 +203,7 @@ namespace gudusoft.gsqlparser
          {
        case 1266 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-1].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-1].yyTSourceToken);
@@ -211,7 +211,7 @@ namespace gudusoft.gsqlparser
           }
        case 1267 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-1].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-1].yyTSourceToken);
@@ -219,7 +219,7 @@ namespace gudusoft.gsqlparser
           }
        case 1268 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-1].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-1].yyTSourceToken);
@@ -227,7 +227,7 @@ namespace gudusoft.gsqlparser
           }
        case 1269 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-1].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-1].yyTSourceToken);
@@ -242,7 +242,7 @@ namespace gudusoft.gsqlparser
          {
        case 1270 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-1].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-1].yyTSourceToken);
@@ -250,7 +250,7 @@ namespace gudusoft.gsqlparser
           }
        case 1271 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-1].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-1].yyTSourceToken);
@@ -258,7 +258,7 @@ namespace gudusoft.gsqlparser
           }
        case 1272 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-1].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-1].yyTSourceToken);
@@ -266,7 +266,7 @@ namespace gudusoft.gsqlparser
           }
        case 1273 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SpecialRegister;
              (a.yyval.yyTLz_Node as TLz_Const).valtoken = a.yyv[a.yysp-1].yyTSourceToken;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-1].yyTSourceToken);
@@ -281,7 +281,7 @@ namespace gudusoft.gsqlparser
          {
        case 1274 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_BindV;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-3].yyTSourceToken);
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-2].yyTSourceToken);
@@ -290,7 +290,7 @@ namespace gudusoft.gsqlparser
           }
        case 1275 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_BindV;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-2].yyTSourceToken);
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-1].yyTSourceToken);
@@ -298,7 +298,7 @@ namespace gudusoft.gsqlparser
           }
        case 1276 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SequenceValue;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-4].yyTSourceToken);
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-3].yyTSourceToken);
@@ -308,7 +308,7 @@ namespace gudusoft.gsqlparser
           }
        case 1277 : 
           {
-             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.yv.hzy, true);
+             a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Const.rb___vtable.Instance, true);
              (a.yyval.yyTLz_Node as TLz_Const).valtype = TNodeTag.T_Db2SequenceValue;
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-4].yyTSourceToken);
              a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp-3].yyTSourceToken);

@@ -91,7 +91,7 @@ namespace gudusoft.gsqlparser
                         // updatetype 1 marks the form with a column list: the list is at k = 1 and
                         // the wait option at k = 0. The three leading keyword tokens (k = 4, 3, 2)
                         // are appended to RawTokens in source order.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.adg.ieh, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.MetaClass.Instance, true);
                         // LZLeadingRawTokens被忽略不解析
                         ((TLz_for_update_clause)a.yyval.yyTLz_Node).updatelist = a.yyv[a.yysp - 1 - 1].yyTLz_list;
                         ((TLz_for_update_clause)a.yyval.yyTLz_Node).waitoption = a.yyv[a.yysp - 0 - 1].yyTLz_DummyNode;
@@ -106,7 +106,7 @@ namespace gudusoft.gsqlparser
                     {
                         // updatetype 2 marks the three-keyword form with no column list or wait
                         // option. Its tokens are appended left to right.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.adg.ieh, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.MetaClass.Instance, true);
                         // LZLeadingRawTokens被忽略不解析
                         ((TLz_for_update_clause)a.yyval.yyTLz_Node).updatetype = 2;
                         a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 2 - 1].yyTSourceToken);
@@ -123,7 +123,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is the same node shape as the previous updatetype 2 rule, built
                         // from three tokens in source order.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.adg.ieh, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_for_update_clause.MetaClass.Instance, true);
                         // LZLeadingRawTokens被忽略不解析
                         ((TLz_for_update_clause)a.yyval.yyTLz_Node).updatetype = 2;
                         a.yyval.yyTLz_Node.RawTokens.Add(a.yyv[a.yysp - 2 - 1].yyTSourceToken);
@@ -339,7 +339,7 @@ namespace gudusoft.gsqlparser
                 case 189:
                     {
                         // The name comes from k = 1 and the optional sample from k = 0.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
                         // LZLeadingRawTokens被忽略不解析
                         ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp - 1 - 1].yyTLz_Attr;
                         // The trailing optional sample slot may be empty, and then _ndTableSample
@@ -354,7 +354,7 @@ namespace gudusoft.gsqlparser
 
                         // The old alias field is cleared and the alias clause is stored in
                         // _newalias instead.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
                         // LZLeadingRawTokens被忽略不解析
                         ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp - 2 - 1].yyTLz_Attr;
                         ((TLz_TableRef)a.yyval.yyTLz_Node).alias = null;
@@ -371,7 +371,7 @@ namespace gudusoft.gsqlparser
                     {
                         // temp_node is a shared scratch field on the parser, and it is reused by
                         // later rules.
-                        Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         // LZLeadingRawTokens被忽略不解析
                         ((TLz_TableRef)Self.temp_node).name = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                         // The result must be copied out of temp_node before another rule
@@ -382,7 +382,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This builds the name and alias reference through the shared scratch
                         // field.
-                        Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         // LZLeadingRawTokens被忽略不解析
                         ((TLz_TableRef)Self.temp_node).name = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
                         ((TLz_TableRef)Self.temp_node)._newalias = a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause;
@@ -407,7 +407,7 @@ namespace gudusoft.gsqlparser
                         // This is a parenthesised join kept as JOIN_NESTED, with only larg set.
                         // The parentheses (k = 3 and k = 1) go into RawTokens and the alias is at
                         // k = 0.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true);
                         // LZLeadingRawTokens被忽略不解析
                         ((TLz_JoinExpr)a.yyval.yyTLz_Node).jointype = TJoinType.JOIN_NESTED;
                         ((TLz_JoinExpr)a.yyval.yyTLz_Node).larg = a.yyv[a.yysp - 2 - 1].yyTLz_Node;
@@ -422,7 +422,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is the TABLE ( expr ) form. IsTable is set and the three tokens are
                         // kept in dedicated fields instead of RawTokens.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
                         // LZLeadingRawTokens被忽略不解析
                         ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
                         ((TLz_TableRef)a.yyval.yyTLz_Node).IsTable = true;
@@ -433,7 +433,7 @@ namespace gudusoft.gsqlparser
                 case 196:
                     {
                         // This has the same layout as the previous TABLE ( expr ) rule.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
                         // LZLeadingRawTokens被忽略不解析
                         ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
                         ((TLz_TableRef)a.yyval.yyTLz_Node).IsTable = true;
@@ -451,7 +451,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is the TABLE ( expr ) form followed by an alias: the name is at k =
                         // 2 and the alias at k = 0.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
                         // LZLeadingRawTokens被忽略不解析
                         ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp - 2 - 1].yyTLz_Node;
                         ((TLz_TableRef)a.yyval.yyTLz_Node).IsTable = true;
@@ -463,7 +463,7 @@ namespace gudusoft.gsqlparser
                 case 198:
                     {
                         // This has the same layout as the previous aliased TABLE form.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
                         // LZLeadingRawTokens被忽略不解析
                         ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp - 2 - 1].yyTLz_Node;
                         ((TLz_TableRef)a.yyval.yyTLz_Node).IsTable = true;
@@ -476,7 +476,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is the keyword-and-parentheses form. The keyword at k = 3 is stored
                         // in _stOnlyOuter and the name is at k = 1.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
                         // LZLeadingRawTokens被忽略不解析
                         ((TLz_TableRef)a.yyval.yyTLz_Node)._stOnlyOuter = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
                         ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp - 1 - 1].yyTLz_Attr;
@@ -493,7 +493,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is the aliased form of the parenthesised name. The keyword is at k
                         // = 4, the name at k = 2 and the alias at k = 0.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
                         // LZLeadingRawTokens被忽略不解析
                         ((TLz_TableRef)a.yyval.yyTLz_Node)._stOnlyOuter = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                         ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp - 2 - 1].yyTLz_Attr;
@@ -506,7 +506,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is the form without an alias. The tokens are the same as in the
                         // previous unaliased rule.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
                         // LZLeadingRawTokens被忽略不解析
                         ((TLz_TableRef)a.yyval.yyTLz_Node)._stOnlyOuter = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
                         ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp - 1 - 1].yyTLz_Attr;
@@ -517,7 +517,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is the aliased variant, with the same offsets as the earlier
                         // aliased rule.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
                         // LZLeadingRawTokens被忽略不解析
                         ((TLz_TableRef)a.yyval.yyTLz_Node)._stOnlyOuter = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
                         ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp - 2 - 1].yyTLz_Attr;
@@ -535,7 +535,7 @@ namespace gudusoft.gsqlparser
                 case 203:
                     {
                         // This is a bare reference that takes its name from the only symbol.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
                         // LZLeadingRawTokens被忽略不解析
                         ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                         ((TLz_TableRef)a.yyval.yyTLz_Node).alias = null;
@@ -543,7 +543,7 @@ namespace gudusoft.gsqlparser
                 case 204:
                     {
                         // The name is at k = 1 and the alias clause at k = 0.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true) as TLz_TableRef;
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true) as TLz_TableRef;
                         // LZLeadingRawTokens被忽略不解析
                         ((TLz_TableRef)a.yyval.yyTLz_Node).name = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
                         ((TLz_TableRef)a.yyval.yyTLz_Node).alias = null;
@@ -554,7 +554,7 @@ namespace gudusoft.gsqlparser
                         // This is a data-change table reference marked as an insert. The inner
                         // statement is at k = 1, between the parenthesis tokens at k = 2 and k =
                         // 0.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DataChangeTableRef.xi.hyl, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DataChangeTableRef.MetaTLz_DataChangeTableRef.Instance, true);
                         // LZLeadingRawTokens被忽略不解析
                         ((TLz_DataChangeTableRef)a.yyval.yyTLz_Node).DCTRDmlType = TDCTRDmlType.dctrInsert;
                         ((TLz_DataChangeTableRef)a.yyval.yyTLz_Node)._stfno = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
@@ -566,7 +566,7 @@ namespace gudusoft.gsqlparser
                 case 206:
                     {
                         // This has the same layout and DML type as the previous rule.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DataChangeTableRef.xi.hyl, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DataChangeTableRef.MetaTLz_DataChangeTableRef.Instance, true);
                         // LZLeadingRawTokens被忽略不解析
                         ((TLz_DataChangeTableRef)a.yyval.yyTLz_Node).DCTRDmlType = TDCTRDmlType.dctrInsert;
                         ((TLz_DataChangeTableRef)a.yyval.yyTLz_Node)._stfno = a.yyv[a.yysp - 4 - 1].yyTSourceToken;

@@ -14,7 +14,7 @@ namespace gudusoft.gsqlparser {
         /// Class-reference object for TLzParserdb2Sql, used to create parser instances through the
         /// base xz type instead of calling the constructor directly.
         /// </summary>
-        [System.CLSCompliant(false)][System.Runtime.InteropServices.ComVisible(false)] public class xy : TLzCustomParser.xz {
+        [System.CLSCompliant(false)][System.Runtime.InteropServices.ComVisible(false)] public class xy : TLzCustomParser.MetaTLzCustomParser {
             public static new xy hzb;
             
             public xy() {

@@ -20,7 +20,7 @@ namespace gudusoft.gsqlparser
 			// node between them.
 			case 207:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DataChangeTableRef.xi.hyl, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DataChangeTableRef.MetaTLz_DataChangeTableRef.Instance, true);
 					((TLz_DataChangeTableRef)state.yyval.yyTLz_Node).DCTRDmlType = TDCTRDmlType.dctrUpdate;
 					((TLz_DataChangeTableRef)state.yyval.yyTLz_Node)._stfno = state.yyv[state.yysp - 5].yyTSourceToken;
 					((TLz_DataChangeTableRef)state.yyval.yyTLz_Node)._stTable = state.yyv[state.yysp - 4].yyTSourceToken;
@@ -31,7 +31,7 @@ namespace gudusoft.gsqlparser
 				}
 			case 208:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DataChangeTableRef.xi.hyl, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DataChangeTableRef.MetaTLz_DataChangeTableRef.Instance, true);
 					((TLz_DataChangeTableRef)state.yyval.yyTLz_Node).DCTRDmlType = TDCTRDmlType.dctrUpdate;
 					((TLz_DataChangeTableRef)state.yyval.yyTLz_Node)._stfno = state.yyv[state.yysp - 5].yyTSourceToken;
 					((TLz_DataChangeTableRef)state.yyval.yyTLz_Node)._stTable = state.yyv[state.yysp - 4].yyTSourceToken;
@@ -42,7 +42,7 @@ namespace gudusoft.gsqlparser
 				}
 			case 209:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DataChangeTableRef.xi.hyl, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DataChangeTableRef.MetaTLz_DataChangeTableRef.Instance, true);
 					((TLz_DataChangeTableRef)state.yyval.yyTLz_Node).DCTRDmlType = TDCTRDmlType.dctrUpdate;
 					((TLz_DataChangeTableRef)state.yyval.yyTLz_Node)._stfno = state.yyv[state.yysp - 5].yyTSourceToken;
 					((TLz_DataChangeTableRef)state.yyval.yyTLz_Node)._stTable = state.yyv[state.yysp - 4].yyTSourceToken;
@@ -61,7 +61,7 @@ namespace gudusoft.gsqlparser
 			case 210:
 				{
 					// The layout matches the update rules, and only the DML type differs.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DataChangeTableRef.xi.hyl, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DataChangeTableRef.MetaTLz_DataChangeTableRef.Instance, true);
 					((TLz_DataChangeTableRef)state.yyval.yyTLz_Node).DCTRDmlType = TDCTRDmlType.dctrDelete;
 					((TLz_DataChangeTableRef)state.yyval.yyTLz_Node)._stfno = state.yyv[state.yysp - 5].yyTSourceToken;
 					((TLz_DataChangeTableRef)state.yyval.yyTLz_Node)._stTable = state.yyv[state.yysp - 4].yyTSourceToken;
@@ -75,7 +75,7 @@ namespace gudusoft.gsqlparser
 					// The sampling clause is tagged with the DB2 vendor so later stages can tell
 					// it apart from other dialects' sampling nodes. In this rule the second symbol
 					// is stored as the Bernoulli method token.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.yx.iaa, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.Meta.Instance, true);
 					((TLz_TableSample)state.yyval.yyTLz_Node).DBVendor = TDbVendor.DbVDB2;
 					((TLz_TableSample)state.yyval.yyTLz_Node)._stTableSample = state.yyv[state.yysp - 5].yyTSourceToken;
 					((TLz_TableSample)state.yyval.yyTLz_Node)._stBernoulli = state.yyv[state.yysp - 4].yyTSourceToken;
@@ -86,7 +86,7 @@ namespace gudusoft.gsqlparser
 				}
 			case 212:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.yx.iaa, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.Meta.Instance, true);
 					((TLz_TableSample)state.yyval.yyTLz_Node).DBVendor = TDbVendor.DbVDB2;
 					((TLz_TableSample)state.yyval.yyTLz_Node)._stTableSample = state.yyv[state.yysp - 5].yyTSourceToken;
 					((TLz_TableSample)state.yyval.yyTLz_Node)._stSystem = state.yyv[state.yysp - 4].yyTSourceToken;
@@ -107,7 +107,7 @@ namespace gudusoft.gsqlparser
 					// This is the longer form with a REPEATABLE clause, which has nine symbols.
 					// The offsets run from yysp - 9 down to yysp - 1, and the second expression
 					// and its parentheses take the last four slots.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.yx.iaa, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.Meta.Instance, true);
 					((TLz_TableSample)state.yyval.yyTLz_Node).DBVendor = TDbVendor.DbVDB2;
 					((TLz_TableSample)state.yyval.yyTLz_Node)._stTableSample = state.yyv[state.yysp - 9].yyTSourceToken;
 					((TLz_TableSample)state.yyval.yyTLz_Node)._stBernoulli = state.yyv[state.yysp - 8].yyTSourceToken;
@@ -122,7 +122,7 @@ namespace gudusoft.gsqlparser
 				}
 			case 214:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.yx.iaa, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableSample.Meta.Instance, true);
 					((TLz_TableSample)state.yyval.yyTLz_Node).DBVendor = TDbVendor.DbVDB2;
 					((TLz_TableSample)state.yyval.yyTLz_Node)._stTableSample = state.yyv[state.yysp - 9].yyTSourceToken;
 					((TLz_TableSample)state.yyval.yyTLz_Node)._stSystem = state.yyv[state.yysp - 8].yyTSourceToken;
@@ -151,7 +151,7 @@ namespace gudusoft.gsqlparser
 				}
 			case 216:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true);
 					((TLz_JoinExpr)state.yyval.yyTLz_Node).jointype = TJoinType.JOIN_NESTED;
 					((TLz_JoinExpr)state.yyval.yyTLz_Node).larg = state.yyv[state.yysp - 2].yyTLz_Node;
 					((TLz_JoinExpr)state.yyval.yyTLz_Node).rarg = null;
@@ -161,7 +161,7 @@ namespace gudusoft.gsqlparser
 				}
 			case 217:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true);
 					((TLz_JoinExpr)state.yyval.yyTLz_Node).jointype = TJoinType.JOIN_CROSS;
 					((TLz_JoinExpr)state.yyval.yyTLz_Node).larg = state.yyv[state.yysp - 4].yyTLz_Node;
 					((TLz_JoinExpr)state.yyval.yyTLz_Node).rarg = state.yyv[state.yysp - 1].yyTLz_Node;
@@ -174,7 +174,7 @@ namespace gudusoft.gsqlparser
 				}
 			case 218:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true);
 					((TLz_JoinExpr)state.yyval.yyTLz_Node).jointype = TJoinType.JOIN_NATURAL;
 					((TLz_JoinExpr)state.yyval.yyTLz_Node).larg = state.yyv[state.yysp - 4].yyTLz_Node;
 					((TLz_JoinExpr)state.yyval.yyTLz_Node).rarg = state.yyv[state.yysp - 1].yyTLz_Node;
@@ -191,7 +191,7 @@ namespace gudusoft.gsqlparser
 			{
 			case 219:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true);
 					((TLz_JoinExpr)state.yyval.yyTLz_Node).jointype = TJoinType.JOIN_INNER;
 					((TLz_JoinExpr)state.yyval.yyTLz_Node).larg = state.yyv[state.yysp - 4].yyTLz_Node;
 					((TLz_JoinExpr)state.yyval.yyTLz_Node).rarg = state.yyv[state.yysp - 2].yyTLz_Node;
@@ -203,7 +203,7 @@ namespace gudusoft.gsqlparser
 				}
 			case 220:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.zj.iam, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinExpr.MetaClass.Instance, true);
 					((TLz_JoinExpr)state.yyval.yyTLz_Node).jointype = (TJoinType)state.yyv[state.yysp - 4].yyTLz_DummyNode.int1;
 					((TLz_JoinExpr)state.yyval.yyTLz_Node)._join_type = state.yyv[state.yysp - 4].yyTLz_DummyNode;
 					((TLz_JoinExpr)state.yyval.yyTLz_Node).larg = state.yyv[state.yysp - 5].yyTLz_Node;
@@ -306,7 +306,7 @@ namespace gudusoft.gsqlparser
 				}
 			case 227:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinQual.zk.ian, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinQual.MetaClass.Instance, true);
 					((TLz_JoinQual)state.yyval.yyTLz_Node).namelist = state.yyv[state.yysp - 2].yyTLz_list;
 					((TLz_JoinQual)state.yyval.yyTLz_Node).joinqualtype = 1;
 					// The keyword and both parentheses are kept raw, and the name list in between
@@ -319,7 +319,7 @@ namespace gudusoft.gsqlparser
 				}
 			case 228:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinQual.zk.ian, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_JoinQual.MetaClass.Instance, true);
 					((TLz_JoinQual)state.yyval.yyTLz_Node).expr = state.yyv[state.yysp - 1].yyTLz_Node;
 					((TLz_JoinQual)state.yyval.yyTLz_Node).joinqualtype = 2;
 					state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp - 2].yyTSourceToken);
@@ -349,7 +349,7 @@ namespace gudusoft.gsqlparser
 				{
 					// A single-token alias goes in _aliastoken, while rule 232 stores a name list
 					// in _alias instead. Only one of the two is set on any node.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._aliastoken = state.yyv[state.yysp - 1].yyTSourceToken;
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._withas = true;
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._stAs = state.yyv[state.yysp - 2].yyTSourceToken;
@@ -357,7 +357,7 @@ namespace gudusoft.gsqlparser
 				}
 			case 232:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._alias = state.yyv[state.yysp - 1].yyTLz_list;
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._withas = true;
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._stAs = state.yyv[state.yysp - 2].yyTSourceToken;
@@ -367,14 +367,14 @@ namespace gudusoft.gsqlparser
 				{
 					// Rules 233 and 234 share one body and differ only in which grammar symbol was
 					// matched.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._aliastoken = state.yyv[state.yysp - 1].yyTSourceToken;
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._withas = false;
 					break;
 				}
 			case 234:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._aliastoken = state.yyv[state.yysp - 1].yyTSourceToken;
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._withas = false;
 					break;
@@ -388,7 +388,7 @@ namespace gudusoft.gsqlparser
 			{
 			case 235:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._aliastoken = state.yyv[state.yysp - 4].yyTSourceToken;
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._withas = true;
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._stAs = state.yyv[state.yysp - 5].yyTSourceToken;
@@ -399,7 +399,7 @@ namespace gudusoft.gsqlparser
 				}
 			case 236:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._alias = state.yyv[state.yysp - 4].yyTLz_list;
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._withas = true;
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._stAs = state.yyv[state.yysp - 5].yyTSourceToken;
@@ -412,7 +412,7 @@ namespace gudusoft.gsqlparser
 				{
 					// This is the form without AS, so the alias is the first symbol and _stAs
 					// stays unset.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._aliastoken = state.yyv[state.yysp - 4].yyTSourceToken;
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._withas = false;
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._lstAliasColumns = state.yyv[state.yysp - 2].yyTLz_list;
@@ -429,7 +429,7 @@ namespace gudusoft.gsqlparser
 			{
 			case 238:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._aliastoken = state.yyv[state.yysp - 4].yyTSourceToken;
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._withas = false;
 					((TLz_AliasClause)state.yyval.yyTLz_Node)._lstAliasColumns = state.yyv[state.yysp - 2].yyTLz_list;

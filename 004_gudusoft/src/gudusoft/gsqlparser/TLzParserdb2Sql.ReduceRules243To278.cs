@@ -36,7 +36,7 @@ namespace gudusoft.gsqlparser
                         // In this five-symbol rule, k = 4 and k = 3 are the two leading tokens, k
                         // = 2 is the table reference, k = 1 is the insert_rest node and k = 0 is
                         // the isolation clause.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt.yz.iac, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt._TLzVtblPtr.Instance, true);
                         ((TLz_InsertStmt)a.yyval.yyTLz_Node)._tableref = a.yyv[a.yysp - 2 - 1].yyTLz_Node;
                         ((TLz_InsertStmt)a.yyval.yyTLz_Node)._insert_restnode = a.yyv[a.yysp - 1 - 1].yyTLz_Node as TLzinsert_rest;
                         ((TLz_InsertStmt)a.yyval.yyTLz_Node).targetList = (a.yyv[a.yysp - 1 - 1].yyTLz_Node as TLzinsert_rest).targetList;
@@ -57,7 +57,7 @@ namespace gudusoft.gsqlparser
                         // This is the same shape as rule 244 with an include-columns node at k =
                         // 2, so every other symbol sits one place further left. The table
                         // reference moves to k = 3 and the leading tokens move to k = 5 and k = 4.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt.yz.iac, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt._TLzVtblPtr.Instance, true);
                         ((TLz_InsertStmt)a.yyval.yyTLz_Node)._tableref = a.yyv[a.yysp - 3 - 1].yyTLz_Node;
                         ((TLz_InsertStmt)a.yyval.yyTLz_Node)._ndIncludeColumns = a.yyv[a.yysp - 2 - 1].yyTLz_Node as TLz_IncludeColumns;
                         ((TLz_InsertStmt)a.yyval.yyTLz_Node)._insert_restnode = a.yyv[a.yysp - 1 - 1].yyTLz_Node as TLzinsert_rest;
@@ -87,16 +87,16 @@ namespace gudusoft.gsqlparser
                         // Only the name (k = 2) and a select (k = 1) come from the stack, along
                         // with the isolation clause at k = 0 and the two leading tokens at k = 4
                         // and k = 3.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt.yz.iac, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_InsertStmt._TLzVtblPtr.Instance, true);
                         // temp_node is a shared scratch field on the parser, and later rules
                         // overwrite it. Every use of it must be finished within this case before
                         // the next reduction.
-                        Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         (Self.temp_node as TLz_TableRef).name = a.yyv[a.yysp - 2 - 1].yyTLz_Attr;
                         ((TLz_InsertStmt)a.yyval.yyTLz_Node)._tableref = Self.temp_node;
                         // temp_node is reassigned here. The table reference must already be stored
                         // in _tableref above, or it would be lost.
-                        Self.temp_node = Self.yaccmakenode(TLzinsert_rest.za.iad, true);
+                        Self.temp_node = Self.yaccmakenode(TLzinsert_rest._TLzVtblPtr.Instance, true);
                         (Self.temp_node as TLzinsert_rest).targetList = null;
                         (Self.temp_node as TLzinsert_rest).columnList = null;
                         (Self.temp_node as TLzinsert_rest).selectStmt = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
@@ -119,7 +119,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is the bare-name table reference. Only name is set, and every other
                         // TableRef field keeps whatever yaccmakenode gave it.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 0 - 1].yyTLz_Attr;
                     }
                     break;
@@ -139,7 +139,7 @@ namespace gudusoft.gsqlparser
                         // The table name is followed by a parenthesised insert column list. The
                         // parentheses are kept as fields rather than as RawTokens, so the column
                         // list can be located on its own.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 3 - 1].yyTLz_Attr;
                         (a.yyval.yyTLz_Node as TLz_TableRef)._stInsertLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as TLz_TableRef)._lstInsertColumns = a.yyv[a.yysp - 1 - 1].yyTLz_list;
@@ -154,14 +154,14 @@ namespace gudusoft.gsqlparser
                         // name is taken here from the yyTLz_Node member rather than from
                         // yyTLz_Attr. It must match the union member that the child rule filled
                         // in.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                     }
                     break;
 
                 case 250:
                     {
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 1 - 1].yyTLz_Attr;
                         (a.yyval.yyTLz_Node as TLz_TableRef)._newalias = a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause;
                     }
@@ -171,7 +171,7 @@ namespace gudusoft.gsqlparser
                     {
                         // Symbols are name (k = 4), alias (k = 3), "(" (k = 2), params (k = 1) and
                         // ")" (k = 0). The parentheses go into RawTokens in source order.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 4 - 1].yyTLz_Attr;
                         (a.yyval.yyTLz_Node as TLz_TableRef)._newalias = a.yyv[a.yysp - 3 - 1].yyTLz_Node as TLz_AliasClause;
                         (a.yyval.yyTLz_Node as TLz_TableRef)._funcparamslist = a.yyv[a.yysp - 1 - 1].yyTLz_list;
@@ -192,7 +192,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is like rule 250, but the name is read through yyTLz_Node, as in
                         // rule 249.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
                         (a.yyval.yyTLz_Node as TLz_TableRef)._newalias = a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause;
                     }
@@ -202,7 +202,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This insert_rest carries only a query in selectStmt. Rules 254 and 256
                         // build the same shape from different grammar alternatives.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest.za.iad, true) as TLzinsert_rest;
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest._TLzVtblPtr.Instance, true) as TLzinsert_rest;
                         (a.yyval.yyTLz_Node as TLzinsert_rest).targetList = null;
                         (a.yyval.yyTLz_Node as TLzinsert_rest).columnList = null;
                         (a.yyval.yyTLz_Node as TLzinsert_rest).selectStmt = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
@@ -211,7 +211,7 @@ namespace gudusoft.gsqlparser
 
                 case 254:
                     {
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest.za.iad, true) as TLzinsert_rest;
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest._TLzVtblPtr.Instance, true) as TLzinsert_rest;
                         (a.yyval.yyTLz_Node as TLzinsert_rest).targetList = null;
                         (a.yyval.yyTLz_Node as TLzinsert_rest).columnList = null;
                         (a.yyval.yyTLz_Node as TLzinsert_rest).selectStmt = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
@@ -223,7 +223,7 @@ namespace gudusoft.gsqlparser
                         // This is the multi-row form. The row list is in _lstMultiTarget, and
                         // selectStmt stays null. The token at k = 1, just before the list, is kept
                         // in RawTokens.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest.za.iad, true) as TLzinsert_rest;
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest._TLzVtblPtr.Instance, true) as TLzinsert_rest;
                         (a.yyval.yyTLz_Node as TLzinsert_rest)._lstMultiTarget = a.yyv[a.yysp - 0 - 1].yyTLz_list;
                         (a.yyval.yyTLz_Node as TLzinsert_rest).targetList = null;
                         (a.yyval.yyTLz_Node as TLzinsert_rest).columnList = null;
@@ -245,7 +245,7 @@ namespace gudusoft.gsqlparser
             {
                 case 256:
                     {
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest.za.iad, true) as TLzinsert_rest;
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzinsert_rest._TLzVtblPtr.Instance, true) as TLzinsert_rest;
                         (a.yyval.yyTLz_Node as TLzinsert_rest).targetList = null;
                         (a.yyval.yyTLz_Node as TLzinsert_rest).columnList = null;
                         (a.yyval.yyTLz_Node as TLzinsert_rest).selectStmt = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
@@ -269,7 +269,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is one parenthesised row: "(" (k = 2), expressions (k = 1), ")" (k
                         // = 0).
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_RowValueExpressionListNode.aey.ifz, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_RowValueExpressionListNode.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_RowValueExpressionListNode)._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as TLz_RowValueExpressionListNode)._stRparen = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
                         (a.yyval.yyTLz_Node as TLz_RowValueExpressionListNode).RowValueExpressionList = a.yyv[a.yysp - 1 - 1].yyTLz_list;
@@ -321,7 +321,7 @@ namespace gudusoft.gsqlparser
                         // Symbols are the leading token (k = 5), table reference (k = 4), the
                         // token before the SET list (k = 3), assignments (k = 2), the where holder
                         // (k = 1) and isolation (k = 0).
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_UpdateStmt.zh.iak, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_UpdateStmt.MetaClass.Instance, true);
                         ((TLz_UpdateStmt)a.yyval.yyTLz_Node)._tableref = a.yyv[a.yysp - 4 - 1].yyTLz_Node;
                         ((TLz_UpdateStmt)a.yyval.yyTLz_Node).targetList = a.yyv[a.yysp - 2 - 1].yyTLz_list;
                         ((TLz_UpdateStmt)a.yyval.yyTLz_Node).whereClause = (a.yyv[a.yysp - 1 - 1].yyTLz_DummyNode as TLz_DummyNode).node1;
@@ -347,7 +347,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is rule 264 with include-columns at k = 4, so the leading token and
                         // the table reference shift one place to k = 6 and k = 5.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_UpdateStmt.zh.iak, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_UpdateStmt.MetaClass.Instance, true);
                         ((TLz_UpdateStmt)a.yyval.yyTLz_Node)._tableref = a.yyv[a.yysp - 5 - 1].yyTLz_Node;
                         ((TLz_UpdateStmt)a.yyval.yyTLz_Node)._ndIncludeColumns = a.yyv[a.yysp - 4 - 1].yyTLz_Node as TLz_IncludeColumns;
                         ((TLz_UpdateStmt)a.yyval.yyTLz_Node).targetList = a.yyv[a.yysp - 2 - 1].yyTLz_list;
@@ -470,7 +470,7 @@ namespace gudusoft.gsqlparser
                         // The DELETE and FROM tokens are stored as fields (k = 4 and k = 3) rather
                         // than as RawTokens. whereClause is read from the holder's node1, which is
                         // null when the clause is absent.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.yk.hzn, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_DeleteStmt).@alias = null;
                         (a.yyval.yyTLz_Node as TLz_DeleteStmt)._tableref = a.yyv[a.yysp - 2 - 1].yyTLz_Node;
                         (a.yyval.yyTLz_Node as TLz_DeleteStmt).whereClause = (a.yyv[a.yysp - 1 - 1].yyTLz_DummyNode as TLz_DummyNode).node1;
@@ -487,7 +487,7 @@ namespace gudusoft.gsqlparser
                     {
                         // An include-columns node at k = 2 shifts the DELETE and FROM tokens to k
                         // = 5 and k = 4.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.yk.hzn, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_DeleteStmt).@alias = null;
                         (a.yyval.yyTLz_Node as TLz_DeleteStmt)._tableref = a.yyv[a.yysp - 3 - 1].yyTLz_Node;
                         (a.yyval.yyTLz_Node as TLz_DeleteStmt)._ndIncludeColumns = a.yyv[a.yysp - 2 - 1].yyTLz_Node as TLz_IncludeColumns;
@@ -511,7 +511,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This form also has assignment clauses at k = 2, after include-columns at
                         // k = 3. The DELETE and FROM tokens move to k = 6 and k = 5.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.yk.hzn, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DeleteStmt.MetaClass.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_DeleteStmt).@alias = null;
                         (a.yyval.yyTLz_Node as TLz_DeleteStmt)._tableref = a.yyv[a.yysp - 4 - 1].yyTLz_Node;
                         (a.yyval.yyTLz_Node as TLz_DeleteStmt)._ndIncludeColumns = a.yyv[a.yysp - 3 - 1].yyTLz_Node as TLz_IncludeColumns;
@@ -529,7 +529,7 @@ namespace gudusoft.gsqlparser
                 case 277:
                     {
                         // This is the bare table name used by DELETE.
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 0 - 1].yyTLz_Attr;
                     }
                     break;
@@ -538,7 +538,7 @@ namespace gudusoft.gsqlparser
                     {
                         // This is a function-style table reference with no alias. The symbols are
                         // name (k = 3), "(" (k = 2), params (k = 1) and ")" (k = 0).
-                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+                        a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
                         (a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 3 - 1].yyTLz_Attr;
                         (a.yyval.yyTLz_Node as TLz_TableRef)._funcparamslist = a.yyv[a.yysp - 1 - 1].yyTLz_list;
                         (a.yyval.yyTLz_Node as TLz_TableRef)._haswith = false;

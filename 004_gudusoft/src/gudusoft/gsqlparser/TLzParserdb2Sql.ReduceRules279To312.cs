@@ -19,7 +19,7 @@ namespace gudusoft.gsqlparser
 				// a.yyv[a.yysp - k - 1] is the k-th symbol counted back from the end of the rule.
 				// Offset 0 is the last symbol and offset n-1 the first symbol of an n-symbol rule.
 				// Here n is 1, so offset 0 is table_name.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 0 - 1].yyTLz_Attr;
 				
 			break;
@@ -29,7 +29,7 @@ namespace gudusoft.gsqlparser
 				// With two symbols, offset 1 is table_name and offset 0 is range_variable. The
 				// alias is cast with "as", so a value of another node type ends up as a null alias
 				// rather than an exception.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 1 - 1].yyTLz_Attr;
 				((object)a.yyval.yyTLz_Node as TLz_TableRef)._newalias = ((object)a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause);
 				
@@ -38,7 +38,7 @@ namespace gudusoft.gsqlparser
 			
 				// This rule has five symbols. Offset 4 is the name, 3 the alias, 1 the parameter
 				// list, and 2 and 0 the tokens on either side of that list.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 4 - 1].yyTLz_Attr;
 				((object)a.yyval.yyTLz_Node as TLz_TableRef)._newalias = ((object)a.yyv[a.yysp - 3 - 1].yyTLz_Node as TLz_AliasClause);
 				((object)a.yyval.yyTLz_Node as TLz_TableRef)._funcparamslist = a.yyv[a.yysp - 1 - 1].yyTLz_list;
@@ -54,7 +54,7 @@ namespace gudusoft.gsqlparser
 		//[282]---simple_table_reference ::= table_function range_variable
 		case 282:
 			
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
 				((object)a.yyval.yyTLz_Node as TLz_TableRef)._newalias = ((object)a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause);
 				
@@ -77,7 +77,7 @@ namespace gudusoft.gsqlparser
 			
 				// Four symbols: ONLY at offset 3, '(' at 2, table_name at 1 and ')' at 0. Every
 				// token is stored in its own field, so no RawTokens entries are needed.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_TableRef)._stOnlyOuter = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_TableRef).name = a.yyv[a.yysp - 1 - 1].yyTLz_Attr;
 				((object)a.yyval.yyTLz_Node as TLz_TableRef)._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
@@ -103,7 +103,7 @@ namespace gudusoft.gsqlparser
 		case 286:
 			
 				// Four symbols: INCLUDE at offset 3, '(' at 2, the column list at 1 and ')' at 0.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_IncludeColumns.yh.hzk, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_IncludeColumns.MetaClass.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_IncludeColumns)._stInclude = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_IncludeColumns)._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_IncludeColumns)._stRparen = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
@@ -182,7 +182,7 @@ namespace gudusoft.gsqlparser
 				// Every field that this variant does not use is set to null explicitly. This keeps
 				// the CREATE TABLE variants consistent, so readers can tell the forms apart by
 				// which fields are non-null.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_CreateTableStmt)._temptable = null;
 				((object)a.yyval.yyTLz_Node as TLz_CreateTableStmt).q_name = a.yyv[a.yysp - 8 - 1].yyTLz_Attr;
 				((object)a.yyval.yyTLz_Node as TLz_CreateTableStmt).name_list = null;
@@ -223,7 +223,7 @@ namespace gudusoft.gsqlparser
 			
 				// element_list stays null in this form because the columns come from
 				// RawSelectStmt.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_CreateTableStmt)._temptable = null;
 				((object)a.yyval.yyTLz_Node as TLz_CreateTableStmt).q_name = a.yyv[a.yysp - 3 - 1].yyTLz_Attr;
 				((object)a.yyval.yyTLz_Node as TLz_CreateTableStmt).name_list = null;
@@ -239,7 +239,7 @@ namespace gudusoft.gsqlparser
 		// at 8, 7, 5 and 3 go to RawTokens, 2 is AS, 1 the query and 0 the options.
 		case 295:
 			
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_CreateTableStmt)._temptable = null;
 				((object)a.yyval.yyTLz_Node as TLz_CreateTableStmt).q_name = a.yyv[a.yysp - 6 - 1].yyTLz_Attr;
 				((object)a.yyval.yyTLz_Node as TLz_CreateTableStmt).name_list = a.yyv[a.yysp - 4 - 1].yyTLz_list;
@@ -270,7 +270,7 @@ namespace gudusoft.gsqlparser
 		// the LIKE-style token and 0 the source table name.
 		case 296:
 			
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_CreateTableStmt)._temptable = null;
 				((object)a.yyval.yyTLz_Node as TLz_CreateTableStmt).q_name = a.yyv[a.yysp - 2 - 1].yyTLz_Attr;
 				((object)a.yyval.yyTLz_Node as TLz_CreateTableStmt)._withLike = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
@@ -283,7 +283,7 @@ namespace gudusoft.gsqlparser
 		// are the FOR, staging-table, propagate and immediate parts.
 		case 297:
 			
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_CreateTableStmt)._temptable = null;
 				((object)a.yyval.yyTLz_Node as TLz_CreateTableStmt).q_name = a.yyv[a.yysp - 4 - 1].yyTLz_Attr;
 				((object)a.yyval.yyTLz_Node as TLz_CreateTableStmt)._stFor = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -299,7 +299,7 @@ namespace gudusoft.gsqlparser
 		// source order.
 		case 298:
 			
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.zo.ias, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateTableStmt.MetaClass.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_CreateTableStmt)._temptable = null;
 				((object)a.yyval.yyTLz_Node as TLz_CreateTableStmt).q_name = a.yyv[a.yysp - 7 - 1].yyTLz_Attr;
 				((object)a.yyval.yyTLz_Node as TLz_CreateTableStmt).name_list = a.yyv[a.yysp - 5 - 1].yyTLz_list;
@@ -330,14 +330,14 @@ namespace gudusoft.gsqlparser
 		//*[299]---organize_by ::= ORGANIZE BY '(' hash_partition_expression ')'
 		case 299:
 			
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2OrganizeBy.zp.iat, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2OrganizeBy.MetaClass.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_Db2OrganizeBy)._stOrganize = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2OrganizeBy)._stBy = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2OrganizeBy)._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 				// The expression list is wrapped in a ValueClause with no VALUES keyword, hence
 				// the null _stValues. Self.temp_node is a shared scratch field that other
 				// reductions also overwrite, so it must be stored into _ndVr in this same action.
-				Self.temp_node = Self.yaccmakenode(TLz_ValueClause.zr.iav, true);
+				Self.temp_node = Self.yaccmakenode(TLz_ValueClause.MetaClass.Instance, true);
 				((object)Self.temp_node as TLz_ValueClause)._stValues = null;
 				((object)Self.temp_node as TLz_ValueClause)._lstValueList = a.yyv[a.yysp - 1 - 1].yyTLz_list;
 				((object)a.yyval.yyTLz_Node as TLz_Db2OrganizeBy)._ndVr = ((object)Self.temp_node as TLz_ValueClause);
@@ -349,12 +349,12 @@ namespace gudusoft.gsqlparser
 			
 				// Same as rule 299, with DIMENSIONS inserted at offset 3. Every earlier offset
 				// shifts up by one.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2OrganizeBy.zp.iat, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2OrganizeBy.MetaClass.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_Db2OrganizeBy)._stOrganize = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2OrganizeBy)._stBy = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2OrganizeBy)._stDimensions = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2OrganizeBy)._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
-				Self.temp_node = Self.yaccmakenode(TLz_ValueClause.zr.iav, true);
+				Self.temp_node = Self.yaccmakenode(TLz_ValueClause.MetaClass.Instance, true);
 				((object)Self.temp_node as TLz_ValueClause)._stValues = null;
 				((object)Self.temp_node as TLz_ValueClause)._lstValueList = a.yyv[a.yysp - 1 - 1].yyTLz_list;
 				((object)a.yyval.yyTLz_Node as TLz_Db2OrganizeBy)._ndVr = ((object)Self.temp_node as TLz_ValueClause);
@@ -366,7 +366,7 @@ namespace gudusoft.gsqlparser
 			
 				// Seven symbols. The key-sequence list goes into _ndSk as a list, not wrapped in a
 				// ValueClause as in the hash and DIMENSIONS forms.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2OrganizeBy.zp.iat, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2OrganizeBy.MetaClass.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_Db2OrganizeBy)._stOrganize = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2OrganizeBy)._stBy = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2OrganizeBy)._stKey = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
@@ -394,7 +394,7 @@ namespace gudusoft.gsqlparser
 			
 				// Nine symbols: the seven of rule 301 followed by two keyword tokens at offsets 1
 				// and 0.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2OrganizeBy.zp.iat, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2OrganizeBy.MetaClass.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_Db2OrganizeBy)._stOrganize = a.yyv[a.yysp - 8 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2OrganizeBy)._stBy = a.yyv[a.yysp - 7 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2OrganizeBy)._stKey = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
@@ -411,7 +411,7 @@ namespace gudusoft.gsqlparser
 			
 				// This has the same nine-symbol layout and field mapping as rule 302. The first of
 				// the two trailing keywords is stored in _stDisAllow.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2OrganizeBy.zp.iat, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2OrganizeBy.MetaClass.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_Db2OrganizeBy)._stOrganize = a.yyv[a.yysp - 8 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2OrganizeBy)._stBy = a.yyv[a.yysp - 7 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2OrganizeBy)._stKey = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
@@ -464,7 +464,7 @@ namespace gudusoft.gsqlparser
 		// fields and _stAt are not set here.
 		case 307:
 			
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2SequenceKeySpec.zq.iau, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2SequenceKeySpec.MetaClass.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_Db2SequenceKeySpec)._stSequenceName = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2SequenceKeySpec)._stEnding = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2SequenceKeySpec)._stEndNum = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
@@ -474,7 +474,7 @@ namespace gudusoft.gsqlparser
 			
 				// Four symbols. The optional AT token sits at offset 1 between the ending keyword
 				// and the end value.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2SequenceKeySpec.zq.iau, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2SequenceKeySpec.MetaClass.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_Db2SequenceKeySpec)._stSequenceName = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2SequenceKeySpec)._stEnding = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2SequenceKeySpec)._stAt = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
@@ -484,7 +484,7 @@ namespace gudusoft.gsqlparser
 		case 309:
 			
 				// Five symbols. A start keyword and start value come before the ending part.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2SequenceKeySpec.zq.iau, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2SequenceKeySpec.MetaClass.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_Db2SequenceKeySpec)._stSequenceName = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2SequenceKeySpec)._stStaring = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2SequenceKeySpec)._stStartNum = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
@@ -510,7 +510,7 @@ namespace gudusoft.gsqlparser
 			
 				// Six symbols. FROM sits between the start keyword and the start value, at offset
 				// 3.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2SequenceKeySpec.zq.iau, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2SequenceKeySpec.MetaClass.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_Db2SequenceKeySpec)._stSequenceName = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2SequenceKeySpec)._stStaring = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2SequenceKeySpec)._stFrom = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -522,7 +522,7 @@ namespace gudusoft.gsqlparser
 		case 311:
 			
 				// Six symbols with no FROM. Instead AT sits at offset 1, before the end value.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2SequenceKeySpec.zq.iau, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2SequenceKeySpec.MetaClass.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_Db2SequenceKeySpec)._stSequenceName = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2SequenceKeySpec)._stStaring = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2SequenceKeySpec)._stStartNum = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -535,7 +535,7 @@ namespace gudusoft.gsqlparser
 			
 				// Seven symbols: both FROM at offset 4 and AT at offset 1 are present, so every
 				// field of the specification is set.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2SequenceKeySpec.zq.iau, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2SequenceKeySpec.MetaClass.Instance, true);
 				((object)a.yyval.yyTLz_Node as TLz_Db2SequenceKeySpec)._stSequenceName = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2SequenceKeySpec)._stStaring = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
 				((object)a.yyval.yyTLz_Node as TLz_Db2SequenceKeySpec)._stFrom = a.yyv[a.yysp - 4 - 1].yyTSourceToken;

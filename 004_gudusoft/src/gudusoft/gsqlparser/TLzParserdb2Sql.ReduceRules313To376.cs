@@ -47,7 +47,7 @@ namespace gudusoft.gsqlparser
 				{
 					// Two-symbol form: the IN keyword and the tablespace name. The index and log
 					// fields of this node stay unset.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2InTablespace.zs.iaw, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2InTablespace.MetaClass.Instance, true);
 					((TLz_Db2InTablespace)(a.yyval.yyTLz_Node))._stIn1 = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 					((TLz_Db2InTablespace)(a.yyval.yyTLz_Node))._stTablespaceName = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
 					break;
@@ -58,7 +58,7 @@ namespace gudusoft.gsqlparser
 					// Five-symbol form. The tablespace part sits at offsets 4 and 3, and the index
 					// part at offsets 2 to 0. Adding a symbol to this rule shifts every offset
 					// here.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2InTablespace.zs.iaw, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2InTablespace.MetaClass.Instance, true);
 					((TLz_Db2InTablespace)(a.yyval.yyTLz_Node))._stIn1 = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 					((TLz_Db2InTablespace)(a.yyval.yyTLz_Node))._stTablespaceName = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 					((TLz_Db2InTablespace)(a.yyval.yyTLz_Node))._stIndex = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
@@ -81,7 +81,7 @@ namespace gudusoft.gsqlparser
 				{
 					// This form has the same layout as rule 317, but the trailing pair fills the
 					// log fields instead of the index fields.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2InTablespace.zs.iaw, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2InTablespace.MetaClass.Instance, true);
 					((TLz_Db2InTablespace)(a.yyval.yyTLz_Node))._stIn1 = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 					((TLz_Db2InTablespace)(a.yyval.yyTLz_Node))._stTablespaceName = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 					((TLz_Db2InTablespace)(a.yyval.yyTLz_Node))._stLog = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
@@ -94,7 +94,7 @@ namespace gudusoft.gsqlparser
 				{
 					// Eight-symbol form carrying tablespace, index and log placement together.
 					// Offset 7 is the first IN keyword and offset 0 is the log name.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2InTablespace.zs.iaw, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2InTablespace.MetaClass.Instance, true);
 					((TLz_Db2InTablespace)(a.yyval.yyTLz_Node))._stIn1 = a.yyv[a.yysp - 7 - 1].yyTSourceToken;
 					((TLz_Db2InTablespace)(a.yyval.yyTLz_Node))._stTablespaceName = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
 					((TLz_Db2InTablespace)(a.yyval.yyTLz_Node))._stIndex = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
@@ -134,7 +134,7 @@ namespace gudusoft.gsqlparser
 				{
 					// A single token makes up the whole clause, so only _stReplicated is set and
 					// the key fields stay unset.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2CreateTablePartition.zt.iax, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2CreateTablePartition.MetaClass.Instance, true);
 					((TLz_Db2CreateTablePartition)(a.yyval.yyTLz_Node))._stReplicated = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
 					break;
 				}
@@ -149,7 +149,7 @@ namespace gudusoft.gsqlparser
 				{
 					// Partitioning key form: keyword, KEY, parenthesised name list. The name list
 					// is read from the list slot, not the token slot.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2CreateTablePartition.zt.iax, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2CreateTablePartition.MetaClass.Instance, true);
 					((TLz_Db2CreateTablePartition)(a.yyval.yyTLz_Node))._stPartitioning = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 					((TLz_Db2CreateTablePartition)(a.yyval.yyTLz_Node))._stKey = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 					((TLz_Db2CreateTablePartition)(a.yyval.yyTLz_Node))._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
@@ -162,7 +162,7 @@ namespace gudusoft.gsqlparser
 				{
 					// This form extends rule 324 with two trailing tokens, so every earlier offset
 					// moves up by 2.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2CreateTablePartition.zt.iax, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2CreateTablePartition.MetaClass.Instance, true);
 					((TLz_Db2CreateTablePartition)(a.yyval.yyTLz_Node))._stPartitioning = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
 					((TLz_Db2CreateTablePartition)(a.yyval.yyTLz_Node))._stKey = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
 					((TLz_Db2CreateTablePartition)(a.yyval.yyTLz_Node))._stLparen = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
@@ -186,7 +186,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 326:
 				{
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2CreateTableOptions.zu.iay, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2CreateTableOptions.MetaClass.Instance, true);
 					((TLz_Db2CreateTableOptions)(a.yyval.yyTLz_Node))._stOptions = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 					((TLz_Db2CreateTableOptions)(a.yyval.yyTLz_Node))._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 					((TLz_Db2CreateTableOptions)(a.yyval.yyTLz_Node))._lstOptions = a.yyv[a.yysp - 1 - 1].yyTLz_list;
@@ -253,7 +253,7 @@ namespace gudusoft.gsqlparser
 				{
 					// _kind = 1 marks the three-token form, which has no refresh or maintenance
 					// parts.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2MaterializedQueryTableOptions.zv.iaz, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2MaterializedQueryTableOptions.MetaClass.Instance, true);
 					((TLz_Db2MaterializedQueryTableOptions)(a.yyval.yyTLz_Node))._kind = 1;
 					((TLz_Db2MaterializedQueryTableOptions)(a.yyval.yyTLz_Node))._stWith = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 					((TLz_Db2MaterializedQueryTableOptions)(a.yyval.yyTLz_Node))._stNo = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
@@ -265,7 +265,7 @@ namespace gudusoft.gsqlparser
 				{
 					// _kind = 2 marks the seven-symbol form. Offsets 1 and 0 are child nodes taken
 					// from the node slot; they come from optional rules, so they may be null.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2MaterializedQueryTableOptions.zv.iaz, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2MaterializedQueryTableOptions.MetaClass.Instance, true);
 					((TLz_Db2MaterializedQueryTableOptions)(a.yyval.yyTLz_Node))._kind = 2;
 					((TLz_Db2MaterializedQueryTableOptions)(a.yyval.yyTLz_Node))._stData = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
 					((TLz_Db2MaterializedQueryTableOptions)(a.yyval.yyTLz_Node))._stInitially = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
@@ -291,7 +291,7 @@ namespace gudusoft.gsqlparser
 				{
 					// The body is identical to rule 333, so both alternatives yield the same node
 					// shape with _kind = 2.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2MaterializedQueryTableOptions.zv.iaz, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2MaterializedQueryTableOptions.MetaClass.Instance, true);
 					((TLz_Db2MaterializedQueryTableOptions)(a.yyval.yyTLz_Node))._kind = 2;
 					((TLz_Db2MaterializedQueryTableOptions)(a.yyval.yyTLz_Node))._stData = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
 					((TLz_Db2MaterializedQueryTableOptions)(a.yyval.yyTLz_Node))._stInitially = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
@@ -523,7 +523,7 @@ namespace gudusoft.gsqlparser
 				case 359:
 				{
 					// Full column definition: name, type, then the constraint list.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzColumnDef.zx.ibb, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzColumnDef.MetaClass.Instance, true);
 					((TLzColumnDef)(a.yyval.yyTLz_Node)).ColumnName = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 					((TLzColumnDef)(a.yyval.yyTLz_Node)).ColumnType = a.yyv[a.yysp - 1 - 1].yyTLz_TypeName;
 					((TLzColumnDef)(a.yyval.yyTLz_Node)).RawColumnConstraintList = a.yyv[a.yysp - 0 - 1].yyTLz_list;
@@ -548,7 +548,7 @@ namespace gudusoft.gsqlparser
 				{
 					// Column without a type: ColumnType is set to null explicitly, so consumers
 					// must handle a column with no type.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzColumnDef.zx.ibb, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzColumnDef.MetaClass.Instance, true);
 					((TLzColumnDef)(a.yyval.yyTLz_Node)).ColumnName = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 					((TLzColumnDef)(a.yyval.yyTLz_Node)).ColumnType = null;
 					((TLzColumnDef)(a.yyval.yyTLz_Node)).RawColumnConstraintList = a.yyv[a.yysp - 0 - 1].yyTLz_list;
@@ -560,7 +560,7 @@ namespace gudusoft.gsqlparser
 				{
 					// Column without constraints: RawColumnConstraintList is null, not an empty
 					// list.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzColumnDef.zx.ibb, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzColumnDef.MetaClass.Instance, true);
 					((TLzColumnDef)(a.yyval.yyTLz_Node)).ColumnName = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 					((TLzColumnDef)(a.yyval.yyTLz_Node)).ColumnType = a.yyv[a.yysp - 0 - 1].yyTLz_TypeName;
 					((TLzColumnDef)(a.yyval.yyTLz_Node)).RawColumnConstraintList = null;
@@ -637,7 +637,7 @@ namespace gudusoft.gsqlparser
 					// Nine-symbol CREATE INDEX rule, with CREATE at offset 8 and the closing
 					// parenthesis at offset 0. The option node at offset 7 comes from rule 372 or
 					// 373.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateIndexSqlStatement.afj.igk, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateIndexSqlStatement.MetaClass.Instance, true);
 					((TLz_CreateIndexSqlStatement)(a.yyval.yyTLz_Node)).CreateIndexOption = (TCreateIndexOption)(byte)a.yyv[a.yysp - 7 - 1].yyTLz_DummyNode.int1;
 					((TLz_CreateIndexSqlStatement)(a.yyval.yyTLz_Node))._TokenIndex = a.yyv[a.yysp - 7 - 1].yyTLz_DummyNode.token1;
 					((TLz_CreateIndexSqlStatement)(a.yyval.yyTLz_Node)).qi_name = a.yyv[a.yysp - 5 - 1].yyTLz_Attr;

@@ -53,7 +53,7 @@ namespace gudusoft.gsqlparser
 					// force option, offset 4 the name, offset 3 the column list, offset 2 a
 					// keyword, offset 1 the subquery and offset 0 the restriction node. Any change
 					// to the grammar rule shifts every one of these offsets.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateViewSqlStatement.aac.ibg, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateViewSqlStatement.TLz_CreateViewSqlStatementMeta.Instance, true);
 					(((object) state.yyval.yyTLz_Node as TLz_CreateViewSqlStatement)).ReplaceOption = TReplaceOptionType.rotNone;
 					(((object) state.yyval.yyTLz_Node as TLz_CreateViewSqlStatement)).ForceOption = (gudusoft.gsqlparser.TForceOptionType) state.yyv[state.yysp-6-1].yyTLz_DummyNode.int1;
 					(((object) state.yyval.yyTLz_Node as TLz_CreateViewSqlStatement))._tokenForce = state.yyv[state.yysp-6-1].yyTLz_DummyNode.token1;
@@ -82,7 +82,7 @@ namespace gudusoft.gsqlparser
 				{
 					// This is the ten-symbol replace form. The two extra leading symbols push the
 					// statement keyword to offset 9, while offsets 0 to 6 line up with rule 380.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateViewSqlStatement.aac.ibg, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_CreateViewSqlStatement.TLz_CreateViewSqlStatementMeta.Instance, true);
 					(((object) state.yyval.yyTLz_Node as TLz_CreateViewSqlStatement)).ReplaceOption = TReplaceOptionType.rotReplace;
 					(((object) state.yyval.yyTLz_Node as TLz_CreateViewSqlStatement)).ForceOption = (gudusoft.gsqlparser.TForceOptionType) state.yyv[state.yysp-6-1].yyTLz_DummyNode.int1;
 					(((object) state.yyval.yyTLz_Node as TLz_CreateViewSqlStatement))._tokenForce = state.yyv[state.yysp-6-1].yyTLz_DummyNode.token1;
@@ -200,7 +200,7 @@ namespace gudusoft.gsqlparser
 				{
 					// The table name is the last symbol. The two tokens before it are kept as
 					// keywords.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropTableStmt.age.ihe, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropTableStmt.MetaClass.Instance, true);
 					(((object) state.yyval.yyTLz_Node as TLz_DropTableStmt)).qt_name = state.yyv[state.yysp-0-1].yyTLz_Attr;
 					state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-2-1].yyTSourceToken);
 					state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-1-1].yyTSourceToken);
@@ -211,7 +211,7 @@ namespace gudusoft.gsqlparser
 					// This is the five-symbol form. The name sits at offset 2, with one keyword
 					// token after it and another after that, and all four tokens around the name
 					// are recorded.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropTableStmt.age.ihe, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropTableStmt.MetaClass.Instance, true);
 					(((object) state.yyval.yyTLz_Node as TLz_DropTableStmt)).qt_name = state.yyv[state.yysp-2-1].yyTLz_Attr;
 					state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-4-1].yyTSourceToken);
 					state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-3-1].yyTSourceToken);
@@ -228,7 +228,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 391:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropIndexSqlStatement.agf.ihf, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropIndexSqlStatement.MetaClass.Instance, true);
 					(((object) state.yyval.yyTLz_Node as TLz_DropIndexSqlStatement)).qi_name = state.yyv[state.yysp-0-1].yyTLz_Attr;
 					state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-2-1].yyTSourceToken);
 					state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-1-1].yyTSourceToken);
@@ -238,7 +238,7 @@ namespace gudusoft.gsqlparser
 				{
 					// Only `WithForce` distinguishes this from rule 391. The extra token at offset
 					// 0 follows the name at offset 1.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropIndexSqlStatement.agf.ihf, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropIndexSqlStatement.MetaClass.Instance, true);
 					(((object) state.yyval.yyTLz_Node as TLz_DropIndexSqlStatement)).qi_name = state.yyv[state.yysp-1-1].yyTLz_Attr;
 					(((object) state.yyval.yyTLz_Node as TLz_DropIndexSqlStatement)).WithForce = true;
 					state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-3-1].yyTSourceToken);
@@ -248,7 +248,7 @@ namespace gudusoft.gsqlparser
 				break;
 				case 393:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropViewSqlStatement.agh.ihg, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropViewSqlStatement.MetaClass.Instance, true);
 					(((object) state.yyval.yyTLz_Node as TLz_DropViewSqlStatement)).qv_name = state.yyv[state.yysp-0-1].yyTLz_Attr;
 					state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-2-1].yyTSourceToken);
 					state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-1-1].yyTSourceToken);
@@ -258,7 +258,7 @@ namespace gudusoft.gsqlparser
 				{
 					// `IsCascade` is set only by this form. Rule 393 leaves it at whatever the
 					// node starts with.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropViewSqlStatement.agh.ihg, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLz_DropViewSqlStatement.MetaClass.Instance, true);
 					(((object) state.yyval.yyTLz_Node as TLz_DropViewSqlStatement)).qv_name = state.yyv[state.yysp-2-1].yyTLz_Attr;
 					(((object) state.yyval.yyTLz_Node as TLz_DropViewSqlStatement)).IsCascade = true;
 					state.yyval.yyTLz_Node.RawTokens.Add(state.yyv[state.yysp-4-1].yyTSourceToken);
@@ -399,7 +399,7 @@ namespace gudusoft.gsqlparser
 					// Rules 423 to 434 all produce an option of kind `atoDb2Misc`. Their tokens
 					// are stored in source order in `token1` onward of a `TLz_DummyNode`, and how
 					// many tokens are filled depends on the rule's length.
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					(((object) state.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoDb2Misc;
 					// `temp_node` is a shared parser field that is overwritten on every such
 					// reduction. It must be attached to `_ndDb2Misc` before this case ends, or the
@@ -413,7 +413,7 @@ namespace gudusoft.gsqlparser
 				break;
 				case 424:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					(((object) state.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoDb2Misc;
 					Self.temp_node = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true);
 					(((object) Self.temp_node as TLz_DummyNode)).token1 = state.yyv[state.yysp-2-1].yyTSourceToken;
@@ -431,7 +431,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 425:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					(((object) state.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoDb2Misc;
 					// This is the six-token form. `token1` is the leftmost symbol at offset 5, and
 					// `token6` is the last at offset 0.
@@ -447,7 +447,7 @@ namespace gudusoft.gsqlparser
 				break;
 				case 426:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					(((object) state.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoDb2Misc;
 					Self.temp_node = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true);
 					(((object) Self.temp_node as TLz_DummyNode)).token1 = state.yyv[state.yysp-3-1].yyTSourceToken;
@@ -459,7 +459,7 @@ namespace gudusoft.gsqlparser
 				break;
 				case 427:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					(((object) state.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoDb2Misc;
 					// This is the seven-token form, the longest here. It fills `token1` through
 					// `token7`.
@@ -483,7 +483,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 428:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					(((object) state.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoDb2Misc;
 					Self.temp_node = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true);
 					(((object) Self.temp_node as TLz_DummyNode)).token1 = state.yyv[state.yysp-1-1].yyTSourceToken;
@@ -493,7 +493,7 @@ namespace gudusoft.gsqlparser
 				break;
 				case 429:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					(((object) state.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoDb2Misc;
 					Self.temp_node = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true);
 					(((object) Self.temp_node as TLz_DummyNode)).token1 = state.yyv[state.yysp-1-1].yyTSourceToken;
@@ -503,7 +503,7 @@ namespace gudusoft.gsqlparser
 				break;
 				case 430:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					(((object) state.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoDb2Misc;
 					Self.temp_node = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true);
 					(((object) Self.temp_node as TLz_DummyNode)).token1 = state.yyv[state.yysp-1-1].yyTSourceToken;
@@ -520,7 +520,7 @@ namespace gudusoft.gsqlparser
 			{
 				case 431:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					(((object) state.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoDb2Misc;
 					Self.temp_node = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true);
 					(((object) Self.temp_node as TLz_DummyNode)).token1 = state.yyv[state.yysp-1-1].yyTSourceToken;
@@ -530,7 +530,7 @@ namespace gudusoft.gsqlparser
 				break;
 				case 432:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					(((object) state.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoDb2Misc;
 					Self.temp_node = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true);
 					(((object) Self.temp_node as TLz_DummyNode)).token1 = state.yyv[state.yysp-1-1].yyTSourceToken;
@@ -540,7 +540,7 @@ namespace gudusoft.gsqlparser
 				break;
 				case 433:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					(((object) state.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoDb2Misc;
 					// This is the single-token form. Only `token1` is set, and the later token
 					// fields are left as the new node has them.
@@ -551,7 +551,7 @@ namespace gudusoft.gsqlparser
 				break;
 				case 434:
 				{
-					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					state.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					(((object) state.yyval.yyTLz_Node as TLzAlterTableOption)).atOption = TLzAlterTableOptionType.atoDb2Misc;
 					Self.temp_node = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true);
 					(((object) Self.temp_node as TLz_DummyNode)).token1 = state.yyv[state.yysp-1-1].yyTSourceToken;

@@ -18,7 +18,7 @@ namespace gudusoft.gsqlparser
 					// Cases 435 to 441 all produce an atoDb2Misc option. They differ only in how
 					// many tokens they keep (two, three or four), and they keep them unparsed on a
 					// dummy node, in source order.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					((TLzAlterTableOption)a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoDb2Misc;
 					// temp_node is a shared parser field that every rule using it overwrites. It
 					// is only read within this case, so the node must be attached to the option
@@ -30,7 +30,7 @@ namespace gudusoft.gsqlparser
 					break;
 				
 				case 436: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					((TLzAlterTableOption)a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoDb2Misc;
 					Self.temp_node = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true);
 					((TLz_DummyNode)Self.temp_node).token1 = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
@@ -40,7 +40,7 @@ namespace gudusoft.gsqlparser
 					break;
 				
 				case 437: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					((TLzAlterTableOption)a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoDb2Misc;
 					Self.temp_node = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true);
 					((TLz_DummyNode)Self.temp_node).token1 = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
@@ -55,7 +55,7 @@ namespace gudusoft.gsqlparser
 			switch (yyruleno)
 			{
 				case 438: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					((TLzAlterTableOption)a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoDb2Misc;
 					Self.temp_node = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true);
 					((TLz_DummyNode)Self.temp_node).token1 = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
@@ -65,7 +65,7 @@ namespace gudusoft.gsqlparser
 					break;
 				
 				case 439: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					((TLzAlterTableOption)a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoDb2Misc;
 					// In a four-token rule the first token is at yysp - 4. So token1 comes from k
 					// = 3 and token4 comes from k = 0, the last symbol.
@@ -78,7 +78,7 @@ namespace gudusoft.gsqlparser
 					break;
 				
 				case 440: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					((TLzAlterTableOption)a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoDb2Misc;
 					Self.temp_node = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true);
 					((TLz_DummyNode)Self.temp_node).token1 = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -94,7 +94,7 @@ namespace gudusoft.gsqlparser
 			switch (yyruleno)
 			{
 				case 441: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					((TLzAlterTableOption)a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoDb2Misc;
 					Self.temp_node = Self.yaccmakenode(TLz_DummyNode.vz.hxf, true);
 					((TLz_DummyNode)Self.temp_node).token1 = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -115,7 +115,7 @@ namespace gudusoft.gsqlparser
 				case 444: 
 					// This is the "ADD COLUMN def" form, with three symbols. opt_rw_column holds
 					// the COLUMN keyword token.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					((TLzAlterTableOption)a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoAddColumn;
 					((TLzAlterTableOption)a.yyval.yyTLz_Node)._stAdd = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 					((TLzAlterTableOption)a.yyval.yyTLz_Node).opt_rw_column = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
@@ -124,7 +124,7 @@ namespace gudusoft.gsqlparser
 					break;
 				
 				case 445: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					((TLzAlterTableOption)a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoAddColumn;
 					((TLzAlterTableOption)a.yyval.yyTLz_Node)._stAdd = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 					((TLzAlterTableOption)a.yyval.yyTLz_Node).opt_rw_column = null;
@@ -138,14 +138,14 @@ namespace gudusoft.gsqlparser
 			switch (yyruleno)
 			{
 				case 446: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					((TLzAlterTableOption)a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoDb2PartitioningKeyDef;
 					((TLzAlterTableOption)a.yyval.yyTLz_Node)._stAdd = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 					((TLzAlterTableOption)a.yyval.yyTLz_Node)._Db2PartitioningKeyDef = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
 					break;
 				
 				case 447: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					((TLzAlterTableOption)a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoDb2RestrictOnDrop;
 					((TLzAlterTableOption)a.yyval.yyTLz_Node)._stAdd = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 					((TLzAlterTableOption)a.yyval.yyTLz_Node)._stRestrict = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
@@ -154,14 +154,14 @@ namespace gudusoft.gsqlparser
 					break;
 				
 				case 448: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					((TLzAlterTableOption)a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoAddConstraint;
 					((TLzAlterTableOption)a.yyval.yyTLz_Node)._stAdd = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
 					((TLzAlterTableOption)a.yyval.yyTLz_Node)._Db2Constraint = a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLzConstraint;
 					break;
 				
 				case 449: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					((TLzAlterTableOption)a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoAlterColumn;
 					
 					((TLzAlterTableOption)a.yyval.yyTLz_Node)._stAlter = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
@@ -171,7 +171,7 @@ namespace gudusoft.gsqlparser
 					// The column name is copied out of the alteration node into a TLz_Attr, so
 					// that callers can find it through _ndColumnName the same way as for other
 					// column options.
-					Self.tmpnode = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+					Self.tmpnode = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 					((TLz_Attr)Self.tmpnode).relname = ((TLz_Db2ColumnAlteration)a.yyv[a.yysp - 0 - 1].yyTLz_Node)._stTableColumnName;
 					((TLzAlterTableOption)a.yyval.yyTLz_Node)._ndColumnName = (TLz_Attr)Self.tmpnode;
 					break;
@@ -182,7 +182,7 @@ namespace gudusoft.gsqlparser
 			switch (yyruleno)
 			{
 				case 450: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					((TLzAlterTableOption)a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoAlterColumn;
 					((TLzAlterTableOption)a.yyval.yyTLz_Node)._stAlter = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 					((TLzAlterTableOption)a.yyval.yyTLz_Node)._stColumn = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
@@ -190,7 +190,7 @@ namespace gudusoft.gsqlparser
 					
 					// tmpnode is a shared field, like temp_node, and is overwritten by later
 					// rules.
-					Self.tmpnode = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+					Self.tmpnode = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 					((TLz_Attr)Self.tmpnode).relname = ((TLz_Db2ColumnAlteration)a.yyv[a.yysp - 0 - 1].yyTLz_Node)._stTableColumnName;
 					((TLzAlterTableOption)a.yyval.yyTLz_Node)._ndColumnName = (TLz_Attr)Self.tmpnode;
 					break;
@@ -200,7 +200,7 @@ namespace gudusoft.gsqlparser
 					// type keyword was written can only be told from whether _stVarchar,
 					// _stCharacter with _stVarying, _stchar with _stVarying, or _stVargraphic is
 					// set.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2ColumnAlteration.aal.ibp, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2ColumnAlteration.MetaClass.Instance, true);
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._Kind = 1;
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._stTableColumnName = a.yyv[a.yysp - 7 - 1].yyTSourceToken;
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._stSet = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
@@ -213,7 +213,7 @@ namespace gudusoft.gsqlparser
 					break;
 				
 				case 452:  //character varying
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2ColumnAlteration.aal.ibp, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2ColumnAlteration.MetaClass.Instance, true);
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._Kind = 1;
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._stTableColumnName = a.yyv[a.yysp - 8 - 1].yyTSourceToken;
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._stSet = a.yyv[a.yysp - 7 - 1].yyTSourceToken;
@@ -232,7 +232,7 @@ namespace gudusoft.gsqlparser
 			switch (yyruleno)
 			{
 				case 453: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2ColumnAlteration.aal.ibp, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2ColumnAlteration.MetaClass.Instance, true);
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._Kind = 1;
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._stTableColumnName = a.yyv[a.yysp - 8 - 1].yyTSourceToken;
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._stSet = a.yyv[a.yysp - 7 - 1].yyTSourceToken;
@@ -246,7 +246,7 @@ namespace gudusoft.gsqlparser
 					break;
 				
 				case 454:  //vargraphic
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2ColumnAlteration.aal.ibp, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2ColumnAlteration.MetaClass.Instance, true);
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._Kind = 1;
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._stTableColumnName = a.yyv[a.yysp - 7 - 1].yyTSourceToken;
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._stSet = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
@@ -259,7 +259,7 @@ namespace gudusoft.gsqlparser
 					break;
 				
 				case 455:  //generated
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2ColumnAlteration.aal.ibp, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2ColumnAlteration.MetaClass.Instance, true);
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._Kind = 2;
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._stTableColumnName = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._stSet = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
@@ -272,7 +272,7 @@ namespace gudusoft.gsqlparser
 			switch (yyruleno)
 			{
 				case 456: 
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2ColumnAlteration.aal.ibp, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2ColumnAlteration.MetaClass.Instance, true);
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._Kind = 3;
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._stTableColumnName = a.yyv[a.yysp - 6 - 1].yyTSourceToken;
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._stSet = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
@@ -284,7 +284,7 @@ namespace gudusoft.gsqlparser
 					break;
 				
 				case 457:  //inline length
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2ColumnAlteration.aal.ibp, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2ColumnAlteration.MetaClass.Instance, true);
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._Kind = 4;
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._stTableColumnName = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._stSet = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -294,7 +294,7 @@ namespace gudusoft.gsqlparser
 					break;
 				
 				case 458:  //compress
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2ColumnAlteration.aal.ibp, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2ColumnAlteration.MetaClass.Instance, true);
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._Kind = 5;
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._stTableColumnName = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._stCompress = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
@@ -308,7 +308,7 @@ namespace gudusoft.gsqlparser
 			switch (yyruleno)
 			{
 				case 459:  //compress
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2ColumnAlteration.aal.ibp, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2ColumnAlteration.MetaClass.Instance, true);
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._Kind = 5;
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._stTableColumnName = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 					((TLz_Db2ColumnAlteration)a.yyval.yyTLz_Node)._stCompress = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
@@ -358,7 +358,7 @@ namespace gudusoft.gsqlparser
 				case 466:  //alter
 					// This is ALTER FOREIGN KEY name followed by an alteration. It has five
 					// symbols, so ALTER is at k = 4.
-					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+					a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
 					((TLzAlterTableOption)a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoAlterConstraintFK;
 					((TLzAlterTableOption)a.yyval.yyTLz_Node)._stAlter = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 					((TLzAlterTableOption)a.yyval.yyTLz_Node)._stForeign = a.yyv[a.yysp - 3 - 1].yyTSourceToken;

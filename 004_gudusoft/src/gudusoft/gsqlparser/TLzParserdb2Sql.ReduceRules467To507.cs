@@ -19,7 +19,7 @@ internal partial  class TLzParserdb2Sql : TLzCustomParser
 {
             // All ALTER TABLE option rules build the same node type and tell the variants apart
             // only by atOption; fields for other variants stay at their defaults.
-            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
             ((TLzAlterTableOption) a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoAlterConstraintCheck;
             ((TLzAlterTableOption) a.yyval.yyTLz_Node)._stAlter = a.yyv[a.yysp-3-1].yyTSourceToken;
             ((TLzAlterTableOption) a.yyval.yyTLz_Node)._stCheck = a.yyv[a.yysp-2-1].yyTSourceToken;
@@ -31,7 +31,7 @@ internal partial  class TLzParserdb2Sql : TLzCustomParser
         }
         case 468:
 {
-            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
             ((TLzAlterTableOption) a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoDropConstraintPK;
             ((TLzAlterTableOption) a.yyval.yyTLz_Node)._stDrop = a.yyv[a.yysp-2-1].yyTSourceToken;
             ((TLzAlterTableOption) a.yyval.yyTLz_Node)._stPrimary = a.yyv[a.yysp-1-1].yyTSourceToken;
@@ -42,7 +42,7 @@ internal partial  class TLzParserdb2Sql : TLzCustomParser
         }
         case 469:
 {
-            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
             ((TLzAlterTableOption) a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoDropConstraintFK;
             ((TLzAlterTableOption) a.yyval.yyTLz_Node)._stDrop = a.yyv[a.yysp-3-1].yyTSourceToken;
             ((TLzAlterTableOption) a.yyval.yyTLz_Node)._stForeign = a.yyv[a.yysp-2-1].yyTSourceToken;
@@ -63,7 +63,7 @@ internal partial  class TLzParserdb2Sql : TLzCustomParser
         {
         case 470:
 {
-            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
             ((TLzAlterTableOption) a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoDropConstraintUnique;
             ((TLzAlterTableOption) a.yyval.yyTLz_Node)._stDrop = a.yyv[a.yysp-2-1].yyTSourceToken;
             ((TLzAlterTableOption) a.yyval.yyTLz_Node)._stUnique = a.yyv[a.yysp-1-1].yyTSourceToken;
@@ -74,7 +74,7 @@ internal partial  class TLzParserdb2Sql : TLzCustomParser
         }
         case 471:
 {
-            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
             ((TLzAlterTableOption) a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoDropConstraintCheck;
             ((TLzAlterTableOption) a.yyval.yyTLz_Node)._stDrop = a.yyv[a.yysp-2-1].yyTSourceToken;
             ((TLzAlterTableOption) a.yyval.yyTLz_Node)._stCheck = a.yyv[a.yysp-1-1].yyTSourceToken;
@@ -85,7 +85,7 @@ internal partial  class TLzParserdb2Sql : TLzCustomParser
         }
         case 472:
 {
-            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
             ((TLzAlterTableOption) a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoDropConstraint;
             ((TLzAlterTableOption) a.yyval.yyTLz_Node)._stDrop = a.yyv[a.yysp-2-1].yyTSourceToken;
             ((TLzAlterTableOption) a.yyval.yyTLz_Node)._stConstraint = a.yyv[a.yysp-1-1].yyTSourceToken;
@@ -105,7 +105,7 @@ internal partial  class TLzParserdb2Sql : TLzCustomParser
         {
         case 473:
 {
-            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
             ((TLzAlterTableOption) a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoDropConstraintPartitioningKey;
             ((TLzAlterTableOption) a.yyval.yyTLz_Node)._stDrop = a.yyv[a.yysp-2-1].yyTSourceToken;
             ((TLzAlterTableOption) a.yyval.yyTLz_Node)._stPartitioning = a.yyv[a.yysp-1-1].yyTSourceToken;
@@ -116,7 +116,7 @@ internal partial  class TLzParserdb2Sql : TLzCustomParser
         }
         case 474:
 {
-            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.aak.ibo, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzAlterTableOption.MetaClass.Instance, true);
             ((TLzAlterTableOption) a.yyval.yyTLz_Node).atOption = TLzAlterTableOptionType.atoDropConstraintRestrict;
             ((TLzAlterTableOption) a.yyval.yyTLz_Node)._stDrop = a.yyv[a.yysp-3-1].yyTSourceToken;
             ((TLzAlterTableOption) a.yyval.yyTLz_Node)._stRestrict = a.yyv[a.yysp-2-1].yyTSourceToken;
@@ -195,12 +195,12 @@ internal partial  class TLzParserdb2Sql : TLzCustomParser
 {
             // Both MERGE rules read ten symbols, from MERGE at yysp-10 to the optional ELSE IGNORE
             // at yysp-1; every offset depends on that count.
-            a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MergeStmt.afg.igh, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MergeStmt.comparerclass.instance, true);
             ((TLz_MergeStmt) a.yyval.yyTLz_Node)._kwMerge = a.yyv[a.yysp-9-1].yyTSourceToken;
             ((TLz_MergeStmt) a.yyval.yyTLz_Node)._kwInto = a.yyv[a.yysp-8-1].yyTSourceToken;
             // temp_node is a shared scratch field on the parser; it is read back at once into
             // _ndTableRef1, so nothing else may reuse it between these lines.
-            Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+            Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
             ((TLz_TableRef) Self.temp_node).name = a.yyv[a.yysp-7-1].yyTLz_Attr;
             // The alias symbol may be empty (null), in which case the table ref keeps whatever
             // default _newalias the node was created with.
@@ -220,10 +220,10 @@ internal partial  class TLzParserdb2Sql : TLzCustomParser
         }
         case 484:
 {
-            a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MergeStmt.afg.igh, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_MergeStmt.comparerclass.instance, true);
             ((TLz_MergeStmt) a.yyval.yyTLz_Node)._kwMerge = a.yyv[a.yysp-9-1].yyTSourceToken;
             ((TLz_MergeStmt) a.yyval.yyTLz_Node)._kwInto = a.yyv[a.yysp-8-1].yyTSourceToken;
-            Self.temp_node = Self.yaccmakenode(TLz_TableRef.yw.hzz, true);
+            Self.temp_node = Self.yaccmakenode(TLz_TableRef.Meta.Instance, true);
             ((TLz_TableRef) Self.temp_node).name = a.yyv[a.yysp-7-1].yyTLz_Node;
             if(a.yyv[a.yysp-6-1].yyTLz_Node != null)
             {
@@ -425,7 +425,7 @@ internal partial  class TLzParserdb2Sql : TLzCustomParser
 {
             // Column-level constraints all set ConstraintLevel to clColumn; a name, if any, is
             // added later by the named-constraint rule.
-            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
             ((TLzConstraint) a.yyval.yyTLz_Node).ConstraintLevel = TLzConstraintLevel.clColumn;
             ((TLzConstraint) a.yyval.yyTLz_Node).ConstraintType = TLzConstraintType.ctNotnull;
             ((TLzConstraint) a.yyval.yyTLz_Node)._stNot = a.yyv[a.yysp-1-1].yyTSourceToken;
@@ -435,7 +435,7 @@ internal partial  class TLzParserdb2Sql : TLzCustomParser
         }
         case 503:
 {
-            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
             ((TLzConstraint) a.yyval.yyTLz_Node).ConstraintLevel = TLzConstraintLevel.clColumn;
             ((TLzConstraint) a.yyval.yyTLz_Node).ConstraintType = TLzConstraintType.ctNull;
             ((TLzConstraint) a.yyval.yyTLz_Node)._stNull = a.yyv[a.yysp-0-1].yyTSourceToken;
@@ -444,7 +444,7 @@ internal partial  class TLzParserdb2Sql : TLzCustomParser
         }
         case 504:
 {
-            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
             ((TLzConstraint) a.yyval.yyTLz_Node).ConstraintLevel = TLzConstraintLevel.clColumn;
             ((TLzConstraint) a.yyval.yyTLz_Node).ConstraintType = TLzConstraintType.ctUnique;
             ((TLzConstraint) a.yyval.yyTLz_Node)._stUnique = a.yyv[a.yysp-0-1].yyTSourceToken;
@@ -462,7 +462,7 @@ internal partial  class TLzParserdb2Sql : TLzCustomParser
         {
         case 505:
 {
-            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
             ((TLzConstraint) a.yyval.yyTLz_Node).ConstraintLevel = TLzConstraintLevel.clColumn;
             ((TLzConstraint) a.yyval.yyTLz_Node).ConstraintType = TLzConstraintType.ctPrimarykey;
             ((TLzConstraint) a.yyval.yyTLz_Node)._stPrimary = a.yyv[a.yysp-1-1].yyTSourceToken;
@@ -472,7 +472,7 @@ internal partial  class TLzParserdb2Sql : TLzCustomParser
         }
         case 506:
 {
-            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
             ((TLzConstraint) a.yyval.yyTLz_Node).ConstraintLevel = TLzConstraintLevel.clColumn;
             ((TLzConstraint) a.yyval.yyTLz_Node).ConstraintType = TLzConstraintType.ctCheck;
             ((TLzConstraint) a.yyval.yyTLz_Node).ColExpr = a.yyv[a.yysp-1-1].yyTLz_Node;
@@ -485,7 +485,7 @@ internal partial  class TLzParserdb2Sql : TLzCustomParser
         }
         case 507:
 {
-            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+            a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
             ((TLzConstraint) a.yyval.yyTLz_Node).ConstraintLevel = TLzConstraintLevel.clColumn;
             ((TLzConstraint) a.yyval.yyTLz_Node).ConstraintType = TLzConstraintType.ctCheck;
             ((TLzConstraint) a.yyval.yyTLz_Node).ColExpr = a.yyv[a.yysp-1-1].yyTLz_Node;

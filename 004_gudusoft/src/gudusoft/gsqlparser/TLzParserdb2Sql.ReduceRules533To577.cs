@@ -80,7 +80,7 @@ internal partial class TLzParserdb2Sql: TLzCustomParser {
         {
             // Three symbols: WITH, DEFAULT and a default expression. _kind is 1.
             case 536: 
-                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2GeneratedColumnSpec.aam.ibq, true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2GeneratedColumnSpec.MetaClass.Instance, true);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stWith = ((TSourceToken)a.yyv[a.yysp - 2 /*(1)*/ - 1].yyTSourceToken);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stDefault = ((TSourceToken)a.yyv[a.yysp - 1 /*(1)*/ - 1].yyTSourceToken);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._ndDefaultExpr = ((TLz_Node)a.yyv[a.yysp - 0 /*(2)*/ - 1].yyTLz_Node);
@@ -89,7 +89,7 @@ internal partial class TLzParserdb2Sql: TLzCustomParser {
             // WITH DEFAULT with no expression. _ndDefaultExpr is set to null, so readers of the
             // node must handle a missing default value.
             case 537: 
-                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2GeneratedColumnSpec.aam.ibq, true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2GeneratedColumnSpec.MetaClass.Instance, true);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stWith = ((TSourceToken)a.yyv[a.yysp - 1 /*(1)*/ - 1].yyTSourceToken);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stDefault = ((TSourceToken)a.yyv[a.yysp - 0 /*(1)*/ - 1].yyTSourceToken);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._ndDefaultExpr = null;
@@ -98,7 +98,7 @@ internal partial class TLzParserdb2Sql: TLzCustomParser {
             // DEFAULT plus an expression with no WITH keyword. _stWith is null, which is how this
             // form is told apart from rule 536 when the tokens are read back.
             case 538: 
-                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2GeneratedColumnSpec.aam.ibq, true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2GeneratedColumnSpec.MetaClass.Instance, true);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stWith = null;
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stDefault = ((TSourceToken)a.yyv[a.yysp - 1 /*(0)*/ - 1].yyTSourceToken);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._ndDefaultExpr = ((TLz_Node)a.yyv[a.yysp - 0 /*(1)*/ - 1].yyTLz_Node);
@@ -107,7 +107,7 @@ internal partial class TLzParserdb2Sql: TLzCustomParser {
             // Four tokens ending in the identity keyword, with no option list. _lstIdentityOptions
             // is left unset and _kind is 2.
             case 539: 
-                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2GeneratedColumnSpec.aam.ibq, true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2GeneratedColumnSpec.MetaClass.Instance, true);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stGenerated = ((TSourceToken)a.yyv[a.yysp - 3 /*(1)*/ - 1].yyTSourceToken);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stAlways = ((TSourceToken)a.yyv[a.yysp - 2 /*(1)*/ - 1].yyTSourceToken);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stAs = ((TSourceToken)a.yyv[a.yysp - 1 /*(1)*/ - 1].yyTSourceToken);
@@ -129,7 +129,7 @@ internal partial class TLzParserdb2Sql: TLzCustomParser {
             // Seven symbols. The option list sits between the paren tokens at offset 1, and the
             // parens are at offsets 2 and 0.
             case 540: 
-                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2GeneratedColumnSpec.aam.ibq, true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2GeneratedColumnSpec.MetaClass.Instance, true);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stGenerated = ((TSourceToken)a.yyv[a.yysp - 6 /*(1)*/ - 1].yyTSourceToken);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stAlways = ((TSourceToken)a.yyv[a.yysp - 5 /*(1)*/ - 1].yyTSourceToken);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stAs = ((TSourceToken)a.yyv[a.yysp - 4 /*(1)*/ - 1].yyTSourceToken);
@@ -142,7 +142,7 @@ internal partial class TLzParserdb2Sql: TLzCustomParser {
             // BY DEFAULT variant. _stBy is filled and _stAlways is not, so the two variants can be
             // distinguished by which token is non-null.
             case 541: 
-                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2GeneratedColumnSpec.aam.ibq, true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2GeneratedColumnSpec.MetaClass.Instance, true);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stGenerated = ((TSourceToken)a.yyv[a.yysp - 4 /*(1)*/ - 1].yyTSourceToken);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stBy = ((TSourceToken)a.yyv[a.yysp - 3 /*(1)*/ - 1].yyTSourceToken);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stDefault = ((TSourceToken)a.yyv[a.yysp - 2 /*(1)*/ - 1].yyTSourceToken);
@@ -152,7 +152,7 @@ internal partial class TLzParserdb2Sql: TLzCustomParser {
                 break;
             // BY DEFAULT identity with an option list: eight symbols, from offset 7 down to 0.
             case 542: 
-                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2GeneratedColumnSpec.aam.ibq, true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2GeneratedColumnSpec.MetaClass.Instance, true);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stGenerated = ((TSourceToken)a.yyv[a.yysp - 7 /*(1)*/ - 1].yyTSourceToken);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stBy = ((TSourceToken)a.yyv[a.yysp - 6 /*(1)*/ - 1].yyTSourceToken);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stDefault = ((TSourceToken)a.yyv[a.yysp - 5 /*(1)*/ - 1].yyTSourceToken);
@@ -178,7 +178,7 @@ internal partial class TLzParserdb2Sql: TLzCustomParser {
             // Six symbols. The generated expression is at offset 1, between the paren tokens at
             // offsets 2 and 0.
             case 543: 
-                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2GeneratedColumnSpec.aam.ibq, true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2GeneratedColumnSpec.MetaClass.Instance, true);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stGenerated = ((TSourceToken)a.yyv[a.yysp - 5 /*(1)*/ - 1].yyTSourceToken);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stAlways = ((TSourceToken)a.yyv[a.yysp - 4 /*(1)*/ - 1].yyTSourceToken);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stAs = ((TSourceToken)a.yyv[a.yysp - 3 /*(1)*/ - 1].yyTSourceToken);
@@ -191,7 +191,7 @@ internal partial class TLzParserdb2Sql: TLzCustomParser {
             // stored in _stTypeToken, which shifts the expression to offset 1 and the left paren
             // to offset 3.
             case 544: 
-                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2GeneratedColumnSpec.aam.ibq, true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_Db2GeneratedColumnSpec.MetaClass.Instance, true);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stGenerated = ((TSourceToken)a.yyv[a.yysp - 6 /*(1)*/ - 1].yyTSourceToken);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stAlways = ((TSourceToken)a.yyv[a.yysp - 5 /*(1)*/ - 1].yyTSourceToken);
                 ((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)((TLz_Db2GeneratedColumnSpec)a.yyval.yyTLz_Node)))._stAs = ((TSourceToken)a.yyv[a.yysp - 4 /*(1)*/ - 1].yyTSourceToken);
@@ -442,7 +442,7 @@ internal partial class TLzParserdb2Sql: TLzCustomParser {
             // attributes node. The condition is at offset 2, not 1, because of the attributes
             // symbol.
             case 576: 
-                a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
                 ((TLzConstraint)((TLzConstraint)((TLzConstraint)a.yyval.yyTLz_Node))).ConstraintLevel = TLzConstraintLevel.clTable;
                 ((TLzConstraint)((TLzConstraint)((TLzConstraint)a.yyval.yyTLz_Node))).ConstraintType = TLzConstraintType.ctCheck;
                 ((TLzConstraint)((TLzConstraint)((TLzConstraint)a.yyval.yyTLz_Node))).ColExpr = ((TLz_Node)a.yyv[a.yysp - 2 /*(1)*/ - 1].yyTLz_Node);
@@ -454,7 +454,7 @@ internal partial class TLzParserdb2Sql: TLzCustomParser {
             // Four symbols, with no attributes after the right paren. Every offset is one smaller
             // than in rule 576, and the attributes field is set to null explicitly.
             case 577: 
-                a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr, true);
+                a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance, true);
                 ((TLzConstraint)((TLzConstraint)((TLzConstraint)a.yyval.yyTLz_Node))).ConstraintLevel = TLzConstraintLevel.clTable;
                 ((TLzConstraint)((TLzConstraint)((TLzConstraint)a.yyval.yyTLz_Node))).ConstraintType = TLzConstraintType.ctCheck;
                 ((TLzConstraint)((TLzConstraint)((TLzConstraint)a.yyval.yyTLz_Node))).ColExpr = ((TLz_Node)a.yyv[a.yysp - 1 /*(1)*/ - 1].yyTLz_Node);

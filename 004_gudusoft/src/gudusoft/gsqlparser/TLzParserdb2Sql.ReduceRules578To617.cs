@@ -21,7 +21,7 @@ namespace gudusoft.gsqlparser
         // CHECK without trailing attributes. The symbols are keyword (3), left paren (2),
         // expression (1) and right paren (0). The attribute node is set to null so that this form
         // and rule 579 can be told apart.
-        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr,true);
+        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance,true);
         ((a.yyval.yyTLz_Node) as TLzConstraint).ConstraintLevel = TLzConstraintLevel.clTable;
         ((a.yyval.yyTLz_Node) as TLzConstraint).ConstraintType = TLzConstraintType.ctCheck;
         ((a.yyval.yyTLz_Node) as TLzConstraint).ColExpr = a.yyv[a.yysp-(1)-1].yyTLz_Node;
@@ -33,7 +33,7 @@ namespace gudusoft.gsqlparser
       case  579 : 
         // Same shape as 578 with a trailing attribute node, so every offset shifts by one and the
         // attributes sit at k=0. A node of another type becomes null through the 'as' cast.
-        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr,true);
+        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance,true);
         ((a.yyval.yyTLz_Node) as TLzConstraint).ConstraintLevel = TLzConstraintLevel.clTable;
         ((a.yyval.yyTLz_Node) as TLzConstraint).ConstraintType = TLzConstraintType.ctCheck;
         ((a.yyval.yyTLz_Node) as TLzConstraint).ColExpr = a.yyv[a.yysp-(2)-1].yyTLz_Node;
@@ -44,7 +44,7 @@ namespace gudusoft.gsqlparser
         break;
       case  580 : 
         // UNIQUE (column list). The column list is taken from the list slot, not from a node.
-        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr,true);
+        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance,true);
         ((a.yyval.yyTLz_Node) as TLzConstraint).ConstraintLevel = TLzConstraintLevel.clTable;
         ((a.yyval.yyTLz_Node) as TLzConstraint).ConstraintType = TLzConstraintType.ctUnique;
         ((a.yyval.yyTLz_Node) as TLzConstraint).ColumnList = a.yyv[a.yysp-(1)-1].yyTLz_list;
@@ -62,7 +62,7 @@ namespace gudusoft.gsqlparser
 switch (yyruleno)
             {
       case  581 : 
-        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr,true);
+        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance,true);
         ((a.yyval.yyTLz_Node) as TLzConstraint).ConstraintLevel = TLzConstraintLevel.clTable;
         ((a.yyval.yyTLz_Node) as TLzConstraint).ConstraintType = TLzConstraintType.ctPrimarykey;
         ((a.yyval.yyTLz_Node) as TLzConstraint).ColumnList = a.yyv[a.yysp-(1)-1].yyTLz_list;
@@ -74,7 +74,7 @@ switch (yyruleno)
       // FOREIGN KEY (columns) with no REFERENCES part. RefClause is set to null explicitly so that
       // consumers can detect the missing clause.
       case  582 : 
-        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr,true);
+        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance,true);
         ((a.yyval.yyTLz_Node) as TLzConstraint).ConstraintLevel = TLzConstraintLevel.clTable;
         ((a.yyval.yyTLz_Node) as TLzConstraint).ConstraintType = TLzConstraintType.ctForeignkey;
         ((a.yyval.yyTLz_Node) as TLzConstraint).ColumnList = a.yyv[a.yysp-(1)-1].yyTLz_list;
@@ -91,11 +91,11 @@ switch (yyruleno)
       // through a byte cast before becoming an enum, so stored values must fit a byte and match
       // the enum members.
       case  583 : 
-        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr,true);
+        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance,true);
         ((a.yyval.yyTLz_Node) as TLzConstraint).ConstraintLevel = TLzConstraintLevel.clTable;
         ((a.yyval.yyTLz_Node) as TLzConstraint).ConstraintType = TLzConstraintType.ctForeignkey;
         ((a.yyval.yyTLz_Node) as TLzConstraint).ColumnList = a.yyv[a.yysp-(6)-1].yyTLz_list;
-        ((a.yyval.yyTLz_Node) as TLzConstraint).RefClause = ((Self.yaccmakenode(TLzConstraintRefClause.wn.hxs,true)) as TLzConstraintRefClause);
+        ((a.yyval.yyTLz_Node) as TLzConstraint).RefClause = ((Self.yaccmakenode(TLzConstraintRefClause.RefClauseMeta.RefClauseClass,true)) as TLzConstraintRefClause);
         ((a.yyval.yyTLz_Node) as TLzConstraint).RefClause._stReferences = a.yyv[a.yysp-(4)-1].yyTSourceToken;
         ((a.yyval.yyTLz_Node) as TLzConstraint).RefClause.q_name = a.yyv[a.yysp-(3)-1].yyTLz_Attr;
         ((a.yyval.yyTLz_Node) as TLzConstraint).RefClause.column_list = a.yyv[a.yysp-(2)-1].yyTLz_DummyNode.list1;
@@ -125,11 +125,11 @@ switch (yyruleno)
       case  584 : 
         // Unlike rule 579, the attribute node is assigned without an 'as' cast, so any node type
         // is kept as is.
-        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.wm.hxr,true);
+        a.yyval.yyTLz_Node = Self.yaccmakenode(TLzConstraint.Meta.Instance,true);
         ((a.yyval.yyTLz_Node) as TLzConstraint).ConstraintLevel = TLzConstraintLevel.clTable;
         ((a.yyval.yyTLz_Node) as TLzConstraint).ConstraintType = TLzConstraintType.ctForeignkey;
         ((a.yyval.yyTLz_Node) as TLzConstraint).ColumnList = a.yyv[a.yysp-(7)-1].yyTLz_list;
-        ((a.yyval.yyTLz_Node) as TLzConstraint).RefClause = ((Self.yaccmakenode(TLzConstraintRefClause.wn.hxs,true)) as TLzConstraintRefClause);
+        ((a.yyval.yyTLz_Node) as TLzConstraint).RefClause = ((Self.yaccmakenode(TLzConstraintRefClause.RefClauseMeta.RefClauseClass,true)) as TLzConstraintRefClause);
         ((a.yyval.yyTLz_Node) as TLzConstraint).RefClause._stReferences = a.yyv[a.yysp-(5)-1].yyTSourceToken;
         ((a.yyval.yyTLz_Node) as TLzConstraint).RefClause.q_name = a.yyv[a.yysp-(4)-1].yyTLz_Attr;
         ((a.yyval.yyTLz_Node) as TLzConstraint).RefClause.column_list = a.yyv[a.yysp-(3)-1].yyTLz_DummyNode.list1;
@@ -357,7 +357,7 @@ switch (yyruleno)
                     a.yyval = a.yyv[a.yysp - (0) - 1];
                     break;
                 case 610:
-                    a.yyval.yyTLz_TypeName = (Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName);
+                    a.yyval.yyTLz_TypeName = (Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdGeneric;
                     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - (0) - 1].yyTSourceToken;
                     break;
@@ -372,27 +372,27 @@ switch (yyruleno)
             switch (yyruleno)
             {
                 case 611:
-                    a.yyval.yyTLz_TypeName = (Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName);
+                    a.yyval.yyTLz_TypeName = (Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdSmallint;
                     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - (0) - 1].yyTSourceToken;
                     break;
                 case 612:
-                    a.yyval.yyTLz_TypeName = (Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName);
+                    a.yyval.yyTLz_TypeName = (Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdInteger;
                     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - (0) - 1].yyTSourceToken;
                     break;
                 case 613:
-                    a.yyval.yyTLz_TypeName = (Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName);
+                    a.yyval.yyTLz_TypeName = (Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdInt;
                     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - (0) - 1].yyTSourceToken;
                     break;
                 case 614:
-                    a.yyval.yyTLz_TypeName = (Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName);
+                    a.yyval.yyTLz_TypeName = (Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdBigInt;
                     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - (0) - 1].yyTSourceToken;
                     break;
                 case 615:
-                    a.yyval.yyTLz_TypeName = (Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName);
+                    a.yyval.yyTLz_TypeName = (Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdFloat;
                     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - (1) - 1].yyTSourceToken;
                     // A null node means FLOAT was written without parentheses, so the paren and
@@ -417,7 +417,7 @@ switch (yyruleno)
             switch (yyruleno)
             {
                 case 616:
-                    a.yyval.yyTLz_TypeName = (Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName);
+                    a.yyval.yyTLz_TypeName = (Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdReal;
                     a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - (1) - 1].yyTSourceToken;
                     if (a.yyv[a.yysp - (0) - 1].yyTLz_DummyNode != null)
@@ -443,7 +443,7 @@ switch (yyruleno)
                     };
                     break;
                 case 617:
-                    a.yyval.yyTLz_TypeName = (Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName);
+                    a.yyval.yyTLz_TypeName = (Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName);
                     a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdDoublePrecision;
                     // The two words are kept as separate tokens. The first word sits at k=1 and
                     // the second at k=0.

@@ -16,7 +16,7 @@ namespace gudusoft.gsqlparser
     {
       case (618): 
         {
-          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfddecimal;
           state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
           // The value stack is indexed from the right end of the rule: yyv[yysp - k - 1] is the
@@ -44,7 +44,7 @@ namespace gudusoft.gsqlparser
         };
       case (619): 
         {
-          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfddecimal;
           state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
           if (state.yyv[state.yysp - 0 - 1].yyTLz_DummyNode != null) 
@@ -78,7 +78,7 @@ private static void ReduceRules620To621([System.Runtime.InteropServices.In] TLzP
     {
       case (620): 
         {
-          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdNumeric;
           state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
           if (state.yyv[state.yysp - 0 - 1].yyTLz_DummyNode != null) 
@@ -100,7 +100,7 @@ private static void ReduceRules620To621([System.Runtime.InteropServices.In] TLzP
         };
       case (621): 
         {
-          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdNumeric;
           state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
           if (state.yyv[state.yysp - 0 - 1].yyTLz_DummyNode != null) 
@@ -221,7 +221,7 @@ private static void ReduceRules626To630([System.Runtime.InteropServices.In] TLzP
           // The rule is keyword, optional length, optional character-set suffix, so the keyword
           // sits at k = 2, the length node at k = 1 and the charset node at k = 0. Either node can
           // be null on its own, and each is tested separately.
-          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdCharacter;
           state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 2 - 1].yyTSourceToken;
           if (state.yyv[state.yysp - 1 - 1].yyTLz_DummyNode != null) 
@@ -253,7 +253,7 @@ private static void ReduceRules631To632([System.Runtime.InteropServices.In] TLzP
       case (631): 
         {
           // Same layout as the CHARACTER rule above; only the field data type differs.
-          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdChar;
           state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 2 - 1].yyTSourceToken;
           if (state.yyv[state.yysp - 1 - 1].yyTLz_DummyNode != null) 
@@ -272,7 +272,7 @@ private static void ReduceRules631To632([System.Runtime.InteropServices.In] TLzP
         };
       case (632): 
         {
-          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdCharacter;
           // In the varying form the length is written inline rather than through an optional node.
           // That is why the parentheses and precision come straight from the stack at k = 3..1,
@@ -303,7 +303,7 @@ private static void ReduceRules633To634([System.Runtime.InteropServices.In] TLzP
     {
       case (633): 
         {
-          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdChar;
           // Six symbols in total: keyword, varying keyword, "(", length, ")", and the optional
           // charset node.
@@ -322,7 +322,7 @@ private static void ReduceRules633To634([System.Runtime.InteropServices.In] TLzP
         };
       case (634): 
         {
-          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdVarchar;
           // Five symbols: keyword, "(", length, ")", optional charset. The length is mandatory
           // here, so the bracket fields are always set.
@@ -348,7 +348,7 @@ private static void ReduceRules635To637([System.Runtime.InteropServices.In] TLzP
     {
       case (635): 
         {
-          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdlongvarchar;
           // Two keyword tokens go into _stTypename and _stTypename2. No length is recorded, and
           // only the charset suffix at k = 0 is optional.
@@ -364,7 +364,7 @@ private static void ReduceRules635To637([System.Runtime.InteropServices.In] TLzP
         };
       case (636): 
         {
-          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           // Three keyword tokens with no length and no charset. All three come straight from the
           // stack, and no null checks are needed.
           state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdCharacter;
@@ -375,7 +375,7 @@ private static void ReduceRules635To637([System.Runtime.InteropServices.In] TLzP
         };
       case (637): 
         {
-          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdChar;
           state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 2 - 1].yyTSourceToken;
           state.yyval.yyTLz_TypeName._stTypename2 = state.yyv[state.yysp - 1 - 1].yyTSourceToken;
@@ -392,7 +392,7 @@ private static void ReduceRules638To640([System.Runtime.InteropServices.In] TLzP
     {
       case (638): 
         {
-          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdCharacter;
           // Keywords at k = 5..3, then "(", length, ")" at k = 2..0. There is no charset suffix in
           // this rule.
@@ -406,7 +406,7 @@ private static void ReduceRules638To640([System.Runtime.InteropServices.In] TLzP
         };
       case (639): 
         {
-          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdChar;
           state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 5 - 1].yyTSourceToken;
           state.yyval.yyTLz_TypeName._stTypename2 = state.yyv[state.yysp - 4 - 1].yyTSourceToken;
@@ -418,7 +418,7 @@ private static void ReduceRules638To640([System.Runtime.InteropServices.In] TLzP
         };
       case (640): 
         {
-          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdCharacter;
           // Seven symbols. The token between the length and ")" at k = 1 is stored in
           // _stPrecDanwei, so _stRparen moves to k = 0. Removing a symbol from the grammar rule
@@ -442,7 +442,7 @@ private static void ReduceRules641To644([System.Runtime.InteropServices.In] TLzP
     {
       case (641): 
         {
-          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdChar;
           // Same seven-symbol layout as the rule above, with a different field data type.
           state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 6 - 1].yyTSourceToken;
@@ -472,7 +472,7 @@ private static void ReduceRules641To644([System.Runtime.InteropServices.In] TLzP
         };
       case (644): 
         {
-          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdDate;
           // Single-symbol rule: the keyword is the only stack entry, at k = 0.
           state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
@@ -488,21 +488,21 @@ private static void ReduceRules645To648([System.Runtime.InteropServices.In] TLzP
     {
       case (645): 
         {
-          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTime;
           state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
           break;
         };
       case (646): 
         {
-          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStamp;
           state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;
           break;
         };
       case (647): 
         {
-          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdTimeStamp;
           // Keyword, "(", precision, ")". Here the precision sits in the same _stPrecision field
           // that the other rules use for a length.
@@ -514,7 +514,7 @@ private static void ReduceRules645To648([System.Runtime.InteropServices.In] TLzP
         };
       case (648): 
         {
-          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          state.yyval.yyTLz_TypeName = (object)Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           // Bare keyword only. No length or other suffix is captured by this rule.
           state.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdBlob;
           state.yyval.yyTLz_TypeName._stTypename = state.yyv[state.yysp - 0 - 1].yyTSourceToken;

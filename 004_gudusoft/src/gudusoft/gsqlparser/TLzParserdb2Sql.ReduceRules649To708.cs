@@ -12,19 +12,19 @@ namespace gudusoft.gsqlparser
       switch (yyruleno)
       {
         case 649:
-          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdClob;
           // This is a single-token rule, so offset 0 is the only symbol and it supplies the type
           // name.
           a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
           break;
         case 650:
-          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfddbclob;
           a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
           break;
         case 651:
-          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdBinarylargeobject;
           // Three keyword tokens are spread over _stTypename, _stTypename2 and _stTypename3 in
           // source order. For example, offset 2 is the first word and offset 0 is the last.
@@ -33,7 +33,7 @@ namespace gudusoft.gsqlparser
           a.yyval.yyTLz_TypeName._stTypename3 = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
           break;
         case 652:
-          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdBlob;
           // These are four-symbol rules: name, left paren, length, right paren. Offset 3 is
           // therefore the name and offset 0 is the closing paren.
@@ -57,7 +57,7 @@ namespace gudusoft.gsqlparser
       switch (yyruleno)
       {
         case 653:
-          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdClob;
           a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
           a.yyval.yyTLz_TypeName._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
@@ -66,7 +66,7 @@ namespace gudusoft.gsqlparser
           a.yyval.yyTLz_TypeName._stRparen = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
           break;
         case 654:
-          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfddbclob;
           a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
           a.yyval.yyTLz_TypeName._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
@@ -75,7 +75,7 @@ namespace gudusoft.gsqlparser
           a.yyval.yyTLz_TypeName._stRparen = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
           break;
         case 655:
-          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdBinarylargeobject;
           // This is a seven-symbol rule. The three name words sit at offsets 5, 4 and 3, ahead of
           // the four-symbol "( length )" tail at offsets 2 to 0.
@@ -99,7 +99,7 @@ namespace gudusoft.gsqlparser
       switch (yyruleno)
       {
         case 656:
-          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdBlob;
           a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
           a.yyval.yyTLz_TypeName._stLparen = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -110,7 +110,7 @@ namespace gudusoft.gsqlparser
           a.yyval.yyTLz_TypeName._stRparen = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
           break;
         case 657:
-          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdClob;
           a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
           a.yyval.yyTLz_TypeName._stLparen = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -119,7 +119,7 @@ namespace gudusoft.gsqlparser
           a.yyval.yyTLz_TypeName._stRparen = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
           break;
         case 658:
-          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfddbclob;
           a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
           a.yyval.yyTLz_TypeName._stLparen = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -139,7 +139,7 @@ namespace gudusoft.gsqlparser
       switch (yyruleno)
       {
         case 659:
-          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdBinarylargeobject;
           // This is an eight-symbol rule, so the first name word is at offset 6, the deepest slot
           // read here.
@@ -152,7 +152,7 @@ namespace gudusoft.gsqlparser
           a.yyval.yyTLz_TypeName._stRparen = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
           break;
         case 660:
-          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdGraphic;
           a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
           // The optional "( length )" suffix arrives as one dummy node, which is null when the
@@ -165,7 +165,7 @@ namespace gudusoft.gsqlparser
           }
           break;
         case 661:
-          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdVarGraphic;
           a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
           a.yyval.yyTLz_TypeName._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
@@ -184,13 +184,13 @@ namespace gudusoft.gsqlparser
       switch (yyruleno)
       {
         case 662:
-          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdlongvargraphic;
           a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
           a.yyval.yyTLz_TypeName._stTypename2 = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
           break;
         case 663:
-          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.xa.hyd, true) as TLz_TypeName;
+          a.yyval.yyTLz_TypeName = Self.yaccmakenode(TLz_TypeName.TypeNameMeta.Instance, true) as TLz_TypeName;
           a.yyval.yyTLz_TypeName.ft = TLzFieldDataType.lfdDatalink;
           a.yyval.yyTLz_TypeName._stTypename = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
           // This is the same optional-suffix convention as the graphic rule: a null dummy node

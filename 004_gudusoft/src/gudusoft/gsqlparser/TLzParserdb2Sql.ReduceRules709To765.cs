@@ -423,7 +423,7 @@ using System.Windows.Forms;
 					    // attrs list, the qualifier becomes relname and the separator token is
 					    // kept in _tokensep. paramNo and indirection are always null here.
 					    Self.temp_list = Self.yaccmakeList1(a.yyv[a.yysp - 0 - 1].yyTSourceToken, true);
-						Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+						Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 						((TLz_Attr)Self.temp_node).relname = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
 						((TLz_Attr)Self.temp_node).paramNo = null;
 						((TLz_Attr)Self.temp_node).attrs = Self.temp_list;

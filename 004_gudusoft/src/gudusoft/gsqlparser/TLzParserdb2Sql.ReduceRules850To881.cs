@@ -21,7 +21,7 @@ namespace gudusoft.gsqlparser
 					// sit at offsets 4 to 1, and no sort clause is set. Because the cast uses
 					// "as", a symbol that is not a TLz_DummyNode leaves _ndWindAggr null instead
 					// of throwing.
-					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_AnalyticFunction.xh.hyk, true);
+					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_AnalyticFunction.MetaTLz_AnalyticFunction.Instance, true);
 					(a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stPartition = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stBy = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as TLz_AnalyticFunction)._partitionExprList = a.yyv[a.yysp - 2 - 1].yyTLz_list;
@@ -35,7 +35,7 @@ namespace gudusoft.gsqlparser
 					// the partition list and the window part. Every offset is one higher than in
 					// case 850, except the window part and the closing paren, which stay at 1 and
 					// 0.
-					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_AnalyticFunction.xh.hyk, true);
+					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_AnalyticFunction.MetaTLz_AnalyticFunction.Instance, true);
 					(a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stPartition = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stBy = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as TLz_AnalyticFunction)._partitionExprList = a.yyv[a.yysp - 3 - 1].yyTLz_list;
@@ -49,7 +49,7 @@ namespace gudusoft.gsqlparser
 					// This form has five symbols and no PARTITION BY, so _stPartition, _stBy and
 					// _partitionExprList are never assigned here. Offset 4 is OVER and offset 3 is
 					// the open paren.
-					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_AnalyticFunction.xh.hyk, true);
+					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_AnalyticFunction.MetaTLz_AnalyticFunction.Instance, true);
 					(a.yyval.yyTLz_Node as TLz_AnalyticFunction)._sortclause = a.yyv[a.yysp - 2 - 1].yyTLz_DummyNode;
 					(a.yyval.yyTLz_Node as TLz_AnalyticFunction)._ndWindAggr = (a.yyv[a.yysp - 1 - 1].yyTLz_Node as TLz_DummyNode);
 					(a.yyval.yyTLz_Node as TLz_AnalyticFunction)._stOver = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
@@ -208,7 +208,7 @@ namespace gudusoft.gsqlparser
 				case 875:
 					// EXTRACT has four symbols. Offset 3 is the function name, offset 2 is the
 					// open paren, offset 1 is the argument node and offset 0 is the closing paren.
-					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_FuncCall.wx.hya, true);
+					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 					(a.yyval.yyTLz_Node as TLz_FuncCall).funcnametoken = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).FuncType = TLzFuncType.fntExtract;
 					// The argument may be null when it comes from an empty alternative. In that
@@ -220,7 +220,7 @@ namespace gudusoft.gsqlparser
 						(a.yyval.yyTLz_Node as TLz_FuncCall).agg_distinct = false;
 						(a.yyval.yyTLz_Node as TLz_FuncCall).agg_all = false;
 					}
-					((TLzParserdb2Sql)Self).temp_node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_Attr.wi.hxn, true);
+					((TLzParserdb2Sql)Self).temp_node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 					(((TLzParserdb2Sql)Self).temp_node as TLz_Attr).relname = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).funcname = ((TLzParserdb2Sql)Self).temp_node as TLz_Attr;
 					(a.yyval.yyTLz_Node as TLz_FuncCall)._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
@@ -235,7 +235,7 @@ namespace gudusoft.gsqlparser
 				case 876:
 					// This TRIM form has five symbols. The prefix token at offset 2 sits between
 					// the open paren at offset 3 and the argument at offset 1.
-					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_FuncCall.wx.hya, true);
+					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 					(a.yyval.yyTLz_Node as TLz_FuncCall).funcnametoken = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).FuncType = TLzFuncType.fntTrim;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).trimtype = TLzTrimType.trtBoth;
@@ -246,7 +246,7 @@ namespace gudusoft.gsqlparser
 						(a.yyval.yyTLz_Node as TLz_FuncCall).agg_distinct = false;
 						(a.yyval.yyTLz_Node as TLz_FuncCall).agg_all = false;
 					}
-					((TLzParserdb2Sql)Self).temp_node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_Attr.wi.hxn, true);
+					((TLzParserdb2Sql)Self).temp_node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 					(((TLzParserdb2Sql)Self).temp_node as TLz_Attr).relname = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).funcname = ((TLzParserdb2Sql)Self).temp_node as TLz_Attr;
 					(a.yyval.yyTLz_Node as TLz_FuncCall)._stLparen = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -254,7 +254,7 @@ namespace gudusoft.gsqlparser
 					(a.yyval.yyTLz_Node as TLz_FuncCall)._stRparen = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
 					break;
 				case 877:
-					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_FuncCall.wx.hya, true);
+					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 					(a.yyval.yyTLz_Node as TLz_FuncCall).funcnametoken = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).FuncType = TLzFuncType.fntTrim;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).trimtype = TLzTrimType.trtLeading;
@@ -265,7 +265,7 @@ namespace gudusoft.gsqlparser
 						(a.yyval.yyTLz_Node as TLz_FuncCall).agg_distinct = false;
 						(a.yyval.yyTLz_Node as TLz_FuncCall).agg_all = false;
 					}
-					((TLzParserdb2Sql)Self).temp_node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_Attr.wi.hxn, true);
+					((TLzParserdb2Sql)Self).temp_node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 					(((TLzParserdb2Sql)Self).temp_node as TLz_Attr).relname = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).funcname = ((TLzParserdb2Sql)Self).temp_node as TLz_Attr;
 					(a.yyval.yyTLz_Node as TLz_FuncCall)._stLparen = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -279,7 +279,7 @@ namespace gudusoft.gsqlparser
 			switch (yyruleno)
 			{
 				case 878:
-					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_FuncCall.wx.hya, true);
+					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 					(a.yyval.yyTLz_Node as TLz_FuncCall).funcnametoken = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).FuncType = TLzFuncType.fntTrim;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).trimtype = TLzTrimType.trtTrailing;
@@ -290,7 +290,7 @@ namespace gudusoft.gsqlparser
 						(a.yyval.yyTLz_Node as TLz_FuncCall).agg_distinct = false;
 						(a.yyval.yyTLz_Node as TLz_FuncCall).agg_all = false;
 					}
-					((TLzParserdb2Sql)Self).temp_node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_Attr.wi.hxn, true);
+					((TLzParserdb2Sql)Self).temp_node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 					(((TLzParserdb2Sql)Self).temp_node as TLz_Attr).relname = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).funcname = ((TLzParserdb2Sql)Self).temp_node as TLz_Attr;
 					(a.yyval.yyTLz_Node as TLz_FuncCall)._stLparen = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
@@ -298,7 +298,7 @@ namespace gudusoft.gsqlparser
 					(a.yyval.yyTLz_Node as TLz_FuncCall)._stRparen = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
 					break;
 				case 879:
-					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_FuncCall.wx.hya, true);
+					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 					(a.yyval.yyTLz_Node as TLz_FuncCall).funcnametoken = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).FuncType = TLzFuncType.fntTrim;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).trimtype = TLzTrimType.trtnone;
@@ -309,7 +309,7 @@ namespace gudusoft.gsqlparser
 						(a.yyval.yyTLz_Node as TLz_FuncCall).agg_distinct = false;
 						(a.yyval.yyTLz_Node as TLz_FuncCall).agg_all = false;
 					}
-					((TLzParserdb2Sql)Self).temp_node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_Attr.wi.hxn, true);
+					((TLzParserdb2Sql)Self).temp_node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 					(((TLzParserdb2Sql)Self).temp_node as TLz_Attr).relname = a.yyv[a.yysp - 3 - 1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).funcname = ((TLzParserdb2Sql)Self).temp_node as TLz_Attr;
 					(a.yyval.yyTLz_Node as TLz_FuncCall)._stLparen = a.yyv[a.yysp - 2 - 1].yyTSourceToken;
@@ -325,12 +325,12 @@ namespace gudusoft.gsqlparser
 					// CAST has six symbols. For example, in CAST(x AS INT) offsets 5 to 0 are
 					// CAST, (, x, AS, INT and ). CastExpr and FuncTypename keep x and INT
 					// directly.
-					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_FuncCall.wx.hya, true);
+					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 					(a.yyval.yyTLz_Node as TLz_FuncCall).funcnametoken = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).FuncType = TLzFuncType.fntCast;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).CastExpr = a.yyv[a.yysp - 3 - 1].yyTLz_Node;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).FuncTypename = a.yyv[a.yysp - 1 - 1].yyTLz_TypeName;
-					((TLzParserdb2Sql)Self).temp_node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_Attr.wi.hxn, true);
+					((TLzParserdb2Sql)Self).temp_node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 					(((TLzParserdb2Sql)Self).temp_node as TLz_Attr).relname = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).funcname = ((TLzParserdb2Sql)Self).temp_node as TLz_Attr;
 					(a.yyval.yyTLz_Node as TLz_FuncCall)._stLparen = a.yyv[a.yysp - 4 - 1].yyTSourceToken;
@@ -339,12 +339,12 @@ namespace gudusoft.gsqlparser
 					break;
 				case 881:
 					// TREAT is built exactly like CAST, differing only in FuncType.
-					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_FuncCall.wx.hya, true);
+					a.yyval.yyTLz_Node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 					(a.yyval.yyTLz_Node as TLz_FuncCall).funcnametoken = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).FuncType = TLzFuncType.fntTreat;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).CastExpr = a.yyv[a.yysp - 3 - 1].yyTLz_Node;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).FuncTypename = a.yyv[a.yysp - 1 - 1].yyTLz_TypeName;
-					((TLzParserdb2Sql)Self).temp_node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_Attr.wi.hxn, true);
+					((TLzParserdb2Sql)Self).temp_node = ((TLzParserdb2Sql)Self).yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 					(((TLzParserdb2Sql)Self).temp_node as TLz_Attr).relname = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
 					(a.yyval.yyTLz_Node as TLz_FuncCall).funcname = ((TLzParserdb2Sql)Self).temp_node as TLz_Attr;
 					(a.yyval.yyTLz_Node as TLz_FuncCall)._stLparen = a.yyv[a.yysp - 4 - 1].yyTSourceToken;

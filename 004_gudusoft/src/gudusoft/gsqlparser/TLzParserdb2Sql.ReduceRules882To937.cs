@@ -13,7 +13,7 @@ private static void ctw(TLzParserdb2Sql Self, ref ei a, int yyruleno)
   {
    case 882:
 		{
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 		  ((object)a.yyval.yyTLz_Node as TLz_FuncCall).funcnametoken = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
 		  ((object)a.yyval.yyTLz_Node as TLz_FuncCall).FuncType = TLzFuncType.fntConvert;
 		  ((object)a.yyval.yyTLz_Node as TLz_FuncCall).CastExpr = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
@@ -22,7 +22,7 @@ private static void ctw(TLzParserdb2Sql Self, ref ei a, int yyruleno)
 			// The function name is kept twice, once as the raw token in funcnametoken and once
 			// wrapped in an attribute node in funcname. Consumers may read either one, so both
 			// must point at the same token.
-			Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+			Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 			((object)Self.temp_node as TLz_Attr).relname = a.yyv[a.yysp - 5 - 1].yyTSourceToken;
 			((object)a.yyval.yyTLz_Node as TLz_FuncCall).funcname = (object)Self.temp_node as TLz_Attr;
 		}
@@ -43,14 +43,14 @@ private static void ctw(TLzParserdb2Sql Self, ref ei a, int yyruleno)
    // matching offset in rule 882.
    case 883:
 		{
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.wx.hya, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_FuncCall.FuncCallClass.Instance, true);
 		  ((object)a.yyval.yyTLz_Node as TLz_FuncCall).funcnametoken = a.yyv[a.yysp - 7 - 1].yyTSourceToken;
 		  ((object)a.yyval.yyTLz_Node as TLz_FuncCall).FuncType = TLzFuncType.fntConvert;
 		  ((object)a.yyval.yyTLz_Node as TLz_FuncCall).CastExpr = a.yyv[a.yysp - 3 - 1].yyTLz_Node;
 		  ((object)a.yyval.yyTLz_Node as TLz_FuncCall).FuncTypename = a.yyv[a.yysp - 5 - 1].yyTLz_TypeName;
 		  ((object)a.yyval.yyTLz_Node as TLz_FuncCall)._converttype = a.yyv[a.yysp - 1 - 1].yyTSourceToken; 
 		{
-			Self.temp_node = Self.yaccmakenode(TLz_Attr.wi.hxn, true);
+			Self.temp_node = Self.yaccmakenode(TLz_Attr.MetaClass.Instance, true);
 			((object)Self.temp_node as TLz_Attr).relname = a.yyv[a.yysp - 7 - 1].yyTSourceToken;
 			((object)a.yyval.yyTLz_Node as TLz_FuncCall).funcname = (object)Self.temp_node as TLz_Attr;
 		}
@@ -111,7 +111,7 @@ private static void cty(TLzParserdb2Sql Self, ref ei a, int yyruleno)
 		{
 		  // The alias is a single token here. Rule 889 stores a list in _alias instead of
 		  // _aliastoken, so a consumer has to check both fields.
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
 		  ((object)a.yyval.yyTLz_Node as TLz_AliasClause)._aliastoken = a.yyv[a.yysp - 0 - 1].yyTSourceToken;
 		  ((object)a.yyval.yyTLz_Node as TLz_AliasClause)._withas = true;
 		  ((object)a.yyval.yyTLz_Node as TLz_AliasClause)._stAs = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
@@ -119,7 +119,7 @@ private static void cty(TLzParserdb2Sql Self, ref ei a, int yyruleno)
 		    break;
    case 889:
 		{
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
 		  ((object)a.yyval.yyTLz_Node as TLz_AliasClause)._alias = a.yyv[a.yysp - 0 - 1].yyTLz_list;
 		  ((object)a.yyval.yyTLz_Node as TLz_AliasClause)._withas = true;
 		  ((object)a.yyval.yyTLz_Node as TLz_AliasClause)._stAs = a.yyv[a.yysp - 1 - 1].yyTSourceToken;
@@ -138,7 +138,7 @@ private static void ctz(TLzParserdb2Sql Self, ref ei a, int yyruleno)
   {
    case 890:
 		{
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.we.hxj, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_AliasClause.AliasClauseMetaClass.ClassInstance, true);
 		  ((object)a.yyval.yyTLz_Node as TLz_AliasClause)._alias = a.yyv[a.yysp - 0 - 1].yyTLz_list;
 		  ((object)a.yyval.yyTLz_Node as TLz_AliasClause)._withas = false;
 		}
@@ -148,7 +148,7 @@ private static void ctz(TLzParserdb2Sql Self, ref ei a, int yyruleno)
 		  // This is an expression followed by an alias clause. Withas is set to true whenever an
 		  // alias clause is present, even when that clause has _withas set to false, so the flag
 		  // records only that an alias exists.
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ResTarget.yt.hzw, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ResTarget.rb___vtable.Instance, true);
 		  ((object)a.yyval.yyTLz_Node as TLz_ResTarget).aliascluase = (object)a.yyv[a.yysp - 0 - 1].yyTLz_Node as TLz_AliasClause;
 		  ((object)a.yyval.yyTLz_Node as TLz_ResTarget).indirection = null;
 		  ((object)a.yyval.yyTLz_Node as TLz_ResTarget).val = a.yyv[a.yysp - 1 - 1].yyTLz_Node;
@@ -158,7 +158,7 @@ private static void ctz(TLzParserdb2Sql Self, ref ei a, int yyruleno)
    case 892:
 		{
 		  // This is a bare expression with no alias.
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ResTarget.yt.hzw, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ResTarget.rb___vtable.Instance, true);
 		  ((object)a.yyval.yyTLz_Node as TLz_ResTarget).aliascluase = null;
 		  ((object)a.yyval.yyTLz_Node as TLz_ResTarget).indirection = null;
 		  ((object)a.yyval.yyTLz_Node as TLz_ResTarget).val = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
@@ -171,7 +171,7 @@ private static void ctz(TLzParserdb2Sql Self, ref ei a, int yyruleno)
 		  // target's value. Unlike rules 891 and 892, this rule does not assign withas or
 		  // aliascluase.
 		  Self.temp_node1 = Self.yaccmakeAttrExprFromColId(a.yyv[a.yysp - 0 - 1].yyTSourceToken);
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ResTarget.yt.hzw, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(TLz_ResTarget.rb___vtable.Instance, true);
 		  ((object)a.yyval.yyTLz_Node as TLz_ResTarget).name = null;
 		  ((object)a.yyval.yyTLz_Node as TLz_ResTarget).indirection = null;
 		  ((object)a.yyval.yyTLz_Node as TLz_ResTarget).val = Self.temp_node1;
@@ -468,25 +468,25 @@ private static void cug(TLzParserdb2Sql Self, ref ei a, int yyruleno)
 		{
 		  // Each option alternative wraps its child node unchanged in the same item type, so the
 		  // specific kind of option is known only from _ndOption.
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
 		  ((object)a.yyval.yyTLz_Node as _TDb2CreateProcedureOptionItem)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
 		}
 		    break;
    case 925:
 		{
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
 		  ((object)a.yyval.yyTLz_Node as _TDb2CreateProcedureOptionItem)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
 		}
 		    break;
    case 926:
 		{
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
 		  ((object)a.yyval.yyTLz_Node as _TDb2CreateProcedureOptionItem)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
 		}
 		    break;
    case 927:
 		{
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
 		  ((object)a.yyval.yyTLz_Node as _TDb2CreateProcedureOptionItem)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
 		}
 		    break;
@@ -500,31 +500,31 @@ private static void cuh(TLzParserdb2Sql Self, ref ei a, int yyruleno)
   {
    case 928:
 		{
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
 		  ((object)a.yyval.yyTLz_Node as _TDb2CreateProcedureOptionItem)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
 		}
 		    break;
    case 929:
 		{
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
 		  ((object)a.yyval.yyTLz_Node as _TDb2CreateProcedureOptionItem)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
 		}
 		    break;
    case 930:
 		{
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
 		  ((object)a.yyval.yyTLz_Node as _TDb2CreateProcedureOptionItem)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
 		}
 		    break;
    case 931:
 		{
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
 		  ((object)a.yyval.yyTLz_Node as _TDb2CreateProcedureOptionItem)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
 		}
 		    break;
    case 932:
 		{
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
 		  ((object)a.yyval.yyTLz_Node as _TDb2CreateProcedureOptionItem)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
 		}
 		    break;
@@ -538,31 +538,31 @@ private static void cui(TLzParserdb2Sql Self, ref ei a, int yyruleno)
   {
    case 933:
 		{
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
 		  ((object)a.yyval.yyTLz_Node as _TDb2CreateProcedureOptionItem)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
 		}
 		    break;
    case 934:
 		{
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
 		  ((object)a.yyval.yyTLz_Node as _TDb2CreateProcedureOptionItem)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
 		}
 		    break;
    case 935:
 		{
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
 		  ((object)a.yyval.yyTLz_Node as _TDb2CreateProcedureOptionItem)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
 		}
 		    break;
    case 936:
 		{
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
 		  ((object)a.yyval.yyTLz_Node as _TDb2CreateProcedureOptionItem)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
 		}
 		    break;
    case 937:
 		{
-		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+		  a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
 		  ((object)a.yyval.yyTLz_Node as _TDb2CreateProcedureOptionItem)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
 		}
 		    break;

@@ -15,31 +15,31 @@ namespace gudusoft.gsqlparser
              {
                   case 938:
                   {
-                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
                        ((_TDb2CreateProcedureOptionItem) a.yyval.yyTLz_Node)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                        break;
                   }
                   case 939:
                   {
-                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
                        ((_TDb2CreateProcedureOptionItem) a.yyval.yyTLz_Node)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                        break;
                   }
                   case 940:
                   {
-                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
                        ((_TDb2CreateProcedureOptionItem) a.yyval.yyTLz_Node)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                        break;
                   }
                   case 941:
                   {
-                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
                        ((_TDb2CreateProcedureOptionItem) a.yyval.yyTLz_Node)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                        break;
                   }
                   case 942:
                   {
-                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
                        ((_TDb2CreateProcedureOptionItem) a.yyval.yyTLz_Node)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                        break;
                   }
@@ -57,7 +57,7 @@ namespace gudusoft.gsqlparser
              {
                   case 943:
                   {
-                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
                        ((_TDb2CreateProcedureOptionItem) a.yyval.yyTLz_Node)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                        break;
                   }
@@ -87,13 +87,13 @@ namespace gudusoft.gsqlparser
                   }
                   case 947:
                   {
-                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
                        ((_TDb2CreateProcedureOptionItem) a.yyval.yyTLz_Node)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                        break;
                   }
                   case 948:
                   {
-                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
                        ((_TDb2CreateProcedureOptionItem) a.yyval.yyTLz_Node)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                        break;
                   }
@@ -110,31 +110,31 @@ namespace gudusoft.gsqlparser
              {
                   case 949:
                   {
-                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
                        ((_TDb2CreateProcedureOptionItem) a.yyval.yyTLz_Node)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                        break;
                   }
                   case 950:
                   {
-                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
                        ((_TDb2CreateProcedureOptionItem) a.yyval.yyTLz_Node)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                        break;
                   }
                   case 951:
                   {
-                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
                        ((_TDb2CreateProcedureOptionItem) a.yyval.yyTLz_Node)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                        break;
                   }
                   case 952:
                   {
-                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
                        ((_TDb2CreateProcedureOptionItem) a.yyval.yyTLz_Node)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                        break;
                   }
                   case 953:
                   {
-                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.ann.iop, true);
+                       a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2CreateProcedureOptionItem.MetaClass.Instance, true);
                        ((_TDb2CreateProcedureOptionItem) a.yyval.yyTLz_Node)._ndOption = a.yyv[a.yysp - 0 - 1].yyTLz_Node;
                        break;
                   }

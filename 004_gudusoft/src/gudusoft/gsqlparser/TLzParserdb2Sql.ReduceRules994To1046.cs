@@ -279,7 +279,7 @@ namespace gudusoft.gsqlparser
 			switch (yyruleno)
 			{
 			case 1029:
-				a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2SqlVariableDeclaration.amb.inb, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2SqlVariableDeclaration._TDb2SqlVariableDeclarationClass.Instance, true);
 				(((_TDb2SqlVariableDeclaration) (a.yyval.yyTLz_Node)))._stDeclare = a.yyv[a.yysp-3-1].yyTSourceToken;
 				(((_TDb2SqlVariableDeclaration) (a.yyval.yyTLz_Node)))._lstNames = a.yyv[a.yysp-2-1].yyTLz_list;
 				(((_TDb2SqlVariableDeclaration) (a.yyval.yyTLz_Node)))._ndTypename = a.yyv[a.yysp-1-1].yyTLz_TypeName;
@@ -296,7 +296,7 @@ namespace gudusoft.gsqlparser
 				a.yyval.yyTLz_Node = null;
 				break;
 			case 1032:
-				a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2ConditionDeclaration.amf.ing, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2ConditionDeclaration.MetaClass.Instance, true);
 				(((_TDb2ConditionDeclaration) (a.yyval.yyTLz_Node)))._stDeclare = a.yyv[a.yysp-4-1].yyTSourceToken;
 				(((_TDb2ConditionDeclaration) (a.yyval.yyTLz_Node)))._stConditionName = a.yyv[a.yysp-3-1].yyTSourceToken;
 				(((_TDb2ConditionDeclaration) (a.yyval.yyTLz_Node)))._stCondition = a.yyv[a.yysp-2-1].yyTSourceToken;
@@ -330,7 +330,7 @@ namespace gudusoft.gsqlparser
 			case 1036:
 				// Seven symbols are read, from DECLARE through the right parenthesis and the
 				// default. _stSqlCode and _stInteger are left unset in this shape.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2ReturnCodesDeclaration.ami.ink, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2ReturnCodesDeclaration.MetaClass.Instance, true);
 				(((_TDb2ReturnCodesDeclaration) (a.yyval.yyTLz_Node)))._stDeclare = a.yyv[a.yysp-6-1].yyTSourceToken;
 				(((_TDb2ReturnCodesDeclaration) (a.yyval.yyTLz_Node)))._stSqlState = a.yyv[a.yysp-5-1].yyTSourceToken;
 				(((_TDb2ReturnCodesDeclaration) (a.yyval.yyTLz_Node)))._stCharacter = a.yyv[a.yysp-4-1].yyTSourceToken;
@@ -349,7 +349,7 @@ namespace gudusoft.gsqlparser
 			case 1037:
 				// This rule fills exactly the same fields as rule 1036, so consumers cannot tell
 				// the two alternatives apart from the node.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2ReturnCodesDeclaration.ami.ink, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2ReturnCodesDeclaration.MetaClass.Instance, true);
 				(((_TDb2ReturnCodesDeclaration) (a.yyval.yyTLz_Node)))._stDeclare = a.yyv[a.yysp-6-1].yyTSourceToken;
 				(((_TDb2ReturnCodesDeclaration) (a.yyval.yyTLz_Node)))._stSqlState = a.yyv[a.yysp-5-1].yyTSourceToken;
 				(((_TDb2ReturnCodesDeclaration) (a.yyval.yyTLz_Node)))._stCharacter = a.yyv[a.yysp-4-1].yyTSourceToken;
@@ -361,7 +361,7 @@ namespace gudusoft.gsqlparser
 			case 1038:
 				// This is the shorter four-symbol shape. The SQLSTATE, CHARACTER and length fields
 				// stay unset, so readers must check which group is filled.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2ReturnCodesDeclaration.ami.ink, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2ReturnCodesDeclaration.MetaClass.Instance, true);
 				(((_TDb2ReturnCodesDeclaration) (a.yyval.yyTLz_Node)))._stDeclare = a.yyv[a.yysp-3-1].yyTSourceToken;
 				(((_TDb2ReturnCodesDeclaration) (a.yyval.yyTLz_Node)))._stSqlCode = a.yyv[a.yysp-2-1].yyTSourceToken;
 				(((_TDb2ReturnCodesDeclaration) (a.yyval.yyTLz_Node)))._stInteger = a.yyv[a.yysp-1-1].yyTSourceToken;
@@ -369,7 +369,7 @@ namespace gudusoft.gsqlparser
 				break;
 			case 1039:
 				// This rule fills the same fields as rule 1038.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2ReturnCodesDeclaration.ami.ink, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2ReturnCodesDeclaration.MetaClass.Instance, true);
 				(((_TDb2ReturnCodesDeclaration) (a.yyval.yyTLz_Node)))._stDeclare = a.yyv[a.yysp-3-1].yyTSourceToken;
 				(((_TDb2ReturnCodesDeclaration) (a.yyval.yyTLz_Node)))._stSqlCode = a.yyv[a.yysp-2-1].yyTSourceToken;
 				(((_TDb2ReturnCodesDeclaration) (a.yyval.yyTLz_Node)))._stInteger = a.yyv[a.yysp-1-1].yyTSourceToken;
@@ -385,7 +385,7 @@ namespace gudusoft.gsqlparser
 			case 1040:
 				// The statement-name list sits between the two tokens. It comes from the list
 				// slot, not the node slot, of the value record.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2StatementDeclaration.aml.inn, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2StatementDeclaration.MetaClass.Instance, true);
 				(((_TDb2StatementDeclaration) (a.yyval.yyTLz_Node)))._stDeclare = a.yyv[a.yysp-2-1].yyTSourceToken;
 				(((_TDb2StatementDeclaration) (a.yyval.yyTLz_Node)))._lstStmt = a.yyv[a.yysp-1-1].yyTLz_list;
 				(((_TDb2StatementDeclaration) (a.yyval.yyTLz_Node)))._stStatement = a.yyv[a.yysp-0-1].yyTSourceToken;
@@ -394,7 +394,7 @@ namespace gudusoft.gsqlparser
 				// This is the cursor form without the hold clause, so _stWith and _stHold remain
 				// unset. Rule 1042 differs only by those two tokens, which shifts every offset by
 				// two.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DeclareCursorStatement.amo.inq, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DeclareCursorStatement.Meta_TDb2DeclareCursorStatement.Instance, true);
 				(((_TDb2DeclareCursorStatement) (a.yyval.yyTLz_Node)))._stDeclare = a.yyv[a.yysp-5-1].yyTSourceToken;
 				(((_TDb2DeclareCursorStatement) (a.yyval.yyTLz_Node)))._stCursorName = a.yyv[a.yysp-4-1].yyTSourceToken;
 				(((_TDb2DeclareCursorStatement) (a.yyval.yyTLz_Node)))._stCursor = a.yyv[a.yysp-3-1].yyTSourceToken;
@@ -405,7 +405,7 @@ namespace gudusoft.gsqlparser
 			case 1042:
 				// Eight symbols are read, so DECLARE sits at offset 7 rather than 5 as in rule
 				// 1041.
-				a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DeclareCursorStatement.amo.inq, true);
+				a.yyval.yyTLz_Node = Self.yaccmakenode(_TDb2DeclareCursorStatement.Meta_TDb2DeclareCursorStatement.Instance, true);
 				(((_TDb2DeclareCursorStatement) (a.yyval.yyTLz_Node)))._stDeclare = a.yyv[a.yysp-7-1].yyTSourceToken;
 				(((_TDb2DeclareCursorStatement) (a.yyval.yyTLz_Node)))._stCursorName = a.yyv[a.yysp-6-1].yyTSourceToken;
 				(((_TDb2DeclareCursorStatement) (a.yyval.yyTLz_Node)))._stCursor = a.yyv[a.yysp-5-1].yyTSourceToken;

@@ -16,13 +16,13 @@ namespace gudusoft.gsqlparser
 		/// </summary>
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		public class TLzPlSql_TableTypeDef_IndexByClass : TLzPlsql_Node.abi
+		public class TLzPlSql_TableTypeDef_IndexByClass : TLzPlsql_Node.TLzPlsql_NodeClass
 		{
 			public new static TLzPlSql_TableTypeDef_IndexByClass Instance = new TLzPlSql_TableTypeDef_IndexByClass();
 			public TLzPlSql_TableTypeDef_IndexByClass()
 			{
 				FInstanceTypeHandle = typeof(TLzPlSql_TableTypeDef_IndexBy).TypeHandle;
-				FClassParent = TLzPlsql_Node.abi.icm;
+				FClassParent = TLzPlsql_Node.TLzPlsql_NodeClass.Instance;
 			}
 
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)

@@ -203,14 +203,14 @@ namespace gudusoft.gsqlparser
 
         [ComVisible(false), CLSCompliant(false)]
 
-        public class Meta : TLzPlsql_Node.abi
+        public class Meta : TLzPlsql_Node.TLzPlsql_NodeClass
         {
             public static Meta Instance;
 
             public Meta()
             {
                 this.FInstanceTypeHandle = typeof(TLzPlSql_bounds_clause).TypeHandle;
-                this.FClassParent = TLzPlsql_Node.abi.icm;
+                this.FClassParent = TLzPlsql_Node.TLzPlsql_NodeClass.Instance;
             }
 
             public override object __n44d8890f883820620ec58307(TLzComponent AOwner)

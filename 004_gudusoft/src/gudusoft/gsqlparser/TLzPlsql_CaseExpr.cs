@@ -17,7 +17,7 @@ namespace gudusoft.gsqlparser
 			public  CaseExprMetaClass()
 			{
 				FInstanceTypeHandle = typeof(TLzPlsql_CaseExpr).TypeHandle;
-				FClassParent = TLzPlsql_Node.abi.icm;
+				FClassParent = TLzPlsql_Node.TLzPlsql_NodeClass.Instance;
 			}
 			static CaseExprMetaClass()
 			{

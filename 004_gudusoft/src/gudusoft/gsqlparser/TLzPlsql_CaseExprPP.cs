@@ -68,7 +68,7 @@ namespace gudusoft.gsqlparser
         }
 
         [CLSCompliant(false), ComVisible(false)]
-        public class MetaClass : TCustomPP.wu
+        public class MetaClass : TCustomPP.CustomPPMeta
         {
             public static MetaClass Instance = new MetaClass();
             public MetaClass()

@@ -17,7 +17,7 @@ namespace gudusoft.gsqlparser
 			public  CaseExprWhenClauseMetaClass()
 			{
 				FInstanceTypeHandle = typeof(TLzPlsql_CaseExprWhenClause).TypeHandle;
-				FClassParent = TLzPlsql_Node.abi.icm;
+				FClassParent = TLzPlsql_Node.TLzPlsql_NodeClass.Instance;
 			}
 			static CaseExprWhenClauseMetaClass()
 			{

@@ -17,7 +17,7 @@ namespace gudusoft.gsqlparser
 			public  CaseExprWhenClausePPMetaClass()
 			{
 				FInstanceTypeHandle = typeof(TLzPlsql_CaseExprWhenClausePP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 			static CaseExprWhenClausePPMetaClass()
 			{

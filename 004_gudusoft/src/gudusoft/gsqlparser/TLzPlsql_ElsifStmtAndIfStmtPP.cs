@@ -84,7 +84,7 @@ namespace gudusoft.gsqlparser
 
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class ElsifStmtMeta : TLzPlsql_Stmt.abg
+        public class ElsifStmtMeta : TLzPlsql_Stmt.TLzPlsql_StmtClass
         {
             /// <summary>
             /// A single shared metaclass instance. Its factory method always builds a new node for
@@ -96,7 +96,7 @@ namespace gudusoft.gsqlparser
             public ElsifStmtMeta()
             {
                 this.FInstanceTypeHandle = typeof (TLzPlsql_ElsifStmt).TypeHandle;
-                this.FClassParent = TLzPlsql_Stmt.abg.ick;
+                this.FClassParent = TLzPlsql_Stmt.TLzPlsql_StmtClass.Instance;
             }
 
             static ElsifStmtMeta()
@@ -218,14 +218,14 @@ namespace gudusoft.gsqlparser
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class ElsifStmtPPMeta : TCustomPP.wu
+        public class ElsifStmtPPMeta : TCustomPP.CustomPPMeta
         {
             public static ElsifStmtPPMeta Instance = new ElsifStmtPPMeta();
 
             public ElsifStmtPPMeta()
             {
                 this.FInstanceTypeHandle = typeof (TLzPlsql_ElsifStmtPP).TypeHandle;
-                this.FClassParent = TCustomPP.wu.hxx;
+                this.FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             static ElsifStmtPPMeta()
@@ -348,14 +348,14 @@ namespace gudusoft.gsqlparser
 
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class IfStmtPPMeta : TCustomPP.wu
+        public class IfStmtPPMeta : TCustomPP.CustomPPMeta
         {
             public static IfStmtPPMeta Instance = new IfStmtPPMeta();
 
             public IfStmtPPMeta()
             {
                 this.FInstanceTypeHandle = typeof (TLzPlsql_IfStmtPP).TypeHandle;
-                this.FClassParent = TCustomPP.wu.hxx;
+                this.FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             static IfStmtPPMeta()

@@ -189,13 +189,13 @@ internal class TLzPlsql_ExecImmeStmt: TLzPlsql_Stmt
 
 	[System.CLSCompliant(false)]
 	[System.Runtime.InteropServices.ComVisible(false)]
-	public class aco: TLzPlsql_Stmt.abg
+	public class aco: TLzPlsql_Stmt.TLzPlsql_StmtClass
 	{
         public static TLzPlsql_ExecImmeStmt.aco ids = new TLzPlsql_ExecImmeStmt.aco();
 		public aco()
 		{
 			FInstanceTypeHandle = typeof(TLzPlsql_ExecImmeStmt).TypeHandle;
-			FClassParent = gudusoft.gsqlparser.TLzPlsql_Stmt.abg.ick;
+			FClassParent = gudusoft.gsqlparser.TLzPlsql_Stmt.TLzPlsql_StmtClass.Instance;
 		}
 
 		public override object __n44d8890f883820620ec58307(TDbVendor @pDbVendor = TDbVendor.DbVGeneric)

@@ -129,13 +129,13 @@ internal class TLzPlsql_ExecImmeStmtPP: TCustomPP
 
 	[System.Runtime.InteropServices.ComVisible(false)]
 	[System.CLSCompliant(false)]
-	public class acp: TCustomPP.wu
+	public class acp: TCustomPP.CustomPPMeta
 	{
         public static TLzPlsql_ExecImmeStmtPP.acp idt = new TLzPlsql_ExecImmeStmtPP.acp();
 		public acp()
 		{
 			FInstanceTypeHandle = typeof(TLzPlsql_ExecImmeStmtPP).TypeHandle;
-			FClassParent = gudusoft.gsqlparser.TCustomPP.wu.hxx;
+			FClassParent = gudusoft.gsqlparser.TCustomPP.CustomPPMeta.CustomPPClass;
 		}
 
 		public override object __n44d8890f883820620ec58307(TLzComponent AOwner)

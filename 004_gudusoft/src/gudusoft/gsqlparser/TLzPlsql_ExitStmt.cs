@@ -20,7 +20,7 @@ internal class TLzPlsql_ExitStmt : TLzPlsql_Stmt
   [ComVisible(false)]
   [System.CLSCompliant(false)]
   public class MetaTLzPlsql_ExitStmt
-: TLzPlsql_Stmt.abg
+: TLzPlsql_Stmt.TLzPlsql_StmtClass
   {
     public static gudusoft.gsqlparser.TLzPlsql_ExitStmt.MetaTLzPlsql_ExitStmt Instance;
     static MetaTLzPlsql_ExitStmt()
@@ -31,7 +31,7 @@ internal class TLzPlsql_ExitStmt : TLzPlsql_Stmt
     public MetaTLzPlsql_ExitStmt()
     {
       FInstanceTypeHandle = typeof(gudusoft.gsqlparser.TLzPlsql_ExitStmt).TypeHandle;
-      FClassParent = gudusoft.gsqlparser.TLzPlsql_Stmt.abg.ick;
+      FClassParent = gudusoft.gsqlparser.TLzPlsql_Stmt.TLzPlsql_StmtClass.Instance;
     }
     public override System.Object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(gudusoft.gsqlparser.TDbVendor.DbVGeneric)] gudusoft.gsqlparser.TDbVendor pDbVendor)
     {

@@ -20,7 +20,7 @@ internal class TLzPlsql_ExitStmtPP : gudusoft.gsqlparser.TCustomPP
   [ComVisible(false)]
   [System.CLSCompliant(false)]
   public class MetaTLzPlsql_ExitStmtPP
-: gudusoft.gsqlparser.TCustomPP.wu
+: gudusoft.gsqlparser.TCustomPP.CustomPPMeta
   {
     public static TLzPlsql_ExitStmtPP.MetaTLzPlsql_ExitStmtPP Instance;
     static MetaTLzPlsql_ExitStmtPP()
@@ -31,7 +31,7 @@ internal class TLzPlsql_ExitStmtPP : gudusoft.gsqlparser.TCustomPP
     public MetaTLzPlsql_ExitStmtPP()
     {
       FInstanceTypeHandle = typeof(gudusoft.gsqlparser.TLzPlsql_ExitStmtPP).TypeHandle;
-      FClassParent = gudusoft.gsqlparser.TCustomPP.wu.hxx;
+      FClassParent = gudusoft.gsqlparser.TCustomPP.CustomPPMeta.CustomPPClass;
     }
     public override System.Object __n44d8890f883820620ec58307(gudusoft.gsqlparser.TLzComponent AOwner)
     {

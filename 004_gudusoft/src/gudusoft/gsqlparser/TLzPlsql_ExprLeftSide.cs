@@ -23,7 +23,7 @@ internal class TLzPlsql_ExprLeftSide : TLzPlsql_Node
   [ComVisible(false)]
   [System.CLSCompliant(false)]
   public class MetaTLzPlsql_ExprLeftSide
-: TLzPlsql_Node.abi
+: TLzPlsql_Node.TLzPlsql_NodeClass
   {
     public static TLzPlsql_ExprLeftSide.MetaTLzPlsql_ExprLeftSide Instance;
     static MetaTLzPlsql_ExprLeftSide()
@@ -34,7 +34,7 @@ internal class TLzPlsql_ExprLeftSide : TLzPlsql_Node
     public MetaTLzPlsql_ExprLeftSide()
     {
       FInstanceTypeHandle = typeof(gudusoft.gsqlparser.TLzPlsql_ExprLeftSide).TypeHandle;
-      FClassParent = gudusoft.gsqlparser.TLzPlsql_Node.abi.icm;
+      FClassParent = gudusoft.gsqlparser.TLzPlsql_Node.TLzPlsql_NodeClass.Instance;
     }
     public override System.Object __n44d8890f883820620ec58307(gudusoft.gsqlparser.TLzComponent AOwner)
     {

@@ -19,7 +19,7 @@ internal class TLzPlsql_ExprLeftSidePP : gudusoft.gsqlparser.TCustomPP
   [ComVisible(false)]
   [System.CLSCompliant(false)]
   public class MetaTLzPlsql_ExprLeftSidePP
-: gudusoft.gsqlparser.TCustomPP.wu
+: gudusoft.gsqlparser.TCustomPP.CustomPPMeta
   {
     public static TLzPlsql_ExprLeftSidePP.MetaTLzPlsql_ExprLeftSidePP Instance;
     static MetaTLzPlsql_ExprLeftSidePP()
@@ -30,7 +30,7 @@ internal class TLzPlsql_ExprLeftSidePP : gudusoft.gsqlparser.TCustomPP
     public MetaTLzPlsql_ExprLeftSidePP()
     {
       FInstanceTypeHandle = typeof(gudusoft.gsqlparser.TLzPlsql_ExprLeftSidePP).TypeHandle;
-      FClassParent = gudusoft.gsqlparser.TCustomPP.wu.hxx;
+      FClassParent = gudusoft.gsqlparser.TCustomPP.CustomPPMeta.CustomPPClass;
     }
     public override System.Object __n44d8890f883820620ec58307(gudusoft.gsqlparser.TLzComponent AOwner)
     {

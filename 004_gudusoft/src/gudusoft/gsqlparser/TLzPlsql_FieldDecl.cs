@@ -15,13 +15,13 @@ namespace gudusoft.gsqlparser
 
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		public class TLzPlsql_FieldDeclClass : TLzPlsql_Node.abi
+		public class TLzPlsql_FieldDeclClass : TLzPlsql_Node.TLzPlsql_NodeClass
 		{
 			public new static TLzPlsql_FieldDeclClass Instance = new TLzPlsql_FieldDeclClass();
 			public TLzPlsql_FieldDeclClass()
 			{
 				FInstanceTypeHandle = typeof(TLzPlsql_FieldDecl).TypeHandle;
-				FClassParent = TLzPlsql_Node.abi.icm;
+				FClassParent = TLzPlsql_Node.TLzPlsql_NodeClass.Instance;
 			}
 
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)

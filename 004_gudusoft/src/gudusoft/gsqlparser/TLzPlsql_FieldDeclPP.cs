@@ -14,13 +14,13 @@ namespace gudusoft.gsqlparser
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		public class TLzPlsql_FieldDeclPPClass : TCustomPP.wu
+		public class TLzPlsql_FieldDeclPPClass : TCustomPP.CustomPPMeta
 		{
 			public static TLzPlsql_FieldDeclPPClass Instance = new TLzPlsql_FieldDeclPPClass();
 			public TLzPlsql_FieldDeclPPClass()
 			{
 				FInstanceTypeHandle = typeof(TLzPlsql_FieldDeclPP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)

@@ -144,14 +144,14 @@ namespace gudusoft.gsqlparser
 
         [ComVisible(false), CLSCompliant(false)]
 
-        public class Meta : TLzPlsql_Stmt.abg
+        public class Meta : TLzPlsql_Stmt.TLzPlsql_StmtClass
         {
             public static Meta Instance;
 
             public Meta()
             {
                 this.FInstanceTypeHandle = typeof(TLzPlsql_ForallStmt).TypeHandle;
-                this.FClassParent = TLzPlsql_Stmt.abg.ick;
+                this.FClassParent = TLzPlsql_Stmt.TLzPlsql_StmtClass.Instance;
             }
 
             public override object __n44d8890f883820620ec58307([DefaultParameterValue(TDbVendor.DbVGeneric)] TDbVendor pDbVendor)

@@ -51,14 +51,14 @@ namespace gudusoft.gsqlparser
 
         [CLSCompliant(false), ComVisible(false)]
 
-        public class Meta : TCustomPP.wu
+        public class Meta : TCustomPP.CustomPPMeta
         {
             public static Meta Instance;
 
             public Meta()
             {
                 this.FInstanceTypeHandle = typeof(TLzPlsql_ForallStmtPP).TypeHandle;
-                this.FClassParent = TCustomPP.wu.hxx;
+                this.FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             public override object __n44d8890f883820620ec58307(TLzComponent AOwner)

@@ -20,7 +20,7 @@ internal class TLzPlsql_GotoStmtPP : gudusoft.gsqlparser.TCustomPP
   [ComVisible(false)]
   [System.CLSCompliant(false)]
   public class MetaTLzPlsql_GotoStmtPP
-: gudusoft.gsqlparser.TCustomPP.wu
+: gudusoft.gsqlparser.TCustomPP.CustomPPMeta
   {
     public static TLzPlsql_GotoStmtPP.MetaTLzPlsql_GotoStmtPP Instance;
     static MetaTLzPlsql_GotoStmtPP()
@@ -31,7 +31,7 @@ internal class TLzPlsql_GotoStmtPP : gudusoft.gsqlparser.TCustomPP
     public MetaTLzPlsql_GotoStmtPP()
     {
       FInstanceTypeHandle = typeof(gudusoft.gsqlparser.TLzPlsql_GotoStmtPP).TypeHandle;
-      FClassParent = gudusoft.gsqlparser.TCustomPP.wu.hxx;
+      FClassParent = gudusoft.gsqlparser.TCustomPP.CustomPPMeta.CustomPPClass;
     }
     public override System.Object __n44d8890f883820620ec58307(gudusoft.gsqlparser.TLzComponent AOwner)
     {

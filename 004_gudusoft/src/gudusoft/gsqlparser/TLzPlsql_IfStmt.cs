@@ -21,7 +21,7 @@ internal class TLzPlsql_IfStmt : TLzPlsql_Stmt
   [ComVisible(false)]
   [System.CLSCompliant(false)]
   public class MetaTLzPlsql_IfStmt
-: TLzPlsql_Stmt.abg
+: TLzPlsql_Stmt.TLzPlsql_StmtClass
   {
     public static gudusoft.gsqlparser.TLzPlsql_IfStmt.MetaTLzPlsql_IfStmt Instance;
     static MetaTLzPlsql_IfStmt()
@@ -32,7 +32,7 @@ internal class TLzPlsql_IfStmt : TLzPlsql_Stmt
     public MetaTLzPlsql_IfStmt()
     {
       FInstanceTypeHandle = typeof(gudusoft.gsqlparser.TLzPlsql_IfStmt).TypeHandle;
-      FClassParent = gudusoft.gsqlparser.TLzPlsql_Stmt.abg.ick;
+      FClassParent = gudusoft.gsqlparser.TLzPlsql_Stmt.TLzPlsql_StmtClass.Instance;
     }
     public override System.Object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(gudusoft.gsqlparser.TDbVendor.DbVGeneric)] gudusoft.gsqlparser.TDbVendor pDbVendor)
     {

@@ -9,7 +9,7 @@ namespace gudusoft.gsqlparser {
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		public class asn : TLzPlsql_Stmt.abg
+		public class asn : TLzPlsql_Stmt.TLzPlsql_StmtClass
 		{
 			/// <summary>
 			/// This creates the shared itl instance once, then forces TLzPlsql_LoopStmt's static
@@ -28,7 +28,7 @@ namespace gudusoft.gsqlparser {
 			public asn()
 			{
 				FInstanceTypeHandle = typeof(TLzPlsql_LoopStmt).TypeHandle;
-				FClassParent = TLzPlsql_Stmt.abg.ick;
+				FClassParent = TLzPlsql_Stmt.TLzPlsql_StmtClass.Instance;
 			}
 
 

@@ -20,13 +20,13 @@ namespace gudusoft.gsqlparser
         /// </summary>
         [System.Runtime.InteropServices.ComVisible(false)]
         [System.CLSCompliant(false)]
-        public class aso : TCustomPP.wu
+        public class aso : TCustomPP.CustomPPMeta
         {
             public static TLzPlsql_LoopStmtPP.aso itm;
             public aso()
             {
                 FInstanceTypeHandle = typeof(TLzPlsql_LoopStmtPP).TypeHandle;
-                FClassParent = TCustomPP.wu.hxx;
+                FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             /// <summary>

@@ -51,14 +51,14 @@ namespace gudusoft.gsqlparser
         }
 
         [CLSCompliant(false), global::System.Runtime.InteropServices.ComVisible(false)]
-        public class MetaClass : TCustomPP.wu
+        public class MetaClass : TCustomPP.CustomPPMeta
         {
             public static TLzPlsql_NullStmtPP.MetaClass Instance;
 
             public MetaClass()
             {
                 this.FInstanceTypeHandle = typeof(TLzPlsql_NullStmtPP).TypeHandle;
-                this.FClassParent = TCustomPP.wu.hxx;
+                this.FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             static MetaClass()

@@ -343,7 +343,7 @@ namespace gudusoft.gsqlparser {
 		
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		public class MetaClass : gsqlparser.TLzPlsql_Stmt.abg {
+		public class MetaClass : gsqlparser.TLzPlsql_Stmt.TLzPlsql_StmtClass {
 			public override object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(TDbVendor.DbVGeneric)] gsqlparser.TDbVendor pDbVendor) {
 				object result = new gsqlparser.TLzPlsql_Package(pDbVendor);
 				return result;
@@ -359,7 +359,7 @@ namespace gudusoft.gsqlparser {
 			
 			public MetaClass() : base() {
 				FInstanceTypeHandle = typeof(gsqlparser.TLzPlsql_Package).TypeHandle;
-				FClassParent = gsqlparser.TLzPlsql_Stmt.abg.ick;
+				FClassParent = gsqlparser.TLzPlsql_Stmt.TLzPlsql_StmtClass.Instance;
 			}
 			
 		}

@@ -126,7 +126,7 @@ namespace gudusoft.gsqlparser
 		/// </summary>
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public class MetaClass : gudusoft.gsqlparser.TCustomPP.wu
+		public class MetaClass : gudusoft.gsqlparser.TCustomPP.CustomPPMeta
 		{
 			public static TLzPlsql_PackagePP.MetaClass Instance;
 			
@@ -134,7 +134,7 @@ namespace gudusoft.gsqlparser
 			{
 				// Records which type this metaclass builds and which metaclass is its parent.
 				FInstanceTypeHandle = typeof(TLzPlsql_PackagePP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 			
 			static MetaClass()

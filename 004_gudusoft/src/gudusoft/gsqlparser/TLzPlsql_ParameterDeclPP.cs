@@ -61,7 +61,7 @@ namespace gudusoft.gsqlparser {
 		
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		public class MetaClass : gsqlparser.TCustomPP.wu {
+		public class MetaClass : gsqlparser.TCustomPP.CustomPPMeta {
 			public override object __n44d8890f883820620ec58307(gsqlparser.TLzComponent AOwner) {
 				object result = new gsqlparser.TLzPlsql_ParameterDeclPP(AOwner);
 				return result;
@@ -77,7 +77,7 @@ namespace gudusoft.gsqlparser {
 			
 			public MetaClass() : base() {
 				FInstanceTypeHandle = typeof(gsqlparser.TLzPlsql_ParameterDeclPP).TypeHandle;
-				FClassParent = gsqlparser.TCustomPP.wu.hxx;
+				FClassParent = gsqlparser.TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 			
 		}

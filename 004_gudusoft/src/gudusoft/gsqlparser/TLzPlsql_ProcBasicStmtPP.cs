@@ -44,14 +44,14 @@ namespace gudusoft.gsqlparser
         }
 
         [CLSCompliant(false), global::System.Runtime.InteropServices.ComVisible(false)]
-        public class MetaClass : TCustomPP.wu
+        public class MetaClass : TCustomPP.CustomPPMeta
         {
             public static TLzPlsql_ProcBasicStmtPP.MetaClass Instance;
 
             public MetaClass()
             {
                 this.FInstanceTypeHandle = typeof(TLzPlsql_ProcBasicStmtPP).TypeHandle;
-                this.FClassParent = TCustomPP.wu.hxx;
+                this.FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             static MetaClass()

@@ -224,7 +224,7 @@ namespace gudusoft.gsqlparser
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class abj : TLzPlsql_Node.abi
+        public class abj : TLzPlsql_Node.TLzPlsql_NodeClass
         {
             public static TlzPlsql_ProcSect.abj icn;
             public override Object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -236,7 +236,7 @@ namespace gudusoft.gsqlparser
             public abj()
             {
                 FInstanceTypeHandle = typeof(TlzPlsql_ProcSect).TypeHandle;
-                FClassParent = TLzPlsql_Node.abi.icm;
+                FClassParent = TLzPlsql_Node.TLzPlsql_NodeClass.Instance;
             }
 
             static abj()
@@ -315,7 +315,7 @@ namespace gudusoft.gsqlparser
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class abk : TCustomPP.wu
+        public class abk : TCustomPP.CustomPPMeta
         {
             public static TLzPlsql_ProcSectPP.abk ico;
             public override Object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -327,7 +327,7 @@ namespace gudusoft.gsqlparser
             public abk()
             {
                 FInstanceTypeHandle = typeof(TLzPlsql_ProcSectPP).TypeHandle;
-                FClassParent = TCustomPP.wu.hxx;
+                FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             static abk()
@@ -392,7 +392,7 @@ namespace gudusoft.gsqlparser
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class abl : TCustomPP.wu
+        public class abl : TCustomPP.CustomPPMeta
         {
             public static TLzPlsql_ExceptionhandlerPP.abl icp;
             public override Object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -404,7 +404,7 @@ namespace gudusoft.gsqlparser
             public abl()
             {
                 FInstanceTypeHandle = typeof(TLzPlsql_ExceptionhandlerPP).TypeHandle;
-                FClassParent = TCustomPP.wu.hxx;
+                FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             static abl()
@@ -499,7 +499,7 @@ namespace gudusoft.gsqlparser
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class abm : TCustomPP.wu
+        public class abm : TCustomPP.CustomPPMeta
         {
             public static TLzPlsql_BlockPP.abm icq;
             public override Object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -511,7 +511,7 @@ namespace gudusoft.gsqlparser
             public abm()
             {
                 FInstanceTypeHandle = typeof(TLzPlsql_BlockPP).TypeHandle;
-                FClassParent = TCustomPP.wu.hxx;
+                FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             static abm()
@@ -754,7 +754,7 @@ namespace gudusoft.gsqlparser
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class abn : TLzPlsql_Node.abi
+        public class abn : TLzPlsql_Node.TLzPlsql_NodeClass
         {
             public static TLzPlsql_Decl.abn icr;
             public override Object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -766,7 +766,7 @@ namespace gudusoft.gsqlparser
             public abn()
             {
                 FInstanceTypeHandle = typeof(TLzPlsql_Decl).TypeHandle;
-                FClassParent = TLzPlsql_Node.abi.icm;
+                FClassParent = TLzPlsql_Node.TLzPlsql_NodeClass.Instance;
             }
 
             static abn()
@@ -925,7 +925,7 @@ namespace gudusoft.gsqlparser
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class abo : TCustomPP.wu
+        public class abo : TCustomPP.CustomPPMeta
         {
             public static TLzPlsql_DeclPP.abo ics;
             public override Object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -937,7 +937,7 @@ namespace gudusoft.gsqlparser
             public abo()
             {
                 FInstanceTypeHandle = typeof(TLzPlsql_DeclPP).TypeHandle;
-                FClassParent = TCustomPP.wu.hxx;
+                FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             static abo()

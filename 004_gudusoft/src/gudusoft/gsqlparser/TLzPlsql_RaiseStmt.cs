@@ -17,13 +17,13 @@ namespace gudusoft.gsqlparser
     {
         [System.Runtime.InteropServices.ComVisible(false)]
         [System.CLSCompliant(false)]
-        public class asp : TLzPlsql_Stmt.abg
+        public class asp : TLzPlsql_Stmt.TLzPlsql_StmtClass
         {
             public static TLzPlsql_RaiseStmt.asp itn;
             public asp()
             {
                 FInstanceTypeHandle = typeof(TLzPlsql_RaiseStmt).TypeHandle;
-                FClassParent = TLzPlsql_Stmt.abg.ick;
+                FClassParent = TLzPlsql_Stmt.TLzPlsql_StmtClass.Instance;
             }
 
             /// <summary>

@@ -15,13 +15,13 @@ namespace gudusoft.gsqlparser
     {
         [System.Runtime.InteropServices.ComVisible(false)]
         [System.CLSCompliant(false)]
-        public class asq : TCustomPP.wu
+        public class asq : TCustomPP.CustomPPMeta
         {
             public static TLzPlsql_RaiseStmtPP.asq ito;
             public asq()
             {
                 FInstanceTypeHandle = typeof(TLzPlsql_RaiseStmtPP).TypeHandle;
-                FClassParent = TCustomPP.wu.hxx;
+                FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             static asq()

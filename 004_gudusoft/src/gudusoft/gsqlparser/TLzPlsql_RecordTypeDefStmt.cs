@@ -13,13 +13,13 @@ namespace gudusoft.gsqlparser
 	{
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		public class TLzPlsql_RecordTypeDefStmtClass : TLzPlsql_Stmt.abg
+		public class TLzPlsql_RecordTypeDefStmtClass : TLzPlsql_Stmt.TLzPlsql_StmtClass
 		{
 			public new static TLzPlsql_RecordTypeDefStmtClass Instance = new TLzPlsql_RecordTypeDefStmtClass();
 			public TLzPlsql_RecordTypeDefStmtClass()
 			{
 				FInstanceTypeHandle = typeof(TLzPlsql_RecordTypeDefStmt).TypeHandle;
-				FClassParent = TLzPlsql_Stmt.abg.ick;
+				FClassParent = TLzPlsql_Stmt.TLzPlsql_StmtClass.Instance;
 			}
 
 			public override object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(TDbVendor.DbVGeneric)] TDbVendor pDbVendor)

@@ -17,13 +17,13 @@ namespace gudusoft.gsqlparser
     {
         [System.Runtime.InteropServices.ComVisible(false)]
         [System.CLSCompliant(false)]
-        public class asr : TLzPlsql_Stmt.abg
+        public class asr : TLzPlsql_Stmt.TLzPlsql_StmtClass
         {
             public static TLzPlsql_ReturnStmt.asr itp;
             public asr()
             {
                 FInstanceTypeHandle = typeof(TLzPlsql_ReturnStmt).TypeHandle;
-                FClassParent = TLzPlsql_Stmt.abg.ick;
+                FClassParent = TLzPlsql_Stmt.TLzPlsql_StmtClass.Instance;
             }
 
             static asr()

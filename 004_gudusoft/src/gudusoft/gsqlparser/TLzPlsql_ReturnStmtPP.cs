@@ -15,13 +15,13 @@ namespace gudusoft.gsqlparser
     {
         [System.Runtime.InteropServices.ComVisible(false)]
         [System.CLSCompliant(false)]
-        public class ass : TCustomPP.wu
+        public class ass : TCustomPP.CustomPPMeta
         {
             public static TLzPlsql_ReturnStmtPP.ass itq;
             public ass()
             {
                 FInstanceTypeHandle = typeof(TLzPlsql_ReturnStmtPP).TypeHandle;
-                FClassParent = TCustomPP.wu.hxx;
+                FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             static ass()

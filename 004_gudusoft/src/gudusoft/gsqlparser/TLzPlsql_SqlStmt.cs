@@ -109,14 +109,14 @@ namespace gudusoft.gsqlparser
         }
 
         [CLSCompliant(false), global::System.Runtime.InteropServices.ComVisible(false)]
-        public class MetaClass : TLzPlsql_Stmt.abg
+        public class MetaClass : TLzPlsql_Stmt.TLzPlsql_StmtClass
         {
             public static TLzPlsql_SqlStmt.MetaClass Instance;
 
             public MetaClass()
             {
                 this.FInstanceTypeHandle = typeof(TLzPlsql_SqlStmt).TypeHandle;
-                this.FClassParent = TLzPlsql_Stmt.abg.ick;
+                this.FClassParent = TLzPlsql_Stmt.TLzPlsql_StmtClass.Instance;
             }
 
             static MetaClass()

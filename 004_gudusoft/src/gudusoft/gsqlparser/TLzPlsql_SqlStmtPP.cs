@@ -15,13 +15,13 @@ namespace gudusoft.gsqlparser
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class TLzPlsql_SqlStmtPPClass : TCustomPP.wu
+		public class TLzPlsql_SqlStmtPPClass : TCustomPP.CustomPPMeta
 		{
 			public static TLzPlsql_SqlStmtPPClass Instance = new TLzPlsql_SqlStmtPPClass();
 			public TLzPlsql_SqlStmtPPClass()
 			{
 				FInstanceTypeHandle = typeof(TLzPlsql_SqlStmtPP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)

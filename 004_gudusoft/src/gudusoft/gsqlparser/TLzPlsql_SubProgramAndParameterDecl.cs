@@ -562,7 +562,7 @@ namespace gudusoft.gsqlparser {
 		}
 
 		[CLSCompliant(false), ComVisible(false)]
-		public new class Meta : TLzPlsql_Stmt.abg
+		public new class Meta : TLzPlsql_Stmt.TLzPlsql_StmtClass
 		{
 			public static TLzPlsql_SubProgram.Meta Instance;
 			static Meta()
@@ -585,7 +585,7 @@ namespace gudusoft.gsqlparser {
 			public Meta()
 			{
 				this.FInstanceTypeHandle = typeof(TLzPlsql_SubProgram).TypeHandle;
-				this.FClassParent = TLzPlsql_Stmt.abg.ick;
+				this.FClassParent = TLzPlsql_Stmt.TLzPlsql_StmtClass.Instance;
 			}
 		}
 
@@ -772,7 +772,7 @@ namespace gudusoft.gsqlparser {
 		}
 
 		[CLSCompliant(false), ComVisible(false)]
-		public new class Meta : TLzPlsql_Node.abi
+		public new class Meta : TLzPlsql_Node.TLzPlsql_NodeClass
 		{
 			public static TLzPlsql_ParameterDecl.Meta Instance;
 			static Meta()
@@ -793,7 +793,7 @@ namespace gudusoft.gsqlparser {
 			public Meta()
 			{
 				this.FInstanceTypeHandle = typeof(TLzPlsql_ParameterDecl).TypeHandle;
-				this.FClassParent = TLzPlsql_Node.abi.icm;
+				this.FClassParent = TLzPlsql_Node.TLzPlsql_NodeClass.Instance;
 			}
 		}
 

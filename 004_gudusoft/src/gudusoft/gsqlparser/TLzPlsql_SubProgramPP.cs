@@ -243,7 +243,7 @@ namespace gudusoft.gsqlparser {
 		
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class MetaClass : gsqlparser.TCustomPP.wu {
+		public class MetaClass : gsqlparser.TCustomPP.CustomPPMeta {
 			public override object __n44d8890f883820620ec58307(gsqlparser.TLzComponent AOwner) {
 				object result = new gsqlparser.TLzPlsql_SubProgramPP(AOwner);
 				return result;
@@ -259,7 +259,7 @@ namespace gudusoft.gsqlparser {
 			
 			public MetaClass() : base() {
 				FInstanceTypeHandle = typeof(gsqlparser.TLzPlsql_SubProgramPP).TypeHandle;
-				FClassParent = gsqlparser.TCustomPP.wu.hxx;
+				FClassParent = gsqlparser.TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 			
 		}

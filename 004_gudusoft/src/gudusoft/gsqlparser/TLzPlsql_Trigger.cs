@@ -570,14 +570,14 @@ namespace gudusoft.gsqlparser
 		/// </summary>
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public class MetaClass : gudusoft.gsqlparser.TLzPlsql_Stmt.abg
+		public class MetaClass : gudusoft.gsqlparser.TLzPlsql_Stmt.TLzPlsql_StmtClass
 		{
 			public static TLzPlsql_Trigger.MetaClass Instance;
 			
 			public MetaClass()
 			{
 				FInstanceTypeHandle = typeof(TLzPlsql_Trigger).TypeHandle;
-				FClassParent = TLzPlsql_Stmt.abg.ick;
+				FClassParent = TLzPlsql_Stmt.TLzPlsql_StmtClass.Instance;
 			}
 			
 			static MetaClass()

@@ -219,7 +219,7 @@ namespace gudusoft.gsqlparser
 		public TLzPlsql_TriggerPP(TLzComponent AOwner):base(AOwner){}
 		
 		[CLSCompliant(false), ComVisible(false)]
-		public class TriggerPPClass : TCustomPP.wu
+		public class TriggerPPClass : TCustomPP.CustomPPMeta
 		{
 			public static TLzPlsql_TriggerPP.TriggerPPClass Default;
 			
@@ -227,7 +227,7 @@ namespace gudusoft.gsqlparser
 			{
 				this.FInstanceTypeHandle = typeof(TLzPlsql_TriggerPP).TypeHandle;
 				
-				this.FClassParent = TCustomPP.wu.hxx;
+				this.FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 			
 			static TriggerPPClass()

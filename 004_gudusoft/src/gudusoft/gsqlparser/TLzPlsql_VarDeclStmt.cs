@@ -30,7 +30,7 @@ namespace gudusoft.gsqlparser
 			public  VarDeclStmtMetaClass()
 			{
 				FInstanceTypeHandle = typeof(TLzPlsql_VarDeclStmt).TypeHandle;
-				FClassParent = TLzPlsql_Stmt.abg.ick;
+				FClassParent = TLzPlsql_Stmt.TLzPlsql_StmtClass.Instance;
 			}
 			static VarDeclStmtMetaClass()
 			{

@@ -17,7 +17,7 @@ namespace gudusoft.gsqlparser
 			public  VarDeclStmtPPMetaClass()
 			{
 				FInstanceTypeHandle = typeof(TLzPlsql_VarDeclStmtPP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 			static VarDeclStmtPPMetaClass()
 			{

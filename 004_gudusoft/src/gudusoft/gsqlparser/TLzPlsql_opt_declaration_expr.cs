@@ -96,7 +96,7 @@ namespace gudusoft.gsqlparser
         }
 
         [CLSCompliant(false), ComVisible(false)]
-        public class MetaClass : TLzPlsql_Node.abi
+        public class MetaClass : TLzPlsql_Node.TLzPlsql_NodeClass
         {
             public static MetaClass Instance = new MetaClass();
             public MetaClass()

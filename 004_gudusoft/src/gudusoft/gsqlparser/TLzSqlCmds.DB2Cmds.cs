@@ -11,7 +11,7 @@ internal partial class TLzSqlCmds : System.IDisposable
   /// index of every row after it.
   /// </summary>
   [Borland.Delphi.TMethodAttribute(4)]
-  internal static void InitDB2Cmds(TLzSqlCmds.yb Self)
+  internal static void InitDB2Cmds(TLzSqlCmds.MetaTLzSqlCmds Self)
   {
     // Resetting the count lets this method run again without appending a second copy of every row.
     // The next add then allocates a one-slot array, copies only the first old row and overwrites
@@ -262,7 +262,7 @@ internal partial class TLzSqlCmds : System.IDisposable
   /// follow-up token not passed defaults to the empty string.
   /// </summary>
   [Borland.Delphi.TMethodAttribute(4)]
-  internal static void AddDB2Cmds(TLzSqlCmds.yb Self, TSqlStatementType pSqlStatementType, int pToken1, [System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.DefaultParameterValue("")]  string pToken2, [System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.DefaultParameterValue("")]  string pToken3, [System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.DefaultParameterValue("")]  string pToken4, [System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.DefaultParameterValue("")]  string pToken5)
+  internal static void AddDB2Cmds(TLzSqlCmds.MetaTLzSqlCmds Self, TSqlStatementType pSqlStatementType, int pToken1, [System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.DefaultParameterValue("")]  string pToken2, [System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.DefaultParameterValue("")]  string pToken3, [System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.DefaultParameterValue("")]  string pToken4, [System.Runtime.InteropServices.Optional, System.Runtime.InteropServices.DefaultParameterValue("")]  string pToken5)
   {
     TLzSqlCmd[] oldCmds = DB2Cmds;
     int newLength = DB2CmdsCurrentCount + 1;

@@ -4,7 +4,7 @@ namespace gudusoft.gsqlparser
     internal partial class TLzSqlCmds : System.IDisposable
     {
         [TMethodAttribute(4u)]
-        internal static void InitMdxCmds(TLzSqlCmds.yb Self)
+        internal static void InitMdxCmds(TLzSqlCmds.MetaTLzSqlCmds Self)
         {
             // Resetting the count before adding makes this method rebuild the table from scratch.
             // After it runs, the table holds exactly the 39 entries listed below.
@@ -52,7 +52,7 @@ namespace gudusoft.gsqlparser
             AddMdxCmds(Self, TSqlStatementType.sstMdxUpdate, 304);
         }
         [TMethodAttribute(4u)]
-        internal static void AddMdxCmds(TLzSqlCmds.yb Self, TSqlStatementType pSqlStatementType, int pToken1, string pToken2 = "", string pToken3 = "", string pToken4 = "", string pToken5 = "")
+        internal static void AddMdxCmds(TLzSqlCmds.MetaTLzSqlCmds Self, TSqlStatementType pSqlStatementType, int pToken1, string pToken2 = "", string pToken3 = "", string pToken4 = "", string pToken5 = "")
         {
             // Growing by exactly one slot keeps the array length equal to the entry count, so the
             // table never holds unused entries. Because the count restarts at zero on

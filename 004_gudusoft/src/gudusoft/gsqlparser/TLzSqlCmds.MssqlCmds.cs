@@ -16,7 +16,7 @@ internal partial class TLzSqlCmds : System.IDisposable
 	/// more than once, once for each accepted spelling.
 	/// </summary>
 	[Borland.Delphi.TMethodAttribute(4u)]
-	internal static void InitMssqlCmds(TLzSqlCmds.yb Self)
+	internal static void InitMssqlCmds(TLzSqlCmds.MetaTLzSqlCmds Self)
 	{
 		// Resetting the count makes a second run overwrite the table from index 0. The first
 		// Resize then cuts the old array back to one element, so a rerun leaves the same rows
@@ -255,7 +255,7 @@ internal partial class TLzSqlCmds : System.IDisposable
 	/// duplicate rows, so a repeated call adds a second identical entry.
 	/// </summary>
 	[Borland.Delphi.TMethodAttribute(4u)]
-	internal static void AddMssqlCmds(TLzSqlCmds.yb Self, TSqlStatementType pSqlStatementType, int pToken1, [DefaultParameterValue("")] string pToken2, [DefaultParameterValue("")] string pToken3, [DefaultParameterValue("")] string pToken4, [DefaultParameterValue("")] string pToken5)
+	internal static void AddMssqlCmds(TLzSqlCmds.MetaTLzSqlCmds Self, TSqlStatementType pSqlStatementType, int pToken1, [DefaultParameterValue("")] string pToken2, [DefaultParameterValue("")] string pToken3, [DefaultParameterValue("")] string pToken4, [DefaultParameterValue("")] string pToken5)
 	{
 		// Resizing to exactly count + 1 keeps the array length equal to MssqlCmdsCurrentCount
 		// after every call. Array.Resize creates the array when MssqlCmds is still null, and

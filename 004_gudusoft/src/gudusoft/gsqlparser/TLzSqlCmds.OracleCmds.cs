@@ -14,7 +14,7 @@ namespace gudusoft.gsqlparser
 		/// array length and the count are 146. Self is passed to each add, but AddOracleCmds never
 		/// reads it.
 		/// </summary>
-		[TMethod(4u)] internal static void InitOracleCmds(TLzSqlCmds.yb Self)
+		[TMethod(4u)] internal static void InitOracleCmds(TLzSqlCmds.MetaTLzSqlCmds Self)
 		{
 			{
 				// This must come before the first add. Otherwise new entries would be written
@@ -195,7 +195,7 @@ namespace gudusoft.gsqlparser
 		/// and copies the existing entries. Building n entries therefore costs n(n-1)/2 element
 		/// copies; for 146 entries that is 10,585.
 		/// </summary>
-		[TMethod(4u)] internal static void AddOracleCmds(TLzSqlCmds.yb Self, TSqlStatementType pSqlStatementType, int pToken1, [DefaultParameterValue("")] string pToken2, [DefaultParameterValue("")] string pToken3, [DefaultParameterValue("")] string pToken4, [DefaultParameterValue("")] string pToken5, [DefaultParameterValue("")] string pToken6, [DefaultParameterValue("")] string pToken7)
+		[TMethod(4u)] internal static void AddOracleCmds(TLzSqlCmds.MetaTLzSqlCmds Self, TSqlStatementType pSqlStatementType, int pToken1, [DefaultParameterValue("")] string pToken2, [DefaultParameterValue("")] string pToken3, [DefaultParameterValue("")] string pToken4, [DefaultParameterValue("")] string pToken5, [DefaultParameterValue("")] string pToken6, [DefaultParameterValue("")] string pToken7)
 		{
 			{
 				// Array.Resize creates a new array when OracleCmds is null, so the very first call

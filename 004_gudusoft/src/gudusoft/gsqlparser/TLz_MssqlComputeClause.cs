@@ -183,14 +183,14 @@ namespace gudusoft.gsqlparser
 
 		[CLSCompliant(false)]
 		[System_Runtime_InteropServices.ComVisible(false)]
-		public class ClassRef : _TMssqlElement.xn
+		public class ClassRef : _TMssqlElement._TMssqlElementClass
 		{
 			public static TLz_MssqlComputeClause.ClassRef Instance;
 
 			public ClassRef()
 			{
 				this.FInstanceTypeHandle = typeof(TLz_MssqlComputeClause).TypeHandle;
-				this.FClassParent = _TMssqlElement.xn.hyq;
+				this.FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			static ClassRef()

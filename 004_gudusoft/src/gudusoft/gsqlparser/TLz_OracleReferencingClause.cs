@@ -127,14 +127,14 @@ namespace gudusoft.gsqlparser
 
         [ComVisible(false), CLSCompliant(false)]
 
-        public class Meta : _TOracleElement.aag
+        public class Meta : _TOracleElement.Meta_TOracleElement
         {
             public static Meta Instance;
 
             public Meta()
             {
                 this.FInstanceTypeHandle = typeof(TLz_OracleReferencingClause).TypeHandle;
-                this.FClassParent = _TOracleElement.aag.ibk;
+                this.FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
             }
 
             public override object __n44d8890f883820620ec58307(TLzComponent AOwner)

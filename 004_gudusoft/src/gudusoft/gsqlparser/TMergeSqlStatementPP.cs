@@ -190,7 +190,7 @@ namespace gudusoft.gsqlparser
             public ajn()
             {
                 base.FInstanceTypeHandle = typeof(TMergeSqlStatementPP).TypeHandle;
-                base.FClassParent = TCustomPP.wu.hxx;
+                base.FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             public override object __n44d8890f883820620ec58307(TLzComponent AOwner)

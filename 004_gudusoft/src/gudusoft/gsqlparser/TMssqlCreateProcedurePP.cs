@@ -280,14 +280,14 @@ namespace gudusoft.gsqlparser
 
         [System.Runtime.InteropServices.ComVisible(false)]
         [CLSCompliant(false)]
-        public class MetaClass : gudusoft.gsqlparser.TCustomPP.wu
+        public class MetaClass : gudusoft.gsqlparser.TCustomPP.CustomPPMeta
         {
             public static MetaClass Instance;
 
             public MetaClass()
             {
                 FInstanceTypeHandle = typeof(TMssqlCreateProcedurePP).TypeHandle;
-                FClassParent = gudusoft.gsqlparser.TCustomPP.wu.hxx;
+                FClassParent = gudusoft.gsqlparser.TCustomPP.CustomPPMeta.CustomPPClass;
             }
             static MetaClass()
             {

@@ -10,14 +10,14 @@ namespace gudusoft.gsqlparser
 	internal class _TMssql_declare_var : _TMssqlElement
 	{
 		[CLSCompliant(false), ComVisible(false)]
-		public class MetaClass : _TMssqlElement.xn
+		public class MetaClass : _TMssqlElement._TMssqlElementClass
 		{
 			public static MetaClass Instance = new MetaClass();
 
 			public MetaClass()
 			{
 				this.FInstanceTypeHandle = typeof(_TMssql_declare_var).TypeHandle;
-				this.FClassParent = _TMssqlElement.xn.hyq;
+				this.FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			static MetaClass()
@@ -762,13 +762,13 @@ namespace gudusoft.gsqlparser
 	internal class _TMssqlDeclare : _TMssqlElement
 	{
 		[CLSCompliant(false), ComVisible(false)]
-		public class MetaClass : _TMssqlElement.xn
+		public class MetaClass : _TMssqlElement._TMssqlElementClass
 		{
 			public static MetaClass Instance = new MetaClass();
 			public MetaClass()
 			{
 				this.FInstanceTypeHandle = typeof(_TMssqlDeclare).TypeHandle;
-				this.FClassParent = _TMssqlElement.xn.hyq;
+				this.FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 			static MetaClass()
 			{

@@ -339,13 +339,13 @@ namespace gudusoft.gsqlparser
         }
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class TMssqlDropTablePPMeta : TCustomPP.wu
+        public class TMssqlDropTablePPMeta : TCustomPP.CustomPPMeta
         {
             public static TMssqlDropTablePPMeta MetaInstance;
             public TMssqlDropTablePPMeta()
             {
                 FInstanceTypeHandle = typeof(TMssqlDropTablePP).TypeHandle;
-                FClassParent = TCustomPP.wu.hxx;
+                FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
             static TMssqlDropTablePPMeta()
             {

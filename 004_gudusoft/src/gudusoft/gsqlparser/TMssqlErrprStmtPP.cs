@@ -129,14 +129,14 @@ namespace gudusoft.gsqlparser
         }
 
         [ComVisible(false), CLSCompliant(false)]
-        public class TMssqlErrprStmtPPMeta : TCustomPP.wu
+        public class TMssqlErrprStmtPPMeta : TCustomPP.CustomPPMeta
         {
             public static TMssqlErrprStmtPP.TMssqlErrprStmtPPMeta Instance;
 
             public TMssqlErrprStmtPPMeta()
             {
                 this.FInstanceTypeHandle = typeof(TMssqlErrprStmtPP).TypeHandle;
-                this.FClassParent = TCustomPP.wu.hxx;
+                this.FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             static TMssqlErrprStmtPPMeta()

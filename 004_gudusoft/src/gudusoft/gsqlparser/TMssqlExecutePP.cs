@@ -339,7 +339,7 @@ namespace gudusoft.gsqlparser
 
         [System.Runtime.InteropServices.ComVisible(false)]
         [System.CLSCompliant(false)]
-        public class aaw : TCustomPP.wu
+        public class aaw : TCustomPP.CustomPPMeta
         {
             /// <summary>
             /// The single metaclass instance for TMssqlExecutePP. It is created by the static
@@ -350,7 +350,7 @@ namespace gudusoft.gsqlparser
             public aaw() : base()
             {
                 this.FInstanceTypeHandle = typeof(gudusoft.gsqlparser.TMssqlExecutePP).TypeHandle;
-                this.FClassParent = TCustomPP.wu.hxx;
+                this.FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             static aaw()

@@ -64,7 +64,7 @@ namespace gudusoft.gsqlparser
 
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class MetaClass : TCustomPP.wu
+		public class MetaClass : TCustomPP.CustomPPMeta
 		{
 			public static TMssqlGoPP.MetaClass Instance;
 			
@@ -72,7 +72,7 @@ namespace gudusoft.gsqlparser
 				: base()
 			{
 				FInstanceTypeHandle = typeof(gudusoft.gsqlparser.TMssqlGoPP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 			
 			static MetaClass()

@@ -350,13 +350,13 @@ namespace gudusoft.gsqlparser
 		}
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		new public class Meta_TMssqlSchemaDeclarationItem : _TMssqlElement.xn
+		new public class Meta_TMssqlSchemaDeclarationItem : _TMssqlElement._TMssqlElementClass
 		{
 			public new static _TMssqlSchemaDeclarationItem.Meta_TMssqlSchemaDeclarationItem Instance = new _TMssqlSchemaDeclarationItem.Meta_TMssqlSchemaDeclarationItem();
 			public Meta_TMssqlSchemaDeclarationItem()
 			{
 				this.FInstanceTypeHandle = typeof(global::gudusoft.gsqlparser._TMssqlSchemaDeclarationItem).TypeHandle;
-				this.FClassParent = gudusoft.gsqlparser._TMssqlElement.xn.hyq;
+				this.FClassParent = gudusoft.gsqlparser._TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
 			{

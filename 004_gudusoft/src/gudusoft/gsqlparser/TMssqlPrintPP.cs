@@ -53,13 +53,13 @@ namespace gudusoft.gsqlparser
         }
         [CLSCompliant(false), ComVisible(false)]
         public class MetaClass
-        : TCustomPP.wu
+        : TCustomPP.CustomPPMeta
         {
             public static MetaClass Instance = new MetaClass();
             public MetaClass()
             {
                 FInstanceTypeHandle = typeof(TMssqlPrintPP).TypeHandle;
-                FClassParent = TCustomPP.wu.hxx;
+                FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
             public override object __n44d8890f883820620ec58307/*NewInstance*/(TLzComponent AOwner)
             {

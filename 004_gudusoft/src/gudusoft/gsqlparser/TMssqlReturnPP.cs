@@ -66,13 +66,13 @@ namespace gudusoft.gsqlparser
         }
         [CLSCompliant(false), ComVisible(false)]
         public class MetaClass
-        : TCustomPP.wu
+        : TCustomPP.CustomPPMeta
         {
             public static MetaClass Instance = new MetaClass();
             public MetaClass()
             {
                 FInstanceTypeHandle = typeof(TMssqlReturnPP).TypeHandle;
-                FClassParent = TCustomPP.wu.hxx;
+                FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
             public override object __n44d8890f883820620ec58307/*NewInstance*/(TLzComponent AOwner)
             {

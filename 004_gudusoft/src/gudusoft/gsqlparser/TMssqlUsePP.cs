@@ -77,7 +77,7 @@ namespace gudusoft.gsqlparser
 
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class MetaClass : TCustomPP.wu
+		public class MetaClass : TCustomPP.CustomPPMeta
 		{
 			public static TMssqlUsePP.MetaClass Instance;
 			
@@ -85,7 +85,7 @@ namespace gudusoft.gsqlparser
 				: base()
 			{
 				FInstanceTypeHandle = typeof(gudusoft.gsqlparser.TMssqlUsePP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 			
 			static MetaClass()

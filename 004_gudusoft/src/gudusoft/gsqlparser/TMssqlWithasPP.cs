@@ -57,14 +57,14 @@ namespace gudusoft.gsqlparser
         }
 
         [CLSCompliant(false), ComVisible(false)]
-        public class TMssqlWithasPPMeta : TCustomPP.wu
+        public class TMssqlWithasPPMeta : TCustomPP.CustomPPMeta
         {
             public static TMssqlWithasPP.TMssqlWithasPPMeta Instance;
 
             public TMssqlWithasPPMeta()
             {
                 this.FInstanceTypeHandle = typeof(TMssqlWithasPP).TypeHandle;
-                this.FClassParent = TCustomPP.wu.hxx;
+                this.FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             static TMssqlWithasPPMeta()

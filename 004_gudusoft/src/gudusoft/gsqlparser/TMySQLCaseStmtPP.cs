@@ -90,7 +90,7 @@ namespace gudusoft.gsqlparser
 
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class MetaTMySQLCaseStmtPP : TCustomPP.wu
+		public class MetaTMySQLCaseStmtPP : TCustomPP.CustomPPMeta
 		{
 			// Fields
 			public static MetaTMySQLCaseStmtPP Instance = new MetaTMySQLCaseStmtPP();
@@ -99,7 +99,7 @@ namespace gudusoft.gsqlparser
 			public MetaTMySQLCaseStmtPP()
 			{
 				this.FInstanceTypeHandle = typeof(TMySQLCaseStmtPP).TypeHandle;
-				this.FClassParent = TCustomPP.wu.hxx;
+				this.FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 			static MetaTMySQLCaseStmtPP()
 			{

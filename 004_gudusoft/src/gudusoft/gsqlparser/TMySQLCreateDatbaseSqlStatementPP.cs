@@ -95,14 +95,14 @@ namespace gudusoft.gsqlparser
 
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class ajq : TCustomPP.wu
+		public class ajq : TCustomPP.CustomPPMeta
 		{
 			public static TMySQLCreateDatbaseSqlStatementPP.ajq ikq;
 
 			public ajq()
 			{
 				FInstanceTypeHandle = typeof(TMySQLCreateDatbaseSqlStatementPP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 
 			static ajq()

@@ -17,14 +17,14 @@ namespace gudusoft.gsqlparser
         /// </summary>
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class TMySQLCreateFunctionPPMeta : TCustomPP.wu
+        public class TMySQLCreateFunctionPPMeta : TCustomPP.CustomPPMeta
         {
             public static TMySQLCreateFunctionPP.TMySQLCreateFunctionPPMeta Instance;
         
             public TMySQLCreateFunctionPPMeta()
             {
                 FInstanceTypeHandle = typeof(TMySQLCreateFunctionPP).TypeHandle;
-                FClassParent = TCustomPP.wu.hxx;
+                FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
             
             static TMySQLCreateFunctionPPMeta()

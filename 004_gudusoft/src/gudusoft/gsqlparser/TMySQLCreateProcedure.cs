@@ -441,14 +441,14 @@ namespace gudusoft.gsqlparser
 
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public class TMySQLCreateProcedurePPMeta : TCustomPP.wu
+		public class TMySQLCreateProcedurePPMeta : TCustomPP.CustomPPMeta
 		{
 			public static TMySQLCreateProcedurePPMeta Instance;
 
 			public TMySQLCreateProcedurePPMeta()
 			{
 				FInstanceTypeHandle = typeof(TMySQLCreateProcedurePP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 
 			static TMySQLCreateProcedurePPMeta()

@@ -49,14 +49,14 @@ namespace gudusoft.gsqlparser
         }
 
         [CLSCompliant(false), ComVisible(false)]
-        public class MetaClass : TCustomPP.wu
+        public class MetaClass : TCustomPP.CustomPPMeta
         {
             public static MetaClass Instance;
 
             public MetaClass()
             {
                 this.FInstanceTypeHandle = typeof(TMySQLOpenCursorPP).TypeHandle;
-                this.FClassParent = TCustomPP.wu.hxx;
+                this.FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             static MetaClass()

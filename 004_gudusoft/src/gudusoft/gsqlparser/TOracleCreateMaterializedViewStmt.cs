@@ -317,13 +317,13 @@ internal class TOracleCreateMaterializedViewStmt : TCustomOracleSqlStmt {
   
   [System.Runtime.InteropServices.ComVisible(false)]
   [System.CLSCompliant(false)]
-  public class MetaClass : TCustomOracleSqlStmt.aka {
+  public class MetaClass : TCustomOracleSqlStmt.TCustomOracleSqlStmtMeta {
 
     public static TOracleCreateMaterializedViewStmt.MetaClass Instance;
 
     public MetaClass() {
       FInstanceTypeHandle = typeof(TOracleCreateMaterializedViewStmt).TypeHandle;
-      FClassParent = TCustomOracleSqlStmt.aka.ila;
+      FClassParent = TCustomOracleSqlStmt.TCustomOracleSqlStmtMeta.Instance;
     }
 
     /// <summary>
@@ -563,13 +563,13 @@ internal class TOracleCreateMaterializedViewLogStmt : TCustomOracleSqlStmt {
   
   [System.Runtime.InteropServices.ComVisible(false)]
   [System.CLSCompliant(false)]
-  public class MetaClass : TCustomOracleSqlStmt.aka {
+  public class MetaClass : TCustomOracleSqlStmt.TCustomOracleSqlStmtMeta {
 
     public static TOracleCreateMaterializedViewLogStmt.MetaClass Instance;
 
     public MetaClass() {
       FInstanceTypeHandle = typeof(TOracleCreateMaterializedViewLogStmt).TypeHandle;
-      FClassParent = TCustomOracleSqlStmt.aka.ila;
+      FClassParent = TCustomOracleSqlStmt.TCustomOracleSqlStmtMeta.Instance;
     }
 
     static MetaClass() {

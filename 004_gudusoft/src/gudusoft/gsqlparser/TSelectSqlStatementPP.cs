@@ -534,13 +534,13 @@ namespace gudusoft.gsqlparser
         /// </summary>
         [System.Runtime.InteropServices.ComVisible(false)]
         [System.CLSCompliant(false)]
-        public class auc : TCustomPP.wu
+        public class auc : TCustomPP.CustomPPMeta
         {
             public static TSelectSqlStatementPP.auc iva;
             public auc()
             {
                 FInstanceTypeHandle = typeof(TSelectSqlStatementPP).TypeHandle;
-                FClassParent = TCustomPP.wu.hxx;
+                FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
             static auc()
             {

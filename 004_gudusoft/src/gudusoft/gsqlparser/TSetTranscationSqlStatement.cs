@@ -17,13 +17,13 @@ namespace gudusoft.gsqlparser
 		/// </summary>
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class TSetTranscationSqlStatementClass : TSavepointSqlStatement.acg
+		public class TSetTranscationSqlStatementClass : TSavepointSqlStatement.SavepointClass
 		{
 			public new static TSetTranscationSqlStatementClass Instance = new TSetTranscationSqlStatementClass();
 			public TSetTranscationSqlStatementClass()
 			{
 				FInstanceTypeHandle = typeof(TSetTranscationSqlStatement).TypeHandle;
-				FClassParent = TSavepointSqlStatement.acg.idk;
+				FClassParent = TSavepointSqlStatement.SavepointClass.Default;
 			}
 
 			public override object __n44d8890f883820620ec58307([System.Runtime.InteropServices.DefaultParameterValue(TDbVendor.DbVGeneric)] TDbVendor pDbVendor)

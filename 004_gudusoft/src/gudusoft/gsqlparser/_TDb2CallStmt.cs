@@ -48,7 +48,7 @@ static _TDb2CallStmt()
         [global::System.Runtime.InteropServices.ComVisible(false)]
         [CLSCompliant(false)]
         public class amx
-            : _TDb2CustomStmt.amc
+            : _TDb2CustomStmt._TDb2CustomStmtClass
         {
             
             public static _TDb2CallStmt.amx ioa;
@@ -57,7 +57,7 @@ static _TDb2CallStmt()
                 : base()
             {
                 FInstanceTypeHandle = typeof(_TDb2CallStmt).TypeHandle;
-                 FClassParent = _TDb2CustomStmt.amc.inc;
+                 FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
             }
             
             static amx()

@@ -49,7 +49,7 @@ namespace gudusoft.gsqlparser
 			RuntimeHelpers.RunClassConstructor(typeof(gudusoft.gsqlparser.Units.db2sqlstatement).TypeHandle);
 		}
 		[CLSCompliant(false), ComVisible(false)]
-		public class MetaClass : _TDb2CustomStmt.amc
+		public class MetaClass : _TDb2CustomStmt._TDb2CustomStmtClass
 		{
 			/// <summary>
 			/// Instance is built once, in the static constructor, which also runs the outer type's
@@ -60,7 +60,7 @@ namespace gudusoft.gsqlparser
 			{
 				FInstanceTypeHandle = typeof(_TDb2CaseStmt).TypeHandle;
 				// FClassParent links this metaclass to the _TDb2CustomStmt metaclass.
-				FClassParent = _TDb2CustomStmt.amc.inc;
+				FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
 			}
 			static MetaClass()
 			{
@@ -422,13 +422,13 @@ namespace gudusoft.gsqlparser
 			RuntimeHelpers.RunClassConstructor(typeof(gudusoft.gsqlparser.Units.db2sqlstatement).TypeHandle);
 		}
 		[CLSCompliant(false), ComVisible(false)]
-		public class MetaClass : _TDb2CustomStmt.amc
+		public class MetaClass : _TDb2CustomStmt._TDb2CustomStmtClass
 		{
 			public static MetaClass Instance;
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(_TDb2SimpleCaseStatementWhenClause).TypeHandle;
-				FClassParent = _TDb2CustomStmt.amc.inc;
+				FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
 			}
 			static MetaClass()
 			{
@@ -668,13 +668,13 @@ namespace gudusoft.gsqlparser
 			RuntimeHelpers.RunClassConstructor(typeof(gudusoft.gsqlparser.Units.db2sqlstatement).TypeHandle);
 		}
 		[CLSCompliant(false), ComVisible(false)]
-		public class MetaClass : _TDb2CustomStmt.amc
+		public class MetaClass : _TDb2CustomStmt._TDb2CustomStmtClass
 		{
 			public static MetaClass Instance;
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(_TDb2CaseStmtWhenClause).TypeHandle;
-				FClassParent = _TDb2CustomStmt.amc.inc;
+				FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
 			}
 			static MetaClass()
 			{
@@ -1008,13 +1008,13 @@ namespace gudusoft.gsqlparser
 			RuntimeHelpers.RunClassConstructor(typeof(gudusoft.gsqlparser.Units.db2sqlstatement).TypeHandle);
 		}
 		[CLSCompliant(false), ComVisible(false)]
-		public class MetaClass : _TDb2CustomStmt.amc
+		public class MetaClass : _TDb2CustomStmt._TDb2CustomStmtClass
 		{
 			public static MetaClass Instance;
 			public MetaClass() : base()
 			{
 				FInstanceTypeHandle = typeof(_TDb2SearchedCaseStatementWhenClause).TypeHandle;
-				FClassParent = _TDb2CustomStmt.amc.inc;
+				FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
 			}
 			static MetaClass()
 			{

@@ -15,13 +15,13 @@ namespace gudusoft.gsqlparser
     {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class MetaClass : _TDb2CustomStmt.amc
+        public class MetaClass : _TDb2CustomStmt._TDb2CustomStmtClass
         {
             public static _TDb2CreateFunction.MetaClass Instance;
             public MetaClass()
             {
                 this.FInstanceTypeHandle = typeof(_TDb2CreateFunction).TypeHandle;
-                this.FClassParent = _TDb2CustomStmt.amc.inc;
+                this.FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
             }
             static MetaClass()
             {

@@ -1673,7 +1673,7 @@ namespace gudusoft.gsqlparser
         }
 
         //[ID: 3320]
-        [ComVisible(false)] [CLSCompliant(false)] public class MetaClass : _TDb2CustomStmt.amc
+        [ComVisible(false)] [CLSCompliant(false)] public class MetaClass : _TDb2CustomStmt._TDb2CustomStmtClass
         {
             //[ID: 3321]
             public static MetaClass Instance;
@@ -1685,7 +1685,7 @@ namespace gudusoft.gsqlparser
                 FInstanceTypeHandle = typeof(_TDb2CreateProcedureOptionItem).TypeHandle;
 
                 //[ID: 3324]
-                FClassParent = _TDb2CustomStmt.amc.inc;
+                FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
             }
 
             /// <summary>

@@ -59,7 +59,7 @@ namespace gudusoft.gsqlparser
 		/// Class reference that creates this node for a given owner.
 		/// </summary>
 		[CLSCompliant(false), ComVisible(false)]
-		public class Meta_TDb2DeclareCursorStatement : _TDb2CustomStmt.amc
+		public class Meta_TDb2DeclareCursorStatement : _TDb2CustomStmt._TDb2CustomStmtClass
 		{
 			public static _TDb2DeclareCursorStatement.Meta_TDb2DeclareCursorStatement Instance = new _TDb2DeclareCursorStatement.Meta_TDb2DeclareCursorStatement();
 			static Meta_TDb2DeclareCursorStatement()
@@ -72,7 +72,7 @@ namespace gudusoft.gsqlparser
 				var tmp0 = typeof(_TDb2DeclareCursorStatement).TypeHandle;
 				this.FInstanceTypeHandle = tmp0;
 
-				var tmp1 = gudusoft.gsqlparser._TDb2CustomStmt.amc.inc;
+				var tmp1 = gudusoft.gsqlparser._TDb2CustomStmt._TDb2CustomStmtClass.Instance;
 				this.FClassParent = tmp1;
 			}
 

@@ -55,7 +55,7 @@ namespace gudusoft.gsqlparser
 		/// Class reference that creates this node for a given owner.
 		/// </summary>
 		[CLSCompliant(false), ComVisible(false)]
-		public class Meta_TDb2HandlerDeclaration : _TDb2CustomStmt.amc
+		public class Meta_TDb2HandlerDeclaration : _TDb2CustomStmt._TDb2CustomStmtClass
 		{
 			public static _TDb2HandlerDeclaration.Meta_TDb2HandlerDeclaration Instance = new _TDb2HandlerDeclaration.Meta_TDb2HandlerDeclaration();
 			static Meta_TDb2HandlerDeclaration()
@@ -68,7 +68,7 @@ namespace gudusoft.gsqlparser
 				var tmp0 = typeof(_TDb2HandlerDeclaration).TypeHandle;
 				this.FInstanceTypeHandle = tmp0;
 
-				var tmp1 = gudusoft.gsqlparser._TDb2CustomStmt.amc.inc;
+				var tmp1 = gudusoft.gsqlparser._TDb2CustomStmt._TDb2CustomStmtClass.Instance;
 				this.FClassParent = tmp1;
 			}
 

@@ -52,14 +52,14 @@ namespace gudusoft.gsqlparser
 		/// </summary>
 		[ComVisibleAttribute(false)]
 		[CLSCompliant(false)]
-		public class MetaTDb2RepeatStmtNode : _TDb2CustomStmt.amc
+		public class MetaTDb2RepeatStmtNode : _TDb2CustomStmt._TDb2CustomStmtClass
 		{
 			public static MetaTDb2RepeatStmtNode Instance = new MetaTDb2RepeatStmtNode();
 			
 			public MetaTDb2RepeatStmtNode()
 			{
 				FInstanceTypeHandle = typeof(_TDb2RepeatStmt).TypeHandle;
-				FClassParent = _TDb2CustomStmt.amc.inc;
+				FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
 			}
 			
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)

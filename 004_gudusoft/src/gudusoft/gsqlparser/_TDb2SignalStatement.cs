@@ -19,14 +19,14 @@ namespace gudusoft.gsqlparser {
 		/// </summary>
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public  class aos : gudusoft.gsqlparser._TDb2CustomStmt.amc
+		public  class aos : gudusoft.gsqlparser._TDb2CustomStmt._TDb2CustomStmtClass
 		{
 			public static gudusoft.gsqlparser._TDb2SignalStatement.aos ipu;
 
 			public  aos ()
 			{
 				FInstanceTypeHandle = typeof(_TDb2SignalStatement).TypeHandle;
-				FClassParent = _TDb2CustomStmt.amc.inc;
+				FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
 			}
 
 			static aos ()

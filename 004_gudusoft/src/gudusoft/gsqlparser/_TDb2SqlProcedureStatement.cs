@@ -40,7 +40,7 @@ static _TDb2SqlProcedureStatement()
         [global::System.Runtime.InteropServices.ComVisible(false)]
         [CLSCompliant(false)]
         public class amu
-            : _TDb2CustomStmt.amc
+            : _TDb2CustomStmt._TDb2CustomStmtClass
         {
             
             public static _TDb2SqlProcedureStatement.amu inx;
@@ -49,7 +49,7 @@ static _TDb2SqlProcedureStatement()
                 : base()
             {
                 FInstanceTypeHandle = typeof(_TDb2SqlProcedureStatement).TypeHandle;
-                 FClassParent = _TDb2CustomStmt.amc.inc;
+                 FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
             }
             
             static amu()

@@ -15,14 +15,14 @@ namespace gudusoft.gsqlparser {
 	{
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public  class aov : gudusoft.gsqlparser._TDb2CustomStmt.amc
+		public  class aov : gudusoft.gsqlparser._TDb2CustomStmt._TDb2CustomStmtClass
 		{
 			public static gudusoft.gsqlparser._TDb2WhileStmt.aov ipx;
 
 			public  aov ()
 			{
 				FInstanceTypeHandle = typeof(_TDb2WhileStmt).TypeHandle;
-				FClassParent = _TDb2CustomStmt.amc.inc;
+				FClassParent = _TDb2CustomStmt._TDb2CustomStmtClass.Instance;
 			}
 
 			static aov ()

@@ -52,14 +52,14 @@ namespace gudusoft.gsqlparser
 
 		[System_Runtime_InteropServices.ComVisible(false)]
 		[CLSCompliant(false)]
-		public class ClassRef : _TMssqlElement.xn
+		public class ClassRef : _TMssqlElement._TMssqlElementClass
 		{
 			public static _TMssqlCreateFunction.ClassRef Instance;
 
 			public ClassRef()
 			{
 				this.FInstanceTypeHandle = typeof(_TMssqlCreateFunction).TypeHandle;
-				this.FClassParent = _TMssqlElement.xn.hyq;
+				this.FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			/// <summary>

@@ -92,13 +92,13 @@ namespace gudusoft.gsqlparser
         }
 
         [CLSCompliant(false), ComVisible(false)]
-        public class MetaClass : _TMssqlElement.xn
+        public class MetaClass : _TMssqlElement._TMssqlElementClass
         {
             public static MetaClass Instance;
             public MetaClass()
             {
                 FInstanceTypeHandle = typeof(_TMssqlForClause).TypeHandle;
-                FClassParent = _TMssqlElement.xn.hyq;
+                FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
             }
 
             static MetaClass()

@@ -144,13 +144,13 @@ namespace gudusoft.gsqlparser
         }
 
         [CLSCompliant(false), ComVisible(false)]
-        public class MetaClass : _TMssqlElement.xn
+        public class MetaClass : _TMssqlElement._TMssqlElementClass
         {
             public static MetaClass Instance;
             public MetaClass()
             {
                 FInstanceTypeHandle = typeof(_TMssqlForXmlClause).TypeHandle;
-                FClassParent = _TMssqlElement.xn.hyq;
+                FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
             }
 
             static MetaClass()

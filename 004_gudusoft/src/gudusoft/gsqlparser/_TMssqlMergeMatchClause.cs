@@ -18,7 +18,7 @@ namespace gudusoft.gsqlparser
 	{
 		[CLSCompliant(false)]
 		[ComVisible(false)]
-		public class MetaClass : _TMssqlElement.xn
+		public class MetaClass : _TMssqlElement._TMssqlElementClass
 		{
 			public static _TMssqlMergeMatchClause.MetaClass Instance;
 
@@ -29,7 +29,7 @@ namespace gudusoft.gsqlparser
 			public MetaClass()
 			{
 				base.FInstanceTypeHandle = typeof(gudusoft.gsqlparser._TMssqlMergeMatchClause).TypeHandle;
-				base.FClassParent = _TMssqlElement.xn.hyq;
+				base.FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)

@@ -53,13 +53,13 @@ namespace gudusoft.gsqlparser{
 
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		public class Meta : _TMssqlElement.xn
+		public class Meta : _TMssqlElement._TMssqlElementClass
 		{
 			public static Meta Instance;
 			public Meta()
 			{
 				FInstanceTypeHandle = typeof(_TMssqlSet).TypeHandle;
-				FClassParent = _TMssqlElement.xn.hyq;
+				FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 			/// <summary>
 			/// Builds the single Meta instance and then runs the outer class constructor, so the

@@ -39,7 +39,7 @@ namespace gudusoft.gsqlparser
 		}
 
 [CLSCompliant(false), ComVisible(false)]
-		public class adz : _TMssqlElement.xn
+		public class adz : _TMssqlElement._TMssqlElementClass
 		{
 			static adz()
 			{
@@ -50,7 +50,7 @@ namespace gudusoft.gsqlparser
 			public adz() 
 			{
 				FInstanceTypeHandle = typeof(_TMssqlTruncateTable).TypeHandle;
-				FClassParent = _TMssqlElement.xn.hyq;
+				FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -93,7 +93,7 @@ namespace gudusoft.gsqlparser
 		}
 
 [CLSCompliant(false), ComVisible(false)]
-		public class aea : _TMssqlElement.xn
+		public class aea : _TMssqlElement._TMssqlElementClass
 		{
 			static aea()
 			{
@@ -104,7 +104,7 @@ namespace gudusoft.gsqlparser
 			public aea() 
 			{
 				FInstanceTypeHandle = typeof(_TMssqlBeginTran).TypeHandle;
-				FClassParent = _TMssqlElement.xn.hyq;
+				FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -155,7 +155,7 @@ namespace gudusoft.gsqlparser
 		}
 
 [CLSCompliant(false), ComVisible(false)]
-		public class aeb : _TMssqlElement.xn
+		public class aeb : _TMssqlElement._TMssqlElementClass
 		{
 			static aeb()
 			{
@@ -166,7 +166,7 @@ namespace gudusoft.gsqlparser
 			public aeb() 
 			{
 				FInstanceTypeHandle = typeof(_TMssqlRaiserror).TypeHandle;
-				FClassParent = _TMssqlElement.xn.hyq;
+				FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -205,7 +205,7 @@ namespace gudusoft.gsqlparser
 		}
 
 [CLSCompliant(false), ComVisible(false)]
-		public class aec : _TMssqlElement.xn
+		public class aec : _TMssqlElement._TMssqlElementClass
 		{
 			static aec()
 			{
@@ -216,7 +216,7 @@ namespace gudusoft.gsqlparser
 			public aec() 
 			{
 				FInstanceTypeHandle = typeof(_TMssqlWithas).TypeHandle;
-				FClassParent = _TMssqlElement.xn.hyq;
+				FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -440,7 +440,7 @@ namespace gudusoft.gsqlparser
 		}
 
 [CLSCompliant(false), ComVisible(false)]
-		public class aed : _TMssqlElement.xn
+		public class aed : _TMssqlElement._TMssqlElementClass
 		{
 			static aed()
 			{
@@ -451,7 +451,7 @@ namespace gudusoft.gsqlparser
 			public aed() 
 			{
 				FInstanceTypeHandle = typeof(_TMssqlBeginDialogWithOption).TypeHandle;
-				FClassParent = _TMssqlElement.xn.hyq;
+				FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -503,7 +503,7 @@ namespace gudusoft.gsqlparser
 		}
 
 [CLSCompliant(false), ComVisible(false)]
-		public class aee : _TMssqlElement.xn
+		public class aee : _TMssqlElement._TMssqlElementClass
 		{
 			static aee()
 			{
@@ -514,7 +514,7 @@ namespace gudusoft.gsqlparser
 			public aee() 
 			{
 				FInstanceTypeHandle = typeof(_TMssqlBeginDialog).TypeHandle;
-				FClassParent = _TMssqlElement.xn.hyq;
+				FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -559,7 +559,7 @@ namespace gudusoft.gsqlparser
 		}
 
 [CLSCompliant(false), ComVisible(false)]
-		public class aef : _TMssqlElement.xn
+		public class aef : _TMssqlElement._TMssqlElementClass
 		{
 			static aef()
 			{
@@ -570,7 +570,7 @@ namespace gudusoft.gsqlparser
 			public aef() 
 			{
 				FInstanceTypeHandle = typeof(_TMssqlSendOnConversation).TypeHandle;
-				FClassParent = _TMssqlElement.xn.hyq;
+				FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -616,7 +616,7 @@ namespace gudusoft.gsqlparser
 		}
 
 [CLSCompliant(false), ComVisible(false)]
-		public class aeg : _TMssqlElement.xn
+		public class aeg : _TMssqlElement._TMssqlElementClass
 		{
 			static aeg()
 			{
@@ -627,7 +627,7 @@ namespace gudusoft.gsqlparser
 			public aeg() 
 			{
 				FInstanceTypeHandle = typeof(_TMssqlEndConversation).TypeHandle;
-				FClassParent = _TMssqlElement.xn.hyq;
+				FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -668,7 +668,7 @@ namespace gudusoft.gsqlparser
 		}
 
 [CLSCompliant(false), ComVisible(false)]
-		public class aeh : _TMssqlElement.xn
+		public class aeh : _TMssqlElement._TMssqlElementClass
 		{
 			static aeh()
 			{
@@ -679,7 +679,7 @@ namespace gudusoft.gsqlparser
 			public aeh() 
 			{
 				FInstanceTypeHandle = typeof(_TMssqlRevert).TypeHandle;
-				FClassParent = _TMssqlElement.xn.hyq;
+				FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -722,7 +722,7 @@ namespace gudusoft.gsqlparser
 		}
 
 [CLSCompliant(false), ComVisible(false)]
-		public class aei : _TMssqlElement.xn
+		public class aei : _TMssqlElement._TMssqlElementClass
 		{
 			static aei()
 			{
@@ -733,7 +733,7 @@ namespace gudusoft.gsqlparser
 			public aei() 
 			{
 				FInstanceTypeHandle = typeof(_TMssqlGo).TypeHandle;
-				FClassParent = _TMssqlElement.xn.hyq;
+				FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -770,7 +770,7 @@ namespace gudusoft.gsqlparser
 		}
 
 [CLSCompliant(false), ComVisible(false)]
-		public class aej : _TMssqlElement.xn
+		public class aej : _TMssqlElement._TMssqlElementClass
 		{
 			static aej()
 			{
@@ -781,7 +781,7 @@ namespace gudusoft.gsqlparser
 			public aej() 
 			{
 				FInstanceTypeHandle = typeof(_TMssqlUse).TypeHandle;
-				FClassParent = _TMssqlElement.xn.hyq;
+				FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -819,7 +819,7 @@ namespace gudusoft.gsqlparser
 		}
 
 [CLSCompliant(false), ComVisible(false)]
-		public class aek : _TMssqlElement.xn
+		public class aek : _TMssqlElement._TMssqlElementClass
 		{
 			static aek()
 			{
@@ -830,7 +830,7 @@ namespace gudusoft.gsqlparser
 			public aek() 
 			{
 				FInstanceTypeHandle = typeof(_TMssqlPrint).TypeHandle;
-				FClassParent = _TMssqlElement.xn.hyq;
+				FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -876,7 +876,7 @@ namespace gudusoft.gsqlparser
 		}
 
 [CLSCompliant(false), ComVisible(false)]
-		public class ael : _TMssqlElement.xn
+		public class ael : _TMssqlElement._TMssqlElementClass
 		{
 			static ael()
 			{
@@ -887,7 +887,7 @@ namespace gudusoft.gsqlparser
 			public ael() 
 			{
 				FInstanceTypeHandle = typeof(_TMssqlIfElse).TypeHandle;
-				FClassParent = _TMssqlElement.xn.hyq;
+				FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -944,7 +944,7 @@ namespace gudusoft.gsqlparser
 		}
 
 [CLSCompliant(false), ComVisible(false)]
-		public class aem : _TMssqlElement.xn
+		public class aem : _TMssqlElement._TMssqlElementClass
 		{
 			static aem()
 			{
@@ -955,7 +955,7 @@ namespace gudusoft.gsqlparser
 			public aem() 
 			{
 				FInstanceTypeHandle = typeof(_TMssqlCreateProcedure).TypeHandle;
-				FClassParent = _TMssqlElement.xn.hyq;
+				FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)

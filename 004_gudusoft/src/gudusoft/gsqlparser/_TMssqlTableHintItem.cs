@@ -161,13 +161,13 @@ internal class _TMssqlTableHintItem : _TMssqlElement
 
 	[System.Runtime.InteropServices.ComVisible(false)]
 	[System.CLSCompliant(false)]
-	public class MetaClass : _TMssqlElement.xn
+	public class MetaClass : _TMssqlElement._TMssqlElementClass
 	{
 		public static _TMssqlTableHintItem.MetaClass Instance;
 		public MetaClass()
 		{
 			FInstanceTypeHandle = typeof(_TMssqlTableHintItem).TypeHandle;
-			FClassParent = _TMssqlElement.xn.hyq;
+			FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 		}
 
 		static MetaClass()

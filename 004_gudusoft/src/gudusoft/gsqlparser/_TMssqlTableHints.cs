@@ -227,13 +227,13 @@ internal class _TMssqlTableHints : _TMssqlElement
 
 	[System.CLSCompliant(false)]
 	[System.Runtime.InteropServices.ComVisible(false)]
-	public class MetaClass : _TMssqlElement.xn
+	public class MetaClass : _TMssqlElement._TMssqlElementClass
 	{
 		public static _TMssqlTableHints.MetaClass Instance;
 		public MetaClass()
 		{
 			FInstanceTypeHandle = typeof(_TMssqlTableHints).TypeHandle;
-			FClassParent = _TMssqlElement.xn.hyq;
+			FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 		}
 
 		static MetaClass()

@@ -172,14 +172,14 @@ namespace gudusoft.gsqlparser
 
 		[CLSCompliant(false)]
 		[System_Runtime_InteropServices.ComVisible(false)]
-		public class ClassRef : _TMssqlElement.xn
+		public class ClassRef : _TMssqlElement._TMssqlElementClass
 		{
 			public static _TMssqlWithFunctionOption.ClassRef Instance;
 
 			public ClassRef()
 			{
 				this.FInstanceTypeHandle = typeof(_TMssqlWithFunctionOption).TypeHandle;
-				this.FClassParent = _TMssqlElement.xn.hyq;
+				this.FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			static ClassRef()

@@ -128,14 +128,14 @@ namespace gudusoft.gsqlparser
 
 		[CLSCompliant(false)]
 		[System_Runtime_InteropServices.ComVisible(false)]
-		public class ClassRef : _TMssqlElement.xn
+		public class ClassRef : _TMssqlElement._TMssqlElementClass
 		{
 			public static _TMssql_ParameterDecl.ClassRef Instance;
 
 			public ClassRef()
 			{
 				this.FInstanceTypeHandle = typeof(_TMssql_ParameterDecl).TypeHandle;
-				this.FClassParent = _TMssqlElement.xn.hyq;
+				this.FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			static ClassRef()

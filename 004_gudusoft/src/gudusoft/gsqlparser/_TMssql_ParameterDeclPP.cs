@@ -44,14 +44,14 @@ namespace gudusoft.gsqlparser
 
 		[System_Runtime_InteropServices.ComVisible(false)]
 		[CLSCompliant(false)]
-		public class ClassRef : TCustomPP.wu
+		public class ClassRef : TCustomPP.CustomPPMeta
 		{
 			public static _TMssql_ParameterDeclPP.ClassRef Instance;
 
 			public ClassRef()
 			{
 				this.FInstanceTypeHandle = typeof(_TMssql_ParameterDeclPP).TypeHandle;
-				this.FClassParent = TCustomPP.wu.hxx;
+				this.FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 
 			static ClassRef()

@@ -59,14 +59,14 @@ namespace gudusoft.gsqlparser
 
 		[CLSCompliant(false)]
 		[System_Runtime_InteropServices.ComVisible(false)]
-		public class ClassRef : TCustomPP.wu
+		public class ClassRef : TCustomPP.CustomPPMeta
 		{
 			public static _TMssql_opt_declaration_exprPP.ClassRef Instance;
 
 			public ClassRef()
 			{
 				this.FInstanceTypeHandle = typeof(_TMssql_opt_declaration_exprPP).TypeHandle;
-				this.FClassParent = TCustomPP.wu.hxx;
+				this.FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 
 			static ClassRef()

@@ -330,7 +330,7 @@ namespace gudusoft.gsqlparser
         /// <exclude />
         [System.CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]
-        public class MetaClass : _TOracleElement.aag
+        public class MetaClass : _TOracleElement.Meta_TOracleElement
         {
             /// <exclude />
             public static _TOracleCreate_mv_refresh.MetaClass Instance = new _TOracleCreate_mv_refresh.MetaClass();
@@ -344,7 +344,7 @@ namespace gudusoft.gsqlparser
             public MetaClass()
             {
                 FInstanceTypeHandle = typeof(_TOracleCreate_mv_refresh).TypeHandle;
-                FClassParent = _TOracleElement.aag.ibk;
+                FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
             }
 
             /// <exclude />
@@ -544,7 +544,7 @@ namespace gudusoft.gsqlparser
         /// <exclude />
         [System.Runtime.InteropServices.ComVisible(false)]
         [System.CLSCompliant(false)]
-        public class MetaClass : _TOracleElement.aag
+        public class MetaClass : _TOracleElement.Meta_TOracleElement
         {
             /// <exclude />
             public static _TOracleCreate_mv_refresh_option.MetaClass Instance = new _TOracleCreate_mv_refresh_option.MetaClass();
@@ -558,7 +558,7 @@ namespace gudusoft.gsqlparser
             public MetaClass()
             {
                 FInstanceTypeHandle = typeof(_TOracleCreate_mv_refresh_option).TypeHandle;
-                FClassParent = _TOracleElement.aag.ibk;
+                FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
             }
 
             /// <exclude />
@@ -844,7 +844,7 @@ namespace gudusoft.gsqlparser
         /// <exclude />
         [System.Runtime.InteropServices.ComVisible(false)]
         [System.CLSCompliant(false)]
-        public class MetaClass : _TOracleElement.aag
+        public class MetaClass : _TOracleElement.Meta_TOracleElement
         {
             /// <exclude />
             public static _TOracleCascade_keepdropIndex.MetaClass Instance = new _TOracleCascade_keepdropIndex.MetaClass();
@@ -858,7 +858,7 @@ namespace gudusoft.gsqlparser
             public MetaClass()
             {
                 FInstanceTypeHandle = typeof(_TOracleCascade_keepdropIndex).TypeHandle;
-                FClassParent = _TOracleElement.aag.ibk;
+                FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
             }
 
             /// <exclude />
@@ -982,7 +982,7 @@ namespace gudusoft.gsqlparser
         /// <exclude />
         [System.Runtime.InteropServices.ComVisible(false)]
         [System.CLSCompliant(false)]
-        public class MetaClass : _TOracleElement.aag
+        public class MetaClass : _TOracleElement.Meta_TOracleElement
         {
             /// <exclude />
             public static _TOracleEnable_disable_clause.MetaClass Instance = new _TOracleEnable_disable_clause.MetaClass();
@@ -996,7 +996,7 @@ namespace gudusoft.gsqlparser
             public MetaClass()
             {
                 FInstanceTypeHandle = typeof(_TOracleEnable_disable_clause).TypeHandle;
-                FClassParent = _TOracleElement.aag.ibk;
+                FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
             }
 
             /// <exclude />

@@ -222,7 +222,7 @@ namespace gudusoft.gsqlparser
 			RuntimeHelpers.RunClassConstructor(typeof(oraclesqlstatement).TypeHandle);
 		}
 		[ComVisible(false)] [CLSCompliant(false)]
-		public class ahz : _TOracleElement.aag
+		public class ahz : _TOracleElement.Meta_TOracleElement
 		{
 			public static _TOracleEnable_disable_clause_item.ahz iiz;
 
@@ -231,7 +231,7 @@ namespace gudusoft.gsqlparser
 				// The factory method below creates _TOracleEnable_disable_clause_item nodes using
 				// this type handle and parent.
 				FInstanceTypeHandle = typeof(_TOracleEnable_disable_clause_item).TypeHandle;
-				FClassParent = _TOracleElement.aag.ibk;
+				FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
 			}
 
 			static ahz()

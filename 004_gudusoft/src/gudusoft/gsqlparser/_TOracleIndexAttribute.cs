@@ -16,7 +16,7 @@ namespace gudusoft.gsqlparser
 	{
 		[ComVisible(false)]
 		[CLSCompliant(false)]
-		public class MetaClass : _TOracleElement.aag
+		public class MetaClass : _TOracleElement.Meta_TOracleElement
 		{
 			public static MetaClass Instance;
 

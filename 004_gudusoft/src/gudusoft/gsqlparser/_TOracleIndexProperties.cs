@@ -151,14 +151,14 @@ namespace gudusoft.gsqlparser
 			RuntimeHelpers.RunClassConstructor(typeof(oraclesqlstatement).TypeHandle);
 		}
 		[ComVisible(false)] [CLSCompliant(false)]
-		public class aib : _TOracleElement.aag
+		public class aib : _TOracleElement.Meta_TOracleElement
 		{
 			public static _TOracleIndexProperties.aib ijb;
 
 			public aib()
 			{
 				FInstanceTypeHandle = typeof(_TOracleIndexProperties).TypeHandle;
-				FClassParent = _TOracleElement.aag.ibk;
+				FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
 			}
 
 			static aib()

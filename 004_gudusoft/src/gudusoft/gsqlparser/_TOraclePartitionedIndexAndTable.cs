@@ -12,7 +12,7 @@ namespace gudusoft.gsqlparser
     internal class _TOracleLocal_partitioned_index : _TOracleElement
     {
         [CLSCompliant(false), ComVisible(false)]
-        public class MetaClass : _TOracleElement.aag
+        public class MetaClass : _TOracleElement.Meta_TOracleElement
         {
             public static MetaClass Instance;
 
@@ -35,7 +35,7 @@ namespace gudusoft.gsqlparser
                 : base()
             {
                 FInstanceTypeHandle = typeof(gudusoft.gsqlparser._TOracleLocal_partitioned_index).TypeHandle;
-                FClassParent = _TOracleElement.aag.ibk;
+                FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
             }
         }
 
@@ -149,7 +149,7 @@ namespace gudusoft.gsqlparser
     internal class _TOracleOn_range_partitioned_table : _TOracleElement
     {
         [CLSCompliant(false), ComVisible(false)]
-        public class MetaClass : _TOracleElement.aag
+        public class MetaClass : _TOracleElement.Meta_TOracleElement
         {
             public static MetaClass Instance;
 
@@ -172,7 +172,7 @@ namespace gudusoft.gsqlparser
                 : base()
             {
                 FInstanceTypeHandle = typeof(gudusoft.gsqlparser._TOracleOn_range_partitioned_table).TypeHandle;
-                FClassParent = _TOracleElement.aag.ibk;
+                FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
             }
         }
 

@@ -86,16 +86,16 @@ namespace gudusoft.gsqlparser
 		}
 
 	/// <summary>
-	/// Class-reference object for this node type. Its parent is the shared _TOracleElement.aag.ibk
+	/// Class-reference object for this node type. Its parent is the shared _TOracleElement.Meta_TOracleElement.Instance
 	/// class reference.
 	/// </summary>
-	[ComVisible(false)][CLSCompliant(false)]public class Meta : _TOracleElement.aag
+	[ComVisible(false)][CLSCompliant(false)]public class Meta : _TOracleElement.Meta_TOracleElement
 	{
 	   public static _TOracleOverflowstoreintablespace.Meta Instance;
 	    public Meta() 
 		{
 		   FInstanceTypeHandle = typeof(_TOracleOverflowstoreintablespace).TypeHandle;
-		   FClassParent = _TOracleElement.aag.ibk;
+		   FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
 		  } 
   	   
 	    /// <summary>
@@ -234,13 +234,13 @@ namespace gudusoft.gsqlparser
 		   System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(oraclesqlstatement).TypeHandle);
 		}
 
-	[ComVisible(false)][CLSCompliant(false)]public class Meta : _TOracleElement.aag
+	[ComVisible(false)][CLSCompliant(false)]public class Meta : _TOracleElement.Meta_TOracleElement
 	{
 	   public static _TOracleIndex_partitioning_clause.Meta Instance;
 	    public Meta() 
 		{
 		   FInstanceTypeHandle = typeof(_TOracleIndex_partitioning_clause).TypeHandle;
-		   FClassParent = _TOracleElement.aag.ibk;
+		   FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
 		  } 
   	   
 	    static Meta()
@@ -344,13 +344,13 @@ namespace gudusoft.gsqlparser
 		   System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(oraclesqlstatement).TypeHandle);
 		}
 
-	[ComVisible(false)][CLSCompliant(false)]public class Meta : _TOracleElement.aag
+	[ComVisible(false)][CLSCompliant(false)]public class Meta : _TOracleElement.Meta_TOracleElement
 	{
 	   public static _TOracleIndividual_hash_partitions.Meta Instance;
 	    public Meta() 
 		{
 		   FInstanceTypeHandle = typeof(_TOracleIndividual_hash_partitions).TypeHandle;
-		   FClassParent = _TOracleElement.aag.ibk;
+		   FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
 		  } 
   	   
 	    static Meta()
@@ -443,13 +443,13 @@ namespace gudusoft.gsqlparser
 		   System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(oraclesqlstatement).TypeHandle);
 		}
 
-	[ComVisible(false)][CLSCompliant(false)]public class Meta : _TOracleElement.aag
+	[ComVisible(false)][CLSCompliant(false)]public class Meta : _TOracleElement.Meta_TOracleElement
 	{
 	   public static _TOracleIndividual_hash_partition_item.Meta Instance;
 	    public Meta() 
 		{
 		   FInstanceTypeHandle = typeof(_TOracleIndividual_hash_partition_item).TypeHandle;
-		   FClassParent = _TOracleElement.aag.ibk;
+		   FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
 		  } 
   	   
 	    static Meta()
@@ -538,13 +538,13 @@ namespace gudusoft.gsqlparser
 		   System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(oraclesqlstatement).TypeHandle);
 		}
 
-	[ComVisible(false)][CLSCompliant(false)]public class Meta : _TOracleElement.aag
+	[ComVisible(false)][CLSCompliant(false)]public class Meta : _TOracleElement.Meta_TOracleElement
 	{
 	   public static _TOraclePartitioning_storage_clause.Meta Instance;
 	    public Meta() 
 		{
 		   FInstanceTypeHandle = typeof(_TOraclePartitioning_storage_clause).TypeHandle;
-		   FClassParent = _TOracleElement.aag.ibk;
+		   FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
 		  } 
   	   
 	    static Meta()
@@ -683,13 +683,13 @@ namespace gudusoft.gsqlparser
 		   System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(oraclesqlstatement).TypeHandle);
 		}
 
-	[ComVisible(false)][CLSCompliant(false)]public class Meta : _TOracleElement.aag
+	[ComVisible(false)][CLSCompliant(false)]public class Meta : _TOracleElement.Meta_TOracleElement
 	{
 	   public static _TOraclePartitioning_storage_clause_item.Meta Instance;
 	    public Meta() 
 		{
 		   FInstanceTypeHandle = typeof(_TOraclePartitioning_storage_clause_item).TypeHandle;
-		   FClassParent = _TOracleElement.aag.ibk;
+		   FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
 		  } 
   	   
 	    static Meta()
@@ -816,13 +816,13 @@ namespace gudusoft.gsqlparser
 		   System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(oraclesqlstatement).TypeHandle);
 		}
 
-	[ComVisible(false)][CLSCompliant(false)]public class Meta : _TOracleElement.aag
+	[ComVisible(false)][CLSCompliant(false)]public class Meta : _TOracleElement.Meta_TOracleElement
 	{
 	   public static _TOracleLOB_partitioning_storage.Meta Instance;
 	    public Meta() 
 		{
 		   FInstanceTypeHandle = typeof(_TOracleLOB_partitioning_storage).TypeHandle;
-		   FClassParent = _TOracleElement.aag.ibk;
+		   FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
 		  } 
   	   
 	    static Meta()

@@ -163,14 +163,14 @@ namespace gudusoft.gsqlparser
 			RuntimeHelpers.RunClassConstructor(typeof(oraclesqlstatement).TypeHandle);
 		}
 		[CLSCompliant(false)] [ComVisible(false)]
-		public class aia : _TOracleElement.aag
+		public class aia : _TOracleElement.Meta_TOracleElement
 		{
 			public static _TOracleUsingIndexClause.aia ija;
 
 			public aia()
 			{
 				FInstanceTypeHandle = typeof(_TOracleUsingIndexClause).TypeHandle;
-				FClassParent = _TOracleElement.aag.ibk;
+				FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
 			}
 
 			static aia()

@@ -91,13 +91,13 @@ namespace gudusoft.gsqlparser
 		}
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class _TOracleViewAliasClauseMeta : _TOracleElement.aag
+		public class _TOracleViewAliasClauseMeta : _TOracleElement.Meta_TOracleElement
 		{
 			public static _TOracleViewAliasClause._TOracleViewAliasClauseMeta Instance;
 			public _TOracleViewAliasClauseMeta()
 			{
 				FInstanceTypeHandle = typeof(_TOracleViewAliasClause).TypeHandle;
-				FClassParent = _TOracleElement.aag.ibk;
+				FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
 			}
 			static _TOracleViewAliasClauseMeta()
 			{

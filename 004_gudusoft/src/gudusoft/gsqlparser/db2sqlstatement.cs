@@ -12,7 +12,7 @@ namespace gudusoft.gsqlparser {
 	internal class TDb2FetchCursorStmt : gudusoft.gsqlparser.TCustomDb2Stmt
 	{
 		[ComVisible(false), CLSCompliant(false)]
-		public class MetaClass : TCustomDb2Stmt.alz
+		public class MetaClass : TCustomDb2Stmt.TCustomDb2StmtClass
 		{
 			static MetaClass ()
 			{
@@ -22,7 +22,7 @@ namespace gudusoft.gsqlparser {
 			public MetaClass ()
 			{
 				FInstanceTypeHandle = typeof(gudusoft.gsqlparser.TDb2FetchCursorStmt).TypeHandle;
-				FClassParent = gudusoft.gsqlparser.TCustomDb2Stmt.alz.imz;
+				FClassParent = gudusoft.gsqlparser.TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
 			}
 
 			override public object __n44d8890f883820620ec58307 ([DefaultParameterValue(TDbVendor.DbVGeneric)]TDbVendor pDbVendor)
@@ -137,7 +137,7 @@ namespace gudusoft.gsqlparser {
 	internal class TDb2FetchCursorStmtPP : TCustomPP
 	{
 		[ComVisible(false), CLSCompliant(false)]
-		public class MetaClass : TCustomPP.wu
+		public class MetaClass : TCustomPP.CustomPPMeta
 		{
 			static MetaClass ()
 			{
@@ -147,7 +147,7 @@ namespace gudusoft.gsqlparser {
 			public MetaClass ()
 			{
 				FInstanceTypeHandle = typeof(gudusoft.gsqlparser.TDb2FetchCursorStmtPP).TypeHandle;
-				FClassParent = gudusoft.gsqlparser.TCustomPP.wu.hxx;
+				FClassParent = gudusoft.gsqlparser.TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 
 			override public object __n44d8890f883820620ec58307 (TLzComponent AOwner)
@@ -206,7 +206,7 @@ namespace gudusoft.gsqlparser {
 	internal class _TDb2FetchCursorStmt : _TDb2CustomStmt
 	{
 		[ComVisible(false), CLSCompliant(false)]
-		public class MetaClass : _TDb2CustomStmt.amc
+		public class MetaClass : _TDb2CustomStmt._TDb2CustomStmtClass
 		{
 			static MetaClass ()
 			{
@@ -216,7 +216,7 @@ namespace gudusoft.gsqlparser {
 			public MetaClass ()
 			{
 				FInstanceTypeHandle = typeof(gudusoft.gsqlparser._TDb2FetchCursorStmt).TypeHandle;
-				FClassParent = gudusoft.gsqlparser._TDb2CustomStmt.amc.inc;
+				FClassParent = gudusoft.gsqlparser._TDb2CustomStmt._TDb2CustomStmtClass.Instance;
 			}
 
 			override public object __n44d8890f883820620ec58307 (TLzComponent AOwner)
@@ -260,7 +260,7 @@ namespace gudusoft.gsqlparser {
 	internal class TDb2ForStmt : TCustomDb2Stmt
 	{
 		[ComVisible(false), CLSCompliant(false)]
-		public class MetaClass : TCustomDb2Stmt.alz
+		public class MetaClass : TCustomDb2Stmt.TCustomDb2StmtClass
 		{
 			static MetaClass ()
 			{
@@ -270,7 +270,7 @@ namespace gudusoft.gsqlparser {
 			public MetaClass ()
 			{
 				FInstanceTypeHandle = typeof(gudusoft.gsqlparser.TDb2ForStmt).TypeHandle;
-				FClassParent = gudusoft.gsqlparser.TCustomDb2Stmt.alz.imz;
+				FClassParent = gudusoft.gsqlparser.TCustomDb2Stmt.TCustomDb2StmtClass.Instance;
 			}
 
 			override public object __n44d8890f883820620ec58307 ([DefaultParameterValue(TDbVendor.DbVGeneric)]TDbVendor pDbVendor)

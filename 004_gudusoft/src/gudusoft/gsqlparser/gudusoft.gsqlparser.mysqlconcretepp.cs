@@ -23,7 +23,7 @@ namespace gudusoft.gsqlparser
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
 		public class TMySQLDeclarePPClass 
-			: TCustomPP.wu
+			: TCustomPP.CustomPPMeta
 		{
 			public
 			
@@ -33,7 +33,7 @@ namespace gudusoft.gsqlparser
 				: base()
 			{
 				FInstanceTypeHandle = typeof(TMySQLDeclarePP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 
 			static TMySQLDeclarePPClass()

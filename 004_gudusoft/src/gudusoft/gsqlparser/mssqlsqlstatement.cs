@@ -925,12 +925,12 @@ using gudusoft.gsqlparser;
 	{
 
 		[CLSCompliant(false), ComVisible(false)]
-		public class aau : _TMssqlElement.xn
+		public class aau : _TMssqlElement._TMssqlElementClass
 		{
 			public aau()
 			{
 				FInstanceTypeHandle = typeof(_TMssqlExecute).TypeHandle;
-				FClassParent = _TMssqlElement.xn.hyq;
+				FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
 			}
 
 			static aau()

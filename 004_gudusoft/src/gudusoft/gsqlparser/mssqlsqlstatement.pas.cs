@@ -816,14 +816,14 @@ namespace gudusoft.gsqlparser
         }
 
         [System.CLSCompliant(false), System.Runtime.InteropServices.ComVisible(false)]
-        public class IInstanceRegistrator : TCustomPP.wu
+        public class IInstanceRegistrator : TCustomPP.CustomPPMeta
         {
             public static TMssqlRaiserrorPP.IInstanceRegistrator Instance;
 
             public IInstanceRegistrator()
             {
                 this.FInstanceTypeHandle = typeof(TMssqlRaiserrorPP).TypeHandle;
-                this.FClassParent = TCustomPP.wu.hxx;
+                this.FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
             }
 
             static IInstanceRegistrator()

@@ -85,13 +85,13 @@ namespace gudusoft.gsqlparser {
 	{
 	}
 	[System.Runtime.InteropServices.ComVisible(false), System.CLSCompliant(false)]
-	public class ClassRef: TCustomPP.wu
+	public class ClassRef: TCustomPP.CustomPPMeta
 	{
 		public static ClassRef Instance = new ClassRef();
 public ClassRef() : base()
 		{
 			FInstanceTypeHandle = typeof(gudusoft.gsqlparser.TPlsqlStatementPP).TypeHandle;
-			FClassParent = TCustomPP.wu.hxx;
+			FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 		}
 		public override System.Object __n44d8890f883820620ec58307(TLzComponent AOwner)
 		{

@@ -97,7 +97,7 @@ namespace gudusoft.gsqlparser
 
 		[ComVisible(false)]
         [CLSCompliant(false)]
-		public class MetaClass : _TOracleElement.aag
+		public class MetaClass : _TOracleElement.Meta_TOracleElement
 		{
 			public static MetaClass Instance = new MetaClass();
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -109,7 +109,7 @@ namespace gudusoft.gsqlparser
 			public MetaClass()
 			{
 				FInstanceTypeHandle = typeof(_TOracleExceptionsClause).TypeHandle;
-				FClassParent = _TOracleElement.aag.ibk;
+				FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
 			}
 
 
@@ -231,7 +231,7 @@ namespace gudusoft.gsqlparser
 
 		[ComVisible(false)]
         [CLSCompliant(false)]
-		public class MetaClass : _TOracleElement.aag
+		public class MetaClass : _TOracleElement.Meta_TOracleElement
 		{
 			public static MetaClass Instance = new MetaClass();
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -243,7 +243,7 @@ namespace gudusoft.gsqlparser
 			public MetaClass()
 			{
 				FInstanceTypeHandle = typeof(_TOracleConstraintState).TypeHandle;
-				FClassParent = _TOracleElement.aag.ibk;
+				FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
 			}
 
 
@@ -444,7 +444,7 @@ namespace gudusoft.gsqlparser
 
 		[ComVisible(false)]
         [CLSCompliant(false)]
-		public class MetaClass : _TOracleElement.aag
+		public class MetaClass : _TOracleElement.Meta_TOracleElement
 		{
 			public static MetaClass Instance = new MetaClass();
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -456,7 +456,7 @@ namespace gudusoft.gsqlparser
 			public MetaClass()
 			{
 				FInstanceTypeHandle = typeof(_TOracleConstraintStateItem).TypeHandle;
-				FClassParent = _TOracleElement.aag.ibk;
+				FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
 			}
 
 
@@ -633,7 +633,7 @@ namespace gudusoft.gsqlparser
 
 		[ComVisible(false)]
         [CLSCompliant(false)]
-		public class MetaClass : _TOracleElement.aag
+		public class MetaClass : _TOracleElement.Meta_TOracleElement
 		{
 			public static MetaClass Instance = new MetaClass();
 			public override object __n44d8890f883820620ec58307(TLzComponent AOwner)
@@ -645,7 +645,7 @@ namespace gudusoft.gsqlparser
 			public MetaClass()
 			{
 				FInstanceTypeHandle = typeof(TLz_KeepDenseRankClause).TypeHandle;
-				FClassParent = _TOracleElement.aag.ibk;
+				FClassParent = _TOracleElement.Meta_TOracleElement.Instance;
 			}
 
 

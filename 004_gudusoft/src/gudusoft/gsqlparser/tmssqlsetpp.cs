@@ -136,13 +136,13 @@ namespace gudusoft.gsqlparser{
 
 		[System.Runtime.InteropServices.ComVisible(false)]
 		[System.CLSCompliant(false)]
-		public class Meta : TCustomPP.wu
+		public class Meta : TCustomPP.CustomPPMeta
 		{
 			public static Meta Instance;
 			public Meta()
 			{
 				FInstanceTypeHandle = typeof(TMssqlSetPP).TypeHandle;
-				FClassParent = TCustomPP.wu.hxx;
+				FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
 			}
 			static Meta()
 			{

@@ -81,10 +81,10 @@ namespace gudusoft.gsqlparser {
     internal class TUpdateSqlStatementPP : TCustomPP {
         [System.CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]
-        public class MetaClass : TCustomPP.wu {
+        public class MetaClass : TCustomPP.CustomPPMeta {
             public static MetaClass Instance;
             public MetaClass () {this.FInstanceTypeHandle = typeof(TUpdateSqlStatementPP).TypeHandle;
-                this.FClassParent = TCustomPP.wu.hxx;
+                this.FClassParent = TCustomPP.CustomPPMeta.CustomPPClass;
                 }
             static MetaClass () {
                 MetaClass.Instance = new MetaClass ();
@@ -498,10 +498,10 @@ namespace gudusoft.gsqlparser {
     internal class _TMssqlUpdateText : _TMssqlElement {
         [System.CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]
-        public class MetaClass : _TMssqlElement.xn {
+        public class MetaClass : _TMssqlElement._TMssqlElementClass {
             public static MetaClass Instance;
             public MetaClass () {this.FInstanceTypeHandle = typeof(_TMssqlUpdateText).TypeHandle;
-                this.FClassParent = _TMssqlElement.xn.hyq;
+                this.FClassParent = _TMssqlElement._TMssqlElementClass.ElementClassRef;
                 }
             static MetaClass () {
                 MetaClass.Instance = new MetaClass ();

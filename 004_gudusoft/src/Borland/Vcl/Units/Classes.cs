@@ -2171,7 +2171,7 @@ namespace Borland.Vcl.Units
                 System.ComponentModel.Component Component = AInstance as System.ComponentModel.Component;
                 ISite Site = Component.Site;
                 // Components whose site is of another kind are not marked as destroying here.
-                if ((Site == null) || TObjectHelper.InheritsFrom(SystemUnit.GetMetaClassOf(Site), TComponentSite.rs.htm))
+                if ((Site == null) || TObjectHelper.InheritsFrom(SystemUnit.GetMetaClassOf(Site), TComponentSite.TComponentSiteClass.htm))
                     TComponentHelper.Destroying(Component);
             }
         }

@@ -89,17 +89,17 @@ namespace gudusoft.gsqlparser.Units
     public static void Initialization()
     {
       
-      TLzSqlCmds.InitAccessCmds(TLzSqlCmds.yb.hze);
+      TLzSqlCmds.InitAccessCmds(TLzSqlCmds.MetaTLzSqlCmds.Instance);
 
-      TLzSqlCmds.InitOracleCmds(TLzSqlCmds.yb.hze);
+      TLzSqlCmds.InitOracleCmds(TLzSqlCmds.MetaTLzSqlCmds.Instance);
 
-      TLzSqlCmds.InitMssqlCmds(TLzSqlCmds.yb.hze);
+      TLzSqlCmds.InitMssqlCmds(TLzSqlCmds.MetaTLzSqlCmds.Instance);
 
-      TLzSqlCmds.InitDB2Cmds(TLzSqlCmds.yb.hze);
+      TLzSqlCmds.InitDB2Cmds(TLzSqlCmds.MetaTLzSqlCmds.Instance);
 
-      TLzSqlCmds.InitMySQLCmds(TLzSqlCmds.yb.hze);
+      TLzSqlCmds.InitMySQLCmds(TLzSqlCmds.MetaTLzSqlCmds.Instance);
 
-      TLzSqlCmds.InitMdxCmds(TLzSqlCmds.yb.hze);
+      TLzSqlCmds.InitMdxCmds(TLzSqlCmds.MetaTLzSqlCmds.Instance);
     }
     /// <summary>
     /// Never instantiated; the fields only keep references to the command types.
