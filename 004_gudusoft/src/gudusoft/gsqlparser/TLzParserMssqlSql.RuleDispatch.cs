@@ -22,31 +22,31 @@ namespace gudusoft.gsqlparser {
    /// chain is a series of ascending upper bounds, and each test relies on every earlier test
    /// having failed. So a helper's lower bound is one more than the previous line's bound, not a
    /// value written on its own line. For example, rule 5 fails "&lt;= 4" and then matches "&lt;=
-   /// 9", so dfc receives rules 5 to 9. Keep the bounds strictly increasing. If a bound is inserted
+   /// 9", so ReduceRules5To9 receives rules 5 to 9. Keep the bounds strictly increasing. If a bound is inserted
    /// out of order, the rules between it and the earlier bound reach the wrong helper, and no error
    /// is raised.
    /// </summary>
    private static void dfa([System.Runtime.InteropServices.In] ref du yyval, [System.Runtime.InteropServices.In] TLzParserMssqlSql Self, int yyruleno) {
    // Zero and negative rule numbers are ignored, and yyval is left as the caller passed it. Every
-   // later test assumes yyruleno is at least 1, so dfb's block starts at 1.
+   // later test assumes yyruleno is at least 1, so ReduceRules1To4's block starts at 1.
    if (yyruleno < 1) return;
-   // dfb takes yyval first and Self second. Several other helpers use the reverse order, and some
+   // ReduceRules1To4 takes yyval first and Self second. Several other helpers use the reverse order, and some
    // take no Self at all. Each call must match its helper's own parameter list, so a line cannot
    // be copied to the next one with only the name changed.
-   if (yyruleno <= 4) { dfb(ref yyval, Self, yyruleno); return; }
-   if (yyruleno <= 9) { dfc(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 12) { dfd(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 15) { dfe(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 18) { dff(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 21) { dfg(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 24) { dfh(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 27) { dfi(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 30) { dfj(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 33) { dfk(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 36) { dfl(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 39) { dfm(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 42) { dfn(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 45) { dfo(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 4) { ReduceRules1To4(ref yyval, Self, yyruleno); return; }
+   if (yyruleno <= 9) { ReduceRules5To9(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 12) { ReduceRules10To12(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 15) { ReduceRules13To15(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 18) { ReduceRules16To18(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 21) { ReduceRules19To21(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 24) { ReduceRules22To24(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 27) { ReduceRules25To27(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 30) { ReduceRules28To30(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 33) { ReduceRules31To33(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 36) { ReduceRules34To36(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 39) { ReduceRules37To39(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 42) { ReduceRules40To42(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 45) { ReduceRules43To45(Self, ref yyval, yyruleno); return; }
    if (yyruleno <= 48) { dfp(Self, ref yyval, yyruleno); return; }
    if (yyruleno <= 51) { dfq(Self, ref yyval, yyruleno); return; }
    if (yyruleno <= 54) { dfr(Self, ref yyval, yyruleno); return; }
@@ -151,19 +151,19 @@ namespace gudusoft.gsqlparser {
    if (yyruleno <= 466) { djd(Self, ref yyval, yyruleno); return; }
    if (yyruleno <= 468) { dje(Self, ref yyval, yyruleno); return; }
    if (yyruleno <= 470) { djf(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 472) { djg(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 477) { djh(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 481) { dji(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 485) { djj(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 490) { djk(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 497) { djl(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 501) { djm(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 506) { djn(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 510) { djo(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 516) { djp(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 523) { djq(Self, ref yyval, yyruleno); return; }
-   // djr and djs are called without Self. They cover 524–528 and 529–532.
-   if (yyruleno <= 528) { djr(ref yyval, yyruleno); return; }
+   if (yyruleno <= 472) { ruleaction471to472(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 477) { ruleaction473to477(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 481) { ruleaction478to481(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 485) { ruleaction482to485(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 490) { ruleaction486to490(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 497) { ruleaction491to497(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 501) { ruleaction498to501(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 506) { ruleaction502to506(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 510) { ruleaction507to510(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 516) { ruleaction511to516(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 523) { ruleaction517to523(Self, ref yyval, yyruleno); return; }
+   // ruleaction524to528 and djs are called without Self. They cover 524–528 and 529–532.
+   if (yyruleno <= 528) { ruleaction524to528(ref yyval, yyruleno); return; }
    if (yyruleno <= 532) { djs(ref yyval, yyruleno); return; }
    if (yyruleno <= 537) { djt(Self, ref yyval, yyruleno); return; }
    // dju and djv are called without Self. They cover 538–541 and 542–544.
@@ -247,16 +247,16 @@ namespace gudusoft.gsqlparser {
    if (yyruleno <= 851) { dms(Self, ref yyval, yyruleno); return; }
    if (yyruleno <= 855) { dmt(Self, ref yyval, yyruleno); return; }
    if (yyruleno <= 859) { dmu(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 864) { dmv(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 869) { dmw(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 873) { dmx(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 880) { dmy(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 882) { dmz(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 887) { dna(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 890) { dnb(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 893) { dnc(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 901) { dnd(Self, ref yyval, yyruleno); return; }
-   if (yyruleno <= 904) { dne(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 864) { ReduceRules860To864(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 869) { ReduceRules865To869(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 873) { ReduceRules870To873(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 880) { ReduceRules874To880(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 882) { ReduceRules881To882(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 887) { ReduceRules883To887(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 890) { ReduceRules888To890(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 893) { ReduceRules891To893(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 901) { ReduceRules894To901(Self, ref yyval, yyruleno); return; }
+   if (yyruleno <= 904) { ReduceRules902To904(Self, ref yyval, yyruleno); return; }
    if (yyruleno <= 908) { dnf(Self, ref yyval, yyruleno); return; }
    if (yyruleno <= 912) { dng(Self, ref yyval, yyruleno); return; }
    if (yyruleno <= 916) { dnh(Self, ref yyval, yyruleno); return; }

@@ -45,7 +45,7 @@ namespace gudusoft.gsqlparser
 				case 17:
 				case 18:
 				case 19:
-					dvq(ref lrvalue, yyruleno);
+					ReduceRules10To19(ref lrvalue, yyruleno);
 					break;
 				case 20:
 				case 21:
@@ -57,7 +57,7 @@ namespace gudusoft.gsqlparser
 				case 27:
 				case 28:
 				case 29:
-					dvr(ref lrvalue, yyruleno);
+					ReduceRules20To29(ref lrvalue, yyruleno);
 					break;
 				case 30:
 				case 31:
@@ -69,7 +69,7 @@ namespace gudusoft.gsqlparser
 				case 37:
 				case 38:
 				case 39:
-					dvs(ref lrvalue, yyruleno);
+					ReduceRules30To39(ref lrvalue, yyruleno);
 					break;
 				// From rule 60 on, the group sizes vary. The boundaries follow the handlers' own
 				// case lists, not a fixed stride, so a group cannot be found by arithmetic on the
@@ -84,7 +84,7 @@ namespace gudusoft.gsqlparser
 				case 47:
 				case 48:
 				case 49:
-					dvt(ref lrvalue, yyruleno);
+					ReduceRules40To49(ref lrvalue, yyruleno);
 					// Rule 71 is the only single-rule group in this range.
 					break;
 				case 50:
@@ -97,7 +97,7 @@ namespace gudusoft.gsqlparser
 				case 57:
 				case 58:
 				case 59:
-					dvu(ref lrvalue, yyruleno);
+					ReduceRules50To59(ref lrvalue, yyruleno);
 					break;
 				case 60:
 				case 61:
@@ -105,30 +105,30 @@ namespace gudusoft.gsqlparser
 				case 63:
 				case 64:
 				case 65:
-					dvv(ref lrvalue, yyruleno);
+					ReduceRules60To65(ref lrvalue, yyruleno);
 					break;
 				case 66:
 				case 67:
 				case 68:
 				case 69:
 				case 70:
-					dvw(ref lrvalue, yyruleno);
+					ReduceRules66To70(ref lrvalue, yyruleno);
 					break;
 				case 71:
-					dvx(Self, ref lrvalue, yyruleno);
+					ReduceRule71(Self, ref lrvalue, yyruleno);
 					break;
 				case 72:
 				case 73:
 				case 74:
 				case 75:
-					dvy(Self, ref lrvalue, yyruleno);
+					ReduceRules72To75(Self, ref lrvalue, yyruleno);
 					break;
 				case 76:
 				case 77:
 				case 78:
 				case 79:
 				case 80:
-					dvz(Self, ref lrvalue, yyruleno);
+					ReduceRules76To80(Self, ref lrvalue, yyruleno);
 					break;
 				case 81:
 				case 82:
@@ -139,7 +139,7 @@ namespace gudusoft.gsqlparser
 				case 87:
 				case 88:
 				case 89:
-					dwa(Self, ref lrvalue, yyruleno);
+					ReduceRules81To89(Self, ref lrvalue, yyruleno);
 					break;
 				case 90:
 				case 91:
@@ -147,13 +147,13 @@ namespace gudusoft.gsqlparser
 				case 93:
 				case 94:
 				case 95:
-					dwb(Self, ref lrvalue, yyruleno);
+					ReduceRules90To95(Self, ref lrvalue, yyruleno);
 					break;
 				case 96:
 				case 97:
 				case 98:
 				case 99:
-					dwc(Self, ref lrvalue, yyruleno);
+					ReduceRules96To99(Self, ref lrvalue, yyruleno);
 					break;
 				case 100:
 				case 101:
@@ -161,14 +161,14 @@ namespace gudusoft.gsqlparser
 				case 103:
 				case 104:
 				case 105:
-					dwd(Self, ref lrvalue, yyruleno);
+					ReduceRules100To105(Self, ref lrvalue, yyruleno);
 					break;
 				case 106:
 				case 107:
 				case 108:
 				case 109:
 				case 110:
-					dwe(Self, ref lrvalue, yyruleno);
+					ReduceRules106To110(Self, ref lrvalue, yyruleno);
 					break;
 				case 111:
 				case 112:
@@ -588,45 +588,45 @@ namespace gudusoft.gsqlparser
 				case 395:
 				case 396:
 				case 397:
-					dyr(Self, ref lrvalue, yyruleno);
+					ReduceRules391To397(Self, ref lrvalue, yyruleno);
 					break;
 				case 398:
 				case 399:
 				case 400:
 				case 401:
 				case 402:
-					dys(Self, ref lrvalue, yyruleno);
+					ReduceRules398To402(Self, ref lrvalue, yyruleno);
 					break;
 				case 403:
 				case 404:
 				case 405:
-					dyt(Self, ref lrvalue, yyruleno);
+					ReduceRules403To405(Self, ref lrvalue, yyruleno);
 					break;
 				case 406:
 				case 407:
 				case 408:
-					dyu(Self, ref lrvalue, yyruleno);
+					ReduceRules406To408(Self, ref lrvalue, yyruleno);
 					break;
 				case 409:
 				case 410:
 				case 411:
-					dyv(Self, ref lrvalue, yyruleno);
+					ReduceRules409To411(Self, ref lrvalue, yyruleno);
 					break;
 				case 412:
 				case 413:
 				case 414:
-					dyw(Self, ref lrvalue, yyruleno);
+					ReduceRules412To414(Self, ref lrvalue, yyruleno);
 					break;
 				case 415:
 				case 416:
 				case 417:
-					dyx(Self, ref lrvalue, yyruleno);
+					ReduceRules415To417(Self, ref lrvalue, yyruleno);
 					break;
 				case 418:
 				case 419:
 				case 420:
 				case 421:
-					dyy(Self, ref lrvalue, yyruleno);
+					ReduceRules418To421(Self, ref lrvalue, yyruleno);
 					break;
 				case 422:
 				case 423:
@@ -634,7 +634,7 @@ namespace gudusoft.gsqlparser
 				case 425:
 				case 426:
 				case 427:
-					dyz(Self, ref lrvalue, yyruleno);
+					ReduceRules422To427(Self, ref lrvalue, yyruleno);
 					break;
 				case 428:
 				case 429:
@@ -1129,14 +1129,14 @@ namespace gudusoft.gsqlparser
 					break;
 				case 763:
 				case 764:
-					ebz(Self, ref lrvalue, yyruleno);
+					ReduceFuncCallAndGroupConcat(Self, ref lrvalue, yyruleno);
 					break;
 				case 765:
 				case 766:
 				case 767:
 				case 768:
 				case 769:
-					eca(Self, ref lrvalue, yyruleno);
+					ReduceDistinctAndOrderBy(Self, ref lrvalue, yyruleno);
 					break;
 				case 770:
 				case 771:
@@ -1146,7 +1146,7 @@ namespace gudusoft.gsqlparser
 				case 775:
 				case 776:
 				case 777:
-					ecb(Self, ref lrvalue, yyruleno);
+					ReduceSeparatorAndCast(Self, ref lrvalue, yyruleno);
 					break;
 				case 778:
 				case 779:
@@ -1159,7 +1159,7 @@ namespace gudusoft.gsqlparser
 				case 786:
 				case 787:
 					// Rules 778 to 807 and 877 to 886 are handled without the parser instance.
-					ecc(ref lrvalue, yyruleno);
+					ReduceCharsetNamesFirst(ref lrvalue, yyruleno);
 					break;
 				case 788:
 				case 789:
@@ -1171,7 +1171,7 @@ namespace gudusoft.gsqlparser
 				case 795:
 				case 796:
 				case 797:
-					ecd(ref lrvalue, yyruleno);
+					ReduceCharsetNamesSecond(ref lrvalue, yyruleno);
 					break;
 				case 798:
 				case 799:
@@ -1183,7 +1183,7 @@ namespace gudusoft.gsqlparser
 				case 805:
 				case 806:
 				case 807:
-					ece(ref lrvalue, yyruleno);
+					ReduceCharsetNamesThird(ref lrvalue, yyruleno);
 					break;
 				case 808:
 				case 809:
@@ -1192,34 +1192,34 @@ namespace gudusoft.gsqlparser
 				case 812:
 				case 813:
 				case 814:
-					ecf(Self, ref lrvalue, yyruleno);
+					ReduceCastTypenamesFirst(Self, ref lrvalue, yyruleno);
 					break;
 				case 815:
 				case 816:
 				case 817:
 				case 818:
 				case 819:
-					ecg(Self, ref lrvalue, yyruleno);
+					ReduceCastTypenamesSecond(Self, ref lrvalue, yyruleno);
 					break;
 				case 820:
 				case 821:
 				case 822:
 				case 823:
 				case 824:
-					eci(Self, ref lrvalue, yyruleno);
+					ReduceFloatCastAndNameList(Self, ref lrvalue, yyruleno);
 					break;
 				case 825:
 				case 826:
 				case 827:
 				case 828:
 				case 829:
-					ecj(Self, ref lrvalue, yyruleno);
+					ReduceNameListAndAlias(Self, ref lrvalue, yyruleno);
 					break;
 				case 830:
 				case 831:
 				case 832:
 				case 833:
-                    eck(Self, ref lrvalue, yyruleno);
+                    ReduceAliasAndTargetLabel(Self, ref lrvalue, yyruleno);
 					break;
 				case 834:
 				case 835:
@@ -1227,7 +1227,7 @@ namespace gudusoft.gsqlparser
 				case 837:
 				case 838:
 				case 839:
-					ecl(Self, ref lrvalue, yyruleno);
+					ReduceUnaryExpressions(Self, ref lrvalue, yyruleno);
 					break;
 				case 840:
 				case 841:
@@ -1235,7 +1235,7 @@ namespace gudusoft.gsqlparser
 				case 843:
 				case 844:
 				case 845:
-					ecm(Self, ref lrvalue, yyruleno);
+					ReduceArithmeticOperators(Self, ref lrvalue, yyruleno);
 					break;
 				case 846:
 				case 847:
@@ -1243,7 +1243,7 @@ namespace gudusoft.gsqlparser
 				case 849:
 				case 850:
 				case 851:
-					ecn(Self, ref lrvalue, yyruleno);
+					ReduceArithmeticAndComparison(Self, ref lrvalue, yyruleno);
 					break;
 				case 852:
 				case 853:
@@ -1251,7 +1251,7 @@ namespace gudusoft.gsqlparser
 				case 855:
 				case 856:
 				case 857:
-					eco(Self, ref lrvalue, yyruleno);
+					ReduceComparisonAndLogical(Self, ref lrvalue, yyruleno);
 					break;
 				case 858:
 				case 859:

@@ -281,19 +281,19 @@ using System.Windows.Forms;
            cpg(Self, ref yyval, yyruleno);
            break;
          case 377: case 378: case 379: case 380:
-           cph(Self, ref yyval, yyruleno);
+           ReduceRules377To380(Self, ref yyval, yyruleno);
            break;
          case 381: case 382:
-           cpi(Self, ref yyval, yyruleno);
+           ReduceRules381To382(Self, ref yyval, yyruleno);
            break;
          case 383: case 384: case 385:
-           cpj(Self, ref yyval, yyruleno);
+           ReduceRules383To385(Self, ref yyval, yyruleno);
            break;
          case 386: case 387: case 388: case 389: case 390:
-           cpk(Self, ref yyval, yyruleno);
+           ReduceRules386To390(Self, ref yyval, yyruleno);
            break;
          case 391: case 392: case 393: case 394:
-           cpl(Self, ref yyval, yyruleno);
+           ReduceRules391To394(Self, ref yyval, yyruleno);
            break;
          // The eight rules 395 to 402 go to a helper without Self. The calls on either side of
          // this one both pass the parser instance.
@@ -310,16 +310,16 @@ using System.Windows.Forms;
            cpo(Self, ref yyval, yyruleno);
            break;
          case 419: case 420: case 421: case 422: case 423: case 424:
-           cpp(Self, ref yyval, yyruleno);
+           ReduceRules419To424(Self, ref yyval, yyruleno);
            break;
          case 425: case 426: case 427:
-           cpq(Self, ref yyval, yyruleno);
+           ReduceRules425To427(Self, ref yyval, yyruleno);
            break;
          case 428: case 429: case 430:
-           cpr(Self, ref yyval, yyruleno);
+           ReduceRules428To430(Self, ref yyval, yyruleno);
            break;
          case 431: case 432: case 433: case 434:
-           cps(Self, ref yyval, yyruleno);
+           ReduceRules431To434(Self, ref yyval, yyruleno);
            break;
          case 435: case 436: case 437:
            cpt(Self, ref yyval, yyruleno);
@@ -464,34 +464,34 @@ using System.Windows.Forms;
            cro(Self, ref yyval, yyruleno);
            break;
          case 618: case 619:
-           crp(Self, ref yyval, yyruleno);
+           ReduceRules618To619(Self, ref yyval, yyruleno);
            break;
          case 620: case 621:
-           crq(Self, ref yyval, yyruleno);
+           ReduceRules620To621(Self, ref yyval, yyruleno);
            break;
          case 622: case 623: case 624: case 625:
-           crr(Self, ref yyval, yyruleno);
+           ReduceRules622To625(Self, ref yyval, yyruleno);
            break;
          case 626: case 627: case 628: case 629: case 630:
-           crs(Self, ref yyval, yyruleno);
+           ReduceRules626To630(Self, ref yyval, yyruleno);
            break;
          case 631: case 632:
-           crt(Self, ref yyval, yyruleno);
+           ReduceRules631To632(Self, ref yyval, yyruleno);
            break;
          case 633: case 634:
-           cru(Self, ref yyval, yyruleno);
+           ReduceRules633To634(Self, ref yyval, yyruleno);
            break;
          case 635: case 636: case 637:
-           crv(Self, ref yyval, yyruleno);
+           ReduceRules635To637(Self, ref yyval, yyruleno);
            break;
          case 638: case 639: case 640:
-           crw(Self, ref yyval, yyruleno);
+           ReduceRules638To640(Self, ref yyval, yyruleno);
            break;
          case 641: case 642: case 643: case 644:
-           crx(Self, ref yyval, yyruleno);
+           ReduceRules641To644(Self, ref yyval, yyruleno);
            break;
          case 645: case 646: case 647: case 648:
-           cry(Self, ref yyval, yyruleno);
+           ReduceRules645To648(Self, ref yyval, yyruleno);
            break;
          case 649: case 650: case 651: case 652:
            crz(Self, ref yyval, yyruleno);
@@ -919,94 +919,94 @@ using System.Windows.Forms;
            cxl(ref yyval, yyruleno);
            break;
          case 1316: case 1317: case 1318: case 1319: case 1320: case 1321: case 1322: case 1323: case 1324: case 1325:
-           cxm(ref yyval, yyruleno);
+           ReduceRules1316To1325(ref yyval, yyruleno);
            break;
          case 1326: case 1327: case 1328: case 1329: case 1330: case 1331: case 1332: case 1333: case 1334: case 1335:
-           cxn(ref yyval, yyruleno);
+           ReduceRules1326To1335(ref yyval, yyruleno);
            break;
          case 1336: case 1337: case 1338: case 1339: case 1340: case 1341: case 1342: case 1343: case 1344: case 1345:
-           cxo(ref yyval, yyruleno);
+           ReduceRules1336To1345(ref yyval, yyruleno);
            break;
          case 1346: case 1347: case 1348: case 1349: case 1350: case 1351: case 1352: case 1353: case 1354: case 1355:
-           cxp(ref yyval, yyruleno);
+           ReduceRules1346To1355(ref yyval, yyruleno);
            break;
          case 1356: case 1357: case 1358: case 1359: case 1360: case 1361: case 1362: case 1363: case 1364: case 1365:
-           cxq(ref yyval, yyruleno);
+           ReduceRules1356To1365(ref yyval, yyruleno);
            break;
          case 1366: case 1367: case 1368: case 1369: case 1370: case 1371: case 1372: case 1373: case 1374: case 1375:
-           cxr(ref yyval, yyruleno);
+           ReduceRules1366To1375(ref yyval, yyruleno);
            break;
          case 1376: case 1377: case 1378: case 1379: case 1380: case 1381: case 1382: case 1383: case 1384: case 1385:
-           cxs(ref yyval, yyruleno);
+           ReduceRules1376To1385(ref yyval, yyruleno);
            break;
          case 1386: case 1387: case 1388: case 1389: case 1390: case 1391: case 1392: case 1393: case 1394: case 1395:
-           cxt(ref yyval, yyruleno);
+           ReduceRules1386To1395(ref yyval, yyruleno);
            break;
          case 1396: case 1397: case 1398: case 1399: case 1400: case 1401: case 1402: case 1403: case 1404: case 1405:
-           cxu(ref yyval, yyruleno);
+           ReduceRules1396To1405(ref yyval, yyruleno);
            break;
          case 1406: case 1407: case 1408: case 1409: case 1410: case 1411: case 1412: case 1413: case 1414: case 1415:
-           cxv(ref yyval, yyruleno);
+           ReduceRules1406To1415(ref yyval, yyruleno);
            break;
          case 1416: case 1417: case 1418: case 1419: case 1420: case 1421: case 1422: case 1423: case 1424: case 1425:
-           cxw(ref yyval, yyruleno);
+           ReduceRules1416To1425(ref yyval, yyruleno);
            break;
          case 1426: case 1427: case 1428: case 1429: case 1430: case 1431: case 1432: case 1433: case 1434: case 1435:
-           cxx(ref yyval, yyruleno);
+           ReduceRules1426To1435(ref yyval, yyruleno);
            break;
          case 1436: case 1437: case 1438: case 1439: case 1440: case 1441: case 1442: case 1443: case 1444: case 1445:
-           cxy(ref yyval, yyruleno);
+           ReduceRules1436To1445(ref yyval, yyruleno);
            break;
          case 1446: case 1447: case 1448: case 1449: case 1450: case 1451: case 1452: case 1453: case 1454: case 1455:
-           cxz(ref yyval, yyruleno);
+           ReduceRules1446To1455(ref yyval, yyruleno);
            break;
          case 1456: case 1457: case 1458: case 1459: case 1460: case 1461: case 1462: case 1463: case 1464: case 1465:
-           cya(ref yyval, yyruleno);
+           ReduceRules1456To1465(ref yyval, yyruleno);
            break;
          case 1466: case 1467: case 1468: case 1469: case 1470: case 1471: case 1472: case 1473: case 1474: case 1475:
-           cyb(ref yyval, yyruleno);
+           ReduceRules1466To1475(ref yyval, yyruleno);
            break;
          case 1476: case 1477: case 1478: case 1479: case 1480: case 1481: case 1482: case 1483: case 1484: case 1485:
-           cyc(ref yyval, yyruleno);
+           ReduceRules1476To1485(ref yyval, yyruleno);
            break;
          case 1486: case 1487: case 1488: case 1489: case 1490: case 1491: case 1492: case 1493: case 1494: case 1495:
-           cyd(ref yyval, yyruleno);
+           ReduceRules1486To1495(ref yyval, yyruleno);
            break;
          case 1496: case 1497: case 1498: case 1499: case 1500: case 1501: case 1502: case 1503: case 1504: case 1505:
-           cye(ref yyval, yyruleno);
+           ReduceRules1496To1505(ref yyval, yyruleno);
            break;
          case 1506: case 1507: case 1508: case 1509: case 1510: case 1511: case 1512: case 1513: case 1514: case 1515:
-           cyf(ref yyval, yyruleno);
+           ReduceRules1506To1515(ref yyval, yyruleno);
            break;
          case 1516: case 1517: case 1518: case 1519: case 1520: case 1521: case 1522: case 1523: case 1524: case 1525:
-           cyg(ref yyval, yyruleno);
+           ReduceRules1516To1525(ref yyval, yyruleno);
            break;
          case 1526: case 1527: case 1528: case 1529: case 1530: case 1531: case 1532: case 1533: case 1534: case 1535:
-           cyh(ref yyval, yyruleno);
+           ReduceRules1526To1535(ref yyval, yyruleno);
            break;
          case 1536: case 1537: case 1538: case 1539: case 1540: case 1541: case 1542: case 1543: case 1544: case 1545:
-           cyi(ref yyval, yyruleno);
+           ReduceRules1536To1545(ref yyval, yyruleno);
            break;
          case 1546: case 1547: case 1548: case 1549: case 1550: case 1551: case 1552: case 1553: case 1554: case 1555:
-           cyj(ref yyval, yyruleno);
+           ReduceRules1546To1555(ref yyval, yyruleno);
            break;
          case 1556: case 1557: case 1558: case 1559: case 1560: case 1561: case 1562: case 1563: case 1564: case 1565:
-           cyk(ref yyval, yyruleno);
+           ReduceRules1556To1565(ref yyval, yyruleno);
            break;
          case 1566: case 1567: case 1568: case 1569: case 1570: case 1571: case 1572: case 1573: case 1574: case 1575:
-           cyl(ref yyval, yyruleno);
+           ReduceRules1566To1575(ref yyval, yyruleno);
            break;
          case 1576: case 1577: case 1578: case 1579: case 1580: case 1581: case 1582: case 1583: case 1584: case 1585:
-           cym(ref yyval, yyruleno);
+           ReduceRules1576To1585(ref yyval, yyruleno);
            break;
          case 1586: case 1587: case 1588: case 1589: case 1590: case 1591: case 1592: case 1593: case 1594: case 1595:
-           cyn(ref yyval, yyruleno);
+           ReduceRules1586To1595(ref yyval, yyruleno);
            break;
          case 1596: case 1597: case 1598: case 1599: case 1600: case 1601: case 1602: case 1603: case 1604: case 1605:
-           cyo(ref yyval, yyruleno);
+           ReduceRules1596To1605(ref yyval, yyruleno);
            break;
          case 1606: case 1607: case 1608: case 1609: case 1610: case 1611: case 1612: case 1613: case 1614: case 1615:
-           cyp(ref yyval, yyruleno);
+           ReduceRules1606To1615(ref yyval, yyruleno);
            break;
          case 1616: case 1617: case 1618: case 1619: case 1620: case 1621: case 1622: case 1623: case 1624: case 1625:
            cyq(ref yyval, yyruleno);
