@@ -525,7 +525,7 @@ namespace gudusoft.gsqlparser
         {
             this.FLW_EnableLineWrapping = Value;
         }
-        internal void SetLW_MaxLineLength([In()] bool Value)
+        internal void SetLW_MaxLineLength([In()] int Value)
         {
             this.FLW_MaxLineLength = Value;
         }

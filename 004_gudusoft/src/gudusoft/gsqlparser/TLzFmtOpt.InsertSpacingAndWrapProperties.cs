@@ -1813,11 +1813,11 @@ namespace gudusoft.gsqlparser
         }
         
         [Browsable(false)]
-        public bool LW_MaxLineLength
+        public int LW_MaxLineLength
         {
             get
             {
-                bool result = this .FLW_MaxLineLength;
+                int result = this .FLW_MaxLineLength;
                 return result;
             }
             

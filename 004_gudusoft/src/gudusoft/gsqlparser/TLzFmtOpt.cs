@@ -158,7 +158,7 @@ namespace gudusoft.gsqlparser
 		internal int FBL_InsertBlanklinesBeforeBlockStmt;
 		internal bool FLW_WrapBeforeConditionalOperator;
 		internal bool FLW_WrapLinesEvenIfCommentExceedMaxLineLength;
-		internal bool FLW_MaxLineLength;
+		internal int FLW_MaxLineLength;
 		internal bool FLW_WrapBeforeLeftParentheses;
 		internal bool FLW_WrapBeforeAssignmentOperator;
 		internal bool FLW_EnableLineWrapping;
