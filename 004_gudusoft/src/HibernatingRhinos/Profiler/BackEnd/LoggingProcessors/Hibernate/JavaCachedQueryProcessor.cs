@@ -29,7 +29,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.Hibernate
 		private static readonly Regex NamedParameter =
 			new Regex("^'([\\w_\\d]+)'='([\\s\\S]*)$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
-		private static readonly Regex Digit = new Regex(@"\d*");
+		private static readonly Regex Digit = new Regex(@"^\d+$");
 
 
 
