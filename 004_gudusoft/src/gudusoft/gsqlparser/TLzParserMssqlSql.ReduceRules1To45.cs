@@ -277,14 +277,14 @@ namespace gudusoft.gsqlparser
         }
 
         /// <summary>
-        /// Rule 40 reports the same IF kind as rule 32.
+        /// Rule 40 reports the WHILE loop kind, not the IF kind of rule 32.
         /// </summary>
         private static void ReduceRules40To42(TLzParserMssqlSql parser, ref du state, int yyruleno)
         {
             switch (yyruleno)
             {
                 case 40:
-                    WrapStatement(parser, ref state, TSqlStatementType.sstMssqlIf, false);
+                    WrapStatement(parser, ref state, TSqlStatementType.sstMssqlWhile, false);
                     break;
                 case 41:
                     WrapStatement(parser, ref state, TSqlStatementType.sstMssqlOpen, false);
