@@ -46,7 +46,7 @@ private static void exp([System.Runtime.InteropServices.InAttribute] TLzParserOr
 						state.yyval.yyTLz_node = ((TLz_DummyNode)Self.yaccmakenode(TLz_DummyNode.vz.hxf,true));((TLz_DummyNode)state.yyval.yyTLz_node).list1 = state.yyv[state.yysp-(2+1)].yyTLz_list;((TLz_DummyNode)state.yyval.yyTLz_node).token1 = state.yyv[state.yysp-(1+1)].yyTSourceToken;((TLz_DummyNode)state.yyval.yyTLz_node).token2 = state.yyv[state.yysp-(0+1)].yyTSourceToken;
 					break;}
 					case 705 : {
-						state.yyval.yyTLz_node = ((TLz_DummyNode)Self.yaccmakenode(TLz_DummyNode.vz.hxf,true));((TLz_DummyNode)state.yyval.yyTLz_node).list1 = state.yyv[state.yysp-(4+1)].yyTLz_list;((TLz_DummyNode)state.yyval.yyTLz_node).token1 = state.yyv[state.yysp-(3+1)].yyTSourceToken;((TLz_DummyNode)state.yyval.yyTLz_node).token2 = state.yyv[state.yysp-(2+1)].yyTSourceToken;((TLz_DummyNode)state.yyval.yyTLz_node).token1 = state.yyv[state.yysp-(1+1)].yyTSourceToken;((TLz_DummyNode)state.yyval.yyTLz_node).token2 = state.yyv[state.yysp-(0+1)].yyTSourceToken;
+						state.yyval.yyTLz_node = ((TLz_DummyNode)Self.yaccmakenode(TLz_DummyNode.vz.hxf,true));((TLz_DummyNode)state.yyval.yyTLz_node).list1 = state.yyv[state.yysp-(4+1)].yyTLz_list;((TLz_DummyNode)state.yyval.yyTLz_node).token1 = state.yyv[state.yysp-(3+1)].yyTSourceToken;((TLz_DummyNode)state.yyval.yyTLz_node).token2 = state.yyv[state.yysp-(2+1)].yyTSourceToken;((TLz_DummyNode)state.yyval.yyTLz_node).token3 = state.yyv[state.yysp-(1+1)].yyTSourceToken;((TLz_DummyNode)state.yyval.yyTLz_node).token4 = state.yyv[state.yysp-(0+1)].yyTSourceToken;
 					break;}
 	default: break;
 	}}
