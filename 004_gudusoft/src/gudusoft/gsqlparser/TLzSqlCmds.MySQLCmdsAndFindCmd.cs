@@ -165,6 +165,7 @@ namespace gudusoft.gsqlparser
 			TLzSqlCmds.AddMySQLCmds(Self, TSqlStatementType.sstMySQLShowFunctionStatus, 508, "procedure", "status", "", "", "", "");
 			TLzSqlCmds.AddMySQLCmds(Self, TSqlStatementType.sstMySQLShowProcesslist, 508, "processlist", "", "", "", "", "");
 			TLzSqlCmds.AddMySQLCmds(Self, TSqlStatementType.sstMySQLShowStatus, 508, "session", "status", "", "", "", "");
+			TLzSqlCmds.AddMySQLCmds(Self, TSqlStatementType.sstMySQLShowVariables, 508, "session", "variables", "", "", "", "");
 			TLzSqlCmds.AddMySQLCmds(Self, TSqlStatementType.sstMySQLShowSlaveHosts, 508, "slave", "hosts", "", "", "", "");
 			TLzSqlCmds.AddMySQLCmds(Self, TSqlStatementType.sstMySQLShowSlaveStatus, 508, "slave", "status", "", "", "", "");
 			TLzSqlCmds.AddMySQLCmds(Self, TSqlStatementType.sstMySQLShowStatus, 508, "status", "", "", "", "", "");
@@ -172,7 +173,6 @@ namespace gudusoft.gsqlparser
 			TLzSqlCmds.AddMySQLCmds(Self, TSqlStatementType.sstMySQLShowTableStatus, 508, "table", "status", "", "", "", "");
 			TLzSqlCmds.AddMySQLCmds(Self, TSqlStatementType.sstmySQLShowTables, 508, "tables", "", "", "", "", "");
 			TLzSqlCmds.AddMySQLCmds(Self, TSqlStatementType.sstMySQLShowTriggers, 508, "triggers", "", "", "", "", "");
-			TLzSqlCmds.AddMySQLCmds(Self, TSqlStatementType.sstMySQLShowVariables, 508, "session", "variables", "", "", "", "");
 			TLzSqlCmds.AddMySQLCmds(Self, TSqlStatementType.sstMySQLShowVariables, 508, "variables", "", "", "", "", "");
 			TLzSqlCmds.AddMySQLCmds(Self, TSqlStatementType.sstMySQLShowWarnings, 508, "warnings", "", "", "", "", "");
 			TLzSqlCmds.AddMySQLCmds(Self, TSqlStatementType.sstMySQLStartSlave, 312, "slave", "", "", "", "", "");
