@@ -9,8 +9,8 @@ using TLzComponent = gudusoft.gsqlparser.TLzComponent;
 namespace gudusoft.gsqlparser
 {
 	/// <summary>
-	/// Pretty printer for procedure and function specs. It mirrors GetAsText, but it does not print
-	/// the function hint tokens.
+	/// Pretty printer for procedure and function specs. It mirrors GetAsText, including the function
+	/// hint tokens.
 	/// </summary>
 	[TUnitName("gudusoft.gsqlparser.oracleconcretepp")]
 	internal class TLzPlsql_ProcedureSpecStmtPP : TCustomPP
@@ -69,6 +69,15 @@ namespace gudusoft.gsqlparser
 					Result = Result + " " + node._tokenreturn.AsPrettyText;
 					//  datatype_specification
 					Result = Result + " " + node._plsql_datatype.AsPrettyText;
+
+					if (node._opt_funchint != null)
+					{
+						for (int i = 0; i <= node._opt_funchint.RawTokens.Count() - 1; i++)
+						{
+							Result = Result + lzbasetype.DmChars + node._opt_funchint.RawTokens[i].AsPrettyText;
+						}
+					}
+
 					// PIPELINED is emitted with AsText here rather than AsPrettyText.
 					if (node._stPipelined != null)
 						Result = Result + " " + node._stPipelined.AsText;
