@@ -10,7 +10,7 @@ namespace gudusoft.gsqlparser.Units {
 sealed partial class lzbasetype {
 	/// <summary>
 	/// ARow is reset to 1 at a break and advanced by the character count, so it tracks the position
-	/// within a line. ACol counts breaks. Chars 12 and 13 count as breaks.
+	/// within a line. ACol counts breaks. Chars 10 and 13 count as breaks.
 	/// </summary>
 	public static void AdvanceTextPos(string AText, ref int ARow, ref int ACol) {
 		int count = AText?.Length ?? 0;
@@ -18,7 +18,7 @@ sealed partial class lzbasetype {
 			case 1:
 				char C;
 				C = AText[0];
-				if (C == 12 || C == 13) {
+				if (C == 10 || C == 13) {
 					ACol = ACol + 1;
 					ARow = 1;
 					break;
