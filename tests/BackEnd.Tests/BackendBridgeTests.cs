@@ -318,13 +318,15 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 				Publish(bridge, "s1", "main", "org.hibernate.impl.SessionImpl", "opened session at timestamp: 1",
 					cache, prefix + "select o.Id from Orders o",
 					cache, prefix + "select o.Id from Orders o where o.Id=?; parameters: 5, ",
-					cache, prefix + "select o.Id from Orders o where o.Note=:note; parameters: ; named parameters: {'note'='to be sent: 2.5 kg'}");
+					cache, prefix + "select o.Id from Orders o where o.Note=:note; parameters: ; named parameters: {'note'='to be sent: 2.5 kg'}",
+					cache, prefix + "select o.Id from Orders o where o.Id=? and o.Note=?; parameters: 5, abc, ; named parameters: {}");
 
 				var statements = bridge.ModelBuilder.Sessions.Values.Single().Statements.ToArray();
-				Assert.Equal(3, statements.Length);
+				Assert.Equal(4, statements.Length);
 				Assert.EndsWith("select o.Id from Orders o", statements[0].RawSql);
 				Assert.Equal("5", statements[1].Parameters.Single().Value);
 				Assert.Equal("to be sent: 2.5 kg", statements[2].Parameters.Single().Value);
+				Assert.Equal(new[] { "5", "'abc'" }, statements[3].Parameters.Select(x => x.Value));
 			}
 		}
 

@@ -84,7 +84,8 @@ namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.Hibernate
 		private static readonly Regex NamedParameter = new Regex(@"^'([\w_\d]+)'='([\s\S]*)$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 		/// <summary>
 		/// Named parameters are read from the whole message, between "named parameters: {" and the
-		/// closing "'}". If the opening marker is absent, only the positional ones are returned.
+		/// closing "'}". If either marker is absent (as with an empty "{}"), only the positional ones
+		/// are returned.
 		/// </summary>
 		private static Parameter[] ExtractNamedParameters(LoggingEvent loggingEvent, Parameter[] parameters, int parameterIndex)
 		{
@@ -95,7 +96,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.Hibernate
 			namedParameterIndex += NamedParametersMarker.Length;
 			var toIndex = loggingEvent.Message.IndexOf(NamedParameterEndMarker, namedParameterIndex, StringComparison.InvariantCultureIgnoreCase);//without this we clash with "transformer: nhibernate"
 			if (toIndex == -1)
-				return new Parameter[] { };//shouldn't happen
+				return parameters;
 
 			var namedParameters = loggingEvent.Message.Substring(namedParameterIndex, toIndex - namedParameterIndex);
 			var result = new List<Parameter>(parameters);

@@ -82,8 +82,8 @@ namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.Hibernate
 		}
 
 		/// <summary>
-		/// Searches the whole message. With no named section the input is returned unchanged; an
-		/// unterminated section returns no parameters.
+		/// Searches the whole message. With no named section, or an empty or unterminated one, the
+		/// input is returned unchanged.
 		/// </summary>
 		private static Parameter[] ExtractNamedParameters(LoggingEvent loggingEvent, Parameter[] parameters, int parameterIndex)
 		{
@@ -93,7 +93,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.LoggingProcessors.Hibernate
 			index += NamedParametersMarker.Length;
 			var lastIndex = loggingEvent.Message.IndexOf(NamedParameterEndMarker, index, StringComparison.InvariantCultureIgnoreCase);
 			if (lastIndex == -1)
-				return new Parameter[0];
+				return parameters;
 
 			var namedParameterMatches = loggingEvent.Message.Substring(index, lastIndex - index);
 
