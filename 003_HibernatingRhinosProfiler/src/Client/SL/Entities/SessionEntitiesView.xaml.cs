@@ -4,11 +4,9 @@ namespace HibernatingRhinos.Profiler.Client.SL.Entities
 {
     public partial class SessionEntitiesView : UserControl
     {
-        /// <summary>
-        /// Does not call InitializeComponent, so the XAML content is not loaded here.
-        /// </summary>
         public SessionEntitiesView()
         {
+            InitializeComponent();
         }
     }
 }
