@@ -29,8 +29,8 @@ namespace HibernatingRhinos.Profiler.Client.SL.Statements
 			DisplayName = "Recent Statements";
 
 			this.trackingService = trackingService;
-			// Keeps at most 100 statements and always refreshes, since this view pools statements
-			// from every session rather than one.
+			// Keeps at most 100 statements, each able to jump to its own session, since this view pools
+			// statements from every session rather than one.
 			sessionStatements = new SessionStatementsModel(filter, trackingService, asyncBackend, 100, canJumpToSession: true, sessionModel: this);
 
 			// Subscribed here so the counts and flags the view binds to are re-read whenever the
