@@ -11,4 +11,12 @@ public class MarkdownEditorTests
         Assert.Equal("<h1>Title</h1>\n\n<p><em>a</em> <b>raw</b></p>", html);
         Assert.Equal("", ((string)null).MarkdownToHtml().ToHtmlString());
     }
+
+    [Fact]
+    public void MarkdownToHtml_drops_scripts_handlers_and_script_links()
+    {
+        var html = "**b** <script>alert(1)</script><img src=\"x.png\" onerror=\"alert(2)\"> [x](javascript:alert(3))".MarkdownToHtml().ToHtmlString();
+
+        Assert.Equal("<p><strong>b</strong> <img src=\"x.png\"> <a>x</a></p>", html);
+    }
 }
