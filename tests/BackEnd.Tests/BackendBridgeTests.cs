@@ -284,6 +284,24 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 		}
 
 		[Fact]
+		public void RepeatedSelectAcrossSessions_IsSelectNPlusOneInTheSameRequest_OnlyOnARequestThread()
+		{
+			Profile.Current = new EntityFrameworkProfile();
+			foreach (var thread in new[] { "ASP.Net/1", "worker" })
+				using (var bridge = new BackendBridge())
+				{
+					bridge.Initialize();
+					foreach (var session in new[] { "s1", "s2" })
+						Publish(bridge, session, thread, "EntityFramework.Connection", "Connection opened",
+							"EntityFramework.Sql", "-- Statement " + session + "a\r\nSELECT Id FROM Orders",
+							"EntityFramework.Sql", "-- Statement " + session + "b\r\nSELECT Id FROM Orders", "EntityFramework.Connection", "Connection closed");
+
+					var alerts = bridge.ModelBuilder.Sessions.Values.SelectMany(s => s.Statements).SelectMany(s => s.Alerts);
+					Assert.Equal(thread == "ASP.Net/1", alerts.Contains(AlertInformation.SelectNPlusOneInTheSameRequest));
+				}
+		}
+
+		[Fact]
 		public void QueriesByIsolationLevel_FilesEachStatementUnderItsTransactionsLevel()
 		{
 			Profile.Current = new EntityFrameworkProfile();

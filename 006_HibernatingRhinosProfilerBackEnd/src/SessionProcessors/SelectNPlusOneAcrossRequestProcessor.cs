@@ -12,8 +12,10 @@ namespace HibernatingRhinos.Profiler.BackEnd.SessionProcessors
 
         public override void OnSessionClosed(Session session)
 		{
-            // Unlike the other request processors, no ASP.Net thread check is made here, so
-            // sessions sharing any thread are grouped.
+            // Only ASP.Net request threads are grouped as one request.
+            if (session.Id.ThreadId.StartsWith("ASP.Net/") == false)
+                return;
+
             var sessionsOnSameThread = GetSessionsOnSameThread(session);
             if (sessionsOnSameThread.Length <= 1)
 				return;
