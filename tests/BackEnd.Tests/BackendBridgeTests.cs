@@ -302,6 +302,18 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 		}
 
 		[Fact]
+		public void CosmosSnapshots_OfTheSameRequest_AreFoundInASet_WhateverTheirChargeOrStatus()
+		{
+			Func<double, HttpStatusCode, Bridge.Cosmos.CosmosRequestOperationSnapshot> snapshot = (charge, status) => new Bridge.Cosmos.CosmosRequestOperationSnapshot
+			{
+				CountOfRows = new int[0], Parameters = new Messages.Parameter[0], Alerts = new AlertInformation[0],
+				DatabaseName = "shop", CollectionName = "orders", Body = "{}", RequestCharge = charge, StatusCode = status
+			};
+			var seen = new HashSet<object> { snapshot(2.5, HttpStatusCode.OK) };
+			Assert.Contains(snapshot(4, HttpStatusCode.NotFound), seen);
+		}
+
+		[Fact]
 		public void QueriesByIsolationLevel_FilesEachStatementUnderItsTransactionsLevel()
 		{
 			Profile.Current = new EntityFrameworkProfile();

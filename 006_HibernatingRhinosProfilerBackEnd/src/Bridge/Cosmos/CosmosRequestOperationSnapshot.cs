@@ -31,7 +31,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Bridge.Cosmos
         {
             if (!base.Equals(obj))
                 return false;
-            // An object of another type that passes the base check still yields false here.
+            // The base check has already rejected an object of another type.
             var snap = obj as CosmosRequestOperationSnapshot;
             return snap != null && Equals(snap);
         }
@@ -51,13 +51,8 @@ namespace HibernatingRhinos.Profiler.BackEnd.Bridge.Cosmos
                 result = result * 397 ^ (int)Protocol;
                 result = result * 397 ^ (ResourceAddress != null ? ResourceAddress.GetHashCode() : 0);
                 result = result * 397 ^ (ItemId != null ? ItemId.GetHashCode() : 0);
-                // A missing charge adds 0, the same as a null string above.
-                result = result * 397 ^ (RequestCharge.HasValue ? RequestCharge.GetHashCode() : 0);
-                result = result * 397 ^ (int)StatusCode;
-                result = result * 397 ^ (StatusDescription != null ? StatusDescription.GetHashCode() : 0);
                 result = result * 397 ^ (DatabaseName != null ? DatabaseName.GetHashCode() : 0);
                 result = result * 397 ^ (CollectionName != null ? CollectionName.GetHashCode() : 0);
-                result = result * 397 ^ IsBatchOperation.GetHashCode();
                 return result;
             }
         }

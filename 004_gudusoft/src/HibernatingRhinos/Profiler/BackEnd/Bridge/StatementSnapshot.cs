@@ -81,7 +81,7 @@ namespace HibernatingRhinos.Profiler.BackEnd.Bridge
 		{
 			if (ReferenceEquals(null, obj)) return false;
 			if (ReferenceEquals(this, obj)) return true;
-			if (obj.GetType() != typeof(StatementSnapshot)) return false;
+			if (obj.GetType() != GetType()) return false;
 			return Equals((StatementSnapshot)obj);
 		}
 
