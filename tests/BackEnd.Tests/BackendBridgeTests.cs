@@ -302,6 +302,20 @@ namespace HibernatingRhinos.Profiler.BackEnd.Tests
 		}
 
 		[Fact]
+		public void OverallUsage_CountsEachStatementOnce_HoweverOftenTheSessionIsUpdated()
+		{
+			Profile.Current = new EntityFrameworkProfile();
+			using (var bridge = new BackendBridge())
+			{
+				bridge.Initialize();
+				Publish(bridge, "s1", "1", "EntityFramework.Sql", "-- Statement q1\r\nSELECT Id FROM Orders",
+					"EntityFramework.Sql", "-- Statement q2\r\nSELECT Id FROM Customers", "EntityFramework.Connection", "Connection closed");
+
+				Assert.Equal(2, bridge.Reports.OverallUsage.GetReportSnapshot().AverageStatementsPerSession);
+			}
+		}
+
+		[Fact]
 		public void CosmosSnapshots_OfTheSameRequest_AreFoundInASet_WhateverTheirChargeOrStatus()
 		{
 			Func<double, HttpStatusCode, Bridge.Cosmos.CosmosRequestOperationSnapshot> snapshot = (charge, status) => new Bridge.Cosmos.CosmosRequestOperationSnapshot
